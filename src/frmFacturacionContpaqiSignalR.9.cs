@@ -1,0 +1,9 @@
+using Common.Contracts;
+using System.Windows.Forms;
+
+namespace Presentation.Formularios
+{
+    public partial class frmFacturacionContpaqiSignalR : Form, IOpenerRegresoProducto, IOpenerFacturas
+    {
+    }
+}
