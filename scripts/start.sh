@@ -1,0 +1,12 @@
+#!/usr/bin/env bash
+# Prepares the database and the stand-in servers, builds, and starts the program on a display.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+bash scripts/prepare.sh
+dotnet build src/Presentation.csproj
+export MONO_IOMAP=all
+if [ -n "${DISPLAY:-}" ]; then
+  mono src/bin/Debug/net48/Presentation.exe
+else
+  xvfb-run -a mono src/bin/Debug/net48/Presentation.exe
+fi
