@@ -4,4 +4,10 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/prepare.sh
 dotnet build src/Presentation.csproj
-xvfb-run -a dotnet test tests/Tests.csproj
+set +e
+xvfb-run -a dotnet test tests/Tests.csproj 2>&1 | tee /tmp/ventas-tests.log
+rc=${PIPESTATUS[0]}
+set -e
+# The plain closing line: N passed, N failed
+sed -nE 's/.*Failed: +([0-9]+), Passed: +([0-9]+), Skipped: +([0-9]+).*/\2 passed, \1 failed, \3 skipped/p' /tmp/ventas-tests.log | tail -n 1
+exit $rc
