@@ -1,0 +1,8 @@
+namespace Common.Catalogs
+{
+    public class CatalogoArea
+    {
+        public object descripcion { get; set; }
+        public int idArea { get; set; }
+    }
+}

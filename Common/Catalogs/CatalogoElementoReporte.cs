@@ -1,0 +1,7 @@
+namespace Common.Catalogs
+{
+    public class CatalogoElementoReporte
+    {
+        public int idDocumento { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Common.Catalogs
+{
+    public class CatalogoEstado
+    {
+        public string descripcion { get; set; }
+        public int idEstado { get; set; }
+    }
+}

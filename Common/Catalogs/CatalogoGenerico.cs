@@ -1,0 +1,8 @@
+namespace Common.Catalogs
+{
+    public class CatalogoGenerico
+    {
+        public object descripcion { get; set; }
+        public object idCatalogoGenerico { get; set; }
+    }
+}

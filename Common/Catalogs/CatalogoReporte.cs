@@ -1,0 +1,7 @@
+namespace Common.Catalogs
+{
+    public enum CatalogoReporte
+    {
+        CLIENTES,
+    }
+}

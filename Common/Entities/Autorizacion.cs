@@ -1,0 +1,7 @@
+namespace Common.Entities
+{
+    public class Autorizacion
+    {
+        public bool autorizado { get; set; }
+    }
+}

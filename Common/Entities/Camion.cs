@@ -1,0 +1,11 @@
+namespace Common.Entities
+{
+    public class Camion
+    {
+        public string codigoInterno { get; set; }
+        public object costoViaje { get; set; }
+        public string descripcion { get; set; }
+        public long idCamion { get; set; }
+        public MovimientoSucursal movimientoSucursal { get; set; }
+    }
+}

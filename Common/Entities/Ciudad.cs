@@ -1,0 +1,8 @@
+namespace Common.Entities
+{
+    public class Ciudad
+    {
+        public string descripcion { get; set; }
+        public int idCiudad { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using Common.ValueObjects;
+
+namespace Common.Entities
+{
+    public class Cliente
+    {
+        public string alerta { get; set; }
+        public bool aplicaCredito { get; set; }
+        public string celular { get; set; }
+        public string CODIGO_MODELO { get; set; }
+        public string correo { get; set; }
+        public List<object> cotizaciones { get; set; }
+        public double creditoMaximo { get; set; }
+        public DatosFiscales datosFiscales { get; set; }
+        public EstatusEntidad estatus { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaModificacion { get; set; }
+        public long idCliente { get; set; }
+        public MovimientoSucursal movimientoSucursal { get; set; }
+        public Persona persona { get; set; }
+        public string recibe { get; set; }
+        public int saldoFavor { get; set; }
+        public SegmentoCliente segmentoCliente { get; set; }
+        public string telefono { get; set; }
+        public bool tieneIncidencia { get; set; }
+        public string usuarioCreacion { get; set; }
+        public string usuarioModificacion { get; set; }
+    }
+}

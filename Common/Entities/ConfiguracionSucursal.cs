@@ -1,0 +1,11 @@
+namespace Common.Entities
+{
+    public class ConfiguracionSucursal
+    {
+        public string codigo { get; set; }
+        public string descripcion { get; set; }
+        public int idConfiguracionSucursal { get; set; }
+        public Sucursal sucursal { get; set; }
+        public string valor { get; set; }
+    }
+}

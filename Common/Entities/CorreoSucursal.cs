@@ -1,0 +1,8 @@
+namespace Common.Entities
+{
+    public class CorreoSucursal
+    {
+        public string correo { get; set; }
+        public string descripcion { get; set; }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common.Entities
+{
+    public class DatosFiscales
+    {
+        public string calle { get; set; }
+        public Ciudad ciudad { get; set; }
+        public object cliente { get; set; }
+        public string CODIGO_MODELO { get; set; }
+        public string codigoPostal { get; set; }
+        public string colonia { get; set; }
+        public string correo { get; set; }
+        public string correo2 { get; set; }
+        public string correo3 { get; set; }
+        public List<CorreoDatosFiscales> correos { get; set; }
+        public object direccion { get; set; }
+        public Estado estado { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaModificacion { get; set; }
+        public object filtro { get; set; }
+        public int idCliente { get; set; }
+        public long idDatosFiscales { get; set; }
+        public MovimientoSucursal movimientoSucursal { get; set; }
+        public Municipio municipio { get; set; }
+        public string nombreRazonSocial { get; set; }
+        public string numeroExterior { get; set; }
+        public string numeroInterior { get; set; }
+        public Pais pais { get; set; }
+        public string regimenFiscal { get; set; }
+        public string rfc { get; set; }
+        public string telefono { get; set; }
+        public string usoCfdi { get; set; }
+        public string usuarioCreacion { get; set; }
+        public string usuarioModificacion { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using Common.ValueObjects;
+
+namespace Common.Entities
+{
+    public class DiaExtra
+    {
+        public string comentarios { get; set; }
+        public Empleado empleado { get; set; }
+        public string empleadoStr { get; set; }
+        public EstatusDiaExtra estatus { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaDiaExtra { get; set; }
+        public DateTime fechaModificacion { get; set; }
+        public DateTime fechaNomina { get; set; }
+        public object fechaNominaStr { get; set; }
+        public object idDiaExtra { get; set; }
+        public double monto { get; set; }
+        public Sucursal sucursal { get; set; }
+        public string usuarioCorte { get; set; }
+        public string usuarioCreacion { get; set; }
+        public string usuarioModificacion { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Common.Entities
+{
+    public class EntregaPendiente
+    {
+        public int cantidad { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Common.Entities
+{
+    public class ImpresionSucursal
+    {
+        public object abreviatura { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using Common.ValueObjects;
+
+namespace Common.Entities
+{
+    public class MovimientoConsumo : ICloneable
+    {
+        public string codigoConcepto { get; set; }
+        public string descripcion { get; set; }
+        public EstatusMovimientoPrestamoAhorro estatus { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaFinal { get; set; }
+        public DateTime fechaInicial { get; set; }
+        public DateTime fechaModificacion { get; set; }
+        public long idConsumo { get; set; }
+        public long idMovimientoConsumo { get; set; }
+        public int modificar { get; set; }
+        public double montoCobrar { get; set; }
+        public double montoFinal { get; set; }
+        public double montoInicial { get; set; }
+        public PeriodoSemanas periodoFinal { get; set; }
+        public PeriodoSemanas periodoInicial { get; set; }
+        public string usuarioCreacion { get; set; }
+        public string usuarioModificacion { get; set; }
+
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
+    }
+}

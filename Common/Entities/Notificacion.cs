@@ -1,0 +1,23 @@
+using System;
+using Common.ValueObjects;
+
+namespace Common.Entities
+{
+    public class Notificacion
+    {
+        public string comentarioEstatus { get; set; }
+        public int consecutivo { get; set; }
+        public EstatusNotificacion estatus { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaModificacion { get; set; }
+        public DateTime finVigencia { get; set; }
+        public DateTime inicioVigencia { get; set; }
+        public object mensaje { get; set; }
+        public Remision remision { get; set; }
+        public Sucursal sucursalDestino { get; set; }
+        public Sucursal sucursalOrigen { get; set; }
+        public TipoNotificacion tipo { get; set; }
+        public string usuarioCreacion { get; set; }
+        public string usuarioModificacion { get; set; }
+    }
+}

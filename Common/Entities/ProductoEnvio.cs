@@ -1,0 +1,23 @@
+namespace Common.Entities
+{
+    public class ProductoEnvio
+    {
+        public double cantidad { get; set; }
+        public double cantidadEnviar { get; set; }
+        public double cantidadVenta { get; set; }
+        public object codigoInterno { get; set; }
+        public object descripcion { get; set; }
+        public double descuento { get; set; }
+        public long idProducto { get; set; }
+        public int idProductoRemision { get; set; }
+        public object idSucursal { get; set; }
+        public double importe { get; set; }
+        public double iva { get; set; }
+        public double peso { get; set; }
+        public double precio { get; set; }
+        public double precioCompra { get; set; }
+        public long productoReferencia { get; set; }
+        public double subtotal { get; set; }
+        public double total { get; set; }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using Common.ValueObjects;
+
+namespace Common.Entities
+{
+    public class ProgramacionFactura
+    {
+        public string codigoFacturacion { get; set; }
+        public string codigoPostal { get; set; }
+        public int consecutivo { get; set; }
+        public string correo { get; set; }
+        public TipoElemento elemento { get; set; }
+        public bool enviarCorreo { get; set; }
+        public EstatusCfdi estatus { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaElemento { get; set; }
+        public DateTime fechaModificacion { get; set; }
+        public string formaPago { get; set; }
+        public long idDatosFiscales { get; set; }
+        public long idDocumentoContpaq { get; set; }
+        public long idElemento { get; set; }
+        public long idSucursal { get; set; }
+        public int intentos { get; set; }
+        public object mensaje { get; set; }
+        public string metodoPago { get; set; }
+        public int moneda { get; set; }
+        public bool programacionCliente { get; set; }
+        public string regimenFiscal { get; set; }
+        public string usoCfdi { get; set; }
+        public string usuarioCreacion { get; set; }
+        public string usuarioModificacion { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Common.Entities
+{
+    public class RefaccionServicio
+    {
+        public double cantidad { get; set; }
+        public long idRefaccion { get; set; }
+        public int idRefaccionServicio { get; set; }
+        public long idServicioCamion { get; set; }
+    }
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Common.Catalogs;
+using Common.Facturacion40;
+using Common.ValueObjects;
+
+namespace Common.Entities
+{
+    public class Remision : ICloneable
+    {
+        public AccionesRemision accion { get; set; }
+        public string atiende { get; set; }
+        public CanalVenta canal { get; set; }
+        public Cliente cliente { get; set; }
+        public CodigoFactura codigoFactura { get; set; }
+        public Color colorEntregados { get; set; }
+        public string comentarios { get; set; }
+        public IEnumerable<ComprobanteConcepto40> conceptosFacturacion { get; set; }
+        public int consecutivo { get; set; }
+        public double descuento { get; set; }
+        public Domicilio domicilio { get; set; }
+        public DateTime entrega { get; set; }
+        public double envio { get; set; }
+        public bool envioCredito { get; set; }
+        public double envioDomingo { get; set; }
+        public bool envioExpress { get; set; }
+        public bool equipoDeSeguridad { get; set; }
+        public bool esFrente { get; set; }
+        public EstatusVentas estatus { get; set; }
+        public bool esTransferencia { get; set; }
+        public DateTime fechaCancelacion { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaEntrega { get; set; }
+        public DateTime fechaPago { get; set; }
+        public bool fleteDomingo { get; set; }
+        public FlujoRemision flujo { get; set; }
+        public long idRemision { get; set; }
+        public bool impreso { get; set; }
+        public double iva { get; set; }
+        public bool mejoravit { get; set; }
+        public double monto { get; set; }
+        public bool montosCeros { get; set; }
+        public string motivoCancelacion { get; set; }
+        public int numeroCotizacion { get; set; }
+        public int numeroDeViajes { get; set; }
+        public int numeroImpresion { get; set; }
+        public bool pagado { get; set; }
+        public double parametro { get; set; }
+        public List<ProductoRemision> productosRemision { get; set; }
+        public string recibe { get; set; }
+        public Sucursal sucursal { get; set; }
+        public Sucursal sucursalPago { get; set; }
+        public CatalogoTipoRemision tipo { get; set; }
+        public object tipoCancelacion { get; set; }
+        public double total { get; set; }
+        public object usuarioCancelacion { get; set; }
+        public string usuarioCreacion { get; set; }
+        public string usuarioPago { get; set; }
+        public object viajesEntregados { get; set; }
+
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace Common.Entities
+{
+    public class RetiroDiario
+    {
+        public string descripcion { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaModificacion { get; set; }
+        public int identificador { get; set; }
+        public double montoActual { get; set; }
+        public double montoAumentar { get; set; }
+        public Sucursal sucursal { get; set; }
+        public object usuarioCreacion { get; set; }
+        public object usuarioModificacion { get; set; }
+        public string usuarioReportar { get; set; }
+    }
+}

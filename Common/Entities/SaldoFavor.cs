@@ -1,0 +1,7 @@
+namespace Common.Entities
+{
+    public class SaldoFavor
+    {
+        public MovimientoSucursal movimientoSucursal { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Common.Entities
+{
+    public class SegmentoCliente
+    {
+        public int idSegmentoCliente { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Common.Entities
+{
+    public class Telefono
+    {
+        public long idTelefono { get; set; }
+        public MovimientoSucursal movimientoSucursal { get; set; }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using Common.ValueObjects;
+
+namespace Common.Entities
+{
+    public class VacacionesIncapacidad
+    {
+        public string autoriza { get; set; }
+        public string codigoConcepto { get; set; }
+        public string comentarios { get; set; }
+        public object concepto { get; set; }
+        public Empleado empleado { get; set; }
+        public object empleadoStr { get; set; }
+        public EstatusVacacionesIncapacidades estatus { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaFin { get; set; }
+        public DateTime fechaInicio { get; set; }
+        public DateTime fechaModificacion { get; set; }
+        public DateTime fechaPago { get; set; }
+        public DateTime fechaReincorporacion { get; set; }
+        public object fechaReincorporacionStr { get; set; }
+        public DateTime fechaSolicitud { get; set; }
+        public long idVacacionesIncapacidad { get; set; }
+        public ModoVacacionesIncapacidad modo { get; set; }
+        public double monto { get; set; }
+        public Sucursal sucursal { get; set; }
+        public string usuarioCreacion { get; set; }
+        public string usuarioModificacion { get; set; }
+    }
+}

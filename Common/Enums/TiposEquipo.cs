@@ -1,0 +1,8 @@
+namespace Common.Enums
+{
+    public enum TiposEquipo
+    {
+        CAJA = 2,
+        MOSTRADOR = 3,
+    }
+}

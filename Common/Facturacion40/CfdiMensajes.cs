@@ -1,0 +1,16 @@
+using System;
+
+namespace Common.Facturacion40
+{
+    public class CfdiMensajes
+    {
+        public string codigoMensaje { get; set; }
+        public DateTime fecha { get; set; }
+        public int folio { get; set; }
+        public object idComprobante { get; set; }
+        public long idRemision { get; set; }
+        public object mensaje { get; set; }
+        public string serie { get; set; }
+        public string usuario { get; set; }
+    }
+}

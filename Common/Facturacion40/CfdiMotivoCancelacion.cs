@@ -1,0 +1,7 @@
+namespace Common.Facturacion40
+{
+    public class CfdiMotivoCancelacion
+    {
+        public string claveMotivo { get; set; }
+    }
+}

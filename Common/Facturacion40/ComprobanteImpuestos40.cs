@@ -1,0 +1,8 @@
+namespace Common.Facturacion40
+{
+    public class ComprobanteImpuestos40
+    {
+        public int TotalImpuestosTrasladados { get; set; }
+        public ComprobanteImpuestosTraslado40[] Traslados { get; set; }
+    }
+}

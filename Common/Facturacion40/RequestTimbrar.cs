@@ -1,0 +1,8 @@
+namespace Common.Facturacion40
+{
+    public class RequestTimbrar
+    {
+        public string apikey { get; set; }
+        public string xmlCFDI { get; set; }
+    }
+}

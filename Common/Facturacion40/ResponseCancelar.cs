@@ -1,0 +1,8 @@
+namespace Common.Facturacion40
+{
+    public class ResponseCancelar
+    {
+        public string code { get; set; }
+        public object message { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Common.FacturacionCommon
+{
+    public class CfdiUnidad
+    {
+        public object unidad { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Common.Objetos
+{
+    public class ConexionClienteSignalRDTO
+    {
+        public object nombreCliente { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using Common.ValueObjects;
+
+namespace Common.Objetos
+{
+    public class ControlFacturaDTO
+    {
+        public TipoElemento elementoFacturado { get; set; }
+        public object idControlFactura { get; set; }
+        public long idElemento { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Common.Objetos
+{
+    public class ElementoFacturaDTO
+    {
+        public bool consolidado { get; set; }
+        public object folio { get; set; }
+        public long idElementoConsolidado { get; set; }
+    }
+}

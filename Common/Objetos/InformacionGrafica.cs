@@ -1,0 +1,7 @@
+namespace Common.Objetos
+{
+    public class InformacionGrafica
+    {
+
+    }
+}

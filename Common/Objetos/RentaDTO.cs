@@ -1,0 +1,8 @@
+namespace Common.Objetos
+{
+    public class RentaDTO
+    {
+        public int consecutivo { get; set; }
+        public long idRenta { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Common.Objetos
+{
+    public class TraspasoDTO
+    {
+        public int consecutivo { get; set; }
+        public int numeroViaje { get; set; }
+    }
+}

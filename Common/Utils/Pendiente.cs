@@ -1,0 +1,23 @@
+using Common.Entities;
+using Common.ValueObjects;
+
+namespace Common.Utils
+{
+    public class Pendiente
+    {
+        public object AsignadoA { get; set; }
+        public string Cliente { get; set; }
+        public AccesoQr DatosAdicionales { get; set; }
+        public string Descripcion { get; set; }
+        public string Estado { get; set; }
+        public object estatus { get; set; }
+        public object FechaCreacion { get; set; }
+        public object FechaLimite { get; set; }
+        public long Id { get; set; }
+        public Prioridad Prioridad { get; set; }
+        public string textoVer { get; set; }
+        public string Tipo { get; set; }
+        public string Titulo { get; set; }
+        public string urlMaps { get; set; }
+    }
+}

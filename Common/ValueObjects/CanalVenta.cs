@@ -1,0 +1,10 @@
+namespace Common.ValueObjects
+{
+    public enum CanalVenta
+    {
+        Interfranquicia,
+        Nada,
+        NA,
+        MOSTRADOR,
+    }
+}

@@ -1,0 +1,11 @@
+namespace Common.ValueObjects
+{
+    public enum ESTIMULO
+    {
+        MOSTRAR,
+        TEXTO,
+        FILA,
+        DESHABILITAR,
+        COLOR,
+    }
+}

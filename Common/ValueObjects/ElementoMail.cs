@@ -1,0 +1,9 @@
+namespace Common.ValueObjects
+{
+    public enum ElementoMail
+    {
+        FacturaContpaqi,
+        Consolidado,
+        COBRO_ELEMENTO,
+    }
+}

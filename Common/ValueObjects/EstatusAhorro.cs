@@ -1,0 +1,12 @@
+namespace Common.ValueObjects
+{
+    public enum EstatusAhorro
+    {
+        AHORRO,
+        OMITIR,
+        PENDIENTE,
+        APROBADO,
+        CANCELADO,
+        FINALIZADO,
+    }
+}

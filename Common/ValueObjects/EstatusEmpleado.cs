@@ -1,0 +1,11 @@
+namespace Common.ValueObjects
+{
+    public enum EstatusEmpleado
+    {
+        Intervalo,
+        AC,
+        ACTIVO,
+        BAJA,
+        BAJAIMSS,
+    }
+}

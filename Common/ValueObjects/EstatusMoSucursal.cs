@@ -1,0 +1,9 @@
+namespace Common.ValueObjects
+{
+    public enum EstatusMoSucursal
+    {
+        EnProceso,
+        Descargado,
+        Ejecutado,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Common.ValueObjects
+{
+    public enum EstatusMovimientoPrestamoAhorro
+    {
+        PROCESADO,
+        PENDIENTE,
+        OMITIDO,
+        AC,
+    }
+}

@@ -1,0 +1,11 @@
+namespace Common.ValueObjects
+{
+    public enum EstatusPrestamo
+    {
+        AC,
+        AP,
+        EL,
+        BA,
+        AUTORIZADA,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Common.ValueObjects
+{
+    public enum EstatusRequisicion
+    {
+        Cancelada,
+        CANCELADA = Cancelada,
+        RECHAZADA,
+        GENERADA,
+        SURTIDA,
+        SELECCIONAR,
+    }
+}

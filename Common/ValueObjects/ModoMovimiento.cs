@@ -1,0 +1,25 @@
+namespace Common.ValueObjects
+{
+    public enum ModoMovimiento
+    {
+        manual,
+        Envio,
+        Explicito,
+        CEDIS,
+        NORMAL,
+        SUBIDA,
+        DESCARGA,
+        MANUAL = manual,
+        LOCAL,
+        AC,
+        Registrado,
+        UPDATE,
+        Unico,
+        CREACION,
+        GENERAL,
+        Master,
+        Enviar,
+        Recibir,
+        WebService,
+    }
+}

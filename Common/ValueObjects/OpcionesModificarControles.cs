@@ -1,0 +1,9 @@
+namespace Common.ValueObjects
+{
+    public enum OpcionesModificarControles
+    {
+        TEXTO,
+        ACTIVAR,
+        MUESTRAOCULTA,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Common.ValueObjects
+{
+    public enum PeriodoGrafica
+    {
+        ULTIMOS_SIETE,
+        ULTIMAS_CUATRO,
+        ULTIMOS_SEIS,
+    }
+}

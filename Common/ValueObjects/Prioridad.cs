@@ -1,0 +1,10 @@
+namespace Common.ValueObjects
+{
+    public enum Prioridad
+    {
+        Urgente,
+        Alta,
+        Media,
+        Baja,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Common.ValueObjects
+{
+    public enum TipoColonia
+    {
+        Residencial,
+        Tradicional,
+        PROTEGIDA_CODIGO_QR,
+        PRIVADA,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Common.ValueObjects
+{
+    public enum TipoDescuentoPrestamo
+    {
+        CANTIDADMAXIMA,
+        PE,
+        MO,
+        DIARIOIMPORTE,
+    }
+}

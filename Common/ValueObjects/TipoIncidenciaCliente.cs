@@ -1,0 +1,9 @@
+namespace Common.ValueObjects
+{
+    public enum TipoIncidenciaCliente
+    {
+        FAVOR,
+        CARGO,
+        SALDO_FAVOR,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Common.ValueObjects
+{
+    public enum TipoMovimientoFinanciero
+    {
+        CARGO,
+        ABONO,
+        INGRESO,
+        EGRESO,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Common.ValueObjects
+{
+    public enum TipoNotificacion
+    {
+        Anuncio,
+        Novedades,
+        PAGO,
+    }
+}

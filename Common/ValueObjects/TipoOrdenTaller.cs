@@ -1,0 +1,8 @@
+namespace Common.ValueObjects
+{
+    public enum TipoOrdenTaller
+    {
+        INVALIDO,
+        SERVICIO_RAPIDO,
+    }
+}

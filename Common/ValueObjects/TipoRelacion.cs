@@ -1,0 +1,7 @@
+namespace Common.ValueObjects
+{
+    public enum TipoRelacion
+    {
+        Rep_Ven,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Common.ValueObjects
+{
+    public enum TipoRemisiones
+    {
+        Traspaso_recibido,
+        Traspaso_enviado,
+    }
+}

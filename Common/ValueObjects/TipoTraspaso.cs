@@ -1,0 +1,10 @@
+namespace Common.ValueObjects
+{
+    public enum TipoTraspaso
+    {
+        Ninguna,
+        Taller,
+        BatchToBatch,
+        TraspasoEnviado,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Common.ValueObjects
+{
+    public enum TipoUsoInterno
+    {
+        Ninguna,
+        Produccion,
+        Sin_Uso,
+        OficinaLocal,
+        COMANDA,
+        USO_INTERNO,
+    }
+}

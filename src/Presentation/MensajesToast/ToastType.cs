@@ -1,0 +1,11 @@
+namespace Presentation.MensajesToast
+{
+    public enum ToastType
+    {
+        Success,
+        Error,
+        Warning,
+        Info,
+        Label,
+    }
+}
