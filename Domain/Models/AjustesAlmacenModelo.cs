@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using Common.Objetos;
+using Dapper;
+
+namespace Domain.Models
+{
+    public class AjustesAlmacenModelo
+    {
+        /// <summary>
+        /// Posts, for each stock adjustment given, the adjustment that undoes it: the same product and reason with
+        /// the quantities negated, pointing at the original; returns the number of adjustments posted.
+        /// </summary>
+        public int guardarMovimientosContrarios(List<MovimientoContrarioDTO> movimientos)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Open();
+                using (var transaccion = conexion.BeginTransaction())
+                {
+                    int guardados = 0;
+                    foreach (var m in movimientos)
+                        guardados += conexion.Execute(@"insert into ajusteAlmacen (identificador, consecutivo, idSucursal, idProducto, productoReferenciado, cantidad,
+                            cantidadVenta, descripcion, idCatalogoMovimiento, tipo, origen, idOrigen, usuarioCreacion)
+                            select identificador, consecutivo, idSucursal, idProducto, productoReferenciado, -cantidad, -cantidadVenta, @descripcion,
+                            idCatalogoMovimiento, tipo, origen, idAjusteAlmacen, @usuario from ajusteAlmacen where idAjusteAlmacen = @idAjusteAlmacen",
+                            new { m.descripcion, m.idAjusteAlmacen, usuario = Common.Cache.UsuarioLoginCache.username }, transaccion);
+                    transaccion.Commit();
+                    return guardados;
+                }
+            }
+        }
+    }
+}
