@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Common.Entities;
+using Common.ValueObjects;
+using Domain.Models;
+using Xunit;
+
+namespace Tests.Personal
+{
+    public class NominaTests
+    {
+        private readonly NominaModelo modelo = new NominaModelo();
+
+        private Nomina nuevaNomina(long idSucursal, DateTime inicio, EstatusNomina estatus = EstatusNomina.NOMINA_NUEVA)
+        {
+            var nomina = new Nomina
+            {
+                fechaBase = inicio, fechaInicio = inicio, fechaFin = inicio.AddDays(6), semana = "Semana 10", identificador = inicio.Year * 100 + 10,
+                sucursal = new Sucursal { idSucursal = idSucursal }, estatus = estatus, fechaCreacion = DateTime.Now, fechaModificacion = DateTime.Now
+            };
+            modelo.guardar(nomina);
+            return nomina;
+        }
+
+        [Fact]
+        public void UnPeriodoGuardadoSeEncuentraPorUnDiaDeSusFechasYSuEstatusCambia()
+        {
+            long idSucursal = DatosPersonal.unico();
+            var nomina = nuevaNomina(idSucursal, new DateTime(2026, 3, 1));
+
+            Assert.True(nomina.idNomina > 0);
+            Assert.Equal(nomina.idNomina, modelo.nominaPorFecha(new DateTime(2026, 3, 4), idSucursal).idNomina);
+            Assert.Null(modelo.nominaPorFecha(new DateTime(2026, 3, 8), idSucursal));
+            Assert.Single(modelo.listaNomina(idSucursal, false, -1, 2026));
+            Assert.Empty(modelo.listaNomina(idSucursal, false, -1, 2025));
+
+            nomina.estatus = EstatusNomina.NOMINA_CERRADA;
+            Assert.Equal(nomina.idNomina, modelo.guardar(nomina));
+            Assert.Equal(EstatusNomina.NOMINA_CERRADA, modelo.nominaPorId(nomina.idNomina).estatus);
+        }
+
+        [Fact]
+        public void ProcesarCobraLosAbonosDelPeriodoYLosAhorrosSinDuplicarAlRepetirse()
+        {
+            long idSucursal = DatosPersonal.unico();
+            long idEmpleado = DatosPersonal.empleado(idSucursal);
+            var inicio = new DateTime(2026, 4, 5);
+            var consumo = new Consumo
+            {
+                empleado = new Empleado { idEmpleado = idEmpleado }, sucursal = new Sucursal { idSucursal = idSucursal }, codigoConcepto = "010",
+                monto = 300, montoDescuento = 100, estatus = EstatusPrestamo.AP, fechaInicio = inicio, fechaFin = inicio.AddDays(20),
+                movimientos = Enumerable.Range(0, 3).Select(i => new MovimientoConsumo
+                {
+                    montoInicial = 300 - 100 * i, montoCobrar = 100, montoFinal = 200 - 100 * i, fechaInicial = inicio.AddDays(7 * i),
+                    fechaFinal = inicio.AddDays(7 * i + 6), estatus = EstatusMovimientoPrestamoAhorro.AC
+                }).ToList()
+            };
+            new ConsumoModelo().guardar(consumo);
+            var ahorro = modelo.guardaAhorro(new Ahorro
+            {
+                empleado = new Empleado { idEmpleado = idEmpleado }, sucursal = new Sucursal { idSucursal = idSucursal }, montoAhorro = 50, estatus = EstatusAhorro.APROBADO
+            });
+            var nomina = nuevaNomina(idSucursal, inicio);
+
+            modelo.procesarNomina(nomina, 0);
+            Assert.Equal(2, modelo.procesarNomina(nomina, 0));
+
+            var movimientos = modelo.nominaPorId(nomina.idNomina).movimientos;
+            Assert.Equal(new[] { 100.0, 50.0 }, movimientos.Select(x => x.monto).OrderByDescending(x => x));
+            Assert.All(movimientos, x => Assert.Equal(TipoMovimientoFinanciero.CARGO, x.modo));
+            Assert.Equal(50, modelo.obtenerAhorro(ahorro.idAhorro).montoAhorrado);
+            Assert.Equal(200.0, Convert.ToDouble(new ConsumoModelo().consumoPorId(consumo.idConsumo).montoRestante));
+        }
+
+        [Fact]
+        public void DescargarLaSemanaMarcaComoDescargadosLosPeriodosMigradosDeLaSucursal()
+        {
+            long idSucursal = DatosPersonal.unico();
+            var nomina = nuevaNomina(idSucursal, new DateTime(2026, 5, 3), EstatusNomina.NOMINA_MIGRAR);
+
+            Assert.True(modelo.migrarDescargarMovimientosNomina(null, idSucursal, ModoMovimiento.Recibir, nomina.identificador));
+            Assert.Equal(EstatusNomina.NOMINA_DESCARGADA, modelo.nominaPorId(nomina.idNomina).estatus);
+            Assert.False(modelo.migrarDescargarMovimientosNomina(null, idSucursal, ModoMovimiento.Recibir, nomina.identificador + 1));
+        }
+
+        [Fact]
+        public void SinVerPercepcionesSoloSeListanLosConceptosDelUsuarioYElVacio()
+        {
+            string usuario = "U" + DatosPersonal.unico();
+            DatosPersonal.ejecutar("insert into usuarioConcepto (username, codigoConcepto) values (@usuario, '007')", new { usuario });
+            var conceptosUsuario = modelo.conceptosUsuario(usuario);
+
+            Assert.Equal(new[] { "000", "007" }, modelo.listaConceptosNomina(true, true, conceptosUsuario).Select(x => x.codigoConcepto));
+            Assert.True(modelo.listaConceptosNomina(true, false, conceptosUsuario).Count > 2);
+            Assert.DoesNotContain(modelo.listaConceptosNomina(true, false, conceptosUsuario), x => x.codigoConcepto == "030");
+            Assert.Contains(modelo.listaConceptosVacaciones(), x => x.codigoConcepto == "030");
+        }
+
+        [Fact]
+        public void CambiarSoloElEstatusDeUnAhorroConservaSusMontos()
+        {
+            long idSucursal = DatosPersonal.unico();
+            var ahorro = modelo.guardaAhorro(new Ahorro
+            {
+                empleado = new Empleado { idEmpleado = DatosPersonal.empleado(idSucursal) }, sucursal = new Sucursal { idSucursal = idSucursal },
+                montoAhorro = 100, montoAhorrado = 300, estatus = EstatusAhorro.AHORRO
+            });
+            ahorro.actualizarSoloEstatus = true;
+            ahorro.estatus = EstatusAhorro.CANCELADO;
+            ahorro.montoAhorrado = 0;
+
+            var guardado = modelo.guardaAhorro(ahorro);
+
+            Assert.Equal(EstatusAhorro.CANCELADO, guardado.estatus);
+            Assert.Equal(300, guardado.montoAhorrado);
+            Assert.Equal(ahorro.idAhorro, modelo.buscarAhorros(ahorro.empleado.idEmpleado, idSucursal).First().idAhorro);
+        }
+    }
+}

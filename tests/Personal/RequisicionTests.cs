@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Common.Entities;
+using Common.ValueObjects;
+using Domain.Models;
+using Xunit;
+
+namespace Tests.Personal
+{
+    public class RequisicionTests
+    {
+        private readonly RequisicionModelo modelo = new RequisicionModelo();
+
+        private Requisicion nueva(long idSucursal, long idOrigen)
+        {
+            var requisicion = new Requisicion
+            {
+                sucursal = new Sucursal { idSucursal = idSucursal }, sucursalOrigen = new Sucursal { idSucursal = idSucursal }, idOrigen = idOrigen,
+                origen = OrigenRequisicion.ALMACEN, estatus = EstatusRequisicion.GENERADA, fechaCreacion = DateTime.Now,
+                productosRequisicion = new List<ProductoRequisicion> { new ProductoRequisicion { idProducto = 1, codigoInterno = "P1", cantidadRequisicion = 2, renglon = 1 } }
+            };
+            modelo.guardar(requisicion);
+            return requisicion;
+        }
+
+        [Fact]
+        public void CadaSucursalNumeraSusRequisicionesYSeBuscanPorFolio()
+        {
+            long idSucursal = DatosPersonal.unico();
+
+            Assert.Equal(1, nueva(idSucursal, DatosPersonal.unico()).consecutivo);
+            var segunda = nueva(idSucursal, DatosPersonal.unico());
+
+            Assert.Equal(2, segunda.consecutivo);
+            var encontrada = modelo.buscarRequisicion(new Requisicion { consecutivo = 2, sucursal = new Sucursal { idSucursal = idSucursal } });
+            Assert.Equal(segunda.idRequisicion, encontrada.idRequisicion);
+            Assert.Equal("P1", encontrada.productosRequisicion.Single().codigoInterno);
+        }
+
+        [Fact]
+        public void PorOrigenSeEncuentraLaVigenteYUnaCanceladaSoloSiNoHayOtra()
+        {
+            long idSucursal = DatosPersonal.unico();
+            long idOrigen = DatosPersonal.unico();
+            var primera = nueva(idSucursal, idOrigen);
+            primera.comentariosEstatus = "CANCELADA";
+            Assert.Equal(1, modelo.cancelarRequisicion(primera));
+            Assert.Equal(EstatusRequisicion.CANCELADA, modelo.buscarPorIdOrigen(idOrigen).estatus);
+
+            var segunda = nueva(idSucursal, idOrigen);
+            nueva(idSucursal, DatosPersonal.unico());
+
+            Assert.Equal(segunda.idRequisicion, modelo.buscarPorIdOrigen(idOrigen).idRequisicion);
+            Assert.Null(modelo.buscarPorIdOrigen(DatosPersonal.unico()));
+        }
+
+        [Fact]
+        public void SoloUnaRequisicionSurtidaRegresaAGenerada()
+        {
+            var requisicion = nueva(DatosPersonal.unico(), DatosPersonal.unico());
+
+            Assert.Equal(0, modelo.regresarEstatus(requisicion));
+            requisicion.estatus = EstatusRequisicion.SURTIDA;
+            modelo.guardar(requisicion);
+            Assert.Equal(1, modelo.regresarEstatus(requisicion));
+            Assert.Equal(EstatusRequisicion.GENERADA, modelo.buscarPorIdOrigen(requisicion.idOrigen).estatus);
+        }
+
+        [Fact]
+        public void ElOrigenEsLaRemisionDeLaSucursalConSusProductos()
+        {
+            long idSucursal = DatosPersonal.unico();
+            int folio = (int)(DatosPersonal.unico() % 1000000);
+            long idRemision = DatosPersonal.escalar<long>("insert into remision (consecutivo, idSucursal) values (@folio, @idSucursal) returning idRemision", new { folio, idSucursal });
+            DatosPersonal.ejecutar("insert into productoRemision (idRemision, idProducto, codigoInterno, cantidad, precio) values (@idRemision, 5, 'A', 3, 10), (@idRemision, 6, 'B', 1, 20)", new { idRemision });
+
+            var origen = modelo.buscarOrigen(new Requisicion { consecutivoOrigen = folio, sucursalOrigen = new Sucursal { idSucursal = idSucursal } });
+
+            Assert.Equal(idRemision, origen.idOrigen);
+            Assert.Equal(new[] { 3.0, 1.0 }, origen.productosRequisicion.Select(x => x.cantidadOrigen));
+            Assert.Equal(new[] { 1, 2 }, origen.productosRequisicion.Select(x => x.renglon));
+            Assert.Null(modelo.buscarOrigen(new Requisicion { consecutivoOrigen = folio, sucursalOrigen = new Sucursal { idSucursal = idSucursal + 1 } }));
+        }
+    }
+}
