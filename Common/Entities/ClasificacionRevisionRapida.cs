@@ -1,7 +1,8 @@
 namespace Common.Entities
 {
-    public class ClasificacionRevisionRapida
+    public enum ClasificacionRevisionRapida
     {
-
+        PREVENTIVO,
+        CORRECTIVO,
     }
 }

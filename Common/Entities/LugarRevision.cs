@@ -1,7 +1,8 @@
 namespace Common.Entities
 {
-    public class LugarRevision
+    public enum LugarRevision
     {
-
+        SUCURSAL,
+        RUTA,
     }
 }

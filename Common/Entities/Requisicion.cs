@@ -8,7 +8,7 @@ namespace Common.Entities
     {
         public Area areaDestino { get; set; }
         public Area areaOrigen { get; set; }
-        public object chofer { get; set; }
+        public Empleado chofer { get; set; }
         public string comentarios { get; set; }
         public string comentariosEstatus { get; set; }
         public int consecutivo { get; set; }
