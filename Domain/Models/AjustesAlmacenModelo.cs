@@ -20,10 +20,10 @@ namespace Domain.Models
                     int guardados = 0;
                     foreach (var m in movimientos)
                         guardados += conexion.Execute(@"insert into ajusteAlmacen (identificador, consecutivo, idSucursal, idProducto, productoReferenciado, cantidad,
-                            cantidadVenta, descripcion, idCatalogoMovimiento, tipo, origen, idOrigen, usuarioCreacion)
+                            cantidadVenta, descripcion, idCatalogoMovimiento, tipo, origen, idOrigen)
                             select identificador, consecutivo, idSucursal, idProducto, productoReferenciado, -cantidad, -cantidadVenta, @descripcion,
-                            idCatalogoMovimiento, tipo, origen, idAjusteAlmacen, @usuario from ajusteAlmacen where idAjusteAlmacen = @idAjusteAlmacen",
-                            new { m.descripcion, m.idAjusteAlmacen, usuario = Common.Cache.UsuarioLoginCache.username }, transaccion);
+                            idCatalogoMovimiento, tipo, origen, idAjusteAlmacen from ajusteAlmacen where idAjusteAlmacen = @idAjusteAlmacen",
+                            new { m.descripcion, m.idAjusteAlmacen }, transaccion);
                     transaccion.Commit();
                     return guardados;
                 }

@@ -22,15 +22,14 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// Extra days whose creation date (or, with porFechaDiaExtra, whose extra day) falls in the range;
-        /// with soloEstatus only those of that status, with soloSucursalActual only the user's branch.
+        /// Extra days whose creation date (with porFechaDiaExtra their extra day, with porFechaNomina their payroll
+        /// date) falls in the range; with soloEstatus only those of that status.
         /// </summary>
-        public List<DiaExtra> listadoDiasExtra(DateTime fechaInicio, DateTime fechaFin, EstatusDiaExtra estatus, bool soloEstatus, bool porFechaDiaExtra, bool soloSucursalActual)
+        public List<DiaExtra> listadoDiasExtra(DateTime fechaInicio, DateTime fechaFin, EstatusDiaExtra estatus, bool soloEstatus, bool porFechaDiaExtra, bool porFechaNomina)
         {
-            return consultar(@" where (case when @porFechaDiaExtra then d.fechaDiaExtra else d.fechaCreacion end)::date between @fechaInicio::date and @fechaFin::date
-                and (not @soloEstatus or d.estatus = @estatus) and (not @soloSucursalActual or d.idSucursal = @idSucursal) order by d.fechaDiaExtra desc, d.idDiaExtra desc",
-                new { fechaInicio, fechaFin, estatus = (int)estatus, soloEstatus, porFechaDiaExtra, soloSucursalActual,
-                    idSucursal = Common.Cache.UsuarioLoginCache.sucursalActual?.idSucursal ?? 0, pagado = (int)EstatusDiaExtra.PAGADO });
+            return consultar(@" where (case when @porFechaDiaExtra then d.fechaDiaExtra when @porFechaNomina then d.fechaNomina else d.fechaCreacion end)::date
+                between @fechaInicio::date and @fechaFin::date and (not @soloEstatus or d.estatus = @estatus) order by d.fechaDiaExtra desc, d.idDiaExtra desc",
+                new { fechaInicio, fechaFin, estatus = (int)estatus, soloEstatus, porFechaDiaExtra, porFechaNomina, pagado = (int)EstatusDiaExtra.PAGADO });
         }
 
         public DiaExtra diaExtraPorId(long idDiaExtra)

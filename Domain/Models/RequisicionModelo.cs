@@ -132,7 +132,7 @@ namespace Domain.Models
             using (var conexion = Conexion.abrir())
                 return conexion.Execute(@"update requisicion set estatus = @cancelada, comentariosEstatus = @comentariosEstatus, usuarioModificacion = @usuarioModificacion,
                     fechaModificacion = now() where idRequisicion = @idRequisicion",
-                    new { cancelada = (int)EstatusRequisicion.CANCELADA, requisicion.comentariosEstatus, usuarioModificacion = Common.Cache.UsuarioLoginCache.username, requisicion.idRequisicion });
+                    new { cancelada = (int)EstatusRequisicion.CANCELADA, requisicion.comentariosEstatus, requisicion.usuarioModificacion, requisicion.idRequisicion });
         }
 
         /// <summary>Returns a supplied or rejected requisition to GENERADA; returns the rows changed.</summary>
@@ -142,7 +142,7 @@ namespace Domain.Models
                 return conexion.Execute(@"update requisicion set estatus = @generada, usuarioModificacion = @usuarioModificacion, fechaModificacion = now()
                     where idRequisicion = @idRequisicion and estatus in (@surtida, @rechazada)",
                     new { generada = (int)EstatusRequisicion.GENERADA, surtida = (int)EstatusRequisicion.SURTIDA, rechazada = (int)EstatusRequisicion.RECHAZADA,
-                        usuarioModificacion = Common.Cache.UsuarioLoginCache.username, requisicion.idRequisicion });
+                        requisicion.usuarioModificacion, requisicion.idRequisicion });
         }
     }
 }
