@@ -2,7 +2,7 @@ namespace Common.Catalogs
 {
     public class CatalogoChofer
     {
-        public object chofer { get; set; }
-        public object idEmpleado { get; set; }
+        public string chofer { get; set; }
+        public long idEmpleado { get; set; }
     }
 }

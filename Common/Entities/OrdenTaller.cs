@@ -16,7 +16,7 @@ namespace Common.Entities
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaModificacion { get; set; }
         public DateTime fechaOrden { get; set; }
-        public object filtro { get; set; }
+        public string filtro { get; set; }
         public long idChofer { get; set; }
         public long idOrdenTaller { get; set; }
         public LugarRevision lugarRevision { get; set; }
