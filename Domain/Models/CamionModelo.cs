@@ -30,7 +30,7 @@ namespace Domain.Models
             using (var conexion = Conexion.abrir())
                 conexion.Execute(@"insert into camion (idCamion, codigoInterno, descripcion, costoViaje) values (@idCamion, @codigoInterno, @descripcion, @costoViaje)
                     on conflict (idCamion) do update set codigoInterno = excluded.codigoInterno, descripcion = excluded.descripcion, costoViaje = excluded.costoViaje",
-                    new { camion.idCamion, camion.codigoInterno, camion.descripcion, costoViaje = System.Convert.ToDouble(camion.costoViaje) });
+                    new { camion.idCamion, camion.codigoInterno, camion.descripcion, camion.costoViaje });
         }
 
         public List<CamionServicio> serviciosCamion(long idCamion)
@@ -50,7 +50,7 @@ namespace Domain.Models
         {
             var valores = new
             {
-                idServicioCamion = System.Convert.ToInt64(camionServicio.idServicioCamion), camionServicio.idCamion, camionServicio.descripcion, camionServicio.periodicidad,
+                camionServicio.idServicioCamion, camionServicio.idCamion, camionServicio.descripcion, camionServicio.periodicidad,
                 camionServicio.usuarioCreacion, camionServicio.fechaCreacion, camionServicio.usuarioModificacion, camionServicio.fechaModificacion
             };
             using (var conexion = Conexion.abrir())

@@ -90,9 +90,9 @@ namespace Domain.Models
                             conexion.Execute(@"insert into productoConsumo (idConsumo, idProducto, codigoConcepto, codigoInterno, codigoProducto, descripcion, cantidad,
                                 cantidadVenta, precio, importe, productoReferencia) values (@idConsumo, @idProducto, @codigoConcepto, @codigoInterno, @codigoProducto,
                                 @descripcion, @cantidad, @cantidadVenta, @precio, @importe, @productoReferencia)",
-                                new { consumo.idConsumo, idProducto = System.Convert.ToInt64(producto.idProducto), consumo.codigoConcepto, producto.codigoInterno,
-                                    producto.codigoProducto, producto.descripcion, producto.cantidad, cantidadVenta = System.Convert.ToDouble(producto.cantidadVenta),
-                                    precio = System.Convert.ToDouble(producto.precio), producto.importe, productoReferencia = System.Convert.ToInt64(producto.productoReferencia) }, transaccion);
+                                new { consumo.idConsumo, producto.idProducto, consumo.codigoConcepto, producto.codigoInterno,
+                                    producto.codigoProducto, producto.descripcion, producto.cantidad, producto.cantidadVenta,
+                                    producto.precio, producto.importe, producto.productoReferencia }, transaccion);
                     }
                     if (consumo.movimientos != null)
                     {

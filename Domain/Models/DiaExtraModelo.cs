@@ -48,7 +48,7 @@ namespace Domain.Models
         /// <summary>Stores a new extra day or the changes to one; returns its id.</summary>
         public long guardar(DiaExtra diaExtra)
         {
-            long idDiaExtra = Convert.ToInt64(diaExtra.idDiaExtra);
+            long idDiaExtra = diaExtra.idDiaExtra;
             var valores = new
             {
                 idDiaExtra, diaExtra.empleado.idEmpleado, idSucursal = diaExtra.sucursal?.idSucursal, fechaNomina = diaExtra.fechaNomina == DateTime.MinValue ? (DateTime?)null : diaExtra.fechaNomina,

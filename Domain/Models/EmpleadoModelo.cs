@@ -39,9 +39,10 @@ namespace Domain.Models
         public Empleado empleadoPorId(long idEmpleado)
         {
             using (var conexion = Conexion.abrir())
-                return conexion.Query<Empleado, Persona, Sucursal, Empleado>(@"select e.*, p.idPersona, p.nombre, p.apellidoPaterno, p.apellidoMaterno,
-                    e.idSucursal from empleado e left join persona p on p.idPersona = e.idPersona where e.idEmpleado = @idEmpleado",
-                    (e, p, s) => { e.persona = p; e.sucursal = s; return e; }, new { idEmpleado }, splitOn: "idPersona,idSucursal").FirstOrDefault();
+                return conexion.Query<Empleado, Persona, Sucursal, Cliente, Empleado>(@"select e.*, p.idPersona, p.nombre, p.apellidoPaterno, p.apellidoMaterno,
+                    e.idSucursal, c.idCliente from empleado e left join persona p on p.idPersona = e.idPersona
+                    left join cliente c on c.idEmpleado = e.idEmpleado where e.idEmpleado = @idEmpleado",
+                    (e, p, s, c) => { e.persona = p; e.sucursal = s; e.empleadoCliente = c; return e; }, new { idEmpleado }, splitOn: "idPersona,idSucursal,idCliente").FirstOrDefault();
         }
 
         /// <summary>Writes the employee, as read from the other connection, under its own id.</summary>

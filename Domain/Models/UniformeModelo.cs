@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Common.Entities;
 using Common.ValueObjects;
@@ -28,8 +27,8 @@ namespace Domain.Models
         {
             return new
             {
-                idUniforme = Convert.ToInt64(uniforme.idUniforme), uniforme.codigo, uniforme.descripcion, costo = Convert.ToDouble(uniforme.costo),
-                idProducto = Convert.ToInt64(uniforme.idProducto), uniforme.existencia, estatus = (int)uniforme.estatus, uniforme.usuarioCreacion,
+                uniforme.idUniforme, uniforme.codigo, uniforme.descripcion, uniforme.costo,
+                uniforme.idProducto, uniforme.existencia, estatus = (int)uniforme.estatus, uniforme.usuarioCreacion,
                 uniforme.fechaCreacion, uniforme.usuarioModificacion, uniforme.fechaModificacion
             };
         }
@@ -39,11 +38,11 @@ namespace Domain.Models
         {
             using (var conexion = Conexion.abrir())
             {
-                if (Convert.ToInt64(uniforme.idUniforme) > 0)
+                if (uniforme.idUniforme > 0)
                 {
                     conexion.Execute(@"update uniforme set descripcion = @descripcion, costo = @costo, idProducto = @idProducto, existencia = @existencia,
                         estatus = @estatus, usuarioModificacion = @usuarioModificacion, fechaModificacion = @fechaModificacion where idUniforme = @idUniforme", valores(uniforme));
-                    return Convert.ToInt64(uniforme.idUniforme);
+                    return uniforme.idUniforme;
                 }
                 long id = conexion.ExecuteScalar<long>(@"insert into uniforme (codigo, descripcion, costo, idProducto, existencia, estatus, usuarioCreacion,
                     fechaCreacion, usuarioModificacion, fechaModificacion) values (@codigo, @descripcion, @costo, @idProducto, @existencia, @estatus,

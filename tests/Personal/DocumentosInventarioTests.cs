@@ -87,15 +87,15 @@ namespace Tests.Personal
         {
             var modelo = new UniformeModelo();
             string codigo = "UNI" + DatosPersonal.unico();
-            var uniforme = new Uniforme { codigo = codigo, descripcion = "PLAYERA", costo = 120.0, idProducto = 0L, estatus = EstatusEntidad.ACTIVO };
+            var uniforme = new Uniforme { codigo = codigo, descripcion = "PLAYERA", costo = 120.0, estatus = EstatusEntidad.ACTIVO };
 
             long id = modelo.guardar(uniforme);
             uniforme.costo = 150.0;
             Assert.Equal(id, modelo.guardar(uniforme));
 
             var guardado = modelo.uniformePorCodigo(codigo);
-            Assert.Equal(id, Convert.ToInt64(guardado.idUniforme));
-            Assert.Equal(150.0, Convert.ToDouble(guardado.costo));
+            Assert.Equal(id, guardado.idUniforme);
+            Assert.Equal(150.0, guardado.costo);
             Assert.Null(modelo.uniformePorCodigo(codigo + "X"));
         }
 

@@ -70,7 +70,7 @@ namespace Tests.Personal
             Assert.Equal(new[] { 100.0, 50.0 }, movimientos.Select(x => x.monto).OrderByDescending(x => x));
             Assert.All(movimientos, x => Assert.Equal(TipoMovimientoFinanciero.CARGO, x.modo));
             Assert.Equal(50, modelo.obtenerAhorro(ahorro.idAhorro).montoAhorrado);
-            Assert.Equal(200.0, Convert.ToDouble(new ConsumoModelo().consumoPorId(consumo.idConsumo).montoRestante));
+            Assert.Equal(200.0, new ConsumoModelo().consumoPorId(consumo.idConsumo).montoRestante);
         }
 
         [Fact]

@@ -19,7 +19,7 @@ namespace Tests.Personal
 
             var choferes = new EmpleadoModelo().catalogoEmpleadosPorPuesto(new Puesto { idPuesto = idPuesto }, true).ToList();
 
-            Assert.Equal(new object[] { activo }, choferes.Select(x => (object)Convert.ToInt64(x.idEmpleado)));
+            Assert.Equal(new object[] { activo }, choferes.Select(x => (object)x.idEmpleado));
             Assert.StartsWith("JUAN PEREZ", choferes[0].chofer.ToString());
             Assert.Equal(2, new EmpleadoModelo().catalogoEmpleadosPorPuesto(new Puesto { idPuesto = idPuesto }, false).Count());
         }
@@ -51,8 +51,8 @@ namespace Tests.Personal
 
             Assert.True(modelo.validaDiaExtraExistente(idEmpleado, dia.AddHours(15)));
             Assert.False(modelo.validaDiaExtraExistente(idEmpleado, dia.AddDays(1)));
-            Assert.Contains(modelo.listadoDiasExtra(dia, dia, EstatusDiaExtra.CORTE, false, true, false), x => Convert.ToInt64(x.idDiaExtra) == id);
-            Assert.Empty(modelo.listadoDiasExtra(dia, dia, EstatusDiaExtra.CORTE, true, true, false).Where(x => Convert.ToInt64(x.idDiaExtra) == id));
+            Assert.Contains(modelo.listadoDiasExtra(dia, dia, EstatusDiaExtra.CORTE, false, true, false), x => x.idDiaExtra == id);
+            Assert.Empty(modelo.listadoDiasExtra(dia, dia, EstatusDiaExtra.CORTE, true, true, false).Where(x => x.idDiaExtra == id));
             Assert.Equal(250, modelo.diaExtraPorId(id).monto);
         }
 
