@@ -74,16 +74,16 @@ namespace Domain.Models
 
         /// <summary>
         /// Computes the period's payroll movements (all employees of its branch, or only idEmpleado): the
-        /// approved consumos' instalments that fall in the period are charged and marked processed, approved
-        /// savings are charged and added to what each plan has saved, extra days sent to payroll and
-        /// vacations or disabilities paid in the period are credited. Returns the number of movements.
+        /// approved consumos' instalments that fall in the period are deducted (EGRESO) and marked processed, approved
+        /// savings are deducted and added to what each plan has saved, extra days sent to payroll and
+        /// vacations or disabilities paid in the period are perceptions (INGRESO). Returns the number of movements.
         /// </summary>
         public long procesarNomina(Nomina nomina, long idEmpleado)
         {
             var valores = new
             {
                 nomina.idNomina, nomina.sucursal.idSucursal, nomina.fechaInicio, nomina.fechaFin, idEmpleado,
-                cargo = (int)TipoMovimientoFinanciero.CARGO, abono = (int)TipoMovimientoFinanciero.ABONO,
+                egreso = (int)TipoMovimientoFinanciero.EGRESO, ingreso = (int)TipoMovimientoFinanciero.INGRESO,
                 aprobado = (int)EstatusPrestamo.AP, registrado = (int)EstatusMovimientoPrestamoAhorro.AC, pendiente = (int)EstatusMovimientoPrestamoAhorro.PENDIENTE,
                 procesado = (int)EstatusMovimientoPrestamoAhorro.PROCESADO, ahorroAprobado = (int)EstatusAhorro.APROBADO,
                 diaNomina = (int)EstatusDiaExtra.NOMINA, autorizada = (int)EstatusVacacionesIncapacidades.AUTORIZADA,
@@ -99,19 +99,19 @@ namespace Domain.Models
                             where m.idNomina = @idNomina and m.origen = 'AHORRO' and m.idEntidad = a.idAhorro and (@idEmpleado = 0 or m.idEmpleado = @idEmpleado);
                         delete from movimientoNomina where idNomina = @idNomina and (@idEmpleado = 0 or idEmpleado = @idEmpleado);
                         insert into movimientoNomina (idNomina, idEmpleado, codigoConcepto, descripcionConcepto, modo, monto, origen, idEntidad)
-                            select @idNomina, c.idEmpleado, c.codigoConcepto, cn.descripcion, @cargo, m.montoCobrar, 'CONSUMO', m.idMovimientoConsumo
+                            select @idNomina, c.idEmpleado, c.codigoConcepto, cn.descripcion, @egreso, m.montoCobrar, 'CONSUMO', m.idMovimientoConsumo
                             from movimientoConsumo m join consumo c on c.idConsumo = m.idConsumo left join conceptoNomina cn on cn.codigoConcepto = c.codigoConcepto
                             where c.idSucursal = @idSucursal and c.estatus = @aprobado and m.estatus in (@registrado, @pendiente, @procesado)
                             and m.fechaInicial::date between @fechaInicio::date and @fechaFin::date and (@idEmpleado = 0 or c.idEmpleado = @idEmpleado);
                         insert into movimientoNomina (idNomina, idEmpleado, codigoConcepto, descripcionConcepto, modo, monto, origen, idEntidad)
-                            select @idNomina, a.idEmpleado, null, 'AHORRO', @cargo, a.montoAhorro, 'AHORRO', a.idAhorro from ahorro a
+                            select @idNomina, a.idEmpleado, null, 'AHORRO', @egreso, a.montoAhorro, 'AHORRO', a.idAhorro from ahorro a
                             where a.idSucursal = @idSucursal and a.estatus = @ahorroAprobado and (@idEmpleado = 0 or a.idEmpleado = @idEmpleado);
                         insert into movimientoNomina (idNomina, idEmpleado, codigoConcepto, descripcionConcepto, modo, monto, origen, idEntidad)
-                            select @idNomina, d.idEmpleado, null, 'DIA EXTRA', @abono, d.monto, 'DIA_EXTRA', d.idDiaExtra from diaExtra d
+                            select @idNomina, d.idEmpleado, null, 'DIA EXTRA', @ingreso, d.monto, 'DIA_EXTRA', d.idDiaExtra from diaExtra d
                             where d.idSucursal = @idSucursal and d.estatus = @diaNomina and d.fechaNomina::date between @fechaInicio::date and @fechaFin::date
                             and (@idEmpleado = 0 or d.idEmpleado = @idEmpleado);
                         insert into movimientoNomina (idNomina, idEmpleado, codigoConcepto, descripcionConcepto, modo, monto, origen, idEntidad)
-                            select @idNomina, v.idEmpleado, v.codigoConcepto, cn.descripcion, @abono, v.monto, 'VACACIONES', v.idVacacionesIncapacidad
+                            select @idNomina, v.idEmpleado, v.codigoConcepto, cn.descripcion, @ingreso, v.monto, 'VACACIONES', v.idVacacionesIncapacidad
                             from vacacionesIncapacidad v left join conceptoNomina cn on cn.codigoConcepto = v.codigoConcepto
                             where v.idSucursal = @idSucursal and v.estatus in (@autorizada, @enCurso, @reincorporada)
                             and v.fechaPago::date between @fechaInicio::date and @fechaFin::date and (@idEmpleado = 0 or v.idEmpleado = @idEmpleado);

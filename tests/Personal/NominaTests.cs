@@ -68,7 +68,7 @@ namespace Tests.Personal
 
             var movimientos = modelo.nominaPorId(nomina.idNomina).movimientos;
             Assert.Equal(new[] { 100.0, 50.0 }, movimientos.Select(x => x.monto).OrderByDescending(x => x));
-            Assert.All(movimientos, x => Assert.Equal(TipoMovimientoFinanciero.CARGO, x.modo));
+            Assert.All(movimientos, x => Assert.Equal(TipoMovimientoFinanciero.EGRESO, x.modo));
             Assert.Equal(50, modelo.obtenerAhorro(ahorro.idAhorro).montoAhorrado);
             Assert.Equal(200.0, new ConsumoModelo().consumoPorId(consumo.idConsumo).montoRestante);
         }
