@@ -52,7 +52,7 @@ namespace Tests.Personal
             Assert.True(modelo.validaDiaExtraExistente(idEmpleado, dia.AddHours(15)));
             Assert.False(modelo.validaDiaExtraExistente(idEmpleado, dia.AddDays(1)));
             Assert.Contains(modelo.listadoDiasExtra(dia, dia, EstatusDiaExtra.CORTE, false, true, false), x => x.idDiaExtra == id);
-            Assert.Empty(modelo.listadoDiasExtra(dia, dia, EstatusDiaExtra.CORTE, true, true, false).Where(x => x.idDiaExtra == id));
+            Assert.DoesNotContain(modelo.listadoDiasExtra(dia, dia, EstatusDiaExtra.CORTE, true, true, false), x => x.idDiaExtra == id);
             Assert.Equal(250, modelo.diaExtraPorId(id).monto);
         }
 

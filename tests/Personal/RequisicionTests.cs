@@ -16,7 +16,7 @@ namespace Tests.Personal
         {
             var requisicion = new Requisicion
             {
-                sucursal = new Sucursal { idSucursal = idSucursal }, sucursalOrigen = new Sucursal { idSucursal = idSucursal }, idOrigen = idOrigen,
+                sucursal = new Sucursal { idSucursal = idSucursal }, sucursalOrigen = new Sucursal { idSucursal = idSucursal }, idOrigen = idOrigen, areaDestino = new Area { idArea = 7 },
                 origen = OrigenRequisicion.ALMACEN, estatus = EstatusRequisicion.GENERADA, fechaCreacion = DateTime.Now,
                 productosRequisicion = new List<ProductoRequisicion> { new ProductoRequisicion { idProducto = 1, codigoInterno = "P1", cantidadRequisicion = 2, renglon = 1 } }
             };
@@ -36,6 +36,8 @@ namespace Tests.Personal
             var encontrada = modelo.buscarRequisicion(new Requisicion { consecutivo = 2, sucursal = new Sucursal { idSucursal = idSucursal } });
             Assert.Equal(segunda.idRequisicion, encontrada.idRequisicion);
             Assert.Equal("P1", encontrada.productosRequisicion.Single().codigoInterno);
+            Assert.Equal(idSucursal, encontrada.sucursalOrigen.idSucursal);
+            Assert.Equal(7, encontrada.areaDestino.idArea);
         }
 
         [Fact]
