@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Common.Objetos;
 using Dapper;
 
@@ -8,7 +9,8 @@ namespace Domain.Models
     {
         /// <summary>
         /// Posts, for each stock adjustment given, the adjustment that undoes it: the same product and reason with
-        /// the quantities negated, pointing at the original; returns the number of adjustments posted.
+        /// the quantities negated, pointing at the original, and takes the original quantity back out of the branch's
+        /// stock of the product; returns the number of adjustments posted.
         /// </summary>
         public int guardarMovimientosContrarios(List<MovimientoContrarioDTO> movimientos)
         {
@@ -24,6 +26,9 @@ namespace Domain.Models
                             select identificador, consecutivo, idSucursal, idProducto, productoReferenciado, -cantidad, -cantidadVenta, @descripcion,
                             idCatalogoMovimiento, tipo, origen, idAjusteAlmacen from ajusteAlmacen where idAjusteAlmacen = @idAjusteAlmacen",
                             new { m.descripcion, m.idAjusteAlmacen }, transaccion);
+                    conexion.Execute(@"update productoSucursal ps set existencia = ps.existencia - a.cantidad from ajusteAlmacen a
+                        where a.idAjusteAlmacen = any(@ajustes) and ps.idProducto = a.idProducto and ps.idSucursal = a.idSucursal",
+                        new { ajustes = movimientos.Select(x => x.idAjusteAlmacen).ToArray() }, transaccion);
                     transaccion.Commit();
                     return guardados;
                 }

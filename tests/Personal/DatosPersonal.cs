@@ -20,6 +20,7 @@ namespace Tests.Personal
             ejecutar(@"create table if not exists persona (idPersona bigserial primary key, nombre text not null default '', apellidoPaterno text not null default '', apellidoMaterno text not null default '');
                 create table if not exists sucursal (idSucursal bigserial primary key, descripcion text not null, abreviatura text not null default '');
                 create table if not exists cliente (idCliente bigserial primary key, idPersona bigint, idEmpleado bigint);
+                create table if not exists productoSucursal (idProducto bigint not null, idSucursal bigint not null, existencia double precision not null default 0);
                 create table if not exists area (idArea serial primary key, descripcion text not null);
                 create table if not exists producto (idProducto bigserial primary key, codigoInterno text not null, descripcion text not null default '');
                 create table if not exists usuario (idUsuario bigserial primary key, username text not null unique, password text not null, idEmpleado bigint, clavePersonal text not null default '');

@@ -64,12 +64,14 @@ namespace Tests.Personal
             long idSucursal = DatosPersonal.unico();
             int idAjuste = DatosPersonal.escalar<int>(@"insert into ajusteAlmacen (identificador, consecutivo, idSucursal, idProducto, cantidad, cantidadVenta, idCatalogoMovimiento, tipo)
                 values (5, 12, @idSucursal, 9, 4, 4, 1, 2) returning idAjusteAlmacen", new { idSucursal });
+            DatosPersonal.ejecutar("insert into productoSucursal (idProducto, idSucursal, existencia) values (9, @idSucursal, 10)", new { idSucursal });
 
             int guardados = new AjustesAlmacenModelo().guardarMovimientosContrarios(new List<MovimientoContrarioDTO> { new MovimientoContrarioDTO { idAjusteAlmacen = idAjuste, descripcion = "MOV. CONTRARIO" } });
 
             Assert.Equal(1, guardados);
             Assert.Equal(-4.0, DatosPersonal.escalar<double>("select cantidad from ajusteAlmacen where idOrigen = @idAjuste", new { idAjuste }));
             Assert.Equal(0.0, DatosPersonal.escalar<double>("select sum(cantidad) from ajusteAlmacen where idSucursal = @idSucursal", new { idSucursal }));
+            Assert.Equal(6.0, DatosPersonal.escalar<double>("select existencia from productoSucursal where idSucursal = @idSucursal", new { idSucursal }));
         }
 
         [Fact]
