@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Common.Contpaqi;
 using Common.ValueObjects;
@@ -10,5 +11,12 @@ namespace Common.Entities
         public ConfiguracionContpaqi configuracion { get; set; }
         public ProcesoControlFactura proceso { get; set; }
         public List<SeccionFactura> secciones { get; set; }
+        public List<ControlFacturaElemento> elementos { get; set; }
+        public TipoElemento tipoElemento { get; set; }
+        public string usuarioCreacion { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public bool soloGuardar { get; set; }
+        public bool omitirMensajes { get; set; }
+        public long idSucursalDestinoProceso { get; set; }
     }
 }
