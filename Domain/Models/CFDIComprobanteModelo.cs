@@ -641,8 +641,16 @@ namespace Domain.Models
         /// <summary>The CONTPAQi documents of the date range (or of a folio or element consecutive), optionally of one taxpayer.</summary>
         public IEnumerable<CatalogoComprobantes> obtenerComprobantesContpaq(ReporteDTO reporte)
         {
+            List<CatalogoComprobantes> comprobantes;
             using (IDbConnection conexion = Conexion.abrir())
-                return conexion.Query<CatalogoComprobantes>(consultaComprobantesContpaq, parametrosReporte(reporte)).ToList();
+                comprobantes = conexion.Query<CatalogoComprobantes>(consultaComprobantesContpaq, parametrosReporte(reporte)).ToList();
+            // The screen shows the element type by name and narrows the list by the text in filtro.
+            foreach (CatalogoComprobantes comprobante in comprobantes)
+            {
+                comprobante.elemento = ((TipoElemento)Convert.ToInt32(comprobante.elemento)).ToString();
+                comprobante.filtro = $"{comprobante.nombre} {comprobante.serie}{comprobante.folio} {comprobante.consecutivoElemento} {comprobante.correo}";
+            }
+            return comprobantes;
         }
 
         /// <summary>The same rows as obtenerComprobantesContpaq, as a table in reporte.</summary>
