@@ -85,7 +85,7 @@ namespace Presentation.Formularios
                     this.Text = "Actualización de Precios de Envios a Colonias [" + dialogoDeArchivo.FileName + "]";                   
                     Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.Application();
                     // The workbook is opened through Interop only to list its sheet names; the
-                    // rows themselves are read later through OleDb in cargar.
+                    // rows themselves are read later from the file in cargar.
                     libroDeTrabajo = app.Workbooks.Open(dialogoDeArchivo.FileName);
 
                     foreach (Worksheet hoja in libroDeTrabajo.Sheets)
@@ -274,24 +274,18 @@ namespace Presentation.Formularios
             // grid shows changed rows only. The sheet name is placed inside the brackets as-is; a
             // name containing "]" breaks the query.
             string consultaSql = "select idColonia,Descripcion,Municipio,parametro,flete,fleteDomingo from [" + nombreHoja + "$] where validacion > 0 and parametro is not null and flete is not null and fleteDomingo is not null order by descripcion";
-            // Jet 4.0 with "Excel 8.0" is used for a file chosen as .xlsx; whether it opens
-            // depends on the provider installed on the machine, and failures surface as
-            // OleDbException in the catch below.
-            string cadenaDeConexion = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + nombreArchivo + ";Extended Properties=Excel 8.0;";
             dgvProductos.DataSource = null;
             txtRegistros.Text = "0";
             System.Data.DataTable dt = new System.Data.DataTable("datos");  
             try
             {
-                  OleDbConnection conn = new OleDbConnection(cadenaDeConexion);
-                  OleDbCommand cmd = new OleDbCommand(consultaSql, conn);
-                  OleDbDataAdapter da = new OleDbDataAdapter(cmd);
-                  da.Fill(dt);
+                  // The query runs on the sheet of the file chosen in btnCargarArchivo_Click;
+                  // failures surface as DataException in the catch below.
+                  HojaExcel.llenar(dt, nombreArchivo, consultaSql);
                   dgvProductos.DataSource = dt;
                   // Column positions used in procesar follow this order: 0 idColonia, 1
                   // descripcion, 2 municipio, 3 parametro, 4 flete, 5 fleteDomingo.
                   txtRegistros.Text = dgvProductos.Rows.Count.ToString();
-                  da.Dispose();
                   if (dgvProductos.Rows.Count == 0)
                   {                      
                       Mensajes.mostrarOcultarMensaje(true, lblEstatus, "No se encontraron Cambios.", System.Drawing.Color.DarkRed);                      
@@ -306,7 +300,7 @@ namespace Presentation.Formularios
 
                   
             }
-            catch (OleDbException ex)
+            catch (DataException ex)
             {               
                 MessageBox.Show("Error " + ex.Message, "Actualizacion de envios");
                 Mensajes.mostrarOcultarMensaje(true, lblEstatus, "Ocurrió un error al cargar los datos de la hoja. Favor de validar el formato.", System.Drawing.Color.DarkRed);

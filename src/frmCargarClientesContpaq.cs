@@ -65,7 +65,7 @@ namespace Presentation.Formularios
                     Text = "Actualización de Precios de Envios a Colonias [" + ofd.FileName + "]";
                     Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
                     // The workbook is opened through Excel interop only to list its sheet names.
-                    // The rows themselves are read later through OLE DB in cargar, using
+                    // The rows themselves are read later from the file in cargar, using
                     // nombreArchivo.
                     libroDeTrabajo = excel.Workbooks.Open(ofd.FileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                     foreach (Microsoft.Office.Interop.Excel.Worksheet hoja in libroDeTrabajo.Sheets)
@@ -455,14 +455,11 @@ namespace Presentation.Formularios
         private void cargar(string nombreHoja)
         {
             dgvProductos.AutoGenerateColumns = false;
-            // The sheet name goes in brackets with a trailing "$" to address a worksheet through
-            // the Excel OLE DB provider. The selected column names must match the DataPropertyName
+            // The sheet name goes in brackets with a trailing "$" to address a worksheet, as
+            // the Excel OLE DB provider did. The selected column names must match the DataPropertyName
             // of each grid column, or those cells stay empty. Rows missing a state, city or
             // municipality id are dropped here and never reach processing.
             string consulta = "select mensaje, razonsocial,crfc,idEstado,idCiudad,idMunicipio,codigopostal,idColonia,calle,numexterior,numinterior,ctelefono1,correo1,correo2,correo3,usocfdi,regimenfiscal from ["+ nombreHoja  + "$] where idEstado is not null and idCiudad is not null and idMunicipio is not null; ";
-            // Uses the Jet 4.0 provider with Excel 8.0 extended properties to read the file picked
-            // in btnCargarArchivo_Click.
-            string conexionExcel = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + nombreArchivo + ";Extended Properties=Excel 8.0;";
 
             dgvProductos.DataSource = null;
             txtRegistros.Text = "0";
@@ -470,16 +467,11 @@ namespace Presentation.Formularios
             DataTable Tabla = new DataTable("datos");
             try
             {
-                OleDbConnection conn = new OleDbConnection(conexionExcel);
-                OleDbCommand myCommand = new OleDbCommand(consulta, conn);
-
-                OleDbDataAdapter ad = new OleDbDataAdapter(myCommand);
-                ad.Fill(Tabla);
+                // Reads the file picked in btnCargarArchivo_Click.
+                HojaExcel.llenar(Tabla, nombreArchivo, consulta);
 
                 dgvProductos.DataSource = Tabla;
                 txtRegistros.Text = dgvProductos.Rows.Count.ToString();
-
-                ad.Dispose();
 
                 if (dgvProductos.Rows.Count == 0)
                 {
@@ -492,9 +484,9 @@ namespace Presentation.Formularios
                     Common.Cache.Mensajes.mostrarOcultarMensaje(true, lblEstatus, $"Hoja cargada correctamente con {dgvProductos.Rows.Count} registros.", System.Drawing.Color.DarkSeaGreen);
                 }
             }
-            catch (OleDbException oleDbException)
+            catch (DataException dataException)
             {
-                MessageBox.Show("Error " + oleDbException.Message, "Actualizacion de envios");
+                MessageBox.Show("Error " + dataException.Message, "Actualizacion de envios");
                 Common.Cache.Mensajes.mostrarOcultarMensaje(true, lblEstatus, "Ocurrió un error al cargar los datos de la hoja. Favor de validar el formato.", System.Drawing.Color.DarkRed);
             }
             catch (AccessViolationException ex)
