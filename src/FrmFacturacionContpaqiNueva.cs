@@ -19,7 +19,6 @@ using Common.Catalogs;
 using Common.Delegados;
 using Common.Contpaqi;
 using Common.Util;
-using Funciones.Operacion;
 
 namespace Presentation.Formularios
 {

@@ -10,7 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using static Common.ValueObjects;
+using Common.ValueObjects;
 
 namespace Presentation.Formularios
 {

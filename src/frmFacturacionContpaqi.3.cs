@@ -17,7 +17,6 @@ using Domain.Models;
 using Newtonsoft.Json;
 using Presentation.Clases;
 using Presentation.Controls;
-using Presentation.Utils;
 using RestSharp;
 using System;
 using System.Collections.Generic;

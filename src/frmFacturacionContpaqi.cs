@@ -21,7 +21,6 @@ using Common.Delegados;
 using System.IO;
 using FontAwesome.Sharp;
 using Common.Mensajes;
-using Microsoft.Reporting.WinForms;
 using Presentation.Utilidades;
 using Domain.Helper;
 using Common.Contracts;

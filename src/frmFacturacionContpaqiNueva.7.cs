@@ -10,7 +10,6 @@ using Common.Utils;
 using Common.ValueObjects;
 using Common.Views;
 using Domain.Models;
-using WinFormAnimation;
 
 namespace Presentation.Formularios
 {

@@ -12,7 +12,6 @@ using Domain.Models;
 using Microsoft.AspNetCore.SignalR.Client;
 using Newtonsoft.Json;
 using Presentation.Models;
-using RestComponents;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

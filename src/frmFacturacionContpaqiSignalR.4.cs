@@ -15,7 +15,6 @@ using Common.ValueObjects;
 using Presentation.Clases;
 using Presentation.Clases.Cache;
 using Presentation.Formularios.Devolucion;
-using Presentation.Utils;
 using Utils = Common.Utils.Utils;
 
 namespace Presentation.Formularios

@@ -13,13 +13,9 @@ using Common.Entities;
 using Common.Extensions;
 using Common.Utils;
 
-using Contpaqi.Mensajes.HomologacionMensajes;
 using Domain.Models;
-using Models.Sistema;
 using Newtonsoft.Json;
-using Rdl;
 
-using SelneZa.Backend.Consumer.VentaMostrador;
 using Common.FactutracionVentaMostrador;
 using Presentation.Reportes;
 using System.Text.Json;

@@ -13,8 +13,6 @@ using Domain.Models;
 using FontAwesome.Sharp;
 using Newtonsoft.Json.Linq;
 using Presentation.Formularios.Controles;
-using Presentation.Formularios.Reportes;
-using Presentation.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -17,8 +17,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using static Common.Utils.Utils;
-using static Presentation.Informes.rptPrecios;
-using static Presentation.Utils.ImageConverter;
 using static Presentation.MensajesToast.ToastManager;
 using System.Data;
 using Domain.DTO;

@@ -21,14 +21,12 @@ using System.Windows.Forms.Integration;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.Globalization;
-using BetterImageBox;
 using Common.Objetos;
 using Presentation.Controles;
 using Common.Utils.Librerias.Nominas;
 using System.Net.Mail;
 using System.Linq.Expressions;
 using Common.Objetos.Mail;
-using Microsoft.ReportingServices.ReportProcessing.ReportObjectModel;
 using CrystalDecisions.Windows.Forms;
 
 namespace Presentation.Formularios

@@ -6,7 +6,6 @@ using Common.Objetos;
 using Common.ValueObjects;
 using Common.Utilerias;
 using Domain.Models;
-using Presentation.Formularios.Reportes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

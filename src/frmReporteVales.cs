@@ -9,7 +9,7 @@ using Common.Objetos;
 using Common.Utils;
 using Domain.Models;
 using Presentation.Informes;
-using static Common.ValueObjects;
+using Common.ValueObjects;
 
 namespace Presentation.Formularios
 {

@@ -15,7 +15,6 @@ using Common.Cache;
 using Common.Enums;
 using Timer = System.Windows.Forms.Timer;
 using Domain.Services.Communication;
-using Service.Impresiones;
 using Microsoft.AspNetCore.SignalR.Client;
 using System.Net.NetworkInformation;
 using System.Threading;

@@ -97,6 +97,15 @@ namespace Presentation.MensajesToast
             ProcessToastRequest(request);
         }
 
+        // Forma con nombre de notificación que usa frmPrincipal: icon la muestra reducida, sonido avisa al mostrarla.
+        public static void Show(string title, string message, ToastType type, Control parentForm, bool autoClose, string name,
+            bool icon = false, bool sonido = false, Action<string, string, ToastType> onMessageClick = null)
+        {
+            if (sonido)
+                System.Media.SystemSounds.Asterisk.Play();
+            Show(title, message, type, parentForm as Form, true, name, false, icon, onMessageClick, autoClose);
+        }
+
         private static void ProcessToastRequest(ToastRequest request)
         {
             var existingToast = visibleToasts
