@@ -1,0 +1,7 @@
+namespace Common.DI
+{
+    // Destino de "using static Common.DI.DIContenedor".
+    public static class DIContenedor
+    {
+    }
+}

@@ -1,0 +1,44 @@
+namespace Common.Objetos
+{
+    // Códigos de los parámetros generales activos (UsuarioLoginCache.parametrosActivos).
+    public static class Parametros
+    {
+        public const string AFECTAR_INTERNET = "AFECTAR_INTERNET";
+        public const string AFECTAR_INTERNET_CAMIONES = "AFECTAR_INTERNET_CAMIONES";
+        public const string AFECTAR_INTERNET_CLIENTES = "AFECTAR_INTERNET_CLIENTES";
+        public const string AFECTAR_INTERNET_COLONIAS = "AFECTAR_INTERNET_COLONIAS";
+        public const string AFECTAR_INTERNET_EMPLEADOS = "AFECTAR_INTERNET_EMPLEADOS";
+        public const string AFECTAR_INTERNET_PRODUCTOS = "AFECTAR_INTERNET_PRODUCTOS";
+        public const string AFECTAR_INTERNET_PROVEEDORES = "AFECTAR_INTERNET_PROVEEDORES";
+        public const string AFECTAR_INTERNET_UBICACIONES = "AFECTAR_INTERNET_UBICACIONES";
+        public const string AFECTAR_INTERNET_USUARIOS = "AFECTAR_INTERNET_USUARIOS";
+        public const string BLOQUEAR_PAGO_FOLIO_ROJO = "BLOQUEAR_PAGO_FOLIO_ROJO";
+        public const string CARGAR_PROMOCIONES_DESDE_PRODUCTOS = "CARGAR_PROMOCIONES_DESDE_PRODUCTOS";
+        public const string DESCARGAR_NOMINAS = "DESCARGAR_NOMINAS";
+        public const string DEVOLUCIONES_SOLO_PAGADOS = "DEVOLUCIONES_SOLO_PAGADOS";
+        public const string EVITAR_MOVIMIENTO_VENTANA = "EVITAR_MOVIMIENTO_VENTANA";
+        public const string EVITAR_TODOS_REPORTE_MOVIMIENTOS = "EVITAR_TODOS_REPORTE_MOVIMIENTOS";
+        public const string FACTURACION_SIGNAL_R = "FACTURACION_SIGNAL_R";
+        public const string FOLIO_ROJO_REMISIONES = "FOLIO_ROJO_REMISIONES";
+        public const string IMPRESION_EN_IMAGEN = "IMPRESION_EN_IMAGEN";
+        public const string IMPRESORA_TRANSFERENCIAS = "IMPRESORA_TRANSFERENCIAS";
+        public const string IMPRIMIR_ESTRELLITA = "IMPRIMIR_ESTRELLITA";
+        public const string IMPRIMIR_MEJORAVIT_DATOS_MATRIZ = "IMPRIMIR_MEJORAVIT_DATOS_MATRIZ";
+        public const string IMPRIMIR_XPS = "IMPRIMIR_XPS";
+        public const string MIGRAR_NOMINAS = "MIGRAR_NOMINAS";
+        public const string MOSTRAR_COMENTARIOS_AL_BUSCAR_REMISION = "MOSTRAR_COMENTARIOS_AL_BUSCAR_REMISION";
+        public const string MOSTRAR_COMISION_PAGOS = "MOSTRAR_COMISION_PAGOS";
+        public const string MOSTRAR_CONFIRMACION_PRODUCTOS = "MOSTRAR_CONFIRMACION_PRODUCTOS";
+        public const string MOSTRAR_MENSAJE_DE_CONFIRMACION = "MOSTRAR_MENSAJE_DE_CONFIRMACION";
+        public const string MULTICORREOS_ENVIO_FACTURAS = "MULTICORREOS_ENVIO_FACTURAS";
+        public const string NUEVA_FACTURACION = "NUEVA_FACTURACION";
+        public const string PROCESAR_FACTURAS_PROGRAMADAS = "PROCESAR_FACTURAS_PROGRAMADAS";
+        public const string USO_CLAVE_PERSONAL = "USO_CLAVE_PERSONAL";
+        public const string USO_CLAVE_PERSONAL_NOMINA = "USO_CLAVE_PERSONAL_NOMINA";
+        public const string VALIDAR_CORTE_DIA_EXTRA = "VALIDAR_CORTE_DIA_EXTRA";
+        public const string VALIDAR_CORTE_PRESTAMO_MIERCOLES = "VALIDAR_CORTE_PRESTAMO_MIERCOLES";
+        public const string VER_EXTENSIONES = "VER_EXTENSIONES";
+        public const string VER_PROMOS_PRODUCTOS = "VER_PROMOS_PRODUCTOS";
+        public const string VER_TABLERO_NOTIFICACIONES = "VER_TABLERO_NOTIFICACIONES";
+    }
+}
