@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Common.ValueObjects;
 
 namespace Common.Delegados
 {
@@ -30,6 +31,12 @@ namespace Common.Delegados
                     case 7: control.Text = texto; control.BackColor = color; control.Visible = valor; break;
                 }
             });
+        }
+
+        public void modificarControles(ESTIMULO estimulo, Control control, bool valor, string texto = "", Color color = default, DataGridViewRow fila = null)
+        {
+            int opcion = estimulo == ESTIMULO.MOSTRAR ? 0 : estimulo == ESTIMULO.DESHABILITAR ? 1 : estimulo == ESTIMULO.TEXTO ? 2 : estimulo == ESTIMULO.COLOR ? 3 : 4;
+            modificarControles(opcion, control, valor, texto, color, fila);
         }
 
         // opcion: 0 agrega una fila con los valores, 1 bloquea (valor) la edición de la tabla.

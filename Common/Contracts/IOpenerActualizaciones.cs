@@ -1,0 +1,8 @@
+namespace Common.Contracts
+{
+    // Pantallas que frmPrincipal refresca periódicamente.
+    public interface IOpenerActualizaciones
+    {
+        void ejecutarActualizacion();
+    }
+}

@@ -1,0 +1,8 @@
+namespace Common.Contracts
+{
+    // Pantallas de extensiones que frmPrincipal refresca periódicamente.
+    public interface IOpenerExtensiones
+    {
+        void ejecutarActualizacion();
+    }
+}

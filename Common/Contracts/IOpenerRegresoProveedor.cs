@@ -1,0 +1,6 @@
+namespace Common.Contracts
+{
+    public interface IOpenerRegresoProveedor
+    {
+    }
+}
