@@ -1,8 +1,11 @@
+using System.Drawing;
+
 namespace Common.Contracts
 {
-    // La pantalla de facturas avisa a quien la abrió que vuelva a habilitar sus controles.
+    /// <summary>A screen that follows an invoicing process: FacturaModelo reports its progress to it.</summary>
     public interface IOpenerFacturas
     {
         void modificarControl(bool habilitar);
+        void cambiarTextoEstatus(string texto, Color colorFondo);
     }
 }
