@@ -1,3 +1,4 @@
+using Common.Cache;
 using Common.Catalogs;
 using Common.Contracts;
 using Common.Delegados;

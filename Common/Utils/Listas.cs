@@ -112,6 +112,12 @@ namespace Common.Utils
             return new List<string> { "4.0", "3.3" };
         }
 
+        // Perfiles de permisos que se pueden asignar a un usuario (Constantes.TIPO_PERMISO_*).
+        public static IList permisosUsuario()
+        {
+            return new List<string> { "NINGUNO", Constantes.TIPO_PERMISO_DEFAULT, Constantes.TIPO_PERMISO_USUARIO, Constantes.TIPO_PERMISO_ENCARGADO_BEREL };
+        }
+
         // Años de nómina: del actual hacia atrás cinco años.
         public static IList listaAnioNomina()
         {
