@@ -388,7 +388,7 @@ namespace Presentation.Formularios
                     if (vieneTransformado)
                     {
                         activarControles();
-                        Utils.Utils.calcularTotales(dgvProductos, 6, txtIva, txtSubtotal, txtTotal, txtDescuento, 13, lblPeso);
+                        Utils.calcularTotales(dgvProductos, 6, txtIva, txtSubtotal, txtTotal, txtDescuento, 13, lblPeso);
                         validarEnvios(false);
                     }
 
@@ -446,7 +446,7 @@ namespace Presentation.Formularios
                 }
 
                 // The map panel appears only for a non-empty, valid URL.
-                panelMaps.Visible = (domicilio != null && this.domicilio.urlMaps.Trim().Length > 0 && Utils.Utils.validarUrl(this.domicilio.urlMaps.Trim()));
+                panelMaps.Visible = (domicilio != null && this.domicilio.urlMaps.Trim().Length > 0 && Utils.validarUrl(this.domicilio.urlMaps.Trim()));
                 remisionesSucursalPorCliente(cliente.idCliente);
 
                 pbComentarioDomicilio.Visible = (domicilio != null && this.domicilio.comentarios.Trim().Length > 0);
@@ -673,7 +673,7 @@ namespace Presentation.Formularios
                 }
                 else
                 {
-                    Utils.Utils.calcularTotales(dgvProductos, 6, txtIva, txtSubtotal, txtTotal, txtDescuento, 13, lblPeso);
+                    Utils.calcularTotales(dgvProductos, 6, txtIva, txtSubtotal, txtTotal, txtDescuento, 13, lblPeso);
 
                     // Once a delivery product is present, the automatic fee is not recalculated
                     // here.
@@ -717,7 +717,7 @@ namespace Presentation.Formularios
                             rowProducto.Cells[4].Value = rowProducto.Cells[9].Value;
                             rowProducto.Cells[6].Value = (cantidad * double.Parse(rowProducto.Cells[4].Value.ToString())).ToString("N2");
                             int idProducto = procesarPromociones(long.Parse(rowProducto.Cells[0].Value.ToString()), cantidad);
-                            Utils.Utils.calcularTotales(dgvProductos, 6, txtIva, txtSubtotal, txtTotal, txtDescuento, 13, lblPeso);
+                            Utils.calcularTotales(dgvProductos, 6, txtIva, txtSubtotal, txtTotal, txtDescuento, 13, lblPeso);
                             validarEnvios(false);
                         }
                     }
@@ -730,7 +730,7 @@ namespace Presentation.Formularios
 
                 // Descriptions of codes 001, 002 and 003 are editable only with VEN_PROD_MOD_0123.
                 // The original text is kept in the cell's Tag.
-                if (Utils.Utils.inList(row.Cells["colCodigo"].Value.ToString(), new string[] { "001", "002", "003" }) && UsuarioLoginCache.permisos.Contains("VEN_PROD_MOD_0123"))
+                if (Utils.inList(row.Cells["colCodigo"].Value.ToString(), new string[] { "001", "002", "003" }) && UsuarioLoginCache.permisos.Contains("VEN_PROD_MOD_0123"))
                 {
                     row.Cells["colDescripcion"].Tag = producto.descripcion;
                     row.Cells["colDescripcion"].ReadOnly = false;
@@ -754,7 +754,7 @@ namespace Presentation.Formularios
             aplicarFlete = false;
             if (calcularTotales)
             {
-                Utils.Utils.calcularTotales(dgvProductos, 6, txtIva, txtSubtotal, txtTotal, txtDescuento, 13, lblPeso);
+                Utils.calcularTotales(dgvProductos, 6, txtIva, txtSubtotal, txtTotal, txtDescuento, 13, lblPeso);
             }
 
             if (vieneDeEnvio)
@@ -822,7 +822,7 @@ namespace Presentation.Formularios
                     return;
                 }
 
-                bool tieneEnvio = Utils.Utils.remisionTieneEnvio(dgvProductos);
+                bool tieneEnvio = Utils.remisionTieneEnvio(dgvProductos);
 
                 // The fee is added to the total only when the grid has no delivery product row
                 // yet. This keeps a fee that is already a line item from being counted a second

@@ -33,10 +33,10 @@ using Domain.DTOs;
 namespace Presentation.Formularios {
     public partial class frmRemision : Form, IOpenerRegreso, IOpenerRegresoProducto, IOpenerImagenes, IOpenerFacturas {
         private void txtCodigo_KeyDown(object sender, KeyEventArgs e) {
-            Cache.Mensajes.mostrarOcultarMensaje(false, lblMensaje, "", Color.DarkRed);
+            Mensajes.mostrarOcultarMensaje(false, lblMensaje, "", Color.DarkRed);
             if (e.KeyCode == Keys.Return) {
                 if (txtCodigo.Text.Trim().Length == 0) {
-                    Cache.Mensajes.mostrarOcultarMensaje(true, lblMensaje, "Favor de especificar un código.", Color.DarkRed);
+                    Mensajes.mostrarOcultarMensaje(true, lblMensaje, "Favor de especificar un código.", Color.DarkRed);
                 } else {
                     // Any code containing "PAQ-", in any case and at any position, is treated as a
                     // bundle. Everything else goes through the normal product search.
@@ -59,11 +59,11 @@ namespace Presentation.Formularios {
                     // and codigo A12 give "3xA12". The message is hidden after each item, so a
                     // per-item notice from the search does not stay on screen.
                     buscarProducto(string.Format("{0}x{1}", item.cantidad, item.codigo), true, false);
-                    Cache.Mensajes.mostrarOcultarMensaje(false, lblMensaje, "", Color.DarkRed);
+                    Mensajes.mostrarOcultarMensaje(false, lblMensaje, "", Color.DarkRed);
                     txtCodigo.Focus();
                 }
             } else {
-                Cache.Mensajes.mostrarOcultarMensaje(true, lblMensaje, "EL paquete especificado no existe.", Color.DarkRed);
+                Mensajes.mostrarOcultarMensaje(true, lblMensaje, "EL paquete especificado no existe.", Color.DarkRed);
             }
         }
 
@@ -120,7 +120,7 @@ namespace Presentation.Formularios {
             chkMejoravit.Enabled = true;
             chkMontosCeros.Enabled = true;
             contieneEnvio = false;
-            Cache.Mensajes.mostrarOcultarMensaje(false, lblEstatus, "", Color.DarkRed);
+            Mensajes.mostrarOcultarMensaje(false, lblEstatus, "", Color.DarkRed);
 
             // | evaluates both operands. Type, date, product list and catalog reset unless the
             // call comes from the client screen without asking to clear products.
@@ -153,7 +153,7 @@ namespace Presentation.Formularios {
             txtRecibe.ReadOnly = true;
             // The last argument is true only when the remittance type value is "4". After the
             // reset above, SelectedValue may be null, which is checked first.
-            Utils.Utils.diaSemanaString(txtFechaEntrega.Value, chkEnvioExpress.Checked, chkTransferencia.Checked, chkMejoravit.Checked, txtComentarios, ref diaEntregaRemision, limpiandoDatos, cboTipoRemision.SelectedValue != null && cboTipoRemision.SelectedValue.ToString().Equals("4"));
+            Utils.diaSemanaString(txtFechaEntrega.Value, chkEnvioExpress.Checked, chkTransferencia.Checked, chkMejoravit.Checked, txtComentarios, ref diaEntregaRemision, limpiandoDatos, cboTipoRemision.SelectedValue != null && cboTipoRemision.SelectedValue.ToString().Equals("4"));
             txtComentarios.ReadOnly = true;
             txtCodigo.Text = "";
 
@@ -190,7 +190,7 @@ namespace Presentation.Formularios {
             btnCopiar.Visible = false;
             btnFolioRojo.Visible = false;
             buscando = false;
-            Cache.Mensajes.mostrarOcultarMensaje(false, lblMensaje, "", Color.DarkRed);
+            Mensajes.mostrarOcultarMensaje(false, lblMensaje, "", Color.DarkRed);
             limpiandoDatos = false;
             panelPedidosClientes.Visible = false;
             panelMaps.Visible = false;
@@ -237,7 +237,7 @@ namespace Presentation.Formularios {
                         return;
                     }
                 } else {
-                    Cache.Mensajes.alert("Las remisiones de tipo 'CLIENTE SE LO LLEVA' deben de estar pagadas antes de imprimirlas.", this.Text);
+                    Mensajes.alert("Las remisiones de tipo 'CLIENTE SE LO LLEVA' deben de estar pagadas antes de imprimirlas.", this.Text);
                     return;
                 }
             }
@@ -294,11 +294,11 @@ namespace Presentation.Formularios {
             }
 
             bitacora.Append("05-Información remisión");
-            DataSet ds = Utils.Impresiones.informacionRemision(remision, cboTipoRemision.Text, txtCliente.Text, txtDireccion.Text, txtEntrecalles.Text, txtReferencias.Text, vieneDeEnvio, envioDTO.leyendaModoEnvio, montosCeros, envio, sucursal, domicilio, false, "", remision.equipoDeSeguridad, 1, lblPeso.Text.Trim().Replace("\n", " "), ((int)remision.canal).ToString());
+            DataSet ds = Impresiones.informacionRemision(remision, cboTipoRemision.Text, txtCliente.Text, txtDireccion.Text, txtEntrecalles.Text, txtReferencias.Text, vieneDeEnvio, envioDTO.leyendaModoEnvio, montosCeros, envio, sucursal, domicilio, false, "", remision.equipoDeSeguridad, 1, lblPeso.Text.Trim().Replace("\n", " "), ((int)remision.canal).ToString());
             bitacora.Append("06-Información remisión");
             if (ds == null) {
                 Cursor.Current = Cursors.Default;
-                Cache.Mensajes.alert("No se pudo obtener la información para imprimir la Remisión, favor de intentarlo nuevamente.", this.Text);
+                Mensajes.alert("No se pudo obtener la información para imprimir la Remisión, favor de intentarlo nuevamente.", this.Text);
                 remision.numeroImpresion--;
                 return "";
             }
@@ -343,7 +343,7 @@ namespace Presentation.Formularios {
                         try {
                             File.Delete(rutaPDF);
                         } catch (Exception ex) {
-                            Cache.Mensajes.alert("Error al sustituir el archivo " + rutaPDF + "\n\nInformación:" + ex.Message, this.Text);
+                            Mensajes.alert("Error al sustituir el archivo " + rutaPDF + "\n\nInformación:" + ex.Message, this.Text);
                             error = true;
                             mensajeCopiaPdf = " ,Error en generación de PDF";
                         }
@@ -375,7 +375,7 @@ namespace Presentation.Formularios {
                     }
 
                     if (impresora == null) {
-                        Cache.Mensajes.alert("No se encontró impresora configurada para las remisiones. Favor de validar", this.Text);
+                        Mensajes.alert("No se encontró impresora configurada para las remisiones. Favor de validar", this.Text);
                         Cursor.Current = Cursors.Default;
                         remision.numeroImpresion--;
                         return "";
@@ -384,7 +384,7 @@ namespace Presentation.Formularios {
                     bitacora.Append("07-Validación de estatus");
                     // A failed status check is audited as a failed print, and the method returns
                     // without printing.
-                    if (!Utils.Utils.validarEstatusImpresora(impresora.nombreImpresora)) {
+                    if (!Utils.validarEstatusImpresora(impresora.nombreImpresora)) {
                         auditoriaModelo.guardar(autorizacion, string.Format("Impresión Fallida de Remisión:{0}, Cotización:{1} {2}", remision.consecutivo, remision.numeroCotizacion, montosCeros ? " MONTOS CEROS" : ""), impresora.nombreImpresora);
                         remision.numeroImpresion--;
                         return "";
@@ -430,7 +430,7 @@ namespace Presentation.Formularios {
                             envio.numeroImpresion++;
                             envio.remision.impreso = true;
                             bitacora.Append("14-Pintar Estatus");
-                            Utils.Utils.pintarEstatus(envio.remision.estatus, lblEstatus, envio.remision.impreso, false);
+                            Utils.pintarEstatus(envio.remision.estatus, lblEstatus, envio.remision.impreso, false);
                             btnNumeroViajes.Visible = UsuarioLoginCache.permisos.Contains(Permisos.VEN_REM_VIAJES);
                         }
                     } else {
@@ -452,7 +452,7 @@ namespace Presentation.Formularios {
 
                                 remision.impreso = true;
                                 bitacora.Append("17-Pintar estatus");
-                                Utils.Utils.pintarEstatus(remision.estatus, lblEstatus, remision.impreso, false);
+                                Utils.pintarEstatus(remision.estatus, lblEstatus, remision.impreso, false);
                                 bitacora.Append("18-Cargar estatus");
                                 cargarFlujo(FlujoPedido.IMPRESO);
                             }
@@ -472,7 +472,7 @@ namespace Presentation.Formularios {
                     nombreImporesora = "\nImpresora:" + nombreImporesora;
                 }
 
-                Cache.Mensajes.alert("Error al Imprimir el pedido: \n" + err.ToString() + "\n" + bitacora.ToString() + nombreImporesora, this.Text);
+                Mensajes.alert("Error al Imprimir el pedido: \n" + err.ToString() + "\n" + bitacora.ToString() + nombreImporesora, this.Text);
                 remision.numeroImpresion--;
             }
 
