@@ -2,7 +2,7 @@ namespace Common.Catalogs
 {
     public class CatalogoArea
     {
-        public object descripcion { get; set; }
-        public int idArea { get; set; }
+        public string descripcion { get; set; }
+        public long idArea { get; set; }
     }
 }

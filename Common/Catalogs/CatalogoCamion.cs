@@ -2,8 +2,8 @@ namespace Common.Catalogs
 {
     public class CatalogoCamion
     {
-        public object codigoInterno { get; set; }
-        public object costoViaje { get; set; }
+        public string codigoInterno { get; set; }
+        public double costoViaje { get; set; }
         public long idCamion { get; set; }
     }
 }

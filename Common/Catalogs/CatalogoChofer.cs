@@ -1,8 +1,10 @@
+using Common.Entities;
+
 namespace Common.Catalogs
 {
     public class CatalogoChofer
     {
-        public object chofer { get; set; }
-        public object idEmpleado { get; set; }
+        public Empleado chofer { get; set; }
+        public long idEmpleado { get; set; }
     }
 }

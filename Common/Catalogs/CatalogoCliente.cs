@@ -1,20 +1,22 @@
+using System;
+
 namespace Common.Catalogs
 {
     public class CatalogoCliente
     {
-        public object celular { get; set; }
-        public object cliente { get; set; }
-        public object correo { get; set; }
-        public object credito { get; set; }
-        public object fechaCreacion { get; set; }
-        public object fechaModificacion { get; set; }
-        public object filtro { get; set; }
+        public string celular { get; set; }
+        public string cliente { get; set; }
+        public string correo { get; set; }
+        public double credito { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaModificacion { get; set; }
+        public string filtro { get; set; }
         public long idCliente { get; set; }
-        public object idPersona { get; set; }
-        public object rfc { get; set; }
-        public object segmento { get; set; }
-        public object telefono { get; set; }
-        public object usuarioCreacion { get; set; }
-        public object usuarioModificacion { get; set; }
+        public long idPersona { get; set; }
+        public string rfc { get; set; }
+        public string segmento { get; set; }
+        public string telefono { get; set; }
+        public string usuarioCreacion { get; set; }
+        public string usuarioModificacion { get; set; }
     }
 }

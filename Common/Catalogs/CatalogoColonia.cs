@@ -4,8 +4,8 @@ namespace Common.Catalogs
 {
     public class CatalogoColonia
     {
-        public object descripcion { get; set; }
+        public string descripcion { get; set; }
         public EstatusEntidad estatus { get; set; }
-        public object idColonia { get; set; }
+        public long idColonia { get; set; }
     }
 }

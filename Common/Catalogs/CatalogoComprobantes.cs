@@ -1,29 +1,33 @@
+using System;
+using Common.Entities;
+using Common.ValueObjects;
+
 namespace Common.Catalogs
 {
     public class CatalogoComprobantes
     {
-        public object consecutivoElemento { get; set; }
-        public object correo { get; set; }
-        public object elemento { get; set; }
-        public object fechaCreacion { get; set; }
-        public object fechaElemento { get; set; }
+        public int consecutivoElemento { get; set; }
+        public string correo { get; set; }
+        public Elemento elemento { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaElemento { get; set; }
         public string filtro { get; set; }
-        public object folio { get; set; }
-        public object formaPago { get; set; }
-        public object idCliente { get; set; }
-        public object idDatosFiscales { get; set; }
-        public object idDocumento { get; set; }
-        public object idDocumentoContpaqi { get; set; }
-        public object idElemento { get; set; }
-        public object idSucursalOrigen { get; set; }
-        public object mensaje { get; set; }
-        public object monto { get; set; }
-        public object nombre { get; set; }
-        public object nuevoProceso { get; set; }
-        public object seccionada { get; set; }
-        public object serie { get; set; }
-        public object sucursal { get; set; }
-        public object timbrado { get; set; }
+        public int folio { get; set; }
+        public string formaPago { get; set; }
+        public long idCliente { get; set; }
+        public long idDatosFiscales { get; set; }
+        public int idDocumento { get; set; }
+        public long idDocumentoContpaqi { get; set; }
+        public long idElemento { get; set; }
+        public long idSucursalOrigen { get; set; }
+        public string mensaje { get; set; }
+        public double monto { get; set; }
+        public string nombre { get; set; }
+        public bool nuevoProceso { get; set; }
+        public bool seccionada { get; set; }
+        public string serie { get; set; }
+        public Sucursal sucursal { get; set; }
+        public bool timbrado { get; set; }
         public string usuarioCreacion { get; set; }
     }
 }

@@ -2,7 +2,7 @@ namespace Common.Catalogs
 {
     public class CatalogoConceptosContpaq
     {
-        public object codigoConcepto { get; set; }
-        public object descripcionConcepto { get; set; }
+        public string codigoConcepto { get; set; }
+        public string descripcionConcepto { get; set; }
     }
 }

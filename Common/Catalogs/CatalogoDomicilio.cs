@@ -1,16 +1,18 @@
+using System;
+
 namespace Common.Catalogs
 {
     public class CatalogoDomicilio
     {
-        public object direccion { get; set; }
-        public object esEmpresa { get; set; }
-        public object esPrincipal { get; set; }
-        public object fechaCreacion { get; set; }
-        public object flete { get; set; }
-        public object fleteDomingo { get; set; }
-        public object idDomicilio { get; set; }
-        public object parametro { get; set; }
-        public object urlMaps { get; set; }
-        public object usuarioCreacion { get; set; }
+        public string direccion { get; set; }
+        public bool esEmpresa { get; set; }
+        public int esPrincipal { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public double flete { get; set; }
+        public double fleteDomingo { get; set; }
+        public long idDomicilio { get; set; }
+        public double parametro { get; set; }
+        public string urlMaps { get; set; }
+        public string usuarioCreacion { get; set; }
     }
 }

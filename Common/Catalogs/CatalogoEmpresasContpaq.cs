@@ -2,8 +2,8 @@ namespace Common.Catalogs
 {
     public class CatalogoEmpresasContpaq
     {
-        public object empresa { get; set; }
-        public int idEmpresa { get; set; }
+        public string empresa { get; set; }
+        public long idEmpresa { get; set; }
         public string ruta { get; set; }
     }
 }

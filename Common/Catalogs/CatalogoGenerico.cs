@@ -2,7 +2,7 @@ namespace Common.Catalogs
 {
     public class CatalogoGenerico
     {
-        public object descripcion { get; set; }
-        public object idCatalogoGenerico { get; set; }
+        public string descripcion { get; set; }
+        public long idCatalogoGenerico { get; set; }
     }
 }

@@ -1,11 +1,13 @@
+using Common.Entities;
+
 namespace Common.Catalogs
 {
     public class CatalogoMunicipio
     {
         public string descripcion { get; set; }
-        public object estado { get; set; }
-        public object estatus { get; set; }
-        public int idEstado { get; set; }
+        public Estado estado { get; set; }
+        public bool estatus { get; set; }
+        public long idEstado { get; set; }
         public int idMunicipio { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 
 namespace Common.Catalogs
@@ -9,10 +10,10 @@ namespace Common.Catalogs
         public string comentarios { get; set; }
         public string consecutivo { get; set; }
         public bool envioExpress { get; set; }
-        public object estatus { get; set; }
-        public object fechaCreacion { get; set; }
-        public object fechaEntrega { get; set; }
-        public object idRemision { get; set; }
+        public bool estatus { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaEntrega { get; set; }
+        public long idRemision { get; set; }
         public string tiempoTranscurrido { get; set; }
         public string tipo { get; set; }
     }

@@ -1,20 +1,22 @@
+using System;
+
 namespace Common.Catalogs
 {
     public class CatalogoProducto
     {
         public string codigoInterno { get; set; }
         public string descripcion { get; set; }
-        public object descripcion2 { get; set; }
-        public object esPaquete { get; set; }
-        public object existencia { get; set; }
-        public object fechaModificacion { get; set; }
-        public object idProducto { get; set; }
-        public object imagen { get; set; }
-        public object peso { get; set; }
-        public object precioCompra { get; set; }
-        public object precioVenta { get; set; }
-        public object tieneComentarios { get; set; }
+        public string descripcion2 { get; set; }
+        public bool esPaquete { get; set; }
+        public double existencia { get; set; }
+        public DateTime fechaModificacion { get; set; }
+        public string idProducto { get; set; }
+        public byte[] imagen { get; set; }
+        public double peso { get; set; }
+        public double precioCompra { get; set; }
+        public double precioVenta { get; set; }
+        public bool tieneComentarios { get; set; }
         public string tienePromo { get; set; }
-        public object zona { get; set; }
+        public string zona { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Common.ValueObjects;
 
 namespace Common.Entities
@@ -7,8 +8,8 @@ namespace Common.Entities
         public string cliente { get; set; }
         public int consecutivo { get; set; }
         public string detalles { get; set; }
-        public object estatusRemision { get; set; }
-        public object fechaCreacion { get; set; }
+        public bool estatusRemision { get; set; }
+        public DateTime fechaCreacion { get; set; }
         public long idAccesoQr { get; set; }
         public long idRemision { get; set; }
         public long idSucursal { get; set; }
@@ -18,6 +19,6 @@ namespace Common.Entities
         public string tipo { get; set; }
         public string titulo { get; set; }
         public string urlMaps { get; set; }
-        public object usuarioCreacion { get; set; }
+        public string usuarioCreacion { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace Common.Entities
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaModificacion { get; set; }
         public long idCamion { get; set; }
-        public object idServicioCamion { get; set; }
+        public long idServicioCamion { get; set; }
         public int periodicidad { get; set; }
         public string usuarioCreacion { get; set; }
         public string usuarioModificacion { get; set; }

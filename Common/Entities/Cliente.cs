@@ -11,7 +11,7 @@ namespace Common.Entities
         public string celular { get; set; }
         public string CODIGO_MODELO { get; set; }
         public string correo { get; set; }
-        public List<object> cotizaciones { get; set; }
+        public List<Remision> cotizaciones { get; set; }
         public double creditoMaximo { get; set; }
         public DatosFiscales datosFiscales { get; set; }
         public EstatusEntidad estatus { get; set; }
@@ -21,7 +21,7 @@ namespace Common.Entities
         public MovimientoSucursal movimientoSucursal { get; set; }
         public Persona persona { get; set; }
         public string recibe { get; set; }
-        public int saldoFavor { get; set; }
+        public double saldoFavor { get; set; }
         public SegmentoCliente segmentoCliente { get; set; }
         public string telefono { get; set; }
         public bool tieneIncidencia { get; set; }

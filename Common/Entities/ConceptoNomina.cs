@@ -3,6 +3,6 @@ namespace Common.Entities
     public class ConceptoNomina
     {
         public string codigoConcepto { get; set; }
-        public object descripcion { get; set; }
+        public string descripcion { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace Common.Entities
         public string elementoImpresion { get; set; }
         public bool esTermica { get; set; }
         public string esTermicaTexto { get; set; }
-        public object idConfiguracion { get; set; }
+        public long idConfiguracion { get; set; }
         public string nombreEquipo { get; set; }
         public string nombreImpresora { get; set; }
         public NumeroCopias numeroCopias { get; set; }

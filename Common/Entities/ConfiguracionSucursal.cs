@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Common.Entities
 {
     public class ConfiguracionSucursal
@@ -7,5 +9,6 @@ namespace Common.Entities
         public int idConfiguracionSucursal { get; set; }
         public Sucursal sucursal { get; set; }
         public string valor { get; set; }
+        public Dictionary<string, string> valoresConfiguracion { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace Common.Entities
         public string codigoConcepto { get; set; }
         public string comentarios { get; set; }
         public string conceptoStr { get; set; }
-        public double consecutivo { get; set; }
+        public int consecutivo { get; set; }
         public Empleado empleado { get; set; }
         public string empleadoStr { get; set; }
         public EstatusPrestamo estatus { get; set; }
@@ -23,10 +23,10 @@ namespace Common.Entities
         public long idEntidad { get; set; }
         public double monto { get; set; }
         public double montoDescuento { get; set; }
-        public object montoRestante { get; set; }
+        public double montoRestante { get; set; }
         public List<MovimientoConsumo> movimientos { get; set; }
         public bool omitirMovimientos { get; set; }
-        public object periodoActual { get; set; }
+        public int periodoActual { get; set; }
         public PeriodoSemanas periodoSemanas { get; set; }
         public List<ProductoConsumo> productos { get; set; }
         public Sucursal sucursal { get; set; }

@@ -7,11 +7,11 @@ namespace Common.Entities
     {
         public Cliente cliente { get; set; }
         public double creditoActual { get; set; }
-        public int creditoMaximo { get; set; }
+        public double creditoMaximo { get; set; }
         public List<long> creditosProcesar { get; set; }
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaModificacion { get; set; }
-        public object idCredito { get; set; }
+        public long idCredito { get; set; }
         public List<MovimientosCredito> movimientos { get; set; }
         public MovimientoSucursal movimientoSucursal { get; set; }
         public List<Pago> pagos { get; set; }

@@ -7,7 +7,7 @@ namespace Common.Entities
     {
         public string calle { get; set; }
         public Ciudad ciudad { get; set; }
-        public object cliente { get; set; }
+        public string cliente { get; set; }
         public string CODIGO_MODELO { get; set; }
         public string codigoPostal { get; set; }
         public string colonia { get; set; }
@@ -15,12 +15,12 @@ namespace Common.Entities
         public string correo2 { get; set; }
         public string correo3 { get; set; }
         public List<CorreoDatosFiscales> correos { get; set; }
-        public object direccion { get; set; }
+        public string direccion { get; set; }
         public Estado estado { get; set; }
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaModificacion { get; set; }
-        public object filtro { get; set; }
-        public int idCliente { get; set; }
+        public string filtro { get; set; }
+        public long idCliente { get; set; }
         public long idDatosFiscales { get; set; }
         public MovimientoSucursal movimientoSucursal { get; set; }
         public Municipio municipio { get; set; }

@@ -5,8 +5,8 @@ namespace Common.Entities
 {
     public class Despago
     {
-        public object consecutivo { get; set; }
-        public double consecutivoElemento { get; set; }
+        public int consecutivo { get; set; }
+        public int consecutivoElemento { get; set; }
         public Elemento elemento { get; set; }
         public DateTime fechaCreacion { get; set; }
         public double monto { get; set; }

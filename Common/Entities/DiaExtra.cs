@@ -13,8 +13,8 @@ namespace Common.Entities
         public DateTime fechaDiaExtra { get; set; }
         public DateTime fechaModificacion { get; set; }
         public DateTime fechaNomina { get; set; }
-        public object fechaNominaStr { get; set; }
-        public object idDiaExtra { get; set; }
+        public string fechaNominaStr { get; set; }
+        public long idDiaExtra { get; set; }
         public double monto { get; set; }
         public Sucursal sucursal { get; set; }
         public string usuarioCorte { get; set; }

@@ -4,10 +4,10 @@ namespace Common.Entities
 {
     public class Empleado
     {
-        public object ajuste { get; set; }
+        public double ajuste { get; set; }
         public string celular { get; set; }
         public string codigo { get; set; }
-        public object empleadoCliente { get; set; }
+        public Cliente empleadoCliente { get; set; }
         public EstatusEmpleado estatus { get; set; }
         public long idEmpleado { get; set; }
         public double montoFalta { get; set; }
@@ -15,7 +15,7 @@ namespace Common.Entities
         public MovimientoSucursal movimientoSucursal { get; set; }
         public Persona persona { get; set; }
         public Sucursal sucursal { get; set; }
-        public object sueldo { get; set; }
+        public double sueldo { get; set; }
         public string telefono { get; set; }
     }
 }

@@ -27,7 +27,7 @@ namespace Common.Entities
         public DateTime fechaEnRuta { get; set; }
         public DateTime fechaEntrega { get; set; }
         public DateTime fechaEntregado { get; set; }
-        public object fechaImpreso { get; set; }
+        public DateTime fechaImpreso { get; set; }
         public DateTime fechaModificacion { get; set; }
         public DateTime fechaPago { get; set; }
         public DateTime fechaProceso { get; set; }
@@ -44,7 +44,7 @@ namespace Common.Entities
         public int numeroViaje { get; set; }
         public string observacionesEntrega { get; set; }
         public string observacionesSalida { get; set; }
-        public List<ProductoRemision> productosEnvio { get; set; }
+        public IEnumerable<ProductoRemision> productosEnvio { get; set; }
         public Remision remision { get; set; }
         public double restante { get; set; }
         public TimeSpan salidaCliente { get; set; }
@@ -52,20 +52,20 @@ namespace Common.Entities
         public Sucursal sucursalOrigen { get; set; }
         public TipoEnvio tipo { get; set; }
         public double total { get; set; }
-        public object usuarioBloqueo { get; set; }
-        public object usuarioCancelacion { get; set; }
-        public object usuarioCargado { get; set; }
+        public string usuarioBloqueo { get; set; }
+        public string usuarioCancelacion { get; set; }
+        public string usuarioCargado { get; set; }
         public string usuarioClienteLleva { get; set; }
         public string usuarioCreacion { get; set; }
-        public object usuarioEnRuta { get; set; }
-        public object usuarioEntregado { get; set; }
-        public object usuarioImpreso { get; set; }
+        public string usuarioEnRuta { get; set; }
+        public string usuarioEntregado { get; set; }
+        public string usuarioImpreso { get; set; }
         public string usuarioModificacion { get; set; }
         public string usuarioPago { get; set; }
-        public object usuarioProceso { get; set; }
+        public string usuarioProceso { get; set; }
         public bool viajeCompleto { get; set; }
         public bool viajePagado { get; set; }
-        public object viajesEntregados { get; set; }
+        public int viajesEntregados { get; set; }
         public bool viajesMultiples { get; set; }
     }
 }

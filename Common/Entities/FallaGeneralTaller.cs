@@ -7,8 +7,8 @@ namespace Common.Entities
         public string codigoFalla { get; set; }
         public string comentarios { get; set; }
         public string descripcion { get; set; }
-        public object estatus { get; set; }
-        public object idFallaGeneralTaller { get; set; }
+        public bool estatus { get; set; }
+        public long idFallaGeneralTaller { get; set; }
         public OrigenFallaOrdenTaller origen { get; set; }
     }
 }

@@ -1,20 +1,21 @@
+using System;
 using System.Collections.Generic;
 
 namespace Common.Entities
 {
     public class FlujoTraspaso
     {
-        public object abonoOriginal { get; set; }
-        public object estatus { get; set; }
-        public object faltanteOriginal { get; set; }
-        public object fechaEstatus { get; set; }
-        public object idEnvio { get; set; }
-        public object idRemision { get; set; }
-        public object montoOriginal { get; set; }
-        public object numeroViaje { get; set; }
-        public object pagado { get; set; }
+        public double abonoOriginal { get; set; }
+        public bool estatus { get; set; }
+        public double faltanteOriginal { get; set; }
+        public DateTime fechaEstatus { get; set; }
+        public long idEnvio { get; set; }
+        public long idRemision { get; set; }
+        public double montoOriginal { get; set; }
+        public int numeroViaje { get; set; }
+        public bool pagado { get; set; }
         public List<ProductoEnvio> productosViaje { get; set; }
-        public object tipoViaje { get; set; }
+        public int tipoViaje { get; set; }
         public string viajeCompleto { get; set; }
     }
 }

@@ -5,16 +5,16 @@ namespace Common.Entities
 {
     public class FolioRojo
     {
-        public object abreviaturaSucursal { get; set; }
+        public string abreviaturaSucursal { get; set; }
         public string comentarios { get; set; }
-        public object consecutivo { get; set; }
+        public int consecutivo { get; set; }
         public int consecutivoElemento { get; set; }
         public Elemento elemento { get; set; }
-        public object fechaCaptura { get; set; }
+        public DateTime fechaCaptura { get; set; }
         public DateTime fechaCreacion { get; set; }
         public int folioRojo { get; set; }
         public long idElemento { get; set; }
-        public int idFolioRojo { get; set; }
+        public long idFolioRojo { get; set; }
         public int numeroFolios { get; set; }
         public string usuarioCaptura { get; set; }
         public string usuarioCreacion { get; set; }

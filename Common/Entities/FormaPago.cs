@@ -2,7 +2,7 @@ namespace Common.Entities
 {
     public class FormaPago
     {
-        public object descripcion { get; set; }
+        public string descripcion { get; set; }
         public int idFormaPago { get; set; }
         public bool requiereReferencia { get; set; }
     }

@@ -2,6 +2,6 @@ namespace Common.Entities
 {
     public class ImpresionSucursal
     {
-        public object abreviatura { get; set; }
+        public string abreviatura { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace Common.Entities
 {
     public class IncidenciaCliente
     {
-        public object idIncidenciaCliente { get; set; }
+        public long idIncidenciaCliente { get; set; }
         public double monto { get; set; }
         public MovimientoSucursal movimientoSucursal { get; set; }
         public TipoIncidenciaCliente tipo { get; set; }

@@ -11,7 +11,7 @@ namespace Common.Entities
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaModificacion { get; set; }
         public long idEntidad { get; set; }
-        public object idMovimientoSucursal { get; set; }
+        public long idMovimientoSucursal { get; set; }
         public long idSucursalOrigen { get; set; }
         public ModoMovimiento modoMovimiento { get; set; }
         public TipoMovimiento tipoMovimiento { get; set; }

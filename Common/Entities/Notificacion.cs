@@ -12,7 +12,7 @@ namespace Common.Entities
         public DateTime fechaModificacion { get; set; }
         public DateTime finVigencia { get; set; }
         public DateTime inicioVigencia { get; set; }
-        public object mensaje { get; set; }
+        public string mensaje { get; set; }
         public Remision remision { get; set; }
         public Sucursal sucursalDestino { get; set; }
         public Sucursal sucursalOrigen { get; set; }

@@ -8,7 +8,7 @@ namespace Common.Entities
     {
         public Camion camion { get; set; }
         public ClasificacionRevisionRapida clasificacion { get; set; }
-        public double consecutivo { get; set; }
+        public int consecutivo { get; set; }
         public string diagnosticoRapido { get; set; }
         public EstatusOrdenTaller estatus { get; set; }
         public EstatusUnidadRevisionRapida estatusUnidad { get; set; }
@@ -16,7 +16,7 @@ namespace Common.Entities
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaModificacion { get; set; }
         public DateTime fechaOrden { get; set; }
-        public object filtro { get; set; }
+        public string filtro { get; set; }
         public long idChofer { get; set; }
         public long idOrdenTaller { get; set; }
         public LugarRevision lugarRevision { get; set; }

@@ -16,7 +16,7 @@ namespace Common.Entities
         public DateTime fechaElemento { get; set; }
         public FormaPago formaPago { get; set; }
         public long idElemento { get; set; }
-        public int idPago { get; set; }
+        public long idPago { get; set; }
         public long idSucursal { get; set; }
         public long idSucursalElemento { get; set; }
         public string maquina { get; set; }

@@ -3,14 +3,14 @@ namespace Common.Entities
     public class ProductoAdquisicion
     {
         public double cantidad { get; set; }
-        public object cantidadVenta { get; set; }
+        public double cantidadVenta { get; set; }
         public string codigoInterno { get; set; }
         public string codigoProducto { get; set; }
         public string descripcion { get; set; }
-        public int idAdquisicion { get; set; }
-        public object idProducto { get; set; }
-        public object importe { get; set; }
-        public object precio { get; set; }
-        public object productoReferencia { get; set; }
+        public long idAdquisicion { get; set; }
+        public long idProducto { get; set; }
+        public double importe { get; set; }
+        public double precio { get; set; }
+        public long productoReferencia { get; set; }
     }
 }

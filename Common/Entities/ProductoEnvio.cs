@@ -5,12 +5,12 @@ namespace Common.Entities
         public double cantidad { get; set; }
         public double cantidadEnviar { get; set; }
         public double cantidadVenta { get; set; }
-        public object codigoInterno { get; set; }
-        public object descripcion { get; set; }
+        public string codigoInterno { get; set; }
+        public string descripcion { get; set; }
         public double descuento { get; set; }
         public long idProducto { get; set; }
         public int idProductoRemision { get; set; }
-        public object idSucursal { get; set; }
+        public long idSucursal { get; set; }
         public double importe { get; set; }
         public double iva { get; set; }
         public double peso { get; set; }

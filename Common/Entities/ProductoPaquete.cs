@@ -2,7 +2,7 @@ namespace Common.Entities
 {
     public class ProductoPaquete
     {
-        public object cantidad { get; set; }
-        public object codigo { get; set; }
+        public double cantidad { get; set; }
+        public string codigo { get; set; }
     }
 }

@@ -4,19 +4,19 @@ namespace Common.Entities
     {
         public int agrupadorPagina { get; set; }
         public double cantidad { get; set; }
-        public int cantidadVenta { get; set; }
+        public double cantidadVenta { get; set; }
         public string codigoInterno { get; set; }
         public string descripcion { get; set; }
-        public int descuento { get; set; }
+        public double descuento { get; set; }
         public long idProducto { get; set; }
-        public int idProductoTraspaso { get; set; }
+        public long idProductoTraspaso { get; set; }
         public long idSucursal { get; set; }
         public double importe { get; set; }
-        public int iva { get; set; }
+        public double iva { get; set; }
         public double peso { get; set; }
         public double precio { get; set; }
-        public int productoReferencia { get; set; }
-        public int subtotal { get; set; }
+        public long productoReferencia { get; set; }
+        public double subtotal { get; set; }
         public double total { get; set; }
     }
 }

@@ -4,8 +4,8 @@ namespace Common.Entities
     {
         public double cantidad { get; set; }
         public string codigoInterno { get; set; }
-        public object descripcion { get; set; }
-        public int importe { get; set; }
-        public int precio { get; set; }
+        public string descripcion { get; set; }
+        public double importe { get; set; }
+        public double precio { get; set; }
     }
 }

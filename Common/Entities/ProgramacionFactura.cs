@@ -21,7 +21,7 @@ namespace Common.Entities
         public long idElemento { get; set; }
         public long idSucursal { get; set; }
         public int intentos { get; set; }
-        public object mensaje { get; set; }
+        public string mensaje { get; set; }
         public string metodoPago { get; set; }
         public int moneda { get; set; }
         public bool programacionCliente { get; set; }

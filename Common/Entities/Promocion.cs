@@ -6,13 +6,13 @@ namespace Common.Entities
     {
         public double cantidadBase { get; set; }
         public double cantidadProductoBase { get; set; }
-        public object cantidadProductoPromocion { get; set; }
-        public object consecutivo { get; set; }
-        public object idPromocion { get; set; }
+        public double cantidadProductoPromocion { get; set; }
+        public int consecutivo { get; set; }
+        public long idPromocion { get; set; }
         public MovimientoSucursal movimientoSucursal { get; set; }
         public double procentajePromocion { get; set; }
-        public object productoBase { get; set; }
-        public object productoPromocion { get; set; }
+        public Producto productoBase { get; set; }
+        public Producto productoPromocion { get; set; }
         public TipoPromocion tipoPromocion { get; set; }
     }
 }

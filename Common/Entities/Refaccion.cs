@@ -2,8 +2,8 @@ namespace Common.Entities
 {
     public class Refaccion
     {
-        public object codigo { get; set; }
-        public object descripcion { get; set; }
-        public object idRefaccion { get; set; }
+        public string codigo { get; set; }
+        public string descripcion { get; set; }
+        public long idRefaccion { get; set; }
     }
 }

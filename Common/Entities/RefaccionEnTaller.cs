@@ -3,7 +3,7 @@ namespace Common.Entities
     public class RefaccionEnTaller
     {
         public double cantidad { get; set; }
-        public object cantidadAnterior { get; set; }
+        public double cantidadAnterior { get; set; }
         public string codigo { get; set; }
         public string descripcion { get; set; }
         public long idOrdenTaller { get; set; }

@@ -47,17 +47,17 @@ namespace Common.Entities
         public int numeroImpresion { get; set; }
         public bool pagado { get; set; }
         public double parametro { get; set; }
-        public List<ProductoRemision> productosRemision { get; set; }
+        public IEnumerable<ProductoRemision> productosRemision { get; set; }
         public string recibe { get; set; }
         public Sucursal sucursal { get; set; }
         public Sucursal sucursalPago { get; set; }
         public CatalogoTipoRemision tipo { get; set; }
-        public object tipoCancelacion { get; set; }
+        public string tipoCancelacion { get; set; }
         public double total { get; set; }
-        public object usuarioCancelacion { get; set; }
+        public string usuarioCancelacion { get; set; }
         public string usuarioCreacion { get; set; }
         public string usuarioPago { get; set; }
-        public object viajesEntregados { get; set; }
+        public int viajesEntregados { get; set; }
 
         public object Clone()
         {

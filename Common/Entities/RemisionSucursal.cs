@@ -2,7 +2,7 @@ namespace Common.Entities
 {
     public class RemisionSucursal
     {
-        public object filtro { get; set; }
-        public object sucursalOrigen { get; set; }
+        public string filtro { get; set; }
+        public Sucursal sucursalOrigen { get; set; }
     }
 }

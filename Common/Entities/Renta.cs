@@ -13,7 +13,7 @@ namespace Common.Entities
         public long idRenta { get; set; }
         public bool pagado { get; set; }
         public Sucursal sucursal { get; set; }
-        public object sucursalPago { get; set; }
+        public Sucursal sucursalPago { get; set; }
         public CatalogoTipoRemision tipo { get; set; }
         public double total { get; set; }
         public string usuarioPago { get; set; }

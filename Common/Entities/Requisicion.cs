@@ -8,7 +8,7 @@ namespace Common.Entities
     {
         public Area areaDestino { get; set; }
         public Area areaOrigen { get; set; }
-        public object chofer { get; set; }
+        public Empleado chofer { get; set; }
         public string comentarios { get; set; }
         public string comentariosEstatus { get; set; }
         public int consecutivo { get; set; }
@@ -19,7 +19,7 @@ namespace Common.Entities
         public DateTime fechaOrigen { get; set; }
         public DateTime fechaRequerida { get; set; }
         public long idOrigen { get; set; }
-        public int idRequisicion { get; set; }
+        public long idRequisicion { get; set; }
         public string mensajeValidacion { get; set; }
         public int numeroImpresion { get; set; }
         public OrigenRequisicion origen { get; set; }

@@ -4,7 +4,7 @@ namespace Common.Entities
 {
     public class Retiro
     {
-        public double consecutivo { get; set; }
+        public int consecutivo { get; set; }
         public DateTime fechaCreacion { get; set; }
         public double montoRetirado { get; set; }
         public int numeroImpresion { get; set; }

@@ -11,8 +11,8 @@ namespace Common.Entities
         public double montoActual { get; set; }
         public double montoAumentar { get; set; }
         public Sucursal sucursal { get; set; }
-        public object usuarioCreacion { get; set; }
-        public object usuarioModificacion { get; set; }
+        public string usuarioCreacion { get; set; }
+        public string usuarioModificacion { get; set; }
         public string usuarioReportar { get; set; }
     }
 }

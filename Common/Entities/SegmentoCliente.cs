@@ -2,6 +2,6 @@ namespace Common.Entities
 {
     public class SegmentoCliente
     {
-        public int idSegmentoCliente { get; set; }
+        public long idSegmentoCliente { get; set; }
     }
 }

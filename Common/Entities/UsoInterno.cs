@@ -9,12 +9,12 @@ namespace Common.Entities
         public Area area { get; set; }
         public string autoriza { get; set; }
         public string comentarios { get; set; }
-        public double consecutivo { get; set; }
+        public int consecutivo { get; set; }
         public string entrega { get; set; }
         public DateTime fechaCreacion { get; set; }
         public List<ProductoUsoInterno> productosUsoInterno { get; set; }
         public string solicita { get; set; }
         public TipoUsoInterno tipo { get; set; }
-        public int total { get; set; }
+        public double total { get; set; }
     }
 }

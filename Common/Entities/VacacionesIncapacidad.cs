@@ -8,9 +8,9 @@ namespace Common.Entities
         public string autoriza { get; set; }
         public string codigoConcepto { get; set; }
         public string comentarios { get; set; }
-        public object concepto { get; set; }
+        public string concepto { get; set; }
         public Empleado empleado { get; set; }
-        public object empleadoStr { get; set; }
+        public string empleadoStr { get; set; }
         public EstatusVacacionesIncapacidades estatus { get; set; }
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaFin { get; set; }
@@ -18,7 +18,7 @@ namespace Common.Entities
         public DateTime fechaModificacion { get; set; }
         public DateTime fechaPago { get; set; }
         public DateTime fechaReincorporacion { get; set; }
-        public object fechaReincorporacionStr { get; set; }
+        public string fechaReincorporacionStr { get; set; }
         public DateTime fechaSolicitud { get; set; }
         public long idVacacionesIncapacidad { get; set; }
         public ModoVacacionesIncapacidad modo { get; set; }

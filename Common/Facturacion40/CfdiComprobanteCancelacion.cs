@@ -6,7 +6,7 @@ namespace Common.Facturacion40
     {
         public string comentariosCancelacion { get; set; }
         public DateTime fechaCancelacion { get; set; }
-        public object idComprobante { get; set; }
+        public long idComprobante { get; set; }
         public CfdiMotivoCancelacion motivoCancelacion { get; set; }
         public string usuarioCancelacion { get; set; }
     }

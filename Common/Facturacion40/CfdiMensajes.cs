@@ -7,9 +7,9 @@ namespace Common.Facturacion40
         public string codigoMensaje { get; set; }
         public DateTime fecha { get; set; }
         public int folio { get; set; }
-        public object idComprobante { get; set; }
+        public long idComprobante { get; set; }
         public long idRemision { get; set; }
-        public object mensaje { get; set; }
+        public string mensaje { get; set; }
         public string serie { get; set; }
         public string usuario { get; set; }
     }

@@ -1,12 +1,11 @@
-using System.Collections.Generic;
 using Common.ValueObjects;
 
 namespace Common.Facturacion40
 {
     public class Comprobante40
     {
-        public object Certificado { get; set; }
-        public List<object> Complemento { get; set; }
+        public string Certificado { get; set; }
+        public ComprobanteComplemento40 Complemento { get; set; }
         public ComprobanteConcepto40[] Conceptos { get; set; }
         public string Confirmacion { get; set; }
         public decimal Descuento { get; set; }
@@ -17,7 +16,7 @@ namespace Common.Facturacion40
         public string Fecha { get; set; }
         public string Folio { get; set; }
         public string FormaPago { get; set; }
-        public object idComprobante { get; set; }
+        public long idComprobante { get; set; }
         public long idRemision { get; set; }
         public ComprobanteImpuestos40 Impuestos { get; set; }
         public string LugarExpedicion { get; set; }
@@ -25,7 +24,7 @@ namespace Common.Facturacion40
         public string Moneda { get; set; }
         public string NoCertificado { get; set; }
         public ComprobanteReceptor40 Receptor { get; set; }
-        public object Sello { get; set; }
+        public string Sello { get; set; }
         public string Serie { get; set; }
         public decimal SubTotal { get; set; }
         public TimbreFiscalDigital40 TimbreFiscalDigital { get; set; }

@@ -2,7 +2,7 @@ namespace Common.Facturacion40
 {
     public class ComprobanteImpuestos40
     {
-        public int TotalImpuestosTrasladados { get; set; }
+        public decimal TotalImpuestosTrasladados { get; set; }
         public ComprobanteImpuestosTraslado40[] Traslados { get; set; }
     }
 }

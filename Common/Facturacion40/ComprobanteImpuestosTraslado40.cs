@@ -2,10 +2,10 @@ namespace Common.Facturacion40
 {
     public class ComprobanteImpuestosTraslado40
     {
-        public int Base { get; set; }
-        public int Importe { get; set; }
+        public decimal Base { get; set; }
+        public decimal Importe { get; set; }
         public string Impuesto { get; set; }
-        public object TasaOCuota { get; set; }
+        public decimal TasaOCuota { get; set; }
         public string TipoFactor { get; set; }
     }
 }

@@ -3,8 +3,8 @@ namespace Common.Facturacion40
     public class RequestCancelar
     {
         public string apikey { get; set; }
-        public object cerCSD { get; set; }
-        public object keyCSD { get; set; }
+        public string cerCSD { get; set; }
+        public string keyCSD { get; set; }
         public string motivo { get; set; }
         public string passCSD { get; set; }
         public string rfcEmisor { get; set; }

@@ -4,7 +4,7 @@ namespace Common.Facturacion40
     {
         public string code { get; set; }
         public bool correcto { get; set; }
-        public object data { get; set; }
-        public object message { get; set; }
+        public string data { get; set; }
+        public string message { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace Common.FacturacionCommon
         public string clavePrivada { get; set; }
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaModificacion { get; set; }
-        public object idEmisor { get; set; }
+        public int idEmisor { get; set; }
         public long idSucursal { get; set; }
         public string lugarExpedicion { get; set; }
         public string lugarExpedicionCp { get; set; }

@@ -2,6 +2,6 @@ namespace Common.FacturacionCommon
 {
     public class CfdiUnidad
     {
-        public object unidad { get; set; }
+        public string unidad { get; set; }
     }
 }

@@ -2,7 +2,7 @@ namespace Common.Objetos
 {
     public class CatalogoMovimientos
     {
-        public object descripcion { get; set; }
-        public int idCatalogoMovimiento { get; set; }
+        public string descripcion { get; set; }
+        public long idCatalogoMovimiento { get; set; }
     }
 }

@@ -2,6 +2,6 @@ namespace Common.Objetos
 {
     public class ConexionClienteSignalRDTO
     {
-        public object nombreCliente { get; set; }
+        public string nombreCliente { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace Common.Objetos
     public class ControlFacturaDTO
     {
         public TipoElemento elementoFacturado { get; set; }
-        public object idControlFactura { get; set; }
+        public long idControlFactura { get; set; }
         public long idElemento { get; set; }
     }
 }

@@ -14,7 +14,7 @@ namespace Common.Objetos
         public string referencias { get; set; }
         public bool soloLectura { get; set; }
         public Sucursal sucursal { get; set; }
-        public object sucursalDestino { get; set; }
+        public Sucursal sucursalDestino { get; set; }
         public string tipoRemision { get; set; }
         public bool vieneDeEnvio { get; set; }
     }

@@ -6,7 +6,7 @@ namespace Common.Objetos
     {
         public int consecutivo { get; set; }
         public EstatusVentas estatus { get; set; }
-        public double folio { get; set; }
+        public int folio { get; set; }
         public int identificador { get; set; }
     }
 }

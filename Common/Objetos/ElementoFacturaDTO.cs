@@ -3,7 +3,7 @@ namespace Common.Objetos
     public class ElementoFacturaDTO
     {
         public bool consolidado { get; set; }
-        public object folio { get; set; }
+        public int folio { get; set; }
         public long idElementoConsolidado { get; set; }
     }
 }

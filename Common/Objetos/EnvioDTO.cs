@@ -11,7 +11,7 @@ namespace Common.Objetos
         public long idRemision { get; set; }
         public long idSucursalDestino { get; set; }
         public long idSucursalOrigen { get; set; }
-        public object idSucursalPago { get; set; }
+        public string idSucursalPago { get; set; }
         public string leyendaModoEnvio { get; set; }
         public bool pagado { get; set; }
         public TipoEnvio tipo { get; set; }

@@ -1,20 +1,21 @@
+using System;
 using Common.ValueObjects;
 
 namespace Common.Objetos
 {
     public class NotificacionDTO
     {
-        public object atiende { get; set; }
-        public object consecutivo { get; set; }
+        public string atiende { get; set; }
+        public int consecutivo { get; set; }
         public Elemento elemento { get; set; }
-        public object esExpress { get; set; }
-        public object esFrente { get; set; }
-        public object esTransferencia { get; set; }
-        public object fechaCreacion { get; set; }
-        public object fechaEntrega { get; set; }
-        public object idSucursalDestino { get; set; }
-        public object idSucursalOrigen { get; set; }
-        public object mensaje { get; set; }
+        public bool esExpress { get; set; }
+        public bool esFrente { get; set; }
+        public bool esTransferencia { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaEntrega { get; set; }
+        public long idSucursalDestino { get; set; }
+        public long idSucursalOrigen { get; set; }
+        public string mensaje { get; set; }
         public int tipo { get; set; }
         public string usuarioCreacion { get; set; }
     }

@@ -1,5 +1,5 @@
 using System;
-using Common.Entities;
+using System.Data;
 
 namespace Common.Objetos
 {
@@ -8,6 +8,6 @@ namespace Common.Objetos
         public string concepto { get; set; }
         public DateTime fechaFin { get; set; }
         public DateTime fechaInicio { get; set; }
-        public Reporte reporte { get; set; }
+        public DataTable reporte { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Common.Entities;
 using Common.ValueObjects;
 
@@ -5,14 +6,14 @@ namespace Common.Utils
 {
     public class Pendiente
     {
-        public object AsignadoA { get; set; }
+        public string AsignadoA { get; set; }
         public string Cliente { get; set; }
         public AccesoQr DatosAdicionales { get; set; }
         public string Descripcion { get; set; }
         public string Estado { get; set; }
-        public object estatus { get; set; }
-        public object FechaCreacion { get; set; }
-        public object FechaLimite { get; set; }
+        public bool estatus { get; set; }
+        public DateTime FechaCreacion { get; set; }
+        public DateTime? FechaLimite { get; set; }
         public long Id { get; set; }
         public Prioridad Prioridad { get; set; }
         public string textoVer { get; set; }

@@ -1,7 +1,10 @@
 namespace Common.ValueObjects
 {
-    public class EstatusOrden
+    public enum EstatusOrden
     {
-
+        Todos,
+        Pendiente,
+        Surtida,
+        Cancelada,
     }
 }

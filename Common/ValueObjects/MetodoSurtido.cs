@@ -2,6 +2,8 @@ namespace Common.ValueObjects
 {
     public enum MetodoSurtido
     {
-
+        NINGUNO,
+        ENTREGA_PROVEEDOR,
+        RECOLECCION,
     }
 }

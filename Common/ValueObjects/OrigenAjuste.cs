@@ -1,6 +1,6 @@
 namespace Common.ValueObjects
 {
-    public class OrigenAjuste
+    public enum OrigenAjuste
     {
 
     }

@@ -1,0 +1,9 @@
+using System.Xml;
+
+namespace Common.Facturacion40
+{
+    public class ComprobanteComplemento40
+    {
+        public XmlElement[] Any { get; set; }
+    }
+}
