@@ -84,8 +84,7 @@ namespace Tests.Comportamiento
                 .SelectMany(f => Regex.Matches(File.ReadAllText(f), @"\.Tag = ""([^""]+)"";").Cast<Match>().Select(m => m.Groups[1].Value))
                 .Distinct().ToList();
             Assert.NotEmpty(tags);
-            Assert.Empty(tags.Where(t => !menu.ContainsKey(t)));
-            Assert.Empty(Menus.getListaMenuSiempreActivos().Where(t => !menu.ContainsKey(t)));
+            Assert.All(tags.Concat(Menus.getListaMenuSiempreActivos()), t => Assert.True(menu.ContainsKey(t), t));
         }
 
         [Fact]
