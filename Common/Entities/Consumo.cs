@@ -10,7 +10,7 @@ namespace Common.Entities
         public string codigoConcepto { get; set; }
         public string comentarios { get; set; }
         public string conceptoStr { get; set; }
-        public double consecutivo { get; set; }
+        public int consecutivo { get; set; }
         public Empleado empleado { get; set; }
         public string empleadoStr { get; set; }
         public EstatusPrestamo estatus { get; set; }

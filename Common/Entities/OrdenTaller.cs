@@ -8,7 +8,7 @@ namespace Common.Entities
     {
         public Camion camion { get; set; }
         public ClasificacionRevisionRapida clasificacion { get; set; }
-        public double consecutivo { get; set; }
+        public int consecutivo { get; set; }
         public string diagnosticoRapido { get; set; }
         public EstatusOrdenTaller estatus { get; set; }
         public EstatusUnidadRevisionRapida estatusUnidad { get; set; }

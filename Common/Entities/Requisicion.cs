@@ -19,7 +19,7 @@ namespace Common.Entities
         public DateTime fechaOrigen { get; set; }
         public DateTime fechaRequerida { get; set; }
         public long idOrigen { get; set; }
-        public int idRequisicion { get; set; }
+        public long idRequisicion { get; set; }
         public string mensajeValidacion { get; set; }
         public int numeroImpresion { get; set; }
         public OrigenRequisicion origen { get; set; }

@@ -443,9 +443,9 @@ namespace Domain.Models
                     @precio, @iva, @total, @productoReferencia, @consecutivoPromocion, @idIncidenciaCliente, coalesce(@considerar, '1'))",
                     new { producto.idSeccionFactura, numeroSeccion = seccion.numeroSeccion, producto.idRemisionTicket, producto.idProducto,
                         producto.codigoInterno, producto.descripcion, producto.cantidad, producto.cantidadVenta, producto.precio,
-                        iva = Convert.ToDouble(producto.iva ?? 0), producto.total, producto.productoReferencia,
-                        consecutivoPromocion = Convert.ToInt32(producto.consecutivoPromocion ?? 0),
-                        idIncidenciaCliente = Convert.ToInt64(producto.idIncidenciaCliente ?? 0), producto.considerar });
+                        producto.iva, producto.total, producto.productoReferencia,
+                        producto.consecutivoPromocion,
+                        producto.idIncidenciaCliente, producto.considerar });
             }
         }
 
@@ -644,10 +644,9 @@ namespace Domain.Models
             List<CatalogoComprobantes> comprobantes;
             using (IDbConnection conexion = Conexion.abrir())
                 comprobantes = conexion.Query<CatalogoComprobantes>(consultaComprobantesContpaq, parametrosReporte(reporte)).ToList();
-            // The screen shows the element type by name and narrows the list by the text in filtro.
+            // The screen narrows the list by the text in filtro.
             foreach (CatalogoComprobantes comprobante in comprobantes)
             {
-                comprobante.elemento = ((TipoElemento)Convert.ToInt32(comprobante.elemento)).ToString();
                 comprobante.filtro = $"{comprobante.nombre} {comprobante.serie}{comprobante.folio} {comprobante.consecutivoElemento} {comprobante.correo}";
             }
             return comprobantes;
