@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Linq;
+using Common.Catalogs;
+using Dapper;
+
+namespace Domain.Models
+{
+    public class MunicipioModelo
+    {
+        /// <summary>
+        /// Municipalities of a state (0: of every state); with seleccione a first row with id 0.
+        /// </summary>
+        public IEnumerable<CatalogoMunicipio> catalogo(int idEstado, bool seleccione)
+        {
+            List<CatalogoMunicipio> municipios = consultar(idEstado).ToList();
+            if (seleccione)
+            {
+                municipios.Insert(0, new CatalogoMunicipio { idMunicipio = 0, idEstado = idEstado, descripcion = "SELECCIONE" });
+            }
+            return municipios;
+        }
+
+        /// <summary>
+        /// Every municipality with its state's name, for the catalogue grid.
+        /// </summary>
+        public IEnumerable<CatalogoMunicipio> catalogo()
+        {
+            return consultar(0);
+        }
+
+        private IEnumerable<CatalogoMunicipio> consultar(int idEstado)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return conexion.Query<CatalogoMunicipio>(
+                    @"select m.idmunicipio, m.descripcion, m.idestado, e.descripcion as estado, m.estatus
+                      from municipio m join estado e on e.idestado = m.idestado
+                      where (@idEstado = 0 or m.idestado = @idEstado) order by m.descripcion",
+                    new { idEstado }).ToList();
+            }
+        }
+    }
+}
