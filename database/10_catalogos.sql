@@ -96,7 +96,8 @@ create table impresionsucursal (
     coloniacp text not null default '', telefono text not null default '', nombreimpresora text not null default '');
 create table configuracionimpresoras (
     idconfiguracion serial primary key, nombreequipo text not null, elementoimpresion text not null,
-    nombreimpresora text not null, estermica boolean not null default false, numerocopias int not null default 1);
+    nombreimpresora text not null, estermica boolean not null default false, numerocopias int not null default 1,
+    unique (nombreequipo, elementoimpresion));
 create table configuracioncorreo (
     codigo text primary key, servidor text not null, puerto int not null, usuario text not null default '',
     password text not null default '', habilitarssl boolean not null default false, correo text not null default '',
@@ -142,7 +143,7 @@ create table accesoqr (
     tipo text not null default 'REMISION', idsucursal bigint not null, consecutivo int not null default 0,
     estatusremision text not null default '', cliente text not null default '', detalles text not null default '',
     titulo text not null default '', prioridad int not null default 0, urlmaps text not null default '',
-    textover text not null default '', area text not null default '', estatus text not null default 'PENDIENTE',
+    textover text not null default '', estatus text not null default 'PENDIENTE',
     usuariocreacion text, fechacreacion timestamp not null default now(),
     usuariomodificacion text, fechamodificacion timestamp);
 

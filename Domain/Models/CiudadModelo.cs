@@ -8,7 +8,7 @@ namespace Domain.Models
     public class CiudadModelo
     {
         /// <summary>
-        /// Cities of a state (0: of every state), each with its state; with seleccione a first row with id 0.
+        /// Cities of a state (0: of every state), each with its state; with seleccione a first row with id -1.
         /// </summary>
         public IEnumerable<Ciudad> catalogo(int idEstado, bool seleccione)
         {
@@ -22,7 +22,7 @@ namespace Domain.Models
                     new { idEstado }, splitOn: "idestado").ToList();
                 if (seleccione)
                 {
-                    ciudades.Insert(0, new Ciudad { idCiudad = 0, descripcion = "SELECCIONE", estado = new Estado { idEstado = idEstado } });
+                    ciudades.Insert(0, new Ciudad { idCiudad = -1, descripcion = "SELECCIONE", estado = new Estado { idEstado = idEstado } });
                 }
                 return ciudades;
             }

@@ -13,7 +13,7 @@ namespace Domain.Models
         public TipoConexion tipoConexion { get; set; }
 
         /// <summary>
-        /// Colonias of a municipality (0: of every one); with seleccione a first row with id 0.
+        /// Colonias of a municipality (0: of every one); with seleccione a first row with id -1.
         /// </summary>
         public IEnumerable<CatalogoColonia> catalogo(int idMunicipio, bool seleccione)
         {
@@ -24,7 +24,7 @@ namespace Domain.Models
                     new { idMunicipio }).ToList();
                 if (seleccione)
                 {
-                    colonias.Insert(0, new CatalogoColonia { idColonia = 0, descripcion = "SELECCIONE", estatus = EstatusEntidad.Activo });
+                    colonias.Insert(0, new CatalogoColonia { idColonia = -1, descripcion = "SELECCIONE", estatus = EstatusEntidad.Activo });
                 }
                 return colonias;
             }

@@ -8,7 +8,7 @@ namespace Domain.Models
     public class EstadoModelo
     {
         /// <summary>
-        /// States of a country (0: of every country); with seleccione a first row with id 0.
+        /// States of a country (0: of every country); with seleccione a first row with id -1.
         /// </summary>
         public IEnumerable<CatalogoEstado> catalogo(int idPais, bool seleccione)
         {
@@ -19,7 +19,7 @@ namespace Domain.Models
                     new { idPais }).ToList();
                 if (seleccione)
                 {
-                    estados.Insert(0, new CatalogoEstado { idEstado = 0, descripcion = "SELECCIONE" });
+                    estados.Insert(0, new CatalogoEstado { idEstado = -1, descripcion = "SELECCIONE" });
                 }
                 return estados;
             }

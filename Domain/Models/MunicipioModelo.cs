@@ -8,14 +8,14 @@ namespace Domain.Models
     public class MunicipioModelo
     {
         /// <summary>
-        /// Municipalities of a state (0: of every state); with seleccione a first row with id 0.
+        /// Municipalities of a state (0: of every state); with seleccione a first row with id -1.
         /// </summary>
         public IEnumerable<CatalogoMunicipio> catalogo(int idEstado, bool seleccione)
         {
             List<CatalogoMunicipio> municipios = consultar(idEstado).ToList();
             if (seleccione)
             {
-                municipios.Insert(0, new CatalogoMunicipio { idMunicipio = 0, idEstado = idEstado, descripcion = "SELECCIONE" });
+                municipios.Insert(0, new CatalogoMunicipio { idMunicipio = -1, idEstado = idEstado, descripcion = "SELECCIONE" });
             }
             return municipios;
         }

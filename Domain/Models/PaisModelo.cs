@@ -8,7 +8,7 @@ namespace Domain.Models
     public class PaisModelo
     {
         /// <summary>
-        /// Countries by name; with seleccione the first row (id 0) carries the given text.
+        /// Countries by name; with seleccione the first row (id -1) carries the given text.
         /// </summary>
         public IEnumerable<Pais> catalogo(bool seleccione, string texto)
         {
@@ -17,7 +17,7 @@ namespace Domain.Models
                 List<Pais> paises = conexion.Query<Pais>("select idpais, descripcion from pais where estatus = 1 order by descripcion").ToList();
                 if (seleccione)
                 {
-                    paises.Insert(0, new Pais { idPais = 0, descripcion = texto });
+                    paises.Insert(0, new Pais { idPais = -1, descripcion = texto });
                 }
                 return paises;
             }

@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using Common.Cache;
+using Common.Catalogs;
+using Common.Entities;
+using Common.FacturacionCommon;
+using Common.ValueObjects;
+using Common.Views;
+using Dapper;
+
+namespace Domain.Models
+{
+    public class ProductoModelo
+    {
+        public TipoConexion tipoConexion { get; set; }
+
+        private static long sucursalSesion => UsuarioLoginCache.sucursalActual?.idSucursal ?? 0;
+
+        /// <summary>
+        /// Products with the session branch's stock, promotion and package marks, for the catalogue
+        /// grid; with soloActivos the inactive ones are left out.
+        /// </summary>
+        public IEnumerable<CatalogoProducto> catalogo(bool soloActivos)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return conexion.Query<CatalogoProducto>(
+                    @"select p.idproducto, p.codigointerno, p.descripcion, p.descripcion2, p.preciocompra, p.precioventa,
+                      coalesce(s.existencia, 0) as existencia, p.imagen, coalesce(s.ubicacion, '') as zona,
+                      case when exists (select 1 from promocion pr where pr.productobase = p.idproducto and pr.activa) then 'SI' else '' end as ""tienePromo"",
+                      case when exists (select 1 from paquete pq where pq.codigo = p.codigointerno) then 'SI' else '' end as ""esPaquete"",
+                      p.fechamodificacion, '' as ""tieneComentarios"", p.peso
+                      from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
+                      where (not @soloActivos or p.estatus = 1) order by p.codigointerno",
+                    new { soloActivos, idSucursal = sucursalSesion }).ToList();
+            }
+        }
+
+        /// <summary>
+        /// The product with the given branch's stock values, its reference product and its unit, or null.
+        /// </summary>
+        public Producto productoPorId(long idProducto, long idSucursal)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                Producto producto = conexion.QueryFirstOrDefault<Producto>(
+                    @"select p.idproducto, p.codigointerno, p.descripcion, p.descripcion2, p.cantidadventa, p.preciocompra, p.precioventa,
+                      p.peso, coalesce(s.existencia, 0) as existencia, coalesce(s.reorden, 0) as reorden, coalesce(s.ubicacion, '') as ubicacion,
+                      coalesce(s.estatus, p.estatus) as estatus, coalesce(s.promedioventadiario, 0) as promedioventadiario,
+                      coalesce(s.clasificacion, '') as clasificacion
+                      from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
+                      where p.idproducto = @idProducto", new { idProducto, idSucursal });
+                if (producto != null)
+                {
+                    var ids = conexion.QueryFirst("select coalesce(idproductoreferencia, idproducto) as referencia, coalesce(idunidad, 0) as idunidad from producto where idproducto = @idProducto", new { idProducto });
+                    producto.productoReferencia = new Producto { idProducto = (long)ids.referencia };
+                    producto.unidad = new CfdiUnidad { idUnidad = (int)ids.idunidad };
+                }
+                return producto;
+            }
+        }
+
+        /// <summary>
+        /// The product with that internal code as a sale line (quantity 1) with the session branch's stock
+        /// and its number of active promotions, or null.
+        /// </summary>
+        public ProductoVenta productoVenta(string codigoInterno)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return conexion.QueryFirstOrDefault<ProductoVenta>(
+                    @"select p.idproducto, p.codigointerno, p.descripcion, 1.0 as cantidad, p.precioventa, p.iva,
+                      coalesce(p.idproductoreferencia, p.idproducto) as productoreferencia, p.cantidadventa, p.preciocompra, p.peso,
+                      coalesce(s.existencia, 0) as existencia, 0 as idincidenciacliente, 0 as consecutivopromocion,
+                      (select count(*) from promocion pr where pr.productobase = p.idproducto and pr.activa)::int as cuantaspromociones
+                      from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
+                      where upper(p.codigointerno) = upper(@codigoInterno) and p.estatus = 1",
+                    new { codigoInterno = codigoInterno?.Trim(), idSucursal = sucursalSesion });
+            }
+        }
+
+        /// <summary>
+        /// Quantities of the product on remisiones that are neither delivered nor cancelled.
+        /// </summary>
+        public List<EntregaPendiente> entregasPendientes(long idProducto)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return conexion.Query<EntregaPendiente>(
+                    @"select r.idremision, r.consecutivo, r.idsucursal, pr.cantidad::int as cantidad
+                      from productoremision pr join remision r on r.idremision = pr.idremision
+                      where pr.idproducto = @idProducto and r.entrega is null and r.fechacancelacion is null and r.consecutivo > 0",
+                    new { idProducto }).ToList();
+            }
+        }
+
+        public void actualizarPesoProducto(long idProducto, double peso, MovimientoSucursal movimientoSucursal)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Execute("update producto set peso = @peso, usuariomodificacion = @usuario where idproducto = @idProducto",
+                    new { idProducto, peso, usuario = movimientoSucursal?.usuarioModificacion });
+            }
+        }
+
+        public void actualizarPrecioProducto(long idProducto, double precioVenta, double precioCompra, MovimientoSucursal movimientoSucursal, DateTime fechaModificacion)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Execute(
+                    @"update producto set precioventa = @precioVenta, preciocompra = @precioCompra, fechamodificacion = @fechaModificacion,
+                      usuariomodificacion = @usuario where idproducto = @idProducto",
+                    new { idProducto, precioVenta, precioCompra, fechaModificacion, usuario = movimientoSucursal?.usuarioModificacion });
+            }
+        }
+
+        /// <summary>
+        /// Copies the chosen picture to the images folder as {idProducto}.jpg, where the image form reads it.
+        /// </summary>
+        public bool guardarImagen(long idProducto, string rutaImagen)
+        {
+            if (string.IsNullOrEmpty(rutaImagen) || !File.Exists(rutaImagen))
+            {
+                return false;
+            }
+            string destino = ConfigurationManager.AppSettings["servidorLocal"] + "images" + "\\" + string.Format("{0}.jpg", idProducto);
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(destino)));
+            File.Copy(rutaImagen, destino, true);
+            using (var conexion = Conexion.abrir())
+            {
+                return conexion.Execute("update producto set imagen = @imagen where idproducto = @idProducto",
+                    new { idProducto, imagen = string.Format("{0}.jpg", idProducto) }) > 0;
+            }
+        }
+
+        /// <summary>
+        /// Image transfers between branch and server: one images folder serves both sides here, so the
+        /// picture is already where the other side reads it.
+        /// </summary>
+        public void subirImagen(long idProducto)
+        {
+        }
+
+        public void bajarImagen(long idProducto)
+        {
+        }
+
+        public void guardaMigradoDescargado(Producto producto, TipoMovimiento tipoMovimiento)
+        {
+            if (tipoMovimiento != TipoMovimiento.IMAGEN)
+            {
+                Replica.guardar("producto", "idproducto", producto.idProducto, tipoMovimiento);
+            }
+        }
+    }
+}

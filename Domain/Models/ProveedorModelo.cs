@@ -1,0 +1,33 @@
+using System.Linq;
+using Common.Entities;
+using Common.ValueObjects;
+using Dapper;
+
+namespace Domain.Models
+{
+    public class ProveedorModelo
+    {
+        public TipoConexion tipoConexion { get; set; }
+
+        /// <summary>
+        /// The supplier with its person, or null.
+        /// </summary>
+        public Proveedor proveedorPorId(long idProveedor)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                Proveedor proveedor = conexion.QueryFirstOrDefault<Proveedor>("select idproveedor from proveedor where idproveedor = @idProveedor", new { idProveedor });
+                if (proveedor != null)
+                {
+                    proveedor.persona = new PersonaModelo().personaPorId(conexion.ExecuteScalar<long>("select idpersona from proveedor where idproveedor = @idProveedor", new { idProveedor }));
+                }
+                return proveedor;
+            }
+        }
+
+        public void guardaMigradoDescargado(Proveedor proveedor, TipoMovimiento tipoMovimiento)
+        {
+            Replica.guardar("proveedor", "idproveedor", proveedor.idProveedor, tipoMovimiento);
+        }
+    }
+}
