@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Common.Entities
 {
     public class ConfiguracionSucursal
@@ -7,5 +9,7 @@ namespace Common.Entities
         public int idConfiguracionSucursal { get; set; }
         public Sucursal sucursal { get; set; }
         public string valor { get; set; }
+        // Every setting of a branch, codigo → valor (Sucursal.configuracion).
+        public Dictionary<string, string> valoresConfiguracion { get; set; }
     }
 }
