@@ -10,6 +10,7 @@ namespace Common.Entities
         public EstatusSolicitudCancelacion estatus { get; set; }
         public DateTime fechaCreacion { get; set; }
         public object idElemento { get; set; }
+        public long idSolicitudCancelacion { get; set; }
         public string motivo { get; set; }
         public object personaAvisada { get; set; }
         public object usuarioCreacion { get; set; }
