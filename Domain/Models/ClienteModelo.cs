@@ -61,9 +61,10 @@ namespace Domain.Models
                 Cliente cliente = conexion.QueryFirstOrDefault<Cliente>("select * from cliente where idcliente = @idCliente", new { idCliente });
                 if (cliente != null)
                 {
-                    var ids = conexion.QueryFirst("select idpersona, idsegmentocliente from cliente where idcliente = @idCliente", new { idCliente });
-                    cliente.persona = new PersonaModelo().personaPorId((long)ids.idpersona);
-                    cliente.segmentoCliente = new SegmentoCliente { idSegmentoCliente = (int)ids.idsegmentocliente };
+                    var (idPersona, idSegmentoCliente) = conexion.QueryFirst<(long, int)>(
+                        "select idpersona, idsegmentocliente from cliente where idcliente = @idCliente", new { idCliente });
+                    cliente.persona = new PersonaModelo().personaPorId(idPersona);
+                    cliente.segmentoCliente = new SegmentoCliente { idSegmentoCliente = idSegmentoCliente };
                     cliente.tieneIncidencia = conexion.ExecuteScalar<bool>(
                         "select exists (select 1 from incidenciacliente where idcliente = @idCliente and estatus = 1)", new { idCliente });
                 }

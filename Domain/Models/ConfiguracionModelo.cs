@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Common.Catalogs;
 using Common.Entities;
 using Dapper;
 
@@ -25,7 +26,7 @@ namespace Domain.Models
         {
             using (var conexion = Conexion.abrir())
             {
-                return conexion.Query<ConfiguracionEquipo, TipoEquipo, ConfiguracionEquipo>(
+                return conexion.Query<ConfiguracionEquipo, CatalogoTipoEquipo, ConfiguracionEquipo>(
                     @"select c.nombreequipo, t.idtipo, t.descripcion from configuracionequipo c join tipoequipo t on t.idtipo = c.idtipo
                       where c.nombreequipo = @nombreEquipo",
                     (c, t) => { c.tipoEquipo = t; return c; }, new { nombreEquipo = Environment.MachineName }, splitOn: "idtipo").FirstOrDefault();

@@ -45,14 +45,14 @@ namespace Domain.Models
         /// <summary>
         /// Every setting of the branch as codigo → valor, the dictionary the print and ticket code reads.
         /// </summary>
-        internal ConfiguracionSucursalValores configuracion(long idSucursal)
+        internal ConfiguracionSucursal configuracion(long idSucursal)
         {
             using (var conexion = Conexion.abrir())
             {
-                return new ConfiguracionSucursalValores
+                return new ConfiguracionSucursal
                 {
-                    valoresConfiguracion = conexion.Query("select codigo, valor from configuracionsucursal where idsucursal = @idSucursal", new { idSucursal })
-                        .ToDictionary(f => (string)f.codigo, f => (string)f.valor)
+                    valoresConfiguracion = conexion.Query<(string codigo, string valor)>("select codigo, valor from configuracionsucursal where idsucursal = @idSucursal",
+                        new { idSucursal }).ToDictionary(f => f.codigo, f => f.valor)
                 };
             }
         }

@@ -55,9 +55,10 @@ namespace Domain.Models
                       where p.idproducto = @idProducto", new { idProducto, idSucursal });
                 if (producto != null)
                 {
-                    var ids = conexion.QueryFirst("select coalesce(idproductoreferencia, idproducto) as referencia, coalesce(idunidad, 0) as idunidad from producto where idproducto = @idProducto", new { idProducto });
-                    producto.productoReferencia = new Producto { idProducto = (long)ids.referencia };
-                    producto.unidad = new CfdiUnidad { idUnidad = (int)ids.idunidad };
+                    var (referencia, idUnidad) = conexion.QueryFirst<(long, int)>(
+                        "select coalesce(idproductoreferencia, idproducto), coalesce(idunidad, 0) from producto where idproducto = @idProducto", new { idProducto });
+                    producto.productoReferencia = new Producto { idProducto = referencia };
+                    producto.unidad = new CfdiUnidad { idUnidad = idUnidad };
                 }
                 return producto;
             }

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using Common.Entities;
-using Common.Resources;
+using Common.Utils;
 using Common.ValueObjects;
 using Dapper;
 
