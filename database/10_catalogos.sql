@@ -1,18 +1,18 @@
 -- Catalogues, users, security and configuration (part catalogos).
 -- A table per entity, columns named as its properties; a property holding another entity becomes
--- that entity's id column. Enumerations are stored as their integer value.
+-- that entity's id column. Enumerations are stored as their integer value (estatus 0 = EstatusEntidad.Activo).
 
-create table pais (idpais serial primary key, descripcion text not null, estatus int not null default 1);
-create table estado (idestado serial primary key, descripcion text not null, idpais int not null default 1, estatus int not null default 1);
-create table municipio (idmunicipio serial primary key, descripcion text not null, idestado int not null, estatus int not null default 1);
-create table ciudad (idciudad serial primary key, descripcion text not null, idestado int not null, estatus int not null default 1);
+create table pais (idpais serial primary key, descripcion text not null, estatus int not null default 0);
+create table estado (idestado serial primary key, descripcion text not null, idpais int not null default 1, estatus int not null default 0);
+create table municipio (idmunicipio serial primary key, descripcion text not null, idestado int not null, estatus int not null default 0);
+create table ciudad (idciudad serial primary key, descripcion text not null, idestado int not null, estatus int not null default 0);
 
 create table colonia (
     idcolonia bigserial primary key, descripcion text not null, codigopostal text not null default '',
     idpais int not null default 1, idestado int not null, idmunicipio int not null,
     parametro double precision not null default 0, flete double precision not null default 0,
     fletedomingo double precision not null default 0, kilometros double precision not null default 0,
-    costokm double precision not null default 0, tipo int not null default 0, estatus int not null default 1,
+    costokm double precision not null default 0, tipo int not null default 0, estatus int not null default 0,
     usuariocreacion text, fechacreacion timestamp not null default now(),
     usuariomodificacion text, fechamodificacion timestamp not null default now());
 create table zonacolonia (idcolonia bigint not null, idsucursal bigint not null, zona text not null, primary key (idcolonia, idsucursal));
@@ -35,12 +35,12 @@ create table cliente (
     idcliente bigserial primary key, idpersona bigint not null, telefono text not null default '', celular text not null default '',
     correo text not null default '', recibe text not null default '', alerta text not null default '',
     aplicacredito boolean not null default false, creditomaximo double precision not null default 0,
-    idsegmentocliente int not null default 1, estatus int not null default 1, idempleado bigint,
+    idsegmentocliente int not null default 1, estatus int not null default 0, idempleado bigint,
     usuariocreacion text, fechacreacion timestamp not null default now(),
     usuariomodificacion text, fechamodificacion timestamp not null default now());
 create table incidenciacliente (
     idincidenciacliente bigserial primary key, idcliente bigint not null, tipo int not null default 0,
-    monto double precision not null default 0, estatus int not null default 1);
+    monto double precision not null default 0, estatus int not null default 0);
 
 create table domicilio (
     iddomicilio bigserial primary key, idpersona bigint not null, calle text not null default '', numero text not null default '',
@@ -71,22 +71,22 @@ create table producto (
     descripcion2 text not null default '', idproductoreferencia bigint, cantidadventa double precision not null default 1,
     preciocompra double precision not null default 0, precioventa double precision not null default 0,
     iva double precision not null default 0.16, peso double precision not null default 0,
-    idunidad int, imagen text, estatus int not null default 1,
+    idunidad int, imagen text, estatus int not null default 0,
     fechamodificacion timestamp not null default now(), usuariomodificacion text);
 create table productosucursal (
     idproducto bigint not null, idsucursal bigint not null, existencia double precision not null default 0,
-    reorden double precision not null default 0, ubicacion text not null default '', estatus int not null default 1,
+    reorden double precision not null default 0, ubicacion text not null default '', estatus int not null default 0,
     promedioventadiario double precision not null default 0, clasificacion text not null default '',
     fechamodificacion timestamp not null default now(), primary key (idproducto, idsucursal));
 
-create table proveedor (idproveedor bigserial primary key, idpersona bigint not null, estatus int not null default 1);
+create table proveedor (idproveedor bigserial primary key, idpersona bigint not null, estatus int not null default 0);
 create table proveedorproducto (
     idproveedorproducto bigserial primary key, idproveedor bigint not null, idproducto bigint not null,
     preciocompra double precision not null default 0);
 
 create table sucursal (
     idsucursal bigserial primary key, descripcion text not null, abreviatura text not null default '',
-    idestado int, idcatalogogenerico bigint not null default 0, estatus int not null default 1);
+    idestado int, idcatalogogenerico bigint not null default 0, estatus int not null default 0);
 create table configuracionsucursal (
     idconfiguracionsucursal serial primary key, idsucursal bigint not null, codigo text not null,
     descripcion text not null default '', valor text not null default '');
@@ -107,7 +107,7 @@ create table configuracionequipo (nombreequipo text primary key, idtipo int not 
 
 create table usuario (
     idusuario bigserial primary key, username text not null unique, password text not null, idempleado bigint,
-    estatus int not null default 1, clavepersonal text not null default '', intentos int not null default 0,
+    estatus int not null default 0, clavepersonal text not null default '', intentos int not null default 0,
     tipopermiso text not null default '', usuariobase text not null default '', idsucursal bigint not null default 1,
     usuariocreacion text, fechacreacion timestamp not null default now(),
     usuariomodificacion text, fechamodificacion timestamp not null default now());
@@ -117,7 +117,7 @@ create table permisousuario (username text not null, permiso text not null, prim
 create table perfilpermiso (perfil text not null, permiso text not null, primary key (perfil, permiso));
 create table parametrogeneral (codigo text primary key, descripcion text not null default '', activo boolean not null default false);
 
-create table formapago (idformapago int primary key, descripcion text not null, requierereferencia boolean not null default false, estatus int not null default 1);
+create table formapago (idformapago int primary key, descripcion text not null, requierereferencia boolean not null default false, estatus int not null default 0);
 
 create table auditoria (
     idauditoria bigserial primary key, descripcion text not null, motivo text not null default '',
@@ -133,7 +133,7 @@ create table notificacion (
 create table solicitudcancelacion (
     idsolicitudcancelacion bigserial primary key, elemento int not null, idelemento bigint not null,
     consecutivo bigint not null default 0, idsucursal bigint, motivo text not null default '',
-    personaavisada text not null default '', estatus int not null default 0,
+    personaavisada text not null default '', estatus text not null default 'PENDIENTE',
     usuariocreacion text, fechacreacion timestamp not null default now(),
     usuariomodificacion text, fechamodificacion timestamp not null default now());
 
@@ -147,12 +147,12 @@ create table accesoqr (
     usuariocreacion text, fechacreacion timestamp not null default now(),
     usuariomodificacion text, fechamodificacion timestamp);
 
-create table area (idarea serial primary key, descripcion text not null, estatus int not null default 1);
+create table area (idarea serial primary key, descripcion text not null, estatus int not null default 0);
 create table empleadoarea (idempleado bigint not null, idarea int not null, primary key (idempleado, idarea));
 
-create table ubicacion (idubicacion serial primary key, claveubicacion text not null, descripcion text not null default '', estatus int not null default 1);
+create table ubicacion (idubicacion serial primary key, claveubicacion text not null, descripcion text not null default '', estatus int not null default 0);
 
 create table diafestivo (
-    iddiafestivo bigserial primary key, fecha date not null, descripcion text not null default '', estatus int not null default 1,
+    iddiafestivo bigserial primary key, fecha date not null, descripcion text not null default '', estatus int not null default 0,
     usuariocreacion text, fechacreacion timestamp not null default now(),
     usuariomodificacion text, fechamodificacion timestamp not null default now());

@@ -85,7 +85,7 @@ insert into parametrogeneral (codigo, activo) values
 
 -- The administrator (employee 1) holds every permission code and menu Tag the screens check.
 insert into usuario (idusuario, username, password, idempleado, estatus, clavepersonal, tipopermiso, usuariocreacion) values
-    (1, 'ADMIN', '8c6976e5b5410415bde908bd4dee15dfb167a9c873fc4bb8a81f6f2ab448a918', 1, 1, '0000', 'ADMINISTRADOR', 'ADMIN');
+    (1, 'ADMIN', '8c6976e5b5410415bde908bd4dee15dfb167a9c873fc4bb8a81f6f2ab448a918', 1, 0, '0000', 'ADMINISTRADOR', 'ADMIN');
 do $$ begin perform setval('usuario_idusuario_seq', 1); end $$;
 insert into empleadoarea (idempleado, idarea) values (1, 1), (1, 2), (1, 3), (1, 4), (1, 5), (1, 6);
 insert into permisousuario (username, permiso) select 'ADMIN', p from unnest(array[

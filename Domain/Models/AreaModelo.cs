@@ -12,7 +12,7 @@ namespace Domain.Models
         /// </summary>
         public IEnumerable<CatalogoArea> catalogo(bool seleccione)
         {
-            return consultar("select idarea, descripcion from area where estatus = 1 order by descripcion", null, seleccione);
+            return consultar("select idarea, descripcion from area where estatus = 0 order by descripcion", null, seleccione);
         }
 
         /// <summary>
@@ -23,7 +23,7 @@ namespace Domain.Models
         {
             return consultar(
                 @"select a.idarea, a.descripcion from area a join empleadoarea ea on ea.idarea = a.idarea
-                  where ea.idempleado = @idEmpleado and (not @soloActivas or a.estatus = 1) order by a.descripcion",
+                  where ea.idempleado = @idEmpleado and (not @soloActivas or a.estatus = 0) order by a.descripcion",
                 new { idEmpleado, soloActivas }, seleccione);
         }
 

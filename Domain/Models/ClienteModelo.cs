@@ -66,7 +66,7 @@ namespace Domain.Models
                     cliente.persona = new PersonaModelo().personaPorId(idPersona);
                     cliente.segmentoCliente = new SegmentoCliente { idSegmentoCliente = idSegmentoCliente };
                     cliente.tieneIncidencia = conexion.ExecuteScalar<bool>(
-                        "select exists (select 1 from incidenciacliente where idcliente = @idCliente and estatus = 1)", new { idCliente });
+                        "select exists (select 1 from incidenciacliente where idcliente = @idCliente and estatus = 0)", new { idCliente });
                 }
                 return cliente;
             }

@@ -14,7 +14,7 @@ namespace Domain.Models
         {
             using (var conexion = Conexion.abrir())
             {
-                return conexion.Query<FormaPago>("select idformapago, descripcion, requierereferencia from formapago where estatus = 1 order by idformapago").ToList();
+                return conexion.Query<FormaPago>("select idformapago, descripcion, requierereferencia from formapago where estatus = 0 order by idformapago").ToList();
             }
         }
     }

@@ -52,16 +52,16 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// The open cancellation requests of the session's branch, oldest first.
+        /// The open (not APLICADA) cancellation requests of the session's branch, oldest first.
         /// </summary>
         public List<SolicitudCancelacion> listaSolicitudesCancelacion()
         {
             using (var conexion = Conexion.abrir())
             {
                 return conexion.Query<SolicitudCancelacion>(
-                    @"select idsolicitudcancelacion, elemento, idelemento, consecutivo, motivo, personaavisada, estatus, usuariocreacion, fechacreacion
+                    @"select idsolicitudcancelacion, elemento, idelemento, consecutivo, motivo, personaavisada, usuariocreacion, fechacreacion
                       from solicitudcancelacion where estatus <> @aplicada and (@idSucursal = 0 or idsucursal = @idSucursal) order by fechacreacion",
-                    new { aplicada = (int)EstatusSolicitudCancelacion.APLICADA, idSucursal = UsuarioLoginCache.sucursalActual?.idSucursal ?? 0 }).ToList();
+                    new { aplicada = EstatusSolicitudCancelacion.APLICADA.ToString(), idSucursal = UsuarioLoginCache.sucursalActual?.idSucursal ?? 0 }).ToList();
             }
         }
 
@@ -73,10 +73,10 @@ namespace Domain.Models
             using (var conexion = Conexion.abrir())
             {
                 return conexion.QueryFirstOrDefault<SolicitudCancelacion>(
-                    @"select idsolicitudcancelacion, elemento, idelemento, consecutivo, motivo, personaavisada, estatus, usuariocreacion, fechacreacion
+                    @"select idsolicitudcancelacion, elemento, idelemento, consecutivo, motivo, personaavisada, usuariocreacion, fechacreacion
                       from solicitudcancelacion where elemento = @elemento and idelemento = @idElemento and estatus <> @aplicada
                       order by idsolicitudcancelacion desc limit 1",
-                    new { elemento = (int)elemento, idElemento, aplicada = (int)EstatusSolicitudCancelacion.APLICADA });
+                    new { elemento = (int)elemento, idElemento, aplicada = EstatusSolicitudCancelacion.APLICADA.ToString() });
             }
         }
 
@@ -90,7 +90,7 @@ namespace Domain.Models
                 conexion.Execute(
                     @"update solicitudcancelacion set estatus = @estatus, usuariomodificacion = @usuarioModificacion, fechamodificacion = now()
                       where idsolicitudcancelacion = @idSolicitudCancelacion",
-                    new { estatus = (int)solicitud.estatus, solicitud.usuarioModificacion, solicitud.idSolicitudCancelacion });
+                    new { estatus = solicitud.estatus.ToString(), solicitud.usuarioModificacion, solicitud.idSolicitudCancelacion });
             }
         }
     }

@@ -14,7 +14,7 @@ namespace Domain.Models
         {
             using (var conexion = Conexion.abrir())
             {
-                List<Pais> paises = conexion.Query<Pais>("select idpais, descripcion from pais where estatus = 1 order by descripcion").ToList();
+                List<Pais> paises = conexion.Query<Pais>("select idpais, descripcion from pais where estatus = 0 order by descripcion").ToList();
                 if (seleccione)
                 {
                     paises.Insert(0, new Pais { idPais = -1, descripcion = texto });

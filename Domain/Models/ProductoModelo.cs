@@ -34,7 +34,7 @@ namespace Domain.Models
                       case when exists (select 1 from paquete pq where pq.codigo = p.codigointerno) then 'SI' else '' end as ""esPaquete"",
                       p.fechamodificacion, '' as ""tieneComentarios"", p.peso
                       from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
-                      where (not @soloActivos or p.estatus = 1) order by p.codigointerno",
+                      where (not @soloActivos or p.estatus = 0) order by p.codigointerno",
                     new { soloActivos, idSucursal = sucursalSesion }).ToList();
             }
         }
@@ -78,7 +78,7 @@ namespace Domain.Models
                       coalesce(s.existencia, 0) as existencia, 0 as idincidenciacliente, 0 as consecutivopromocion,
                       (select count(*) from promocion pr where pr.productobase = p.idproducto and pr.activa)::int as cuantaspromociones
                       from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
-                      where upper(p.codigointerno) = upper(@codigoInterno) and p.estatus = 1",
+                      where upper(p.codigointerno) = upper(@codigoInterno) and p.estatus = 0",
                     new { codigoInterno = codigoInterno?.Trim(), idSucursal = sucursalSesion });
             }
         }

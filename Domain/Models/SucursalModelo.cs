@@ -15,7 +15,7 @@ namespace Domain.Models
             using (var conexion = Conexion.abrir())
             {
                 return conexion.Query<Sucursal>(
-                    "select idsucursal, descripcion, abreviatura, idcatalogogenerico from sucursal where (not @soloActivas or estatus = 1) order by descripcion",
+                    "select idsucursal, descripcion, abreviatura, idcatalogogenerico from sucursal where (not @soloActivas or estatus = 0) order by descripcion",
                     new { soloActivas }).ToList();
             }
         }

@@ -19,7 +19,7 @@ namespace Domain.Models
             {
                 List<Ubicacion> ubicaciones = conexion.Query<Ubicacion>(
                     @"select idubicacion, claveubicacion, claveubicacion || ' - ' || descripcion as ""textMostrar""
-                      from ubicacion where estatus = 1 order by claveubicacion").ToList();
+                      from ubicacion where estatus = 0 order by claveubicacion").ToList();
                 if (seleccione)
                 {
                     ubicaciones.Insert(0, new Ubicacion { idUbicacion = -1, claveUbicacion = "", textMostrar = "SELECCIONE" });
