@@ -247,7 +247,7 @@ namespace Domain.Models
 
         public void guardaMigradoDescargado(IncidenciaCliente incidenciaCliente, TipoMovimiento tipoMovimiento)
         {
-            Replica.guardar("incidenciacliente", "idincidenciacliente", (long)incidenciaCliente.idIncidenciaCliente, tipoMovimiento);
+            Replica.guardar("incidenciacliente", "idincidenciacliente", System.Convert.ToInt64(incidenciaCliente.idIncidenciaCliente), tipoMovimiento);
         }
     }
 }

@@ -96,9 +96,9 @@ namespace Domain.Models
                               usuariocreacion, fechacreacion, usuariomodificacion, fechamodificacion)
                               values (@username, @password, @idEmpleado, @estatus, @clavePersonal, @intentos, @tipoPermiso, @usuarioBase,
                               @usuarioCreacion, @fechaCreacion, @usuarioModificacion, @fechaModificacion) returning idusuario", valores, transaccion);
-                    string origen = usuario.tipoPermiso == Constantes.TIPO_PERMISO_USUARIO ? "select permiso from permisousuario where username = @usuarioBase"
+                    string origen = usuario.tipoPermiso == Constantes.TIPO_PERMISO_USUARIO ? "select @username, permiso from permisousuario where username = @usuarioBase"
                         : usuario.tipoPermiso == Constantes.TIPO_PERMISO_DEFAULT || usuario.tipoPermiso == Constantes.TIPO_PERMISO_ENCARGADO_BEREL
-                            ? "select permiso from perfilpermiso where perfil = @tipoPermiso" : null;
+                            ? "select @username, permiso from perfilpermiso where perfil = @tipoPermiso" : null;
                     if (id > 0 && origen != null)
                     {
                         conexion.Execute("delete from permisousuario where username = @username", valores, transaccion);
