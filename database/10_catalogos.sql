@@ -108,7 +108,7 @@ create table configuracionequipo (nombreequipo text primary key, idtipo int not 
 create table usuario (
     idusuario bigserial primary key, username text not null unique, password text not null, idempleado bigint,
     estatus int not null default 0, clavepersonal text not null default '', intentos int not null default 0,
-    tipopermiso text not null default '', usuariobase text not null default '', idsucursal bigint not null default 1,
+    tipopermiso text not null default '', usuariobase text not null default '',
     usuariocreacion text, fechacreacion timestamp not null default now(),
     usuariomodificacion text, fechamodificacion timestamp not null default now());
 -- Permission codes (menu button Tags and the codes the screens check) held by each user.
