@@ -100,7 +100,7 @@ create table configuracionimpresoras (
     unique (nombreequipo, elementoimpresion));
 create table configuracioncorreo (
     codigo text primary key, servidor text not null, puerto int not null, usuario text not null default '',
-    password text not null default '', habilitarssl boolean not null default false, correo text not null default '',
+    password text not null default '', ssl boolean not null default false, correo text not null default '',
     nombre text not null default '');
 create table tipoequipo (idtipo serial primary key, descripcion text not null);
 create table configuracionequipo (nombreequipo text primary key, idtipo int not null);

@@ -58,7 +58,7 @@ insert into tipoequipo (idtipo, descripcion) values (1, 'BATCH'), (2, 'CAJA'), (
 insert into configuracionequipo (nombreequipo, idtipo) values (split_part(:'equipo', '.', 1), 2);
 
 -- Mail goes to the local SMTP sink.
-insert into configuracioncorreo (codigo, servidor, puerto, usuario, password, habilitarssl, correo, nombre) values
+insert into configuracioncorreo (codigo, servidor, puerto, usuario, password, ssl, correo, nombre) values
     ('001', '127.0.0.1', 2525, 'ventas@localhost', '', false, 'ventas@localhost', 'VENTAS');
 
 -- General parameters: those that need a remote server, XPS printing or a fixed branch stay off.
