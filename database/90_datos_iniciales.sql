@@ -49,13 +49,14 @@ insert into configuracionsucursal (idsucursal, codigo, descripcion, valor) value
 insert into impresionsucursal (idsucursal, abreviatura, titulo, rfc, callenumero, coloniacp, telefono, nombreimpresora) values
     (1, 'MAT', 'MATERIALES MATRIZ', 'XAXX010101000', 'AV. JUÁREZ 100', 'COL. CENTRO CP 44100', '33 0000 0000', 'PDF');
 
--- This machine (named as Mono's Environment.MachineName gives it) prints every element on the CUPS queue PDF.
+-- This machine (named as Mono's Environment.MachineName gives it) prints every element on the CUPS queue PDF
+-- and is a cash desk (tipo de equipo 2, CAJA).
 \set equipo `hostname`
 insert into configuracionimpresoras (nombreequipo, elementoimpresion, nombreimpresora, estermica, numerocopias)
-    select split_part(:'equipo', '.', 1), e, 'PDF', false, 1 from unnest(array['impresoraTicket', 'impresoraRemision', 'impresoraReportes',
+    select distinct n, e, 'PDF', false, 1 from unnest(array[:'equipo', split_part(:'equipo', '.', 1)]) n, unnest(array['impresoraTicket', 'impresoraRemision', 'impresoraReportes',
     'impresoraVales', 'impresoraRequisicion', 'impresoraTraspaso', 'impresoraTransferencias', 'impresoraNomina', 'impresoraDiaExtra']) e;
-insert into tipoequipo (idtipo, descripcion) values (1, 'BATCH'), (2, 'CAJA'), (3, 'MOSTRADOR'), (4, 'ENVIO'), (5, 'ENVIO JEFE');
-insert into configuracionequipo (nombreequipo, idtipo) values (split_part(:'equipo', '.', 1), 2);
+insert into tipoequipo (idtipo, descripcion) values (1, 'BATCH'), (2, 'CAJA'), (3, 'MOSTRADOR');
+insert into configuracionequipo (nombreequipo, idtipo) select distinct n, 2 from unnest(array[:'equipo', split_part(:'equipo', '.', 1)]) n;
 
 -- Mail goes to the local SMTP sink.
 insert into configuracioncorreo (codigo, servidor, puerto, usuario, password, ssl, correo, nombre) values
