@@ -84,7 +84,9 @@ insert into parametrogeneral (codigo, activo) values
     ('USO_CLAVE_PERSONAL_NOMINA', false), ('VALIDAR_CORTE_DIA_EXTRA', false),
     ('VALIDAR_CORTE_PRESTAMO_MIERCOLES', false);
 
--- The administrator (employee 1) holds every permission code and menu Tag the screens check.
+-- The administrator (employee 1, person 1) holds every permission code and menu Tag the screens check.
+insert into persona (idpersona, nombre, apellidopaterno, apellidomaterno, usuariocreacion) values (1, 'ADMINISTRADOR', '', '', 'ADMIN');
+do $$ begin perform setval('persona_idpersona_seq', 1); end $$;
 insert into usuario (idusuario, username, password, idempleado, estatus, clavepersonal, tipopermiso, usuariocreacion) values
     (1, 'ADMIN', '8c6976e5b5410415bde908bd4dee15dfb167a9c873fc4bb8a81f6f2ab448a918', 1, 0, '0000', 'ADMINISTRADOR', 'ADMIN');
 do $$ begin perform setval('usuario_idusuario_seq', 1); end $$;
