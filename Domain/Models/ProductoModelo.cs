@@ -29,7 +29,7 @@ namespace Domain.Models
             {
                 return conexion.Query<CatalogoProducto>(
                     @"select p.idproducto, p.codigointerno, p.descripcion, p.descripcion2, p.preciocompra, p.precioventa,
-                      coalesce(s.existencia, 0) as existencia, p.imagen, coalesce(s.ubicacion, '') as zona,
+                      coalesce(s.existencia, 0) as existencia, coalesce(s.ubicacion, '') as zona,
                       case when exists (select 1 from promocion pr where pr.productobase = p.idproducto and pr.activa) then 'SI' else '' end as ""tienePromo"",
                       case when exists (select 1 from paquete pq where pq.codigo = p.codigointerno) then 'SI' else '' end as ""esPaquete"",
                       p.fechamodificacion, '' as ""tieneComentarios"", p.peso
