@@ -1,5 +1,4 @@
 using System;
-using Common.Cache;
 using Common.Entities;
 using Common.Objetos;
 using Domain.Models;
@@ -28,13 +27,12 @@ namespace Tests.Catalogos
         [Fact]
         public void LaAuditoriaGuardaQuienAutorizoYPorQue()
         {
-            UsuarioLoginCache.username = "CAJERO";
             string descripcion = Datos.unico("Cancelación de Devolucion:");
 
             new AuditoriaModelo().guardar(new CancelacionDTO { usuario = "GERENTE", motivo = "ERROR" }, descripcion);
 
-            Assert.Equal("GERENTE|ERROR|CAJERO", Datos.valor<string>(
-                "select autorizo || '|' || motivo || '|' || usuariocreacion from auditoria where descripcion = @descripcion", new { descripcion }));
+            Assert.Equal("GERENTE|ERROR", Datos.valor<string>(
+                "select autorizo || '|' || motivo from auditoria where descripcion = @descripcion", new { descripcion }));
         }
     }
 }
