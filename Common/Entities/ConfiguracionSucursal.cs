@@ -9,7 +9,6 @@ namespace Common.Entities
         public int idConfiguracionSucursal { get; set; }
         public Sucursal sucursal { get; set; }
         public string valor { get; set; }
-        // Every setting of a branch, codigo → valor (Sucursal.configuracion).
         public Dictionary<string, string> valoresConfiguracion { get; set; }
     }
 }

@@ -2,7 +2,6 @@ namespace Common.FacturacionCommon
 {
     public class CfdiUnidad
     {
-        public int idUnidad { get; set; }
-        public object unidad { get; set; }
+        public string unidad { get; set; }
     }
 }
