@@ -132,7 +132,7 @@ create table notificacion (
     usuariomodificacion text, fechamodificacion timestamp not null default now());
 create table solicitudcancelacion (
     idsolicitudcancelacion bigserial primary key, elemento int not null, idelemento bigint not null,
-    consecutivo bigint not null default 0, idsucursal bigint, motivo text not null default '',
+    consecutivo int not null default 0, idsucursal bigint, motivo text not null default '',
     personaavisada text not null default '', estatus text not null default 'PENDIENTE',
     usuariocreacion text, fechacreacion timestamp not null default now(),
     usuariomodificacion text, fechamodificacion timestamp not null default now());
@@ -141,7 +141,7 @@ create table solicitudcancelacion (
 create table accesoqr (
     idaccesoqr bigserial primary key, idremision bigint not null, numeroviaje int not null default 1,
     tipo text not null default 'REMISION', idsucursal bigint not null, consecutivo int not null default 0,
-    estatusremision text not null default '', cliente text not null default '', detalles text not null default '',
+    cliente text not null default '', detalles text not null default '',
     titulo text not null default '', prioridad int not null default 0, urlmaps text not null default '',
     textover text not null default '', estatus text not null default 'PENDIENTE',
     usuariocreacion text, fechacreacion timestamp not null default now(),

@@ -26,13 +26,12 @@ namespace Domain.Models
             using (var conexion = Conexion.abrir())
             {
                 conexion.Execute(
-                    @"insert into accesoqr (idremision, numeroviaje, tipo, idsucursal, consecutivo, estatusremision, cliente, urlmaps, usuariocreacion)
-                      values (@idRemision, @numeroViaje, 'REMISION', @idSucursal, @consecutivo, @estatusRemision, @cliente, @urlMaps, @usuario)",
+                    @"insert into accesoqr (idremision, numeroviaje, tipo, idsucursal, consecutivo, cliente, urlmaps, usuariocreacion)
+                      values (@idRemision, @numeroViaje, 'REMISION', @idSucursal, @consecutivo, @cliente, @urlMaps, @usuario)",
                     new
                     {
                         remision.idRemision, numeroViaje = remision.flujo?.numeroViaje > 0 ? remision.flujo.numeroViaje : 1,
                         idSucursal = remision.sucursal?.idSucursal ?? UsuarioLoginCache.sucursalActual?.idSucursal ?? 0, remision.consecutivo,
-                        estatusRemision = remision.estatus.ToString(),
                         cliente = remision.cliente?.persona == null ? "" : $"{remision.cliente.persona.nombre} {remision.cliente.persona.apellidoPaterno} {remision.cliente.persona.apellidoMaterno}".Trim(),
                         urlMaps = remision.domicilio?.urlMaps ?? "", usuario = remision.usuarioCreacion ?? UsuarioLoginCache.username
                     });
@@ -75,7 +74,7 @@ namespace Domain.Models
             using (var conexion = Conexion.abrir())
             {
                 return conexion.Query<AccesoQr>(
-                    $@"select idaccesoqr, idremision, numeroviaje, tipo, idsucursal, consecutivo, estatusremision, cliente, detalles, titulo, prioridad,
+                    $@"select idaccesoqr, idremision, numeroviaje, tipo, idsucursal, consecutivo, cliente, detalles, titulo, prioridad,
                        urlmaps, textover, usuariocreacion, fechacreacion from accesoqr
                        where estatus = @pendiente and idsucursal = @idSucursal and {DEL_USUARIO_O_SU_AREA} order by fechacreacion",
                     new { usuario, idSucursal, areas = (areas ?? new List<string>()).ToArray(), pendiente = PENDIENTE }).ToList();

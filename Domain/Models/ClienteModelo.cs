@@ -25,7 +25,7 @@ namespace Domain.Models
                        coalesce((select string_agg(d.rfc, ', ') from datosfiscales d where d.idcliente = c.idcliente), '') as rfc,
                        c.idpersona as ""idPersona"", coalesce(s.descripcion, '') as segmento,
                        c.fechacreacion as ""fechaCreacion"", c.fechamodificacion as ""fechaModificacion"",
-                       case when c.aplicacredito then 'SI' else 'NO' end as credito,
+                       c.creditomaximo as credito,
                        c.usuariocreacion as ""usuarioCreacion"", c.usuariomodificacion as ""usuarioModificacion"",
                        upper({NOMBRE_CLIENTE} || ' ' || c.telefono || ' ' || c.celular) as filtro
                        from cliente c join persona p on p.idpersona = c.idpersona

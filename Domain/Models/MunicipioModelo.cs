@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Common.Catalogs;
+using Common.Entities;
 using Dapper;
 
 namespace Domain.Models
@@ -21,7 +22,7 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// Every municipality with its state's name, for the catalogue grid.
+        /// Every municipality with its state (estatus: active), for the catalogue grid.
         /// </summary>
         public IEnumerable<CatalogoMunicipio> catalogo()
         {
@@ -32,11 +33,11 @@ namespace Domain.Models
         {
             using (var conexion = Conexion.abrir())
             {
-                return conexion.Query<CatalogoMunicipio>(
-                    @"select m.idmunicipio, m.descripcion, m.idestado, e.descripcion as estado, m.estatus
+                return conexion.Query<CatalogoMunicipio, Estado, CatalogoMunicipio>(
+                    @"select m.idmunicipio, m.descripcion, m.idestado as ""idEstado"", m.estatus = 0 as estatus, e.idestado, e.descripcion
                       from municipio m join estado e on e.idestado = m.idestado
                       where (@idEstado = 0 or m.idestado = @idEstado) order by m.descripcion",
-                    new { idEstado }).ToList();
+                    (m, e) => { m.estado = e; return m; }, new { idEstado }, splitOn: "idestado").ToList();
             }
         }
     }

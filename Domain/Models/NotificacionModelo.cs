@@ -59,7 +59,7 @@ namespace Domain.Models
             using (var conexion = Conexion.abrir())
             {
                 return conexion.Query<SolicitudCancelacion>(
-                    @"select idsolicitudcancelacion, elemento, idelemento, consecutivo, motivo, personaavisada, usuariocreacion, fechacreacion
+                    @"select elemento, idelemento, consecutivo, motivo, personaavisada, usuariocreacion, fechacreacion
                       from solicitudcancelacion where estatus <> @aplicada and (@idSucursal = 0 or idsucursal = @idSucursal) order by fechacreacion",
                     new { aplicada = EstatusSolicitudCancelacion.APLICADA.ToString(), idSucursal = UsuarioLoginCache.sucursalActual?.idSucursal ?? 0 }).ToList();
             }
@@ -73,7 +73,7 @@ namespace Domain.Models
             using (var conexion = Conexion.abrir())
             {
                 return conexion.QueryFirstOrDefault<SolicitudCancelacion>(
-                    @"select idsolicitudcancelacion, elemento, idelemento, consecutivo, motivo, personaavisada, usuariocreacion, fechacreacion
+                    @"select elemento, idelemento, consecutivo, motivo, personaavisada, usuariocreacion, fechacreacion
                       from solicitudcancelacion where elemento = @elemento and idelemento = @idElemento and estatus <> @aplicada
                       order by idsolicitudcancelacion desc limit 1",
                     new { elemento = (int)elemento, idElemento, aplicada = EstatusSolicitudCancelacion.APLICADA.ToString() });
@@ -81,7 +81,7 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// Stores the request's status change (APLICADA when its cancellation was made).
+        /// Stores the status change of the element's open request (APLICADA when its cancellation was made).
         /// </summary>
         public void guardarSolicitudCancelacion(SolicitudCancelacion solicitud)
         {
@@ -89,8 +89,12 @@ namespace Domain.Models
             {
                 conexion.Execute(
                     @"update solicitudcancelacion set estatus = @estatus, usuariomodificacion = @usuarioModificacion, fechamodificacion = now()
-                      where idsolicitudcancelacion = @idSolicitudCancelacion",
-                    new { estatus = solicitud.estatus.ToString(), solicitud.usuarioModificacion, solicitud.idSolicitudCancelacion });
+                      where elemento = @elemento and idelemento = @idElemento and estatus <> @aplicada",
+                    new
+                    {
+                        estatus = solicitud.estatus.ToString(), solicitud.usuarioModificacion, elemento = (int)solicitud.elemento, solicitud.idElemento,
+                        aplicada = EstatusSolicitudCancelacion.APLICADA.ToString()
+                    });
             }
         }
     }

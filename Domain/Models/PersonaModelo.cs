@@ -17,9 +17,9 @@ namespace Domain.Models
             using (var conexion = Conexion.abrir())
             {
                 Persona persona = conexion.Query<Persona, TipoPersona, Persona>(
-                    @"select p.idpersona, p.nombre, p.apellidopaterno, p.apellidomaterno, t.idtipopersona, t.tipopersona, t.descripcion
+                    @"select p.idpersona, p.nombre, p.apellidopaterno, p.apellidomaterno, t.tipopersona
                       from persona p left join tipopersona t on t.idtipopersona = p.idtipopersona where p.idpersona = @idPersona",
-                    (p, t) => { p.tipoPersona = t; return p; }, new { idPersona }, splitOn: "idtipopersona").FirstOrDefault();
+                    (p, t) => { p.tipoPersona = t; return p; }, new { idPersona }, splitOn: "tipopersona").FirstOrDefault();
                 if (persona != null)
                 {
                     persona.domicilios = conexion.Query<Domicilio>(

@@ -28,11 +28,10 @@ namespace Domain.Models
             using (var conexion = Conexion.abrir())
             {
                 return conexion.Query<CatalogoProducto>(
-                    @"select p.idproducto, p.codigointerno, p.descripcion, p.descripcion2, p.preciocompra, p.precioventa,
+                    @"select p.idproducto::text as idproducto, p.codigointerno, p.descripcion, p.descripcion2, p.preciocompra, p.precioventa,
                       coalesce(s.existencia, 0) as existencia, coalesce(s.ubicacion, '') as zona,
                       case when exists (select 1 from promocion pr where pr.productobase = p.idproducto and pr.activa) then 'SI' else '' end as ""tienePromo"",
-                      case when exists (select 1 from paquete pq where pq.codigo = p.codigointerno) then 'SI' else '' end as ""esPaquete"",
-                      p.fechamodificacion, '' as ""tieneComentarios"", p.peso
+                      exists (select 1 from paquete pq where pq.codigo = p.codigointerno) as ""esPaquete"", p.fechamodificacion, p.peso
                       from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
                       where (not @soloActivos or p.estatus = 0) order by p.codigointerno",
                     new { soloActivos, idSucursal = sucursalSesion }).ToList();
@@ -40,7 +39,7 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// The product with the given branch's stock values, its reference product and its unit, or null.
+        /// The product with the given branch's stock values (estatus: active there), its reference product and its unit, or null.
         /// </summary>
         public Producto productoPorId(long idProducto, long idSucursal)
         {
@@ -48,16 +47,15 @@ namespace Domain.Models
             {
                 Producto producto = conexion.QueryFirstOrDefault<Producto>(
                     @"select p.idproducto, p.codigointerno, p.descripcion, p.descripcion2, p.cantidadventa, p.preciocompra, p.precioventa,
-                      p.peso, coalesce(s.existencia, 0) as existencia, coalesce(s.reorden, 0) as reorden, coalesce(s.ubicacion, '') as ubicacion,
-                      coalesce(s.estatus, p.estatus) as estatus, coalesce(s.promedioventadiario, 0) as promedioventadiario,
-                      coalesce(s.clasificacion, '') as clasificacion
+                      round(p.peso)::int as peso, coalesce(s.existencia, 0) as existencia, coalesce(s.reorden, 0) as reorden,
+                      coalesce(s.estatus, p.estatus) = 0 as estatus, coalesce(s.promedioventadiario, 0) as promedioventadiario
                       from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
                       where p.idproducto = @idProducto", new { idProducto, idSucursal });
                 if (producto != null)
                 {
                     var (referencia, idUnidad) = conexion.QueryFirst<(long, int)>(
                         "select coalesce(idproductoreferencia, idproducto), coalesce(idunidad, 0) from producto where idproducto = @idProducto", new { idProducto });
-                    producto.productoReferencia = new Producto { idProducto = referencia };
+                    producto.productoReferencia = new CatalogoProducto { idProducto = referencia.ToString() };
                     producto.unidad = new CfdiUnidad { idUnidad = idUnidad };
                 }
                 return producto;
@@ -75,7 +73,7 @@ namespace Domain.Models
                 return conexion.QueryFirstOrDefault<ProductoVenta>(
                     @"select p.idproducto, p.codigointerno, p.descripcion, 1.0 as cantidad, p.precioventa, p.iva,
                       coalesce(p.idproductoreferencia, p.idproducto) as productoreferencia, p.cantidadventa, p.preciocompra, p.peso,
-                      coalesce(s.existencia, 0) as existencia, 0 as idincidenciacliente, 0 as consecutivopromocion,
+                      coalesce(s.existencia, 0) as existencia, 0::bigint as idincidenciacliente, 0 as consecutivopromocion,
                       (select count(*) from promocion pr where pr.productobase = p.idproducto and pr.activa)::int as cuantaspromociones
                       from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
                       where upper(p.codigointerno) = upper(@codigoInterno) and p.estatus = 0",

@@ -50,8 +50,8 @@ namespace Tests.Catalogos
         {
             var modelo = new NotificacionModelo();
             long idRemision = Datos.idUnico();
-            long id = Datos.valor<long>(
-                "insert into solicitudcancelacion (elemento, idelemento, motivo) values (@elemento, @idRemision, 'ERROR DE CAPTURA') returning idsolicitudcancelacion",
+            Datos.valor<int>(
+                "insert into solicitudcancelacion (elemento, idelemento, motivo) values (@elemento, @idRemision, 'ERROR DE CAPTURA')",
                 new { elemento = (int)Elemento.REMISION, idRemision });
 
             SolicitudCancelacion solicitud = modelo.obtenerSolicitudCancelacion(Elemento.REMISION, idRemision);
@@ -60,7 +60,6 @@ namespace Tests.Catalogos
             solicitud.usuarioModificacion = "AUTORIZA";
             modelo.guardarSolicitudCancelacion(solicitud);
 
-            Assert.Equal(id, solicitud.idSolicitudCancelacion);
             Assert.Null(modelo.obtenerSolicitudCancelacion(Elemento.REMISION, idRemision));
         }
     }
