@@ -153,3 +153,9 @@ insert into permisousuario (username, permiso) select 'ADMIN', p from unnest(arr
     'VEN_REP_MET_AREA', 'VEN_REP_MOVI_CONTRA', 'VEN_REP_MOVI_CON_AUT', 'VEN_REQUI_CANCELAR',
     'VEN_REQUI_CAN_AUTORI', 'VEN_REQUI_CHOFER', 'VEN_REQUI_REGRESAR', 'VEN_TICKETS_PAGAR',
     'VEN_TICK_CFDI', 'VEN_TRAS_F_ROJO', 'VEN_VALE_LIBRE', 'VEN_VAL_REHABILITAR']) p;
+-- Permission profiles that the user form copies onto a user (DEFAULT: counter sales; ENCARGADO BEREL: also Berel reports).
+insert into perfilpermiso (perfil, permiso) select 'DEFAULT', p from unnest(array['MNU_VENT', 'MNU_VENT_PEDIDO',
+    'MNU_VENT_PRESUPUESTO', 'MNU_CATA', 'MNU_CATA_CLIENTE', 'MNU_CATA_PRODUCTO', 'VEN_REM_GEN_REM', 'VEN_REM_COTIZA',
+    'VEN_REM_IMPRIMIR', 'VEN_REM_PAGAR']) p;
+insert into perfilpermiso (perfil, permiso) select 'ENCARGADO BEREL', permiso from perfilpermiso where perfil = 'DEFAULT'
+    union select 'ENCARGADO BEREL', p from unnest(array['MNU_REP_BEREL', 'MNU_REP_BEREL_VENTAS']) p;

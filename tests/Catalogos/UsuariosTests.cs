@@ -73,6 +73,22 @@ namespace Tests.Catalogos
         }
 
         [Fact]
+        public void ElPerfilDefaultReemplazaLosPermisosPorLosDelPerfil()
+        {
+            var modelo = new UsuarioModelo();
+            string username = Datos.unico("U");
+            long id = modelo.guardar(nuevo(username, "clave", Constantes.TIPO_PERMISO_USUARIO, "ADMIN"));
+
+            Usuario usuario = modelo.usuarioPorId(id);
+            usuario.tipoPermiso = Constantes.TIPO_PERMISO_DEFAULT;
+            modelo.guardar(usuario);
+
+            List<string> permisos = new SeguridadModelo().obtenerPermisos(username);
+            Assert.Contains("VEN_REM_GEN_REM", permisos);
+            Assert.DoesNotContain("MNU_CATA_USUARIO", permisos);
+        }
+
+        [Fact]
         public void ActivarControlesHabilitaSoloLosBotonesCuyoTagTieneElUsuario()
         {
             var panel = new Panel();
