@@ -23,51 +23,6 @@ namespace Presentation.Formularios
 {
     public partial class frmFacturacionContpaqiSignalR : Form, Common.Contracts.IOpenerRegresoProducto, Common.Contracts.IOpenerFacturas
     {
-        private Common.Contpaqi.ConfiguracionContpaqi configuracion;
-        private Common.Contpaqi.Documento documento;
-        private TipoElemento tipoElemento;
-
-        private HubConnection _conexion;
-        private HubConnection _conexionClienteSignalR;
-
-        private TextBox txtFolio;
-        private ComboBox cboFormaPago;
-        private ComboBox cboMetodoPago;
-        private ComboBox cboMoneda;
-        private ComboBox cboRegimenFiscalReceptor;
-        private ComboBox cboUsoCfdi;
-        private TextBox txtSerie;
-        private Button btnFacturar;
-        private Button btnEnviar;
-        private Button btnComprobantes;
-        private Button btnGenerarDocumentos;
-        private Button btnDatosFiscales;
-        private Label lblMensaje;
-        private Button btnProgramar;
-        private PictureBox pbProcesando;
-        private TextBox txtObservaciones;
-        private DataGridView dgvSecciones;
-        private Button btnRefrescar;
-        private Button btnAgregarSeccion;
-        private CheckBox chkAgregarSeccion;
-        private Button btnError;
-        private Button btnGuardarInformacion;
-        private DataGridViewTextBoxColumn colNumeroSeccion;
-        private DataGridViewTextBoxColumn colSerie;
-        private DataGridViewTextBoxColumn colFolio;
-        private DataGridViewTextBoxColumn colTimbrado;
-        private DataGridViewTextBoxColumn colResultado;
-        private DataGridViewTextBoxColumn colMensajes;
-        private Label lblConexion;
-        private CatalogosFacturacionModelo catalogosFacturacionModelo;
-        private CFDIComprobanteModelo cFDIComprobanteModelo;
-        private Common.Entities.DatosFiscales datosFiscales;
-        private ClienteModelo clienteModelo;
-        private Common.Delegados.DFacturas dFacturas;
-        private Common.Entities.ControlFactura controlFactura;
-        private Common.Objetos.ConexionClienteSignalRDTO conexionClienteSignalRDTO;
-        private bool hayConexion = false;
-
         private void frmFacturacion_Load(object sender, EventArgs e)
         {
             agregarTips(); //Se agregan los tips
