@@ -221,7 +221,6 @@ create table productoTicket (
 
 create table pago (
     idPago bigserial primary key,
-    idPagoConsolidado bigint not null default 0,
     idElemento bigint,
     elemento int not null default 0,
     consecutivoElemento int not null default 0,
@@ -242,8 +241,11 @@ create table pago (
 );
 create index pago_elemento on pago (idElemento, elemento);
 
+-- One row per element paid together; the rows of one payment share idPagoConsolidado.
+create sequence pagoConsolidado_grupo;
 create table pagoConsolidado (
-    idPagoConsolidado bigserial primary key,
+    idPagoConsolidadoElemento bigserial primary key,
+    idPagoConsolidado bigint not null,
     idElemento bigint,
     elemento int not null default 0,
     tipoElemento int not null default 0,
@@ -300,6 +302,7 @@ create table movimientosCredito (
     montoInicial double precision not null default 0,
     montoFinal double precision not null default 0,
     procesado boolean not null default false,
+    fechaProceso timestamp,
     usuarioCreacion varchar(100),
     fechaCreacion timestamp not null default now()
 );

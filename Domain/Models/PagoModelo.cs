@@ -1,0 +1,123 @@
+using System.Collections.Generic;
+using System.Data;
+using Common.Entities;
+using Common.ValueObjects;
+using Dapper;
+
+namespace Domain.Models
+{
+    /// <summary>
+    /// Payments of remisiones, tickets, rentals and shipments, single or consolidated (several elements at once).
+    /// </summary>
+    public class PagoModelo
+    {
+        public TipoConexion tipoConexion { get; set; }
+
+        /// <summary>The elements of the consolidated payments that include the element, with their share.</summary>
+        public DataTable buscarPagoConsolidado(long idElemento)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                var tabla = new DataTable();
+                tabla.Load(conexion.ExecuteReader(@"select idPagoConsolidado as ""idPagoConsolidado"", idElemento as ""idElemento"",
+                    consecutivoElemento as ""consecutivoElemento"", monto, elemento, fechaElemento as ""fechaElemento"", tipoElemento as ""tipoElemento"",
+                    idSucursalElemento as ""idSucursalElemento"", totalConsolidado as ""totalConsolidado"", referencia, usuario, fecha
+                    from pagoConsolidado where idPagoConsolidado in (select idPagoConsolidado from pagoConsolidado where idElemento = @idElemento)
+                    order by idPagoConsolidadoElemento", new { idElemento }));
+                return tabla;
+            }
+        }
+
+        public Despago despago(int idDespago)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return conexion.QueryFirstOrDefault<Despago>("select * from despago where idDespago = @idDespago", new { idDespago });
+            }
+        }
+
+        /// <summary>Whether the element already has a payment of its own or within a consolidated one.</summary>
+        public bool elementoPagado(long idElemento, Elemento elemento, int consecutivo)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return conexion.ExecuteScalar<bool>(@"select exists (select 1 from pago where idElemento = @idElemento and elemento = @elemento)
+                    or exists (select 1 from pagoConsolidado where idElemento = @idElemento and elemento = @elemento)",
+                    new { idElemento, elemento = (int)elemento });
+            }
+        }
+
+        /// <summary>Stores the payments, all or none.</summary>
+        public bool pagar(List<Pago> pagos, bool replica)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Open();
+                using (var transaccion = conexion.BeginTransaction())
+                {
+                    foreach (Pago pago in pagos)
+                    {
+                        insertar(conexion, pago, transaccion);
+                    }
+                    transaccion.Commit();
+                    return true;
+                }
+            }
+        }
+
+        /// <summary>Stores the elements paid together under one new consolidated id, which it returns.</summary>
+        public long pagoConsolidado(List<PagoConsolidado> elementos)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Open();
+                using (var transaccion = conexion.BeginTransaction())
+                {
+                    long idPagoConsolidado = conexion.ExecuteScalar<long>("select nextval('pagoConsolidado_grupo')", null, transaccion);
+                    foreach (PagoConsolidado elemento in elementos)
+                    {
+                        conexion.Execute(@"insert into pagoConsolidado (idPagoConsolidado, idElemento, elemento, tipoElemento, consecutivoElemento,
+                            fechaElemento, idSucursalElemento, monto, totalConsolidado, referencia, esFrente, estatus, usuario, usuarioReportar, fecha)
+                            values (@idPagoConsolidado, @idElemento, @elemento, @tipoElemento, @consecutivoElemento, @fechaElemento, @idSucursalElemento,
+                            @monto, @totalConsolidado, @referencia, @esFrente, @estatus, @usuario, @usuarioReportar, @fecha)",
+                            new { idPagoConsolidado, elemento.idElemento, elemento = (int)elemento.elemento, tipoElemento = (int)elemento.tipoElemento,
+                                elemento.consecutivoElemento, elemento.fechaElemento, elemento.idSucursalElemento, elemento.monto, elemento.totalConsolidado,
+                                elemento.referencia, elemento.esFrente, estatus = (int)elemento.estatus, elemento.usuario, elemento.usuarioReportar, elemento.fecha },
+                            transaccion);
+                    }
+                    transaccion.Commit();
+                    return idPagoConsolidado;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The element's payments with the payment form's and branch's names. Their estatus is 1: the payment
+        /// screen adds the rows still to store with 0.
+        /// </summary>
+        public DataTable pagosElemento(long idElemento)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                var tabla = new DataTable();
+                tabla.Load(conexion.ExecuteReader(@"select p.idPago as ""idPago"", p.idFormaPago as ""idFormaPago"", coalesce(f.descripcion, '') as descripcion,
+                    p.monto, p.referencia, p.comision, p.cambio, 1 as estatus, p.fecha, p.usuario, coalesce(s.abreviatura, '') as abreviatura,
+                    p.numeroViaje as ""numeroViaje"", p.elemento, p.idElemento as ""idElemento"", p.consecutivoElemento as ""consecutivoElemento""
+                    from pago p left join formaPago f on f.idFormaPago = p.idFormaPago left join sucursal s on s.idSucursal = p.idSucursal
+                    where p.idElemento = @idElemento order by p.idPago", new { idElemento }));
+                return tabla;
+            }
+        }
+
+        internal static long insertar(IDbConnection conexion, Pago pago, IDbTransaction transaccion)
+        {
+            return conexion.ExecuteScalar<long>(@"insert into pago (idElemento, elemento, consecutivoElemento, fechaElemento, idSucursal, idSucursalElemento,
+                idFormaPago, monto, comision, cambio, referencia, estatus, numeroViaje, maquina, usuario, usuarioReportar, fecha)
+                values (@idElemento, @elemento, @consecutivoElemento, @fechaElemento, @idSucursal, @idSucursalElemento, @idFormaPago, @monto, @comision,
+                @cambio, @referencia, @estatus, @numeroViaje, @maquina, @usuario, @usuarioReportar, @fecha) returning idPago",
+                new { pago.idElemento, elemento = (int)pago.elemento, pago.consecutivoElemento, pago.fechaElemento, pago.idSucursal, pago.idSucursalElemento,
+                    idFormaPago = pago.formaPago?.idFormaPago, pago.monto, pago.comision, pago.cambio, pago.referencia, estatus = (int)pago.estatus,
+                    pago.numeroViaje, pago.maquina, pago.usuario, pago.usuarioReportar, pago.fecha }, transaccion);
+        }
+    }
+}
