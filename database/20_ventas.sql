@@ -82,8 +82,8 @@ create table flujoRemision (
     numeroViaje int not null default 1,
     estatus int not null default 0,
     fechaEstatus timestamp not null default now(),
-    viajeCompleto varchar(10) not null default 'SI',
-    tipoViaje varchar(50),
+    viajeCompleto varchar(10) not null default 'COMPLETA',
+    tipoViaje varchar(50) not null default 'NORMAL',
     abonoOriginal double precision not null default 0,
     faltanteOriginal double precision not null default 0,
     montoOriginal double precision not null default 0,
@@ -132,8 +132,7 @@ create table comentarioRemision (
     esCodigoQR boolean not null default false,
     tieneEnvio boolean not null default false,
     usuarioCreacion varchar(100),
-    fechaCreacion timestamp not null default now(),
-    activo boolean not null default true
+    fechaCreacion timestamp not null default now()
 );
 
 create table envio (
