@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Common.Entities;
+using Common.Objetos;
+using Common.ValueObjects;
+using Dapper;
+
+namespace Domain.Models
+{
+    /// <summary>
+    /// Traspasos (stock sent between branches) and their trip flow, kept like a remisión's.
+    /// </summary>
+    public class TraspasoModelo
+    {
+        /// <summary>Counts one more print of the traspaso and records the trip's status and printer.</summary>
+        public void actualizarNumeroImpresion(long idTraspaso, string nombreImpresora, FlujoPedido estatus, int numeroViaje)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Execute("update traspaso set numeroImpresion = numeroImpresion + 1 where idTraspaso = @idTraspaso", new { idTraspaso });
+                conexion.Execute(@"update flujoRemision set estatus = @estatus, fechaEstatus = now(), nombreImpresora = @nombreImpresora
+                    where tipoElemento = @tipo and idRemision = @idTraspaso and numeroViaje = @numeroViaje",
+                    new { idTraspaso, nombreImpresora, estatus = (int)estatus, numeroViaje, tipo = (int)TipoElemento.TRASPASO });
+            }
+        }
+
+        /// <summary>The traspaso with that consecutivo, its products and the flow of the trip asked for (its first trip is registered if missing); null if none.</summary>
+        public Traspaso buscar(TraspasoDTO traspasoDTO)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                Traspaso traspaso = conexion.QueryFirstOrDefault<Traspaso>("select * from traspaso where consecutivo = @consecutivo order by idTraspaso desc limit 1",
+                    new { traspasoDTO.consecutivo });
+                if (traspaso == null) return null;
+                conexion.Execute("insert into flujoRemision (tipoElemento, idRemision, numeroViaje, estatus) values (@tipo, @idTraspaso, 1, @creado) on conflict do nothing",
+                    new { tipo = (int)TipoElemento.TRASPASO, traspaso.idTraspaso, creado = (int)FlujoPedido.CREADO });
+                traspaso.productosTraspaso = conexion.Query<ProductoTraspaso>("select * from productoTraspaso where idTraspaso = @idTraspaso order by idProductoTraspaso",
+                    new { traspaso.idTraspaso }).ToList();
+                traspaso.flujo = RemisionModelo.flujos<FlujoRemision>(conexion, TipoElemento.TRASPASO, traspaso.idTraspaso, Math.Max(1, traspasoDTO.numeroViaje)).FirstOrDefault();
+                return traspaso;
+            }
+        }
+
+        public int numeroViajesActual(long idTraspaso)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return RemisionModelo.numeroViajes(conexion, TipoElemento.TRASPASO, idTraspaso);
+            }
+        }
+
+        public List<FlujoTraspaso> obtenerFlujosTraspaso(long idTraspaso)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return RemisionModelo.flujos<FlujoTraspaso>(conexion, TipoElemento.TRASPASO, idTraspaso, 0);
+            }
+        }
+
+        /// <summary>One trip of the traspaso with the products it carries; null if the trip does not exist.</summary>
+        public FlujoTraspaso obtenerFlujoTraspaso(long idTraspaso, int numeroViaje)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                FlujoTraspaso flujo = RemisionModelo.flujos<FlujoTraspaso>(conexion, TipoElemento.TRASPASO, idTraspaso, numeroViaje).FirstOrDefault();
+                if (flujo != null)
+                {
+                    flujo.productosViaje = RemisionModelo.productosViaje(conexion, TipoElemento.TRASPASO, idTraspaso, numeroViaje);
+                }
+                return flujo;
+            }
+        }
+
+        public int regresarFlujoTraspasos(long idTraspaso, FlujoPedido estatus, int numeroViaje)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return RemisionModelo.cambiarEstatusFlujo(conexion, TipoElemento.TRASPASO, idTraspaso, estatus, numeroViaje);
+            }
+        }
+
+        /// <summary>Adds trips up to the flow's numeroViaje, each still to configure; returns the first trip, or null when none was added.</summary>
+        public FlujoTraspaso replicarFlujo(FlujoRemision flujo, bool esFaltante)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                long idTraspaso = Convert.ToInt64(flujo.idRemision);
+                if (RemisionModelo.agregarViajes(conexion, TipoElemento.TRASPASO, idTraspaso, flujo.numeroViaje, esFaltante, flujo.pagado) == 0) return null;
+                return RemisionModelo.flujos<FlujoTraspaso>(conexion, TipoElemento.TRASPASO, idTraspaso, 1).FirstOrDefault();
+            }
+        }
+    }
+}
