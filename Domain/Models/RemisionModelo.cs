@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Common.Cache;
 using Common.Catalogs;
 using Common.Entities;
 using Common.Facturacion40;
@@ -34,16 +35,20 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// Finds a remisión by id, else by consecutivo, else by quotation number, with its customer, address,
-        /// branch, products and the flow of the trip asked for (trip 1 by default); null if none.
+        /// Finds a remisión by id, else by consecutivo, else by quotation number (these two within the signed-in
+        /// branch), with its customer, address, branch, products and the flow of the trip asked for (trip 1 by
+        /// default); null if none.
         /// </summary>
         public Remision buscar(RemisionDTO remisionDTO)
         {
             using (var conexion = Conexion.abrir())
             {
+                var filtro = new { remisionDTO.consecutivo, remisionDTO.numeroCotizacion, idSucursal = UsuarioLoginCache.sucursalActual?.idSucursal ?? 0 };
                 long idRemision = remisionDTO.idRemision > 0 ? remisionDTO.idRemision
-                    : remisionDTO.consecutivo > 0 ? conexion.ExecuteScalar<long>("select coalesce(max(idRemision), 0) from remision where consecutivo = @consecutivo", new { remisionDTO.consecutivo })
-                    : remisionDTO.numeroCotizacion > 0 ? conexion.ExecuteScalar<long>("select coalesce(max(idRemision), 0) from remision where numeroCotizacion = @numeroCotizacion", new { remisionDTO.numeroCotizacion })
+                    : remisionDTO.consecutivo > 0 ? conexion.ExecuteScalar<long>(@"select coalesce(max(idRemision), 0) from remision where consecutivo = @consecutivo
+                        and (@idSucursal = 0 or idSucursal = @idSucursal)", filtro)
+                    : remisionDTO.numeroCotizacion > 0 ? conexion.ExecuteScalar<long>(@"select coalesce(max(idRemision), 0) from remision where numeroCotizacion = @numeroCotizacion
+                        and (@idSucursal = 0 or idSucursal = @idSucursal)", filtro)
                     : 0;
                 return cargar(conexion, idRemision, remisionDTO.numeroViaje > 0 ? remisionDTO.numeroViaje : 1);
             }
