@@ -7,12 +7,12 @@ namespace Common.ValueObjects
         CANCELADO,
         NOGENERADO,
         GENERADO_CON_ERROR,
-        cancelado = CANCELADO,
         Aprobado,
-        Timbrado = TIMBRADO,
         SIN_ESTATUS,
         INTENTO_TIMBRADO,
         Programado,
         PendienteMasDatos,
+        cancelado = CANCELADO,
+        Timbrado = TIMBRADO,
     }
 }

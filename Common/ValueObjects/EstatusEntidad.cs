@@ -4,8 +4,8 @@ namespace Common.ValueObjects
     {
         Activo,
         Inactivo,
+        AC,
         ACTIVO = Activo,
         INACTIVO = Inactivo,
-        AC,
     }
 }

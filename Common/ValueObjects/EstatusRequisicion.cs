@@ -3,10 +3,10 @@ namespace Common.ValueObjects
     public enum EstatusRequisicion
     {
         Cancelada,
-        CANCELADA = Cancelada,
         RECHAZADA,
         GENERADA,
         SURTIDA,
         SELECCIONAR,
+        CANCELADA = Cancelada,
     }
 }

@@ -9,7 +9,6 @@ namespace Common.ValueObjects
         NORMAL,
         SUBIDA,
         DESCARGA,
-        MANUAL = manual,
         LOCAL,
         AC,
         Registrado,
@@ -21,5 +20,6 @@ namespace Common.ValueObjects
         Enviar,
         Recibir,
         WebService,
+        MANUAL = manual,
     }
 }

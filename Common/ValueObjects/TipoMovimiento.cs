@@ -5,13 +5,11 @@ namespace Common.ValueObjects
         actualizacion,
         Modificacion,
         Modificar,
-        MODIFICACION = Modificacion,
         UPDATE,
         BAJA,
         IMAGEN,
         ALTA,
         EDITAR,
-        ACTUALIZACION = actualizacion,
         CM,
         DESCARGADO,
         Insertar,
@@ -19,5 +17,7 @@ namespace Common.ValueObjects
         PRECIO_PRODUCTO_ACTUALIZADO,
         Edicion,
         Actualizar,
+        MODIFICACION = Modificacion,
+        ACTUALIZACION = actualizacion,
     }
 }
