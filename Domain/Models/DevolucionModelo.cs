@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using Common.Cache;
 using Common.Entities;
 using Common.Objetos;
 using Common.ValueObjects;
@@ -14,13 +15,14 @@ namespace Domain.Models
     /// </summary>
     public class DevolucionModelo
     {
-        /// <summary>The return with that consecutivo on that day, with its products and branches; null if none.</summary>
+        /// <summary>The signed-in branch's return with that consecutivo on that day, with its products and branches; null if none.</summary>
         public Devolucion buscar(DevolucionDTO devolucionDTO)
         {
             using (var conexion = Conexion.abrir())
             {
                 Devolucion devolucion = conexion.QueryFirstOrDefault<Devolucion>(@"select * from devolucion where consecutivo = @consecutivo
-                    and identificador = @identificador order by idDevolucion desc limit 1", new { devolucionDTO.consecutivo, devolucionDTO.identificador });
+                    and identificador = @identificador and (@idSucursal = 0 or idSucursal = @idSucursal) order by idDevolucion desc limit 1",
+                    new { devolucionDTO.consecutivo, devolucionDTO.identificador, idSucursal = UsuarioLoginCache.sucursalActual?.idSucursal ?? 0 });
                 if (devolucion == null) return null;
                 var ids = conexion.QueryFirst<(long? idSucursal, long? idSucursalOrigen)>("select idSucursal, idSucursalOrigen from devolucion where idDevolucion = @idDevolucion",
                     new { devolucion.idDevolucion });
