@@ -21,7 +21,7 @@ namespace Common.Entities
         public int numeroViaje { get; set; }
         public bool pagado { get; set; }
         public List<ProductoEnvio> productosViaje { get; set; }
-        public int tipoViaje { get; set; }
+        public string tipoViaje { get; set; }
         public string viajeCompleto { get; set; }
     }
 }

@@ -18,7 +18,7 @@ namespace Common.Objetos
         public int numeroViaje { get; set; }
         public bool pagado { get; set; }
         public TipoEnvio tipo { get; set; }
-        public int tipoViaje { get; set; }
+        public string tipoViaje { get; set; }
         public string viajeCompleto { get; set; }
     }
 }
