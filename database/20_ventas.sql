@@ -70,7 +70,8 @@ create table productoRemision (
     idIncidenciaCliente bigint not null default 0,
     precioCompra double precision not null default 0,
     idProductoPromocion bigint not null default 0,
-    peso double precision not null default 0
+    peso double precision not null default 0,
+    agrupadorPagina int not null default 1
 );
 create index productoRemision_idRemision on productoRemision (idRemision);
 
@@ -278,7 +279,6 @@ create table credito (
     idCredito bigserial primary key,
     idCliente bigint not null unique,
     creditoActual double precision not null default 0,
-    creditoMaximo int not null default 0,
     usuarioCreacion varchar(100), fechaCreacion timestamp not null default now(),
     usuarioModificacion varchar(100), fechaModificacion timestamp
 );
@@ -441,8 +441,8 @@ create table promocion (
     idPromocion bigserial primary key,
     consecutivo int not null default 0,
     tipoPromocion int not null default 0,
-    productoBase bigint,
-    productoPromocion bigint,
+    idProductoBase bigint,
+    idProductoPromocion bigint,
     cantidadBase double precision not null default 0,
     cantidadProductoBase double precision not null default 0,
     cantidadProductoPromocion double precision not null default 0,
@@ -468,6 +468,7 @@ create table traspaso (
     idSucursalOrigen bigint,
     idSucursalDestino bigint,
     numeroImpresion int not null default 0,
+    fechaEntrega timestamp,
     fechaCreacion timestamp not null default now()
 );
 
@@ -483,6 +484,7 @@ create table productoTraspaso (
     importe double precision not null default 0,
     total double precision not null default 0,
     peso double precision not null default 0,
+    agrupadorPagina int not null default 1,
     idSucursal bigint
 );
 

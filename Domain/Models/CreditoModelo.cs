@@ -41,7 +41,7 @@ namespace Domain.Models
                 Credito credito = conexion.QueryFirst<Credito>("select * from credito where idCredito = @idCredito", new { fila.idCredito });
                 credito.idCredito = fila.idCredito;
                 credito.cliente = Relaciones.cliente(conexion, fila.idCliente);
-                credito.creditoMaximo = (int)credito.cliente.creditoMaximo;
+                credito.creditoMaximo = credito.cliente.creditoMaximo;
                 credito.movimientos = conexion.Query<MovimientosCredito>(consultaMovimientos + "where m.idCredito = @idCredito and m.fechaCreacion >= @fechaInicio order by m.idMovimientoCredito desc",
                     new { fila.idCredito, fechaInicio = fechaInicio < new DateTime(1900, 1, 1) ? new DateTime(1900, 1, 1) : fechaInicio }).ToList();
                 return credito;
@@ -71,12 +71,12 @@ namespace Domain.Models
                 conexion.Open();
                 using (var transaccion = conexion.BeginTransaction())
                 {
-                    long id = Convert.ToInt64(movimientosCredito.idMovimientoCredito ?? 0L);
+                    long id = movimientosCredito.idMovimientoCredito;
                     long idCredito = conexion.ExecuteScalar<long>("select idCredito from movimientosCredito where idMovimientoCredito = @id", new { id }, transaccion);
                     if (idCredito > 0)
                     {
                         conexion.Execute("update movimientosCredito set procesado = @procesado, comentarios = @comentarios where idMovimientoCredito = @id",
-                            new { id, procesado = Convert.ToBoolean(movimientosCredito.procesado ?? false), movimientosCredito.comentarios }, transaccion);
+                            new { id, movimientosCredito.procesado, movimientosCredito.comentarios }, transaccion);
                         MovimientoSucursalModelo.registrar(conexion, movimientosCredito.movimientoSucursal, id, transaccion);
                     }
                     transaccion.Commit();
@@ -106,9 +106,9 @@ namespace Domain.Models
                             new { idCredito, tipo = (int)movimiento.tipo, origen = (int)movimiento.origen, movimiento.folio, movimiento.idRemision,
                                 movimiento.idFormaPago, movimiento.fechaOrigen, idSucursal = movimiento.sucursal?.idSucursal,
                                 idSucursalProceso = movimiento.sucursalProceso?.idSucursal, movimiento.comentarios, movimiento.referencia, movimiento.monto,
-                                movimiento.montoInicial, montoFinal = Convert.ToDouble(movimiento.montoFinal), movimiento.usuarioCreacion,
+                                movimiento.montoInicial, movimiento.montoFinal, movimiento.usuarioCreacion,
                                 fechaCreacion = movimiento.fechaCreacion == default(DateTime) ? DateTime.Now : movimiento.fechaCreacion }, transaccion);
-                        MovimientoSucursalModelo.registrar(conexion, movimiento.movimientoSucursal, Convert.ToInt64(movimiento.idMovimientoCredito), transaccion);
+                        MovimientoSucursalModelo.registrar(conexion, movimiento.movimientoSucursal, movimiento.idMovimientoCredito, transaccion);
                     }
                     if (credito.creditosProcesar != null && credito.creditosProcesar.Count > 0)
                     {
@@ -141,11 +141,11 @@ namespace Domain.Models
         /// <summary>Inserts the customer's account or updates its balance; returns its id.</summary>
         private static long guardarCuenta(IDbConnection conexion, Credito credito, IDbTransaction transaccion)
         {
-            return conexion.ExecuteScalar<long>(@"insert into credito (idCliente, creditoActual, creditoMaximo, usuarioCreacion, fechaCreacion)
-                values (@idCliente, @creditoActual, @creditoMaximo, @usuarioCreacion, @fechaCreacion)
+            return conexion.ExecuteScalar<long>(@"insert into credito (idCliente, creditoActual, usuarioCreacion, fechaCreacion)
+                values (@idCliente, @creditoActual, @usuarioCreacion, @fechaCreacion)
                 on conflict (idCliente) do update set creditoActual = excluded.creditoActual, usuarioModificacion = @usuarioModificacion,
                 fechaModificacion = @fechaModificacion returning idCredito",
-                new { idCliente = credito.cliente.idCliente, credito.creditoActual, credito.creditoMaximo, credito.usuarioCreacion,
+                new { idCliente = credito.cliente.idCliente, credito.creditoActual, credito.usuarioCreacion,
                     fechaCreacion = credito.fechaCreacion == default(DateTime) ? DateTime.Now : credito.fechaCreacion,
                     credito.usuarioModificacion, fechaModificacion = credito.fechaModificacion == default(DateTime) ? DateTime.Now : credito.fechaModificacion },
                 transaccion);

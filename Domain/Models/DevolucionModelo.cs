@@ -42,7 +42,7 @@ namespace Domain.Models
                 return conexion.QueryFirstOrDefault<DevolucionDTO>(@"update devolucion set estatus = @estatus, motivoCancelacion = @motivoCancelacion,
                     usuarioCancelacion = @usuarioCancelacion, fechaCancelacion = @fechaCancelacion where idDevolucion = @idDevolucion
                     returning consecutivo, folio, identificador, estatus",
-                    new { estatus = (int)devolucion.estatus, devolucion.motivoCancelacion, usuarioCancelacion = devolucion.usuarioCancelacion?.ToString(),
+                    new { estatus = (int)devolucion.estatus, devolucion.motivoCancelacion, devolucion.usuarioCancelacion,
                         devolucion.fechaCancelacion, devolucion.idDevolucion });
             }
         }
@@ -98,10 +98,10 @@ namespace Domain.Models
                             cantidadVenta, precio, iva, importe, subtotal, descuento, total, productoReferencia) values (@idDevolucion, @idProducto,
                             @codigoInterno, @descripcion, @cantidad, @cantidadDevolver, @cantidadVenta, @precio, @iva, @importe, @subtotal, @descuento,
                             @total, @productoReferencia)",
-                            new { devolucion.idDevolucion, idProducto = Numero.entero(producto.idProducto), producto.codigoInterno, producto.descripcion,
-                                producto.cantidad, producto.cantidadDevolver, cantidadVenta = Numero.real(producto.cantidadVenta), producto.precio,
-                                iva = Numero.real(producto.iva), producto.importe, producto.subtotal, producto.descuento, producto.total,
-                                productoReferencia = Numero.entero(producto.productoReferencia) }, transaccion);
+                            new { devolucion.idDevolucion, producto.idProducto, producto.codigoInterno, producto.descripcion,
+                                producto.cantidad, producto.cantidadDevolver, producto.cantidadVenta, producto.precio,
+                                producto.iva, producto.importe, producto.subtotal, producto.descuento, producto.total,
+                                producto.productoReferencia }, transaccion);
                     }
                     DevolucionDTO registro = conexion.QueryFirst<DevolucionDTO>("select consecutivo, folio, identificador, estatus from devolucion where idDevolucion = @idDevolucion",
                         new { devolucion.idDevolucion }, transaccion);

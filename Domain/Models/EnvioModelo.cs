@@ -151,7 +151,7 @@ namespace Domain.Models
             {
                 return conexion.Execute(@"update envio set estatus = @estatus, tipo = @tipo, usuarioCancelacion = @usuarioCancelacion,
                     fechaCancelacion = @fechaCancelacion, motivoCancelacion = @motivoCancelacion where idEnvio = @idEnvio",
-                    new { estatus = (int)envio.estatus, tipo = (int)envio.tipo, usuarioCancelacion = envio.usuarioCancelacion?.ToString(), envio.fechaCancelacion,
+                    new { estatus = (int)envio.estatus, tipo = (int)envio.tipo, envio.usuarioCancelacion, envio.fechaCancelacion,
                         envio.motivoCancelacion, envio.idEnvio });
             }
         }

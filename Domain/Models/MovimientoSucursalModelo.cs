@@ -24,7 +24,7 @@ namespace Domain.Models
                 conexion.Execute(@"update movimientoSucursal set estatus = @estatus, modoMovimiento = @modoMovimiento,
                     fechaModificacion = @fechaModificacion, usuarioModificacion = @usuarioModificacion where idMovimientoSucursal = @id",
                     new { movimientoSucursal.estatus, modoMovimiento = (int)movimientoSucursal.modoMovimiento, movimientoSucursal.fechaModificacion,
-                        movimientoSucursal.usuarioModificacion, id = Convert.ToInt64(movimientoSucursal.idMovimientoSucursal) });
+                        movimientoSucursal.usuarioModificacion, id = movimientoSucursal.idMovimientoSucursal });
             }
         }
 
@@ -60,17 +60,21 @@ namespace Domain.Models
         {
             using (var conexion = Conexion.abrir())
             {
-                return conexion.Query<RemisionSucursal>(@"select r.idRemision as ""idRemision"", r.consecutivo, r.fechaCreacion as fecha,
-                    coalesce(p.nombre, '') as cliente, coalesce(d.calle, '') as direccion, rs.idSucursalOrigen as ""idSucursalOrigen"",
-                    lower(coalesce(so.descripcion, '')) as ""sucursalOrigen"", e.idSucursalDestino as ""idSucursalDestino"",
-                    coalesce(sd.descripcion, '') as ""sucursalDestino"", r.estatus as ""estatusStr"",
+                List<RemisionSucursal> remisiones = conexion.Query<RemisionSucursal>(@"select r.idRemision as ""idRemision"", r.consecutivo,
+                    r.fechaCreacion as fecha, coalesce(p.nombre, '') as cliente, coalesce(d.calle, '') as direccion, rs.idSucursalOrigen as ""idSucursalOrigen"",
+                    lower(coalesce(so.descripcion, '')) as ""sucursalOrigen"", coalesce(e.idSucursalDestino, 0) as ""idSucursalDestino"",
+                    coalesce(sd.descripcion, '') as ""sucursalDestino"", coalesce(f.estatus, @creado)::text as ""estatusStr"",
                     upper(r.consecutivo || ' ' || coalesce(p.nombre, '') || ' ' || coalesce(d.calle, '') || ' ' || coalesce(so.descripcion, '')) as filtro
                     from remisionSucursal rs join remision r on r.idRemision = rs.idRemision
                     left join cliente c on c.idCliente = r.idCliente left join persona p on p.idPersona = c.idPersona
                     left join domicilio d on d.idDomicilio = r.idDomicilio left join sucursal so on so.idSucursal = rs.idSucursalOrigen
                     left join lateral (select idSucursalDestino from envio where envio.idRemision = r.idRemision order by idEnvio desc limit 1) e on true
                     left join sucursal sd on sd.idSucursal = e.idSucursalDestino
-                    where r.fechaCreacion >= @fecha order by r.idRemision desc", new { fecha = fecha.Date }).ToList();
+                    left join flujoRemision f on f.tipoElemento = @tipo and f.idRemision = r.idRemision and f.numeroViaje = 1
+                    where r.fechaCreacion >= @fecha order by r.idRemision desc",
+                    new { fecha = fecha.Date, tipo = (int)TipoElemento.REMISION, creado = (int)FlujoPedido.CREADO }).ToList();
+                remisiones.ForEach(r => r.estatusStr = ((FlujoPedido)int.Parse(r.estatusStr)).ToString());
+                return remisiones;
             }
         }
 
@@ -80,10 +84,11 @@ namespace Domain.Models
             using (var conexion = Conexion.abrir())
             {
                 return conexion.Query<TraspasoSucursal>(@"select t.idTraspaso as ""idTraspaso"", t.consecutivo, t.fechaCreacion as fecha,
-                    t.idSucursalOrigen as ""idSucursalOrigen"", lower(coalesce(so.descripcion, '')) as ""sucursalOrigen"",
+                    t.idSucursalOrigen as ""idSucursalOrigen"", lower(coalesce(so.descripcion, '')) as ""sucursalOrigen"", t.fechaEntrega as ""fechaEntrega"",
                     coalesce(sd.descripcion, '') as ""sucursalDestino"",
-                    (select sum(total) from productoTraspaso p where p.idTraspaso = t.idTraspaso) as total,
+                    coalesce((select sum(total) from productoTraspaso p where p.idTraspaso = t.idTraspaso), 0) as total,
                     (select count(*) from productoTraspaso p where p.idTraspaso = t.idTraspaso) as productos,
+                    (select count(distinct agrupadorPagina) from productoTraspaso p where p.idTraspaso = t.idTraspaso) as paginas,
                     upper(t.consecutivo || ' ' || coalesce(so.descripcion, '') || ' ' || coalesce(sd.descripcion, '')) as filtro
                     from traspaso t left join sucursal so on so.idSucursal = t.idSucursalOrigen
                     left join sucursal sd on sd.idSucursal = t.idSucursalDestino
@@ -93,12 +98,12 @@ namespace Domain.Models
         }
 
         /// <summary>Whether the movement was already applied here.</summary>
-        public bool validarEjecucionExistente(object idMovimientoSucursal)
+        public bool validarEjecucionExistente(long idMovimientoSucursal)
         {
             using (var conexion = Conexion.abrir())
             {
                 return conexion.ExecuteScalar<bool>("select exists (select 1 from movimientoSucursal where idMovimientoSucursal = @id and estatus = @estatus)",
-                    new { id = Convert.ToInt64(idMovimientoSucursal), estatus = (int)EstatusMoSucursal.Ejecutado });
+                    new { id = idMovimientoSucursal, estatus = (int)EstatusMoSucursal.Ejecutado });
             }
         }
 
@@ -109,7 +114,7 @@ namespace Domain.Models
         internal static void registrar(IDbConnection conexion, MovimientoSucursal movimiento, long idEntidad, IDbTransaction transaccion = null)
         {
             if (movimiento == null) return;
-            long id = Convert.ToInt64(movimiento.idMovimientoSucursal ?? 0L);
+            long id = movimiento.idMovimientoSucursal;
             var datos = new
             {
                 id, movimiento.codigoModelo, idEntidad, movimiento.descripcion, movimiento.idSucursalOrigen,

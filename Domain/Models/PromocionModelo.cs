@@ -13,13 +13,22 @@ namespace Domain.Models
     {
         public TipoConexion tipoConexion { get; set; }
 
+        private const string consulta = @"select p.*, coalesce(p.idProductoBase, 0) as ""idProducto"", coalesce(p.idProductoPromocion, 0) as ""idProducto"" from promocion p ";
+
+        private static Promocion armar(Promocion promocion, Producto productoBase, Producto productoPromocion)
+        {
+            promocion.productoBase = productoBase;
+            promocion.productoPromocion = productoPromocion;
+            return promocion;
+        }
+
         /// <summary>The active promotions of the base product; null if it has none.</summary>
         public List<Promocion> buscarPromocionProducto(long idProducto)
         {
             using (var conexion = Conexion.abrir())
             {
-                List<Promocion> promociones = conexion.Query<Promocion>("select * from promocion where productoBase = @idProducto and activa order by consecutivo",
-                    new { idProducto }).ToList();
+                List<Promocion> promociones = conexion.Query<Promocion, Producto, Producto, Promocion>(consulta + "where p.idProductoBase = @idProducto and p.activa order by p.consecutivo",
+                    armar, new { idProducto }, splitOn: "idProducto,idProducto").ToList();
                 return promociones.Count > 0 ? promociones : null;
             }
         }
@@ -38,7 +47,7 @@ namespace Domain.Models
         {
             using (var conexion = Conexion.abrir())
             {
-                return conexion.ExecuteScalar<int>("select coalesce(min(consecutivo), 0) from promocion where productoBase = @idProducto and activa", new { idProducto });
+                return conexion.ExecuteScalar<int>("select coalesce(min(consecutivo), 0) from promocion where idProductoBase = @idProducto and activa", new { idProducto });
             }
         }
 
@@ -46,7 +55,8 @@ namespace Domain.Models
         {
             using (var conexion = Conexion.abrir())
             {
-                return conexion.QueryFirstOrDefault<Promocion>("select * from promocion where idPromocion = @idPromocion", new { idPromocion });
+                return conexion.Query<Promocion, Producto, Producto, Promocion>(consulta + "where p.idPromocion = @idPromocion", armar, new { idPromocion },
+                    splitOn: "idProducto,idProducto").FirstOrDefault();
             }
         }
     }

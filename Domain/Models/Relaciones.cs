@@ -24,6 +24,8 @@ namespace Domain.Models
                 ?? new Cliente { idCliente = idCliente.Value };
             cliente.persona = conexion.QueryFirstOrDefault<Persona>(@"select p.* from persona p join cliente c on c.idPersona = p.idPersona
                 where c.idCliente = @idCliente", new { idCliente }) ?? new Persona();
+            cliente.persona.tipoPersona = conexion.QueryFirstOrDefault<TipoPersona>(@"select t.tipoPersona from tipoPersona t join persona p on p.idTipoPersona = t.idTipoPersona
+                where p.idPersona = @idPersona", new { cliente.persona.idPersona });
             return cliente;
         }
 

@@ -74,8 +74,8 @@ namespace Domain.Models
                 long id = conexion.ExecuteScalar<long>(@"update remision set estatus = @estatus, fechaCancelacion = @fechaCancelacion,
                     usuarioCancelacion = @usuarioCancelacion, motivoCancelacion = @motivoCancelacion, tipoCancelacion = @tipoCancelacion
                     where idRemision = @idRemision returning idRemision",
-                    new { remisionDTO.idRemision, estatus = (int)remisionDTO.estatus, remision.fechaCancelacion, usuarioCancelacion = remision.usuarioCancelacion?.ToString(),
-                        remision.motivoCancelacion, tipoCancelacion = remision.tipoCancelacion?.ToString() });
+                    new { remisionDTO.idRemision, estatus = (int)remisionDTO.estatus, remision.fechaCancelacion, remision.usuarioCancelacion,
+                        remision.motivoCancelacion, remision.tipoCancelacion });
                 conexion.Execute("update flujoRemision set estatus = @cancelado, fechaEstatus = now() where tipoElemento = @tipo and idRemision = @id",
                     new { id, tipo = (int)TipoElemento.REMISION, cancelado = (int)FlujoPedido.CANCELADO });
                 return id;
@@ -94,7 +94,7 @@ namespace Domain.Models
                         consecutivo = ++consecutivo, idRemision = idRemision, idProducto = p.idProducto, NoIdentificacion = p.codigoInterno,
                         Descripcion = p.descripcion, Cantidad = (decimal)p.cantidad, Importe = (decimal)p.subtotal,
                         ValorUnitario = p.cantidad == 0 ? 0 : Math.Round((decimal)p.subtotal / (decimal)p.cantidad, 6),
-                        Descuento = (decimal)p.descuento, montoImpuesto = Convert.ToDecimal(p.iva ?? 0)
+                        Descuento = (decimal)p.descuento, montoImpuesto = (decimal)p.iva
                     }).ToList();
             }
         }
@@ -212,11 +212,11 @@ namespace Domain.Models
                             @subtotal, @descuento, @total, @idSucursal, @productoReferencia, @cantidadVenta, @atipica, @consecutivoPromocion,
                             @idIncidenciaCliente, @precioCompra, @idProductoPromocion, @peso) returning idProductoRemision",
                             new { remision.idRemision, producto.idProducto, producto.codigoInterno, producto.descripcion, producto.descripcionAlternativa,
-                                producto.cantidad, producto.precio, iva = Numero.real(producto.iva), producto.importe, producto.subtotal, producto.descuento,
-                                producto.total, producto.idSucursal, productoReferencia = Numero.entero(producto.productoReferencia),
-                                cantidadVenta = Numero.real(producto.cantidadVenta), producto.atipica,
-                                consecutivoPromocion = (int)(Numero.entero(producto.consecutivoPromocion) ?? 0),
-                                idIncidenciaCliente = Numero.entero(producto.idIncidenciaCliente) ?? 0, producto.precioCompra, producto.idProductoPromocion,
+                                producto.cantidad, producto.precio, producto.iva, producto.importe, producto.subtotal, producto.descuento,
+                                producto.total, producto.idSucursal, producto.productoReferencia,
+                                producto.cantidadVenta, producto.atipica,
+                                producto.consecutivoPromocion,
+                                producto.idIncidenciaCliente, producto.precioCompra, producto.idProductoPromocion,
                                 producto.peso }, transaccion);
                     }
                     transaccion.Commit();
@@ -268,7 +268,7 @@ namespace Domain.Models
                             @cantidad, @cantidadEnviar, @cantidadVenta, @precio, @precioCompra, @iva, @importe, @subtotal, @descuento, @total, @peso,
                             @productoReferencia)",
                             new { tipo = (int)tipoElemento, idElemento, numeroViaje, producto.idProductoRemision, producto.idProducto,
-                                codigoInterno = producto.codigoInterno?.ToString(), descripcion = producto.descripcion?.ToString(), producto.cantidad,
+                                producto.codigoInterno, producto.descripcion, producto.cantidad,
                                 producto.cantidadEnviar, producto.cantidadVenta, producto.precio, producto.precioCompra, producto.iva, producto.importe,
                                 producto.subtotal, producto.descuento, producto.total, producto.peso, producto.productoReferencia }, transaccion);
                     }
@@ -431,7 +431,7 @@ namespace Domain.Models
         {
             using (var conexion = Conexion.abrir())
             {
-                return agregarViajes(conexion, TipoElemento.REMISION, Convert.ToInt64(flujo.idRemision), flujo.numeroViaje, flujo.esFaltante, flujo.pagado) > 0 ? flujo : null;
+                return agregarViajes(conexion, TipoElemento.REMISION, flujo.idRemision, flujo.numeroViaje, flujo.esFaltante, flujo.pagado) > 0 ? flujo : null;
             }
         }
 

@@ -85,7 +85,7 @@ namespace Domain.Models
         {
             using (var conexion = Conexion.abrir())
             {
-                long idTraspaso = Convert.ToInt64(flujo.idRemision);
+                long idTraspaso = flujo.idRemision;
                 if (RemisionModelo.agregarViajes(conexion, TipoElemento.TRASPASO, idTraspaso, flujo.numeroViaje, esFaltante, flujo.pagado) == 0) return null;
                 return RemisionModelo.flujos<FlujoTraspaso>(conexion, TipoElemento.TRASPASO, idTraspaso, 1).FirstOrDefault();
             }

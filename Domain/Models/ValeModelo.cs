@@ -83,9 +83,9 @@ namespace Domain.Models
                             conexion.Execute(@"insert into productoVale (idVale, idProducto, codigoInterno, descripcion, cantidad, cantidadVenta, precio,
                                 importe, productoReferencia) values (@idVale, @idProducto, @codigoInterno, @descripcion, @cantidad, @cantidadVenta,
                                 @precio, @importe, @productoReferencia)",
-                                new { vale.idVale, idProducto = Numero.entero(producto.idProducto), producto.codigoInterno, producto.descripcion, producto.cantidad,
-                                    cantidadVenta = Numero.real(producto.cantidadVenta), producto.precio, producto.importe,
-                                    productoReferencia = Numero.entero(producto.productoReferencia) }, transaccion);
+                                new { vale.idVale, producto.idProducto, producto.codigoInterno, producto.descripcion, producto.cantidad,
+                                    producto.cantidadVenta, producto.precio, producto.importe,
+                                    producto.productoReferencia }, transaccion);
                         }
                     }
                     MovimientoSucursalModelo.registrar(conexion, vale.movimientoSucursal, vale.idVale, transaccion);

@@ -36,7 +36,7 @@ namespace Domain.Models
                     if (ventaAtipica.elemento == Elemento.TICKET)
                     {
                         conexion.Execute("update productoTicket set atipica = true where idTicket = @idElemento and idProducto = any(@productos)",
-                            new { ventaAtipica.idElemento, productos = ventaAtipica.productosTicket.Select(p => System.Convert.ToInt64(p.idProducto)).ToArray() }, transaccion);
+                            new { ventaAtipica.idElemento, productos = ventaAtipica.productosTicket.Select(p => p.idProducto).ToArray() }, transaccion);
                     }
                     else
                     {

@@ -15,7 +15,7 @@ namespace Tests.Ventas
             return new MovimientosCredito
             {
                 tipo = tipo, origen = OrigenMovimientoFinanciero.NS, fechaOrigen = DateTime.Today, sucursal = new Sucursal { idSucursal = 1 },
-                comentarios = tipo.ToString(), montoInicial = saldoAnterior, monto = monto, montoFinal = (int)(saldoAnterior + monto), idFormaPago = -1,
+                comentarios = tipo.ToString(), montoInicial = saldoAnterior, monto = monto, montoFinal = saldoAnterior + monto, idFormaPago = -1,
                 referencia = "", usuarioCreacion = "prueba", fechaCreacion = DateTime.Now
             };
         }
@@ -34,7 +34,7 @@ namespace Tests.Ventas
             Credito credito = modelo.buscarSaldoCliente(idCliente, DateTime.MinValue, 0, false);
             Assert.Equal(-250, credito.creditoActual);
             Assert.Equal(1000, credito.creditoMaximo);
-            long idCargo = Convert.ToInt64(credito.movimientos.Single().idMovimientoCredito);
+            long idCargo = credito.movimientos.Single().idMovimientoCredito;
 
             credito.creditoActual = 0;
             credito.movimientos = new List<MovimientosCredito> { movimiento(TipoMovimientoFinanciero.ABONO, 250, -250) };
@@ -45,7 +45,7 @@ namespace Tests.Ventas
             credito = modelo.buscarSaldoCliente(0, DateTime.MinValue, idCredito, true);
             Assert.Equal(0, credito.creditoActual);
             Assert.Equal(2, credito.movimientos.Count);
-            Assert.True(credito.movimientos.Single(m => Convert.ToInt64(m.idMovimientoCredito) == idCargo).seleccionado);
+            Assert.True(credito.movimientos.Single(m => m.idMovimientoCredito == idCargo).seleccionado);
             Assert.True(new PagoModelo().elementoPagado(idRemision, Elemento.REMISION, 0));
         }
 

@@ -16,7 +16,9 @@ namespace Tests.Ventas
 
         static DatosVentas()
         {
-            ejecutar(@"create table if not exists persona (idPersona bigserial primary key, nombre text not null default '', apellidoPaterno text not null default '', apellidoMaterno text not null default '');
+            ejecutar(@"create table if not exists tipoPersona (idTipoPersona serial primary key, tipoPersona char(1) not null);
+                create table if not exists persona (idPersona bigserial primary key, nombre text not null default '', apellidoPaterno text not null default '', apellidoMaterno text not null default '',
+                    idTipoPersona int not null default 1);
                 create table if not exists sucursal (idSucursal bigserial primary key, descripcion text not null, abreviatura text not null default '');
                 create table if not exists cliente (idCliente bigserial primary key, idPersona bigint not null, creditoMaximo double precision not null default 0);
                 create table if not exists domicilio (idDomicilio bigserial primary key, idPersona bigint not null, calle text not null default '');

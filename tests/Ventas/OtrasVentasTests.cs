@@ -74,7 +74,7 @@ namespace Tests.Ventas
 
             Paquete paquete = modelo.buscarPaquetePorIdCodigo(0, codigo.ToLower());
 
-            Assert.Equal(new[] { "A7", "B2" }, paquete.productosPaquete.Select(p => p.codigo.ToString()).ToArray());
+            Assert.Equal(new[] { "A7", "B2" }, paquete.productosPaquete.Select(p => p.codigo).ToArray());
             Assert.NotNull(modelo.buscarPaquetePorIdCodigo(idPaquete, null, false));
             Assert.Null(modelo.buscarPaquetePorIdCodigo(0, "NO" + codigo));
         }
@@ -87,9 +87,11 @@ namespace Tests.Ventas
             Assert.Null(modelo.buscarPromocionProducto(idProducto));
             Assert.Equal(0, modelo.promocionExistente(idProducto));
 
-            DatosVentas.ejecutar("insert into promocion (consecutivo, productoBase, activa) values (4, @idProducto, true), (2, @idProducto, false)", new { idProducto });
+            DatosVentas.ejecutar("insert into promocion (consecutivo, idProductoBase, activa) values (4, @idProducto, true), (2, @idProducto, false)", new { idProducto });
 
-            Assert.Single(modelo.buscarPromocionProducto(idProducto));
+            Promocion promocion = Assert.Single(modelo.buscarPromocionProducto(idProducto));
+            Assert.Equal(idProducto, promocion.productoBase.idProducto);
+            Assert.Equal(0, promocion.productoPromocion.idProducto);
             Assert.Equal(4, modelo.promocionExistente(idProducto));
         }
 
@@ -110,8 +112,8 @@ namespace Tests.Ventas
 
             Assert.Equal(1, modelo.regresarFlujoTraspasos(idTraspaso, FlujoPedido.Cargado, 1));
             modelo.actualizarNumeroImpresion(idTraspaso, "PDF", FlujoPedido.IMPRESO, 2);
-            Assert.Equal((int)FlujoPedido.Cargado, Convert.ToInt32(modelo.obtenerFlujoTraspaso(idTraspaso, 1).estatus));
-            Assert.Equal((int)FlujoPedido.IMPRESO, Convert.ToInt32(modelo.obtenerFlujoTraspaso(idTraspaso, 2).estatus));
+            Assert.Equal(FlujoPedido.Cargado, modelo.obtenerFlujoTraspaso(idTraspaso, 1).estatus);
+            Assert.Equal(FlujoPedido.IMPRESO, modelo.obtenerFlujoTraspaso(idTraspaso, 2).estatus);
         }
 
         [Fact]
@@ -122,7 +124,7 @@ namespace Tests.Ventas
             var movimiento = new MovimientoSucursal { codigoModelo = (int)CodigoModelo.PROMOCIONES, idEntidad = idPromocion, descripcion = "Registro de Promoción", fechaCreacion = DateTime.Now };
             new PromocionModelo().guardaMigradoDescargado(new Promocion { movimientoSucursal = movimiento }, TipoMovimiento.ALTA);
             int hoy = int.Parse(DateTime.Today.ToString("yyMMdd"));
-            Func<ModoMovimiento, bool> listado = modo => modelo.listaMovimientos(modo, hoy).Any(m => Convert.ToInt64(m.idMovimientoSucursal) == Convert.ToInt64(movimiento.idMovimientoSucursal));
+            Func<ModoMovimiento, bool> listado = modo => modelo.listaMovimientos(modo, hoy).Any(m => m.idMovimientoSucursal == movimiento.idMovimientoSucursal);
             Assert.True(listado(ModoMovimiento.SUBIDA));
 
             movimiento.estatus = (int)EstatusMoSucursal.Descargado;
@@ -150,8 +152,10 @@ namespace Tests.Ventas
             modelo.registrarRemisionSucursal(DateTime.Today, idSucursal);
 
             Assert.Equal(1, DatosVentas.escalar<int>("select count(*) from remisionSucursal where idRemision = @idRemision", new { idRemision }));
-            Assert.Single(modelo.remisionesSucursal(DateTime.Today, TipoConexion.LOCAL).Where(r => r.filtro.ToString().Contains("OSCAR") && r.filtro.ToString().Contains("SUCURSAL " )
-                && r.sucursalOrigen.ToString() == DatosVentas.escalar<string>("select lower(descripcion) from sucursal where idSucursal = @idSucursal", new { idSucursal })));
+            RemisionSucursal registrada = modelo.remisionesSucursal(DateTime.Today, TipoConexion.LOCAL).Single(r => r.idRemision == idRemision);
+            Assert.Contains("OSCAR", registrada.filtro);
+            Assert.Equal(DatosVentas.escalar<string>("select lower(descripcion) from sucursal where idSucursal = @idSucursal", new { idSucursal }), registrada.sucursalOrigen);
+            Assert.Equal(FlujoPedido.CREADO.ToString(), registrada.estatusStr);
         }
     }
 }

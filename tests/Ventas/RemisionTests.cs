@@ -138,7 +138,7 @@ namespace Tests.Ventas
             Assert.Equal("INCOMPLETA", modelo.obtenerFlujosRemision(remision.idRemision, 0)[2].viajeCompleto);
             Assert.Null(modelo.replicarFlujo(flujo));
 
-            var productos = new List<ProductoEnvio> { new ProductoEnvio { idProducto = 7, idProductoRemision = remision.productosRemision[0].idProductoRemision, cantidad = 2, cantidadEnviar = 1 } };
+            var productos = new List<ProductoEnvio> { new ProductoEnvio { idProducto = 7, idProductoRemision = (int)remision.productosRemision.First().idProductoRemision, cantidad = 2, cantidadEnviar = 1 } };
             Assert.Equal(1, modelo.guardarProductosEnvioRemision(remision.idRemision, 2, productos, TipoElemento.REMISION, 58, 0, 58));
             Assert.Equal("COMPLETA", modelo.obtenerFlujosRemision(remision.idRemision, 0)[1].viajeCompleto);
             Assert.Equal(1, modelo.productosEnvioTotales(remision.idRemision, 0).Sum(p => p.cantidadEnviar));
