@@ -2,19 +2,19 @@ namespace Common.ValueObjects
 {
     public enum AccionesRemision
     {
-        porUltimoCobro,
-        REFERENCIA_PAGO,
-        listadoFolioRojo,
-        AltaRemision,
-        ModificacionRemision,
-        Guardar,
-        Cotizar,
-        CERRAR_TAB,
-        BuscarXCotizacion,
-        Buscar,
-        VENTA,
-        SIN_DETERMINAR,
-        COTIZACION,
-        CONSECUTIVO,
+        SIN_DETERMINAR = 0,
+        Guardar = 1,
+        Cotizar = 2,
+        Buscar = 3,
+        BuscarXCotizacion = 4,
+        VENTA = 5,
+        AltaRemision = 6,
+        ModificacionRemision = 7,
+        CERRAR_TAB = 8,
+        listadoFolioRojo = 9,
+        porUltimoCobro = 10,
+        REFERENCIA_PAGO = 11,
+        CONSECUTIVO = Buscar,
+        COTIZACION = BuscarXCotizacion,
     }
 }

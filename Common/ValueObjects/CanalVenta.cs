@@ -2,9 +2,9 @@ namespace Common.ValueObjects
 {
     public enum CanalVenta
     {
-        Interfranquicia,
-        Nada,
-        NA,
-        MOSTRADOR,
+        Nada = 0,
+        MOSTRADOR = 1,
+        Interfranquicia = 2,
+        NA = Nada,
     }
 }

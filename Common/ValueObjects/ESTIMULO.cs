@@ -1,11 +1,11 @@
 namespace Common.ValueObjects
 {
-    public enum ESTIMULO
+    public static class ESTIMULO
     {
-        MOSTRAR,
-        TEXTO,
-        FILA,
-        DESHABILITAR,
-        COLOR,
+        public const int MOSTRAR = 0;
+        public const int DESHABILITAR = 1;
+        public const int TEXTO = 2;
+        public const int COLOR = 3;
+        public const int FILA = 4;
     }
 }

@@ -2,17 +2,17 @@ namespace Common.ValueObjects
 {
     public enum EstatusCfdi
     {
-        TIMBRADO,
-        ERROR,
-        CANCELADO,
-        NOGENERADO,
-        GENERADO_CON_ERROR,
-        cancelado = CANCELADO,
-        Aprobado,
+        SIN_ESTATUS = 0,
+        NOGENERADO = 1,
+        GENERADO_CON_ERROR = 2,
+        INTENTO_TIMBRADO = 3,
+        TIMBRADO = 4,
+        CANCELADO = 5,
+        ERROR = 6,
+        Programado = 7,
+        PendienteMasDatos = 8,
         Timbrado = TIMBRADO,
-        SIN_ESTATUS,
-        INTENTO_TIMBRADO,
-        Programado,
-        PendienteMasDatos,
+        Aprobado = TIMBRADO,
+        cancelado = CANCELADO,
     }
 }

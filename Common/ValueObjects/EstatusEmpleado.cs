@@ -2,10 +2,10 @@ namespace Common.ValueObjects
 {
     public enum EstatusEmpleado
     {
-        Intervalo,
-        AC,
-        ACTIVO,
-        BAJA,
-        BAJAIMSS,
+        ACTIVO = 0,
+        BAJA = 1,
+        BAJAIMSS = 2,
+        Intervalo = 3,
+        AC = ACTIVO,
     }
 }

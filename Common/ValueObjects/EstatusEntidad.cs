@@ -2,10 +2,10 @@ namespace Common.ValueObjects
 {
     public enum EstatusEntidad
     {
-        Activo,
-        Inactivo,
+        Activo = 0,
+        Inactivo = 1,
         ACTIVO = Activo,
+        AC = Activo,
         INACTIVO = Inactivo,
-        AC,
     }
 }

@@ -2,10 +2,10 @@ namespace Common.ValueObjects
 {
     public enum EstatusPrestamo
     {
-        AC,
-        AP,
-        EL,
-        BA,
-        AUTORIZADA,
+        AC = 0,
+        AP = 1,
+        BA = 2,
+        EL = 3,
+        AUTORIZADA = AP,
     }
 }

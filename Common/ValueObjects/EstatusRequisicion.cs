@@ -2,11 +2,11 @@ namespace Common.ValueObjects
 {
     public enum EstatusRequisicion
     {
-        Cancelada,
-        CANCELADA = Cancelada,
-        RECHAZADA,
-        GENERADA,
-        SURTIDA,
-        SELECCIONAR,
+        SELECCIONAR = -1,
+        GENERADA = 0,
+        SURTIDA = 1,
+        RECHAZADA = 2,
+        CANCELADA = 3,
+        Cancelada = CANCELADA,
     }
 }

@@ -2,8 +2,8 @@ namespace Common.ValueObjects
 {
     public enum LeyendaModoEnvio
     {
-        Normal,
-        Devolucion,
-        Guiado,
+        Normal = 1,
+        Devolucion = 2,
+        Guiado = 3,
     }
 }

@@ -2,8 +2,8 @@ namespace Common.ValueObjects
 {
     public enum ModoEnvio
     {
-        ENVIO_NOCTURNO,
-        ENVIO_MATUTINO,
-        ENVIO_EXPRESS,
+        ENVIO_NOCTURNO = 1,
+        ENVIO_MATUTINO = 2,
+        ENVIO_EXPRESS = 3,
     }
 }

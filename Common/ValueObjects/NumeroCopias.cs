@@ -2,7 +2,7 @@ namespace Common.ValueObjects
 {
     public enum NumeroCopias
     {
-        _1,
-        DOS,
+        _1 = 1,
+        DOS = 2,
     }
 }

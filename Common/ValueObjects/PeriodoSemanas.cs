@@ -2,7 +2,7 @@ namespace Common.ValueObjects
 {
     public enum PeriodoSemanas
     {
-        NA,
-        UNA,
+        NA = 0,
+        UNA = 1,
     }
 }

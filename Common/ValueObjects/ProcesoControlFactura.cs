@@ -2,12 +2,12 @@ namespace Common.ValueObjects
 {
     public enum ProcesoControlFactura
     {
-        CONEXION_CLIENTE,
-        SELLADO_FACTURA,
-        GENERAR_DOCUMENTOS,
-        NINGUNO,
-        REIMPRIMIR,
-        CERRADO,
-        NoDefinido,
+        NINGUNO = 0,
+        CONEXION_CLIENTE = 1,
+        SELLADO_FACTURA = 2,
+        GENERAR_DOCUMENTOS = 3,
+        REIMPRIMIR = 4,
+        CERRADO = 5,
+        NoDefinido = NINGUNO,
     }
 }

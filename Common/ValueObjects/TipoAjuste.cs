@@ -2,9 +2,9 @@ namespace Common.ValueObjects
 {
     public enum TipoAjuste
     {
-        NO_APLICA_TIPO_MOVIMIENTO,
-        NINGUNO,
-        ENTRADA,
-        TODOS,
+        TODOS = -1,
+        NINGUNO = 0,
+        ENTRADA = 1,
+        NO_APLICA_TIPO_MOVIMIENTO = NINGUNO,
     }
 }

@@ -8,7 +8,6 @@ namespace Common.ValueObjects
         CFDI,
         nube,
         FRENTE,
-        Local = LOCAL,
         Remota,
         WebApi,
         Milabex,
@@ -18,11 +17,12 @@ namespace Common.ValueObjects
         Nativo,
         Global,
         Soloconsulta,
-        REMOTA = Remota,
         IMPRESION_ENVIO,
         URL,
-        local = LOCAL,
         SoloServidor,
         SIMPLE,
+        Local = LOCAL,
+        REMOTA = Remota,
+        local = LOCAL,
     }
 }

@@ -2,7 +2,7 @@ namespace Common.ValueObjects
 {
     public enum TipoRemisiones
     {
-        Traspaso_recibido,
-        Traspaso_enviado,
+        Traspaso_recibido = 5,
+        Traspaso_enviado = 6,
     }
 }
