@@ -9,7 +9,7 @@ namespace Common.Entities
         public string alerta { get; set; }
         public bool aplicaCredito { get; set; }
         public string celular { get; set; }
-        public string CODIGO_MODELO { get; set; }
+        public string CODIGO_MODELO => ((int)CodigoModelo.CLIENTE).ToString();
         public string correo { get; set; }
         public List<Remision> cotizaciones { get; set; }
         public double creditoMaximo { get; set; }

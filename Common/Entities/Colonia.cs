@@ -5,7 +5,7 @@ namespace Common.Entities
 {
     public class Colonia
     {
-        public string CODIGO_MODELO { get; set; }
+        public string CODIGO_MODELO => ((int)CodigoModelo.COLONIA).ToString();
         public string codigoPostal { get; set; }
         public double costoKm { get; set; }
         public string descripcion { get; set; }

@@ -1,5 +1,6 @@
-using System;
 using System.Collections.Generic;
+using System;
+using Common.ValueObjects;
 
 namespace Common.Entities
 {
@@ -8,7 +9,7 @@ namespace Common.Entities
         public string calle { get; set; }
         public Ciudad ciudad { get; set; }
         public string cliente { get; set; }
-        public string CODIGO_MODELO { get; set; }
+        public string CODIGO_MODELO => ((int)CodigoModelo.DATOS_FISCALES).ToString();
         public string codigoPostal { get; set; }
         public string colonia { get; set; }
         public string correo { get; set; }

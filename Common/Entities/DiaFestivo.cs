@@ -5,7 +5,7 @@ namespace Common.Entities
 {
     public class DiaFestivo
     {
-        public string CODIGO_MODELO { get; set; }
+        public string CODIGO_MODELO => ((int)CodigoModelo.DIA_FESTIVO).ToString();
         public string descripcion { get; set; }
         public EstatusEntidad estatus { get; set; }
         public DateTime fecha { get; set; }

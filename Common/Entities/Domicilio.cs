@@ -1,4 +1,5 @@
 using System;
+using Common.ValueObjects;
 
 namespace Common.Entities
 {
@@ -8,7 +9,7 @@ namespace Common.Entities
         public string calle { get; set; }
         public string celular { get; set; }
         public string cliente { get; set; }
-        public string CODIGO_MODELO { get; set; }
+        public string CODIGO_MODELO => ((int)CodigoModelo.DOMICILIO).ToString();
         public Colonia colonia { get; set; }
         public string comentarios { get; set; }
         public string entrecalles { get; set; }

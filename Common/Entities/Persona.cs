@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Common.ValueObjects;
 
 namespace Common.Entities
 {
@@ -6,7 +7,7 @@ namespace Common.Entities
     {
         public string apellidoMaterno { get; set; }
         public string apellidoPaterno { get; set; }
-        public string CODIGO_MODELO { get; set; }
+        public string CODIGO_MODELO => ((int)CodigoModelo.PERSONA).ToString();
         public List<Domicilio> domicilios { get; set; }
         public long idPersona { get; set; }
         public MovimientoSucursal movimientoSucursal { get; set; }

@@ -7,7 +7,7 @@ namespace Common.Entities
     {
         public double cantidad { get; set; }
         public string codigo { get; set; }
-        public string CODIGO_MODELO { get; set; }
+        public string CODIGO_MODELO => ((int)CodigoModelo.MOVIMIENTOSUNIFORMES).ToString();
         public string codigoProducto { get; set; }
         public double costo { get; set; }
         public string descripcion { get; set; }

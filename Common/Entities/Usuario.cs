@@ -7,7 +7,7 @@ namespace Common.Entities
     {
         public bool actualizarPassword { get; set; }
         public string clavePersonal { get; set; }
-        public string CODIGO_MODELO { get; set; }
+        public string CODIGO_MODELO => ((int)CodigoModelo.USUARIO).ToString();
         public Empleado empleado { get; set; }
         public EstatusEntidad estatus { get; set; }
         public DateTime fechaCreacion { get; set; }

@@ -7,7 +7,7 @@ namespace Common.Entities
     public class Vale
     {
         public string autoriza { get; set; }
-        public string CODIGO_MODELO { get; set; }
+        public string CODIGO_MODELO => ((int)CodigoModelo.VALE).ToString();
         public string comentarioEstatus { get; set; }
         public string concepto { get; set; }
         public int consecutivo { get; set; }

@@ -2,7 +2,7 @@ namespace Common.ValueObjects
 {
     public enum CodigoModelo
     {
-        EMPLEADO,
+        EMPLEADO = 1,
         PERSONA,
         DOMICILIO,
         COLONIA,
@@ -25,5 +25,6 @@ namespace Common.ValueObjects
         CREDITO,
         MOVIMIENTOSCREDITO,
         MOVIMIENTOSUNIFORMES,
+        DIA_FESTIVO,
     }
 }
