@@ -33,12 +33,6 @@ namespace Common.Delegados
             });
         }
 
-        public void modificarControles(ESTIMULO estimulo, Control control, bool valor, string texto = "", Color color = default, DataGridViewRow fila = null)
-        {
-            int opcion = estimulo == ESTIMULO.MOSTRAR ? 0 : estimulo == ESTIMULO.DESHABILITAR ? 1 : estimulo == ESTIMULO.TEXTO ? 2 : estimulo == ESTIMULO.COLOR ? 3 : 4;
-            modificarControles(opcion, control, valor, texto, color, fila);
-        }
-
         // opcion: 0 agrega una fila con los valores, 1 bloquea (valor) la edición de la tabla.
         public void modificarControles(int opcion, DataGridView dgv, object[] valores, bool valor = false)
         {
