@@ -28,7 +28,7 @@ namespace Domain.Models
         }
 
         /// <summary>Counts one more print of the shipment.</summary>
-        public int actualizarNumeroImpresionEnvioRemision(int idEnvio, long idRemision)
+        public int actualizarNumeroImpresionEnvioRemision(long idEnvio, long idRemision)
         {
             using (var conexion = Conexion.abrir())
             {
@@ -228,7 +228,7 @@ namespace Domain.Models
         }
 
         /// <summary>Moves the shipment to the given status.</summary>
-        public int regresarFlujoRemisiones(int idEnvio, FlujoPedido estatus)
+        public int regresarFlujoRemisiones(long idEnvio, FlujoPedido estatus)
         {
             using (var conexion = Conexion.abrir())
             {
@@ -237,7 +237,7 @@ namespace Domain.Models
         }
 
         /// <summary>Copies the shipment as further trips of the remisión up to the total given; returns the trips' ids, or null when none was added.</summary>
-        public List<long> replicarEnvioViaje(int idEnvio, long idRemision, int total, bool esFaltante)
+        public List<long> replicarEnvioViaje(long idEnvio, long idRemision, int total, bool esFaltante)
         {
             using (var conexion = Conexion.abrir())
             {

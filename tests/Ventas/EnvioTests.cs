@@ -52,7 +52,7 @@ namespace Tests.Ventas
             nuevo.idEnvio = modelo.guardar(nuevo);
 
             Assert.Equal(0, modelo.cambiarEstatusImpreso(nuevo));
-            Assert.Equal(1, modelo.actualizarNumeroImpresionEnvioRemision((int)nuevo.idEnvio, nuevo.remision.idRemision));
+            Assert.Equal(1, modelo.actualizarNumeroImpresionEnvioRemision(nuevo.idEnvio, nuevo.remision.idRemision));
             Assert.Equal(1, modelo.cambiarEstatusImpreso(nuevo));
             Assert.Equal(FlujoPedido.Impreso, modelo.obtenerInformacionEnvio(nuevo.idEnvio, false).estatus);
 
@@ -89,9 +89,9 @@ namespace Tests.Ventas
             Envio nuevo = envio(DatosVentas.sucursal(), DatosVentas.sucursal(), TipoEnvio.Normal, FlujoPedido.NoAsignado);
             nuevo.idEnvio = modelo.guardar(nuevo);
 
-            Assert.Equal(2, modelo.replicarEnvioViaje((int)nuevo.idEnvio, nuevo.remision.idRemision, 3, false).Count);
+            Assert.Equal(2, modelo.replicarEnvioViaje(nuevo.idEnvio, nuevo.remision.idRemision, 3, false).Count);
             Assert.Equal(3, modelo.numeroViajesActual(nuevo.remision.idRemision));
-            Assert.Null(modelo.replicarEnvioViaje((int)nuevo.idEnvio, nuevo.remision.idRemision, 3, false));
+            Assert.Null(modelo.replicarEnvioViaje(nuevo.idEnvio, nuevo.remision.idRemision, 3, false));
 
             nuevo.estatus = FlujoPedido.Cancelado;
             Assert.Equal(1, modelo.cancelarEnvio(nuevo));
