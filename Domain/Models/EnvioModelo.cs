@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Common.Cache;
 using Common.Catalogs;
 using Common.Entities;
 using Common.Objetos;
@@ -112,7 +113,7 @@ namespace Domain.Models
             return cambiarEstatus(envio, "usuarioImpreso = @usuario, fechaImpreso = @fecha", DateTime.Now, "and numeroImpresion > 0", FlujoPedido.Impreso);
         }
 
-        /// <summary>Stores who paid the shipment and when; it is paid unless only its trip was (viajePagado) in a partial payment.</summary>
+        /// <summary>Stores the shipment's status, who paid it, when and in the signed-in branch, and whether its trip alone is paid (viajePagado).</summary>
         public bool cambiarEstatusPago(Envio envio)
         {
             using (var conexion = Conexion.abrir())
@@ -120,8 +121,8 @@ namespace Domain.Models
                 return conexion.Execute(@"update envio set estatus = @estatus, usuarioPago = @usuarioPago, fechaPago = @fechaPago, viajePagado = @viajePagado,
                     pagado = @pagado, idSucursalPago = @idSucursalPago where idEnvio = @idEnvio",
                     new { estatus = (int)envio.estatus, envio.usuarioPago, envio.fechaPago, envio.viajePagado, envio.idEnvio,
-                        pagado = envio.remision == null || envio.remision.pagado || envio.estatus == FlujoPedido.PAGADO,
-                        idSucursalPago = envio.sucursalOrigen?.idSucursal }) > 0;
+                        pagado = envio.estatus == FlujoPedido.PAGADO,
+                        idSucursalPago = UsuarioLoginCache.sucursalActual?.idSucursal }) > 0;
             }
         }
 
