@@ -26,9 +26,9 @@ insert into fallaGeneralTaller (codigoFalla, padre, descripcion) values
     ('F0401', 'F04', 'ELECTRICO - SIN LUCES');
 -- Reasons of stock adjustments (-1 stands for all of them).
 insert into catalogoMovimientos (idCatalogoMovimiento, descripcion, tipo) values
-    (-1, 'TODOS', 3),
-    (1, 'AJUSTE POR CONTEO', 2),
-    (2, 'DEVOLUCION A ALMACEN', 2);
+    (-1, 'TODOS', -1),
+    (1, 'AJUSTE POR CONTEO', 1),
+    (2, 'DEVOLUCION A ALMACEN', 1);
 -- Folder catalogue of the branch document structure.
 insert into estructuraCarpetas (codigo, padre, nombreCarpeta, orden, permiteAgregar, permiteModificar) values
     ('CP100', '', 'DOCUMENTOS', 1, false, false),

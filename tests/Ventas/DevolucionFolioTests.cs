@@ -1,3 +1,4 @@
+using Common.Cache;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,6 +39,7 @@ namespace Tests.Ventas
             Assert.Equal(int.Parse(dia.ToString("yyMMdd")), registro.identificador);
             Assert.True(modelo.existeDevolucion(ElementoDevolucion.REMISION, idElemento));
             Assert.Equal(1.5, Convert.ToDouble(modelo.cantidadDevueltaProducto(ElementoDevolucion.REMISION, idElemento).Rows[0]["cantidadDevueltaProducto"]));
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = idSucursal };
             Assert.Equal("A7", modelo.buscar(new DevolucionDTO { consecutivo = 2, identificador = registro.identificador }).productosDevolucion.Single().codigoInterno);
 
             segunda.estatus = EstatusVentas.CANCELADO;
