@@ -480,7 +480,7 @@ namespace Presentation.Formularios
             this.button1.Name = "button1";
             this.button1.Padding = new System.Windows.Forms.Padding(20, 0, 0, 0);
             this.button1.Size = new System.Drawing.Size(178, 22);
-            this.button1.TabIndex = HTBOTTOMRIGHT;
+            this.button1.TabIndex = 17;
             this.button1.Tag = "MNU_ADMON_AUDIT";
             this.button1.Text = "Auditoría";
             this.button1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;

@@ -43,12 +43,12 @@ namespace Presentation.Formularios
         private void btnReporteProduccion_Click(object sender, EventArgs e)
         {
             ocultarSubmenu();
-            this.abrirFormulario<frmReporteProduccionInterna>(paramPertenece: false);
+            this.abrirFormulario<frmReporteProduccionInterna>(false);
         }
 
         private void btnReporteGráficas_Click(object sender, EventArgs e)
         {
-            this.abrirFormulario<frmGraficaDesempenio>(paramPertenece: false);
+            this.abrirFormulario<frmGraficaDesempenio>(false);
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -76,7 +76,7 @@ namespace Presentation.Formularios
         {
             // This handler and the transfer-order handler open the same frmOrden. Only the
             // TipoOrden argument tells the two screens apart.
-            this.abrirFormulario<frmOrden>(true, paramTipoOrden: TipoOrden.Taller);
+            this.abrirFormulario<frmOrden>(true, tipoOrden: TipoOrden.Taller);
             ocultarSubmenu();
         }
 
@@ -117,7 +117,7 @@ namespace Presentation.Formularios
         {
             ocultarSubmenu();
             // The internal-use screen is opened only in its production mode here.
-            this.abrirFormulario<frmMercanciaUsoInterno>(false, paramTipoUsoInterno: TipoUsoInterno.Produccion);
+            this.abrirFormulario<frmMercanciaUsoInterno>(false, tipoUsoInterno: TipoUsoInterno.Produccion);
         }
 
         private void flpSubMenuReportes_Paint(object sender, PaintEventArgs e)
@@ -129,7 +129,7 @@ namespace Presentation.Formularios
         {
             // This opens the same frmOrden as the purchase-order button, set to TipoOrden.Traspaso
             // instead of Taller.
-            this.abrirFormulario<frmOrden>(true, paramTipoOrden: TipoOrden.Traspaso);
+            this.abrirFormulario<frmOrden>(true, tipoOrden: TipoOrden.Traspaso);
             ocultarSubmenu();
         }
 
@@ -137,7 +137,7 @@ namespace Presentation.Formularios
         {
             // TipoTraspaso is fully qualified with its namespace. The Taller value selects the
             // workshop variant of the transfer screen.
-            this.abrirFormulario<frmTraspaso>(true, paramTipoTraspaso: Common.ValueObjects.TipoTraspaso.Taller);
+            this.abrirFormulario<frmTraspaso>(true, tipoTraspaso: Common.ValueObjects.TipoTraspaso.Taller);
             ocultarSubmenu();
         }
 

@@ -307,6 +307,11 @@ namespace Presentation.Formularios
                     tabPrincipal.TabPages["tabTableroAsignacion"].Controls.Add(formularioOpen);
                 }
 
+                // A form with no tab page of its own opens over the tabs, in panelFormularios,
+                // where the lookup above finds it again.
+                if (formularioOpen.Parent == null)
+                    panelFormularios.Controls.Add(formularioOpen);
+
                 // The form is shown only after it has been placed in its tab page, so it first
                 // appears inside that page.
                 formularioOpen.Show();

@@ -286,7 +286,7 @@ namespace Presentation.Formularios
         private void btnTallerCamiones_Click(object sender, EventArgs e)
         {
             // Camiones opens in its own new tab instead of reusing an existing one.
-            abrirFormulario<frmCamion>(nuevaPestania: true);
+            abrirFormulario<frmCamion>(false, pestaniaPedidos: true);
             ocultarSubmenu();
         }
 
