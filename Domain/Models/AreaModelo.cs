@@ -39,5 +39,16 @@ namespace Domain.Models
                 return areas;
             }
         }
+
+        /// <summary>Adds the area (id 0) or renames it; returns its id.</summary>
+        public long guardar(CatalogoArea area)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return area.idArea > 0
+                    ? conexion.ExecuteScalar<long>("update area set descripcion = @descripcion where idarea = @idArea returning idarea", new { area.descripcion, area.idArea })
+                    : conexion.ExecuteScalar<long>("insert into area (descripcion) values (@descripcion) returning idarea", new { area.descripcion });
+            }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using Common.Entities;
 using Common.ValueObjects;
@@ -57,6 +58,22 @@ namespace Domain.Models
             {
                 return conexion.Query<Promocion, Producto, Producto, Promocion>(consulta + "where p.idPromocion = @idPromocion", armar, new { idPromocion },
                     splitOn: "idProducto,idProducto").FirstOrDefault();
+            }
+        }
+
+        /// <summary>The active promotions with their products' codes; with a code, only those whose base product has it.</summary>
+        public DataTable catalogo(string codigoInterno)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                var tabla = new DataTable();
+                tabla.Load(conexion.ExecuteReader(@"select p.consecutivo as ""Consecutivo"", b.codigoInterno as ""Producto"", b.descripcion as ""Descripción"",
+                    p.cantidadProductoBase as ""Cantidad"", pp.codigoInterno as ""Promoción"", p.cantidadProductoPromocion as ""Cantidad promoción"",
+                    p.procentajePromocion as ""Porcentaje"" from promocion p left join producto b on b.idProducto = p.idProductoBase
+                    left join producto pp on pp.idProducto = p.idProductoPromocion
+                    where p.activa and (@codigoInterno = '' or upper(b.codigoInterno) = upper(@codigoInterno)) order by b.codigoInterno, p.consecutivo",
+                    new { codigoInterno = codigoInterno?.Trim() ?? "" }));
+                return tabla;
             }
         }
     }

@@ -45,5 +45,18 @@ namespace Domain.Models
         {
             Replica.guardar("ubicacion", "idubicacion", ubicacion.idUbicacion, tipoMovimiento);
         }
+
+        /// <summary>Adds the location (id 0 or less) or changes its key and description; returns its id.</summary>
+        public long guardar(long idUbicacion, string claveUbicacion, string descripcion)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return idUbicacion > 0
+                    ? conexion.ExecuteScalar<long>("update ubicacion set claveubicacion = @claveUbicacion, descripcion = @descripcion where idubicacion = @idUbicacion returning idubicacion",
+                        new { idUbicacion, claveUbicacion, descripcion })
+                    : conexion.ExecuteScalar<long>("insert into ubicacion (claveubicacion, descripcion) values (@claveUbicacion, @descripcion) returning idubicacion",
+                        new { claveUbicacion, descripcion });
+            }
+        }
     }
 }
