@@ -49,7 +49,7 @@ namespace Presentation.Formularios
 
             UsuarioLoginCache.username = usuario.username;
             UsuarioLoginCache.nombreUsuario = empleado?.persona != null ? $"{empleado.persona.nombre} {empleado.persona.apellidoPaterno}".Trim() : usuario.username;
-            UsuarioLoginCache.idEmpleado = empleado != null ? empleado.idEmpleado : 0;
+            UsuarioLoginCache.idEmpleado = usuario.empleado != null ? usuario.empleado.idEmpleado : 0;
             UsuarioLoginCache.sistema = "PV";
             UsuarioLoginCache.permisos = new SeguridadModelo().obtenerPermisos(usuario.username);
             UsuarioLoginCache.sucursalActual = new SucursalModelo().sucursalPorId(long.Parse(ConfigurationManager.AppSettings["idSucursal"]));
