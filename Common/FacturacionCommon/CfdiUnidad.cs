@@ -2,6 +2,7 @@ namespace Common.FacturacionCommon
 {
     public class CfdiUnidad
     {
+        public long idUnidad { get; set; }
         public string unidad { get; set; }
     }
 }
