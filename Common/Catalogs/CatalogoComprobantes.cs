@@ -8,7 +8,7 @@ namespace Common.Catalogs
     {
         public int consecutivoElemento { get; set; }
         public string correo { get; set; }
-        public Elemento elemento { get; set; }
+        public TipoElemento elemento { get; set; }
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaElemento { get; set; }
         public string filtro { get; set; }

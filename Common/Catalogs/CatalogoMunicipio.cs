@@ -1,4 +1,5 @@
 using Common.Entities;
+using Common.ValueObjects;
 
 namespace Common.Catalogs
 {
@@ -6,7 +7,7 @@ namespace Common.Catalogs
     {
         public string descripcion { get; set; }
         public Estado estado { get; set; }
-        public bool estatus { get; set; }
+        public EstatusEntidad estatus { get; set; }
         public long idEstado { get; set; }
         public int idMunicipio { get; set; }
     }

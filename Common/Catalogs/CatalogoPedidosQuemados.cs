@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using Common.ValueObjects;
 
 namespace Common.Catalogs
 {
@@ -10,7 +11,7 @@ namespace Common.Catalogs
         public string comentarios { get; set; }
         public string consecutivo { get; set; }
         public bool envioExpress { get; set; }
-        public bool estatus { get; set; }
+        public FlujoPedido estatus { get; set; }
         public DateTime fechaCreacion { get; set; }
         public DateTime fechaEntrega { get; set; }
         public long idRemision { get; set; }

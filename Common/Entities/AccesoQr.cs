@@ -8,7 +8,7 @@ namespace Common.Entities
         public string cliente { get; set; }
         public int consecutivo { get; set; }
         public string detalles { get; set; }
-        public bool estatusRemision { get; set; }
+        public string estatusRemision { get; set; }
         public DateTime fechaCreacion { get; set; }
         public long idAccesoQr { get; set; }
         public long idRemision { get; set; }

@@ -7,7 +7,7 @@ namespace Common.Entities
         public string codigoFalla { get; set; }
         public string comentarios { get; set; }
         public string descripcion { get; set; }
-        public bool estatus { get; set; }
+        public EstatusEntidad estatus { get; set; }
         public long idFallaGeneralTaller { get; set; }
         public OrigenFallaOrdenTaller origen { get; set; }
     }

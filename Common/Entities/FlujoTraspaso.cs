@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
+using Common.ValueObjects;
 
 namespace Common.Entities
 {
     public class FlujoTraspaso
     {
         public double abonoOriginal { get; set; }
-        public bool estatus { get; set; }
+        public FlujoPedido estatus { get; set; }
         public double faltanteOriginal { get; set; }
         public DateTime fechaEstatus { get; set; }
         public long idEnvio { get; set; }

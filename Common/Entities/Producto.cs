@@ -1,20 +1,21 @@
 using Common.Catalogs;
 using Common.FacturacionCommon;
+using Common.ValueObjects;
 
 namespace Common.Entities
 {
     public class Producto
     {
         public double cantidadVenta { get; set; }
-        public ClasificacionRevisionRapida clasificacion { get; set; }
+        public string clasificacion { get; set; }
         public string codigoInterno { get; set; }
         public string descripcion { get; set; }
         public string descripcion2 { get; set; }
-        public bool estatus { get; set; }
+        public EstatusEntidad estatus { get; set; }
         public double existencia { get; set; }
         public long idProducto { get; set; }
         public MovimientoSucursal movimientoSucursal { get; set; }
-        public int peso { get; set; }
+        public double peso { get; set; }
         public double precioCompra { get; set; }
         public double precioVenta { get; set; }
         public CatalogoProducto productoReferencia { get; set; }

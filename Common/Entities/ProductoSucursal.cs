@@ -1,11 +1,12 @@
 using System;
+using Common.ValueObjects;
 
 namespace Common.Entities
 {
     public class ProductoSucursal
     {
-        public ClasificacionRevisionRapida clasificacion { get; set; }
-        public bool estatus { get; set; }
+        public string clasificacion { get; set; }
+        public EstatusEntidad estatus { get; set; }
         public double existencia { get; set; }
         public DateTime fechaModificacion { get; set; }
         public long idProducto { get; set; }

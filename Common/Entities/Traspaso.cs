@@ -6,7 +6,7 @@ namespace Common.Entities
     public class Traspaso : ICloneable
     {
         public int consecutivo { get; set; }
-        public FlujoRemision flujo { get; set; }
+        public FlujoTraspaso flujo { get; set; }
         public long idTraspaso { get; set; }
         public int numeroImpresion { get; set; }
         public List<ProductoTraspaso> productosTraspaso { get; set; }

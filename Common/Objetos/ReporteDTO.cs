@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using Common.Catalogs;
 using Common.Entities;
+using Common.ValueObjects;
 
 namespace Common.Objetos
 {

@@ -1,5 +1,4 @@
 using System;
-using Common.Entities;
 using Common.ValueObjects;
 
 namespace Common.Utils
@@ -8,10 +7,10 @@ namespace Common.Utils
     {
         public string AsignadoA { get; set; }
         public string Cliente { get; set; }
-        public AccesoQr DatosAdicionales { get; set; }
+        public object DatosAdicionales { get; set; }
         public string Descripcion { get; set; }
         public string Estado { get; set; }
-        public bool estatus { get; set; }
+        public string estatus { get; set; }
         public DateTime FechaCreacion { get; set; }
         public DateTime? FechaLimite { get; set; }
         public long Id { get; set; }

@@ -2,6 +2,7 @@ namespace Common.ValueObjects
 {
     public enum EstatusUnidadRevisionRapida
     {
+        OPERATIVA,
         A_TALLER,
     }
 }

@@ -1,7 +1,0 @@
-namespace Common.Entities
-{
-    public class LugarRevision
-    {
-
-    }
-}

@@ -1,7 +1,0 @@
-namespace Common.Objetos
-{
-    public class InformacionGrafica
-    {
-
-    }
-}

@@ -1,0 +1,8 @@
+namespace Common.ValueObjects
+{
+    public enum ClasificacionRevisionRapida
+    {
+        PREVENTIVA,
+        CORRECTIVA,
+    }
+}

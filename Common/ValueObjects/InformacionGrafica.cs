@@ -1,0 +1,8 @@
+namespace Common.ValueObjects
+{
+    public enum InformacionGrafica
+    {
+        CHOFER,
+        CHECADOR,
+    }
+}
