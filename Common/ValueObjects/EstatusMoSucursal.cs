@@ -2,7 +2,7 @@ namespace Common.ValueObjects
 {
     public enum EstatusMoSucursal
     {
-        EnProceso,
+        EnProceso = 1,
         Descargado,
         Ejecutado,
     }

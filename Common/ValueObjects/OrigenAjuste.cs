@@ -2,6 +2,5 @@ namespace Common.ValueObjects
 {
     public enum OrigenAjuste
     {
-
     }
 }

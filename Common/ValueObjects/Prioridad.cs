@@ -2,7 +2,7 @@ namespace Common.ValueObjects
 {
     public enum Prioridad
     {
-        Urgente,
+        Urgente = 1,
         Alta,
         Media,
         Baja,
