@@ -2,7 +2,7 @@ namespace Common.ValueObjects
 {
     public enum TipoOrdenTaller
     {
-        INVALIDO,
-        SERVICIO_RAPIDO,
+        INVALIDO = -1,
+        SERVICIO_RAPIDO = 1,
     }
 }
