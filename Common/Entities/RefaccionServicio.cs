@@ -3,6 +3,8 @@ namespace Common.Entities
     public class RefaccionServicio
     {
         public double cantidad { get; set; }
+        public string codigo { get; set; }
+        public string descripcion { get; set; }
         public long idRefaccion { get; set; }
         public int idRefaccionServicio { get; set; }
         public long idServicioCamion { get; set; }
