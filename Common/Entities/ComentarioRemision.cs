@@ -6,6 +6,7 @@ namespace Common.Entities
     public class ComentarioRemision
     {
         public string comentarios { get; set; }
+        public int consecutivo { get; set; }
         public Elemento elemento { get; set; }
         public bool esCodigoQR { get; set; }
         public DateTime fechaCreacion { get; set; }
