@@ -1,4 +1,4 @@
-namespace Common.Entities
+namespace Common.ValueObjects
 {
     public enum LugarRevision
     {
