@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Common.Cache;
 using Common.Catalogs;
 using Common.Entities;
 using Common.Objetos;
@@ -28,7 +29,7 @@ namespace Domain.Models
         }
 
         /// <summary>Counts one more print of the shipment.</summary>
-        public int actualizarNumeroImpresionEnvioRemision(int idEnvio, long idRemision)
+        public int actualizarNumeroImpresionEnvioRemision(long idEnvio, long idRemision)
         {
             using (var conexion = Conexion.abrir())
             {
@@ -112,7 +113,7 @@ namespace Domain.Models
             return cambiarEstatus(envio, "usuarioImpreso = @usuario, fechaImpreso = @fecha", DateTime.Now, "and numeroImpresion > 0", FlujoPedido.Impreso);
         }
 
-        /// <summary>Stores who paid the shipment and when; it is paid unless only its trip was (viajePagado) in a partial payment.</summary>
+        /// <summary>Stores the shipment's status, who paid it, when and in the signed-in branch, and whether its trip alone is paid (viajePagado).</summary>
         public bool cambiarEstatusPago(Envio envio)
         {
             using (var conexion = Conexion.abrir())
@@ -120,8 +121,8 @@ namespace Domain.Models
                 return conexion.Execute(@"update envio set estatus = @estatus, usuarioPago = @usuarioPago, fechaPago = @fechaPago, viajePagado = @viajePagado,
                     pagado = @pagado, idSucursalPago = @idSucursalPago where idEnvio = @idEnvio",
                     new { estatus = (int)envio.estatus, envio.usuarioPago, envio.fechaPago, envio.viajePagado, envio.idEnvio,
-                        pagado = envio.remision == null || envio.remision.pagado || envio.estatus == FlujoPedido.PAGADO,
-                        idSucursalPago = envio.sucursalOrigen?.idSucursal }) > 0;
+                        pagado = envio.estatus == FlujoPedido.PAGADO,
+                        idSucursalPago = UsuarioLoginCache.sucursalActual?.idSucursal }) > 0;
             }
         }
 
@@ -151,7 +152,7 @@ namespace Domain.Models
             {
                 return conexion.Execute(@"update envio set estatus = @estatus, tipo = @tipo, usuarioCancelacion = @usuarioCancelacion,
                     fechaCancelacion = @fechaCancelacion, motivoCancelacion = @motivoCancelacion where idEnvio = @idEnvio",
-                    new { estatus = (int)envio.estatus, tipo = (int)envio.tipo, usuarioCancelacion = envio.usuarioCancelacion?.ToString(), envio.fechaCancelacion,
+                    new { estatus = (int)envio.estatus, tipo = (int)envio.tipo, envio.usuarioCancelacion, envio.fechaCancelacion,
                         envio.motivoCancelacion, envio.idEnvio });
             }
         }
@@ -228,7 +229,7 @@ namespace Domain.Models
         }
 
         /// <summary>Moves the shipment to the given status.</summary>
-        public int regresarFlujoRemisiones(int idEnvio, FlujoPedido estatus)
+        public int regresarFlujoRemisiones(long idEnvio, FlujoPedido estatus)
         {
             using (var conexion = Conexion.abrir())
             {
@@ -237,7 +238,7 @@ namespace Domain.Models
         }
 
         /// <summary>Copies the shipment as further trips of the remisión up to the total given; returns the trips' ids, or null when none was added.</summary>
-        public List<long> replicarEnvioViaje(int idEnvio, long idRemision, int total, bool esFaltante)
+        public List<long> replicarEnvioViaje(long idEnvio, long idRemision, int total, bool esFaltante)
         {
             using (var conexion = Conexion.abrir())
             {
