@@ -230,3 +230,13 @@ insert into perfilpermiso (perfil, permiso) select 'DEFAULT', p from unnest(arra
     'VEN_REM_IMPRIMIR', 'VEN_REM_PAGAR']) p;
 insert into perfilpermiso (perfil, permiso) select 'ENCARGADO BEREL', permiso from perfilpermiso where perfil = 'DEFAULT'
     union select 'ENCARGADO BEREL', p from unnest(array['MNU_REP_BEREL', 'MNU_REP_BEREL_VENTAS']) p;
+-- reportes
+-- The invoices report of the invoice list: the stamped and pending CONTPAQi documents of the range, of one concept or all.
+insert into reporteSql (nombre, consulta) values ('reporteFacturas',
+    'select d.fechacreacion as "Fecha", coalesce(d.serie, '''') as "Serie", d.folio as "Folio", d.consecutivoelemento as "Elemento",
+        coalesce(f.rfc, '''') as "RFC", coalesce(nullif(f.nombrerazonsocial, ''''), d.razonsocialgenerica, '''') as "razonSocial",
+        coalesce(d.codigoconcepto, '''') as "Concepto", d.monto as "Monto", case when d.timbrado then ''SI'' else ''NO'' end as "Timbrado",
+        case when d.elementocancelado then ''SI'' else ''NO'' end as "Cancelado", coalesce(d.usuariocreacion, '''') as "Usuario"
+    from documento d left join datosfiscales f on f.iddatosfiscales = d.iddatosfiscales
+    where d.fechacreacion >= @fechaInicio and d.fechacreacion < @fechaFin and (@concepto = '''' or d.codigoconcepto = @concepto)
+    order by d.fechacreacion, d.serie, d.folio');
