@@ -717,7 +717,7 @@ namespace Domain.Models
         /// <summary>The product catalogue in the layout the accounting program imports.</summary>
         public ReporteDTO reporteCatalogoContpaq()
         {
-            return reporte(new ReporteDTO(), @"select pr.codigoInterno as ""CODIGO"", pr.descripcion as ""NOMBRE"", coalesce(u.claveunidad, '') as ""UNIDAD"",
+            return reporte(new ReporteDTO(), @"select pr.codigoInterno as ""CODIGO"", pr.descripcion as ""NOMBRE"", coalesce(u.unidad, '') as ""UNIDAD"",
                     pr.precioVenta as ""PRECIO"", pr.iva * 100 as ""IVA""
                 from producto pr left join cfdiunidad u on u.idunidad = pr.idUnidad where pr.estatus = 0 order by pr.codigoInterno");
         }
