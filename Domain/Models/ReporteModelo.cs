@@ -243,7 +243,7 @@ namespace Domain.Models
             where @idDocumento = 3 and t.idSucursalOrigen = @idSucursal and t.fechaCreacion >= @inicio and t.fechaCreacion < @fin
                 and (@consecutivo = 0 or t.consecutivo = @consecutivo)
             union all
-            select dv.idDevolucion, dv.consecutivo, dv.fechaCreacion, '', '', coalesce(dv.atiende, ''), dv.monto, 'NO', 'DEVUELTO', null, '', '', false, dv.numeroImpresion, null, ''
+            select dv.idDevolucion, dv.consecutivo, dv.fechaCreacion, '', '', coalesce(dv.atiende, ''), dv.monto, '', 'DEVUELTO', null, '', '', false, dv.numeroImpresion, null, ''
             from devolucion dv where dv.idSucursal = @idSucursal and dv.fechaCreacion >= @inicio and dv.fechaCreacion < @fin
                 and dv.elemento = case @idDocumento when 1 then @elementoTicket when 2 then @elementoRemision else -1 end
                 and dv.estatus <> all(@cancelados) and (@consecutivo = 0 or dv.consecutivoElemento = @consecutivo)";
@@ -251,18 +251,20 @@ namespace Domain.Models
         private static object parametrosVentas(ReporteDTO reporteDTO) => new
         {
             idDocumento = reporteDTO.elemento?.idDocumento ?? 2, idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO),
-            reporteDTO.consecutivo, atiende = reporteDTO.atiende ?? "", estatusVentas = nombres<EstatusVentas>(), cancelados = CANCELADOS,
+            reporteDTO.consecutivo, reporteDTO.esPorEstatus, atiende = reporteDTO.atiende ?? "", estatusVentas = nombres<EstatusVentas>(), cancelados = CANCELADOS,
             tipoTicket = (int)TipoElemento.TICKET, tipoRemision = (int)TipoElemento.REMISION,
             elementoTicket = (int)ElementoDevolucion.TICKET, elementoRemision = (int)ElementoDevolucion.REMISION
         };
 
         /// <summary>
         /// The branch's tickets, remisiones or traspasos (elemento.idDocumento 1, 2, 3) of the range, narrowed by
-        /// folio and attendant, plus the returns of those documents as estatus DEVUELTO.
+        /// folio and attendant, plus the returns of those documents as estatus DEVUELTO (neither paid nor unpaid: the screen takes them
+        /// off the paid amount); sorted by status when esPorEstatus.
         /// </summary>
         public ReporteDTO reporteVentas(ReporteDTO reporteDTO)
         {
-            return reporte(reporteDTO, string.Format(VENTAS, CLIENTE, DIRECCION) + " order by fecha", parametrosVentas(reporteDTO));
+            return reporte(reporteDTO, "select * from (" + string.Format(VENTAS, CLIENTE, DIRECCION) + ") ventas order by case when @esPorEstatus then estatus end, fecha",
+                parametrosVentas(reporteDTO));
         }
 
         /// <summary>The daily sales sheet: the same documents by attending user, with a row per document.</summary>
@@ -307,7 +309,7 @@ namespace Domain.Models
                     coalesce(pg.referencia, '') as referencia, case when pg.elemento = @consolidado then 'SI' else 'NO' end as consolidado,
                     coalesce((select string_agg(pc.consecutivoElemento::text, ', ') from pagoConsolidado pc where pg.elemento = @consolidado and pc.idPagoConsolidado = pg.idElemento), '') as ""elementosConsolidados""
                 from pago pg left join formapago fp on fp.idformapago = pg.idFormaPago
-                where pg.idSucursal = @idSucursal and pg.fecha >= @inicio and pg.fecha < @fin and pg.estatus = 0 order by usuario, pg.fecha",
+                where pg.idSucursal = @idSucursal and pg.fecha >= @inicio and pg.fecha < @fin order by usuario, pg.fecha",
                 new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), elementos = nombres<Elemento>(), consolidado = (int)Elemento.PAGO_CONSOLIDADO });
         }
 
@@ -316,7 +318,7 @@ namespace Domain.Models
         {
             return reporte(reporteDTO, @"select coalesce(fp.descripcion, 'SIN FORMA') as ""formaPago"", count(*) as cuantos, sum(pg.monto) as monto
                 from pago pg left join formapago fp on fp.idformapago = pg.idFormaPago
-                where pg.idSucursal = @idSucursal and pg.fecha >= @inicio and pg.fecha < @fin and pg.estatus = 0 group by fp.descripcion order by 1",
+                where pg.idSucursal = @idSucursal and pg.fecha >= @inicio and pg.fecha < @fin group by fp.descripcion order by 1",
                 new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO) });
         }
 
