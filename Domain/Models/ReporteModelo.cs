@@ -761,11 +761,12 @@ namespace Domain.Models
         /// </summary>
         public ReporteDTO reporteMovimientos(ReporteDTO reporteDTO)
         {
-            string movimientos = @"select a.idAjusteAlmacen as ""idAjusteAlmacen"", a.idProducto as ""idProducto"", a.idCatalogoMovimiento as ""idCatalogoMovimiento"",
+            string movimientos = @"select a.fechaCreacion as ""F. SOLICITUD"", (@tipos::text[])[a.tipo + 1] as ""TIPO"", a.consecutivo as ""CONSEC."",
+                    pr.codigoInterno as ""PRODUCTO"", coalesce(a.descripcion, '') as ""DESCRIPCION"", '' as ""CLIENTE/PROVEEDOR"", a.cantidad as ""CANT."",
+                    pr.precioCompra as ""COSTO"", pr.precioVenta as ""PRECIO"", coalesce(cm.descripcion, '') as ""MOTIVO"", coalesce(a.usuarioCreacion, '') as ""Usuario"",
+                    '' as ""Usuario Final"", a.idAjusteAlmacen as ""idAjusteAlmacen"", a.idProducto as ""idProducto"", a.idCatalogoMovimiento as ""idCatalogoMovimiento"",
                     a.cantidadVenta as ""cantidadVenta"", a.productoReferenciado as ""productoReferenciado"", a.identificador, a.idOrigen as ""idOrigen"", a.origen,
-                    a.idSucursal as ""idSucursal"", a.fechaCreacion as ""F. SOLICITUD"", a.consecutivo as ""CONSEC."", pr.codigoInterno as ""PRODUCTO"",
-                    coalesce(a.descripcion, '') as ""DESCRIPCION"", a.cantidad as ""CANT."", (@tipos::text[])[a.tipo + 1] as ""TIPO"",
-                    coalesce(cm.descripcion, '') as ""CLIENTE/PROVEEDOR"", coalesce(a.usuarioCreacion, '') as ""Usuario""
+                    a.idSucursal as ""idSucursal""
                 from ajusteAlmacen a join producto pr on pr.idProducto = a.idProducto left join catalogoMovimientos cm on cm.idCatalogoMovimiento = a.idCatalogoMovimiento
                 where a.idSucursal = @idSucursal and a.fechaCreacion >= @inicio and a.fechaCreacion < @fin
                     and (@idProducto <= 0 or a.idProducto = @idProducto or (@esKardex and a.productoReferenciado = @idProducto))
@@ -784,11 +785,12 @@ namespace Domain.Models
         /// <summary>The spare parts the branch's workshop orders of the range used, one row per part and order, with the truck as counterpart.</summary>
         public ReporteDTO reporteMovimientosTaller(ReporteDTO reporteDTO)
         {
-            return reporte(reporteDTO, @"select rt.idRefaccionEnTaller as ""idAjusteTaller"", rt.idRefaccion as ""idRefaccion"", 0 as ""idProducto"", 0 as ""idCatalogoMovimiento"",
+            return reporte(reporteDTO, @"select o.fechaOrden as ""F. SOLICITUD"", @salida as ""TIPO"", o.consecutivo as ""CONSEC."", rf.codigo as ""PRODUCTO"",
+                    coalesce(rf.descripcion, '') as ""DESCRIPCION"", coalesce(c.codigoInterno, '') as ""CLIENTE/PROVEEDOR"", rt.cantidad as ""CANT."", 0.0 as ""COSTO"",
+                    0.0 as ""PRECIO"", coalesce(o.observaciones, '') as ""MOTIVO"", coalesce(o.usuarioCreacion, '') as ""Usuario"", coalesce(o.usuarioModificacion, '') as ""Usuario Final"",
+                    rt.idRefaccionEnTaller as ""idAjusteTaller"", rt.idRefaccion as ""idRefaccion"", 0 as ""idProducto"", 0 as ""idCatalogoMovimiento"",
                     rt.cantidad as ""cantidadVenta"", 0 as ""productoReferenciado"", o.consecutivo as identificador, o.idOrdenTaller as ""idOrigen"", o.tipoOrden as origen,
-                    o.idSucursal as ""idSucursal"", o.fechaOrden as ""F. SOLICITUD"", o.consecutivo as ""CONSEC."", rf.codigo as ""PRODUCTO"",
-                    coalesce(rf.descripcion, '') as ""DESCRIPCION"", rt.cantidad as ""CANT."", @salida as ""TIPO"", coalesce(c.codigoInterno, '') as ""CLIENTE/PROVEEDOR"",
-                    coalesce(o.usuarioCreacion, '') as ""Usuario""
+                    o.idSucursal as ""idSucursal""
                 from refaccionEnTaller rt join ordenTaller o on o.idOrdenTaller = rt.idOrdenTaller join refaccion rf on rf.idRefaccion = rt.idRefaccion
                 left join camion c on c.idCamion = o.idCamion
                 where o.idSucursal = @idSucursal and o.fechaOrden >= @inicio and o.fechaOrden < @fin and (@idProducto <= 0 or rt.idRefaccion = @idProducto)
@@ -796,7 +798,10 @@ namespace Domain.Models
                 new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), reporteDTO.idProducto, salida = TipoAjuste.NO_APLICA_TIPO_MOVIMIENTO.ToString() });
         }
 
-        /// <summary>The purchase orders of the range (of a supplier, branch, type, supply method and status) or the one with the folio, per order or per product.</summary>
+        /// <summary>
+        /// The purchase orders of the range (of a supplier, branch, type, supply method and status; the first value of each
+        /// list, Ninguna, NINGUNO or Todos, takes all) or the one with the folio, per order or per product.
+        /// </summary>
         public ReporteDTO reporteOrdenes(ReporteDTO reporteDTO)
         {
             Orden orden = reporteDTO.orden ?? new Orden();
@@ -807,6 +812,7 @@ namespace Domain.Models
                 : @"select o.consecutivo as ""Orden"", o.fechaCreacion as ""Fecha"", {0} as ""Proveedor"", s.descripcion as ""Sucursal"",
                         (@tiposOrden::text[])[o.tipoOrden + 1] as ""Tipo"", (@metodos::text[])[o.metodoSurtido + 1] as ""Metodo de surtido"",
                         o.usuarioCreacion as ""Usuario que crea"", coalesce(o.usuarioAutoriza, '') as ""Usuario que autoriza"", (@estatus::text[])[o.estatus + 1] as ""Estatus"",
+                        (select count(*) from productoOrden po where po.idOrden = o.idOrden) as ""Productos"",
                         (select coalesce(sum(po.cantidad * po.precioCompra), 0) from productoOrden po where po.idOrden = o.idOrden) as ""TotalPrecioCompra"",
                         (select coalesce(sum(po.cantidad * pr.precioVenta), 0) from productoOrden po join producto pr on pr.idProducto = po.idProducto where po.idOrden = o.idOrden) as ""TotalPrecioVenta"",
                         o.tipoOrden as ""tipoOrden""
@@ -814,7 +820,8 @@ namespace Domain.Models
             return reporte(reporteDTO, string.Format(productos, CLIENTE) + @" left join proveedor pv on pv.idProveedor = o.idProveedor left join persona p on p.idPersona = pv.idPersona
                 where case when @consecutivo > 0 then o.consecutivo = @consecutivo
                       else o.fechaCreacion >= @inicio and o.fechaCreacion < @fin and (@idProveedor = 0 or o.idProveedor = @idProveedor)
-                           and (@idSucursal <= 0 or o.idSucursal = @idSucursal) and o.tipoOrden = @tipoOrden and o.metodoSurtido = @metodoSurtido and o.estatus = @estatusOrden end
+                           and (@idSucursal <= 0 or o.idSucursal = @idSucursal) and (@tipoOrden = 0 or o.tipoOrden = @tipoOrden)
+                           and (@metodoSurtido = 0 or o.metodoSurtido = @metodoSurtido) and (@estatusOrden = 0 or o.estatus = @estatusOrden) end
                 order by o.consecutivo",
                 new
                 {
