@@ -338,13 +338,13 @@ namespace Domain.Models
         {
             int.TryParse(reporteDTO.folio, out int folio);
             return reporte(reporteDTO, @"select v.idVale as ""idVale"", v.consecutivo, (@origenes::text[])[v.origen + 1] as origen, v.consecutivoOrigen as ""consecutivoOrigen"",
-                    coalesce(v.concepto, '') as concepto, v.montoVale as monto, v.estatus, coalesce(v.comentarioEstatus, '') as ""comentarioEstatus"",
+                    coalesce(v.concepto, '') as concepto, v.montoVale as monto, (@estatus::text[])[v.estatus + 1] as estatus, coalesce(v.comentarioEstatus, '') as ""comentarioEstatus"",
                     coalesce(s.descripcion, '') as ""sucursalEstatus"", v.fechaCreacion as ""fechaCreacion"", v.fechaModificacion as ""fechaModificacion""
                 from vale v left join sucursal s on s.idSucursal = v.idSucursalEstatus
                 where case when @folio > 0 then v.consecutivo = @folio or v.identificador = @texto
                       else v.fechaCreacion >= @inicio and v.fechaCreacion < @fin and (@idElemento = 0 or v.idOrigen = @idElemento) end
                 order by v.consecutivo",
-                new { folio, texto = reporteDTO.folio ?? "", reporteDTO.idElemento, inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), origenes = nombres<OrigenMovimientoFinanciero>() });
+                new { folio, texto = reporteDTO.folio ?? "", reporteDTO.idElemento, inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), origenes = nombres<OrigenMovimientoFinanciero>(), estatus = nombres<EstatusMovimientoFinanciero>() });
         }
 
         /// <summary>The customer's credit movements since the date.</summary>
@@ -396,7 +396,7 @@ namespace Domain.Models
                 and (not @esFrentes or case when @frentesRecibidos then f.idSucursalFrente = @idSucursal else r.idSucursal = @idSucursal end)
                 and (@esFrentes or r.idSucursal = @idSucursal)
                 and (@idSucursalOrigen = 0 or r.idSucursal = @idSucursalOrigen or f.idSucursalFrente = @idSucursalOrigen)
-                and (@todosEstatus or (f.estatus = any(@cancelados)) = @esCancelados and (f.estatus = @entregado) = @esEntregados)
+                and (@todosEstatus or case when @esCancelados then f.estatus = any(@cancelados) else f.estatus <> all(@cancelados) and (f.estatus = @entregado) = @esEntregados end)
                 and (cardinality(@usuarios) = 0 or r.usuarioCreacion = any(@usuarios))
                 union all
                 select t.idTraspaso, t.idSucursalOrigen, t.consecutivo, f.numeroViaje, coalesce(s.descripcion, ''), t.fechaCreacion, (@flujos::text[])[f.estatus + 1], '',
@@ -404,7 +404,7 @@ namespace Domain.Models
                 from flujoRemision f join traspaso t on t.idTraspaso = f.idRemision left join sucursal s on s.idSucursal = t.idSucursalDestino
                 where f.tipoElemento = @tipoTraspaso and (@esTraspaso or @esTodos) and not @esFrentes and t.idSucursalOrigen = @idSucursal
                     and t.fechaCreacion >= @inicio and t.fechaCreacion < @fin
-                    and (@todosEstatus or (f.estatus = any(@cancelados)) = @esCancelados and (f.estatus = @entregado) = @esEntregados)
+                    and (@todosEstatus or case when @esCancelados then f.estatus = any(@cancelados) else f.estatus <> all(@cancelados) and (f.estatus = @entregado) = @esEntregados end)
                 order by 3, 4",
                 new
                 {
@@ -419,7 +419,7 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// The chart of pending and delivered orders by delivery day: "LOCALES" holds the branch's own
+        /// The chart of pending, delivered and cancelled orders by delivery day: "LOCALES" holds the branch's own
         /// remisiones (tipo 0) and traspasos (tipo 1), "FRENTES" the fronts sent (or received) by branch.
         /// </summary>
         public Dictionary<string, DataTable> graficaPedidosLocalesFrentes(ReporteDTO reporteDTO)
@@ -430,24 +430,24 @@ namespace Domain.Models
                 reporteDTO.frentesRecibidos, tipoRemision = (int)TipoElemento.REMISION, tipoTraspaso = (int)TipoElemento.TRASPASO,
                 entregado = (int)FlujoPedido.ENTREGADO, cancelados = new[] { (int)FlujoPedido.CANCELADO, (int)FlujoPedido.Cancelada }
             };
-            const string ESTATUS = "case when f.estatus = @entregado then 'ENTREGADOS' else 'PENDIENTES' end";
+            const string ESTATUS = "case when f.estatus = any(@cancelados) then 'CANCELADOS' when f.estatus = @entregado then 'ENTREGADOS' else 'PENDIENTES' end";
             return new Dictionary<string, DataTable>
             {
                 ["LOCALES"] = tabla($@"select to_char(r.fechaEntrega, 'YYYY-MM-DD') as ""fechaEntrega"", count(*) as cuantos, {ESTATUS} as estatus, 0 as tipo
                     from flujoRemision f join remision r on r.idRemision = f.idRemision
-                    where f.tipoElemento = @tipoRemision and not r.esFrente and r.idSucursal = @idSucursal and f.estatus <> all(@cancelados)
+                    where f.tipoElemento = @tipoRemision and not r.esFrente and r.idSucursal = @idSucursal
                         and r.fechaEntrega >= @inicio and r.fechaEntrega < @fin and (cardinality(@usuarios) = 0 or r.usuarioCreacion = any(@usuarios))
                     group by 1, 3
                     union all
                     select to_char(t.fechaCreacion, 'YYYY-MM-DD'), count(*), {ESTATUS}, 1
                     from flujoRemision f join traspaso t on t.idTraspaso = f.idRemision
-                    where f.tipoElemento = @tipoTraspaso and t.idSucursalOrigen = @idSucursal and f.estatus <> all(@cancelados)
+                    where f.tipoElemento = @tipoTraspaso and t.idSucursalOrigen = @idSucursal
                         and t.fechaCreacion >= @inicio and t.fechaCreacion < @fin and cardinality(@usuarios) = 0
                     group by 1, 3 order by 1, 4, 3", valores),
                 ["FRENTES"] = tabla($@"select to_char(r.fechaEntrega, 'YYYY-MM-DD') as ""fechaEntrega"", coalesce(s.abreviatura, '') as abreviatura, {ESTATUS} as estatus, count(*) as cuantos
                     from flujoRemision f join remision r on r.idRemision = f.idRemision
                     left join sucursal s on s.idSucursal = case when @frentesRecibidos then r.idSucursal else f.idSucursalFrente end
-                    where f.tipoElemento = @tipoRemision and r.esFrente and f.estatus <> all(@cancelados)
+                    where f.tipoElemento = @tipoRemision and r.esFrente
                         and case when @frentesRecibidos then f.idSucursalFrente = @idSucursal else r.idSucursal = @idSucursal end
                         and r.fechaEntrega >= @inicio and r.fechaEntrega < @fin and (cardinality(@usuarios) = 0 or r.usuarioCreacion = any(@usuarios))
                     group by 1, 2, 3 order by 1, 2", valores)
@@ -558,11 +558,11 @@ namespace Domain.Models
         /// <summary>Deliveries per driver and day at the branch.</summary>
         public ReporteDTO reporteEntregasChofer(ReporteDTO reporteDTO)
         {
-            return reporte(reporteDTO, $@"select e.idChofer as ""idChofer"", coalesce({CLIENTE.Replace("p.", "pc.")}, 'SIN CHOFER') as chofer,
-                    to_char(e.fechaEntregado, 'DD/MM/YYYY') as fecha, 'REMISION' as elemento, count(*) as cuantos, coalesce(e.usuarioEntregado, '') as ""usuarioEntregado""
+            return reporte(reporteDTO, $@"select coalesce(e.idChofer, 0) as ""idChofer"", coalesce({CLIENTE.Replace("p.", "pc.")}, 'SIN CHOFER') as chofer,
+                    e.fechaEntregado::date as fecha, 'REMISION' as elemento, count(*) as cuantos, coalesce(e.usuarioEntregado, '') as ""usuarioEntregado""
                 from envio e left join empleado em on em.idEmpleado = e.idChofer left join persona pc on pc.idPersona = em.idPersona
                 where e.idSucursalOrigen = @idSucursal and e.fechaEntregado >= @inicio and e.fechaEntregado < @fin
-                group by e.idChofer, 2, 3, e.usuarioEntregado, e.fechaEntregado::date order by e.fechaEntregado::date, 2",
+                group by 1, 2, 3, e.usuarioEntregado order by 3, 2",
                 new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO) });
         }
 
@@ -577,15 +577,15 @@ namespace Domain.Models
                 new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), flujos = nombres<FlujoPedido>(), tipoRemision = (int)TipoElemento.REMISION });
         }
 
-        /// <summary>The red folio sheets registered in the range, or those of one element's folio.</summary>
+        /// <summary>The red folio sheets registered in the range, or those of one element's folio; the element's folio reads "R-15" ("T-" for traspasos).</summary>
         public ReporteDTO reporteFolioRojo(ReporteDTO reporteDTO)
         {
             return reporte(reporteDTO, @"select f.idFolioRojo as ""idFolioRojo"", f.idElemento as ""idElemento"", (@elementos::text[])[f.elemento + 1] as elemento,
-                    f.consecutivoElemento as ""consecutivoElemento"", f.consecutivo, f.folioRojo as ""folioRojo"", coalesce(f.comentarios, '') as comentarios,
+                    case when f.elemento = @traspasos then 'T-' else 'R-' end || f.consecutivoElemento as ""consecutivoElemento"", f.consecutivo, f.folioRojo as ""folioRojo"", coalesce(f.comentarios, '') as comentarios,
                     coalesce(f.usuarioCaptura, '') as ""usuarioCaptura"", f.fechaCaptura as ""fechaCaptura""
                 from folioRojo f where case when @consecutivo > 0 then f.consecutivoElemento = @consecutivo else f.fechaCreacion >= @inicio and f.fechaCreacion < @fin end
                 order by f.consecutivoElemento, f.consecutivo",
-                new { reporteDTO.consecutivo, inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), elementos = nombres<Elemento>() });
+                new { reporteDTO.consecutivo, inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), elementos = nombres<Elemento>(), traspasos = (int)Elemento.TRASPASOS });
         }
 
         #endregion
