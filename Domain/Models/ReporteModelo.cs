@@ -218,7 +218,8 @@ namespace Domain.Models
 
         private const string VENTAS = @"
             select t.idTicket as ""idElemento"", t.consecutivo, t.fechaCreacion as fecha, '' as cliente, '' as domicilio, coalesce(t.atiende, '') as atiende,
-                t.monto, case when t.pagado then 'SI' else 'NO' end as pagado, (@estatusVentas::text[])[t.estatus + 1] as estatus,
+                t.monto, case when t.pagado then 'SI' else 'NO' end as pagado,
+                case when t.estatus = any(@cancelados) then 'CANCELADO' else (@estatusVentas::text[])[t.estatus + 1] end as estatus,
                 t.fechaPago as ""fechaPago"", coalesce(t.usuarioPago, '') as ""usuarioPago"", '' as frente, false as ""esExpress"",
                 t.numeroImpresion as ""numeroImpresion"", null::timestamp as ""fechaImpresion"",
                 coalesce((select string_agg(coalesce(doc.serie, '') || doc.folio, ', ') from documento doc where doc.elemento = @tipoTicket and doc.idElemento = t.idTicket and doc.timbrado), '') as cfdi
@@ -326,11 +327,11 @@ namespace Domain.Models
         public ReporteDTO reporteDespagos(ReporteDTO reporteDTO)
         {
             return reporte(reporteDTO, @"select d.idDespago as ""idDespago"", d.consecutivo as ""Consecutivo"", (@elementos::text[])[d.elemento + 1] as elemento,
-                    d.consecutivoElemento as ""consecutivoElemento"", r.fechaCreacion as ""fechaElemento"", d.monto, coalesce(d.motivo, '') as motivo,
+                    d.consecutivoElemento as ""consecutivoElemento"", case d.elemento when @remision then (select fechaCreacion from remision where idRemision = d.idElemento)
+                        when @ticket then (select fechaCreacion from ticket where idTicket = d.idElemento) end as ""fechaElemento"", d.monto, coalesce(d.motivo, '') as motivo,
                     d.usuarioCreacion as ""usuarioCreacion"", d.fechaCreacion as ""fechaCreacion""
-                from despago d left join remision r on r.idRemision = d.idElemento
-                where d.fechaCreacion >= @inicio and d.fechaCreacion < @fin order by d.consecutivo",
-                new { inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), elementos = nombres<Elemento>() });
+                from despago d where d.fechaCreacion >= @inicio and d.fechaCreacion < @fin order by d.consecutivo",
+                new { inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), elementos = nombres<Elemento>(), remision = (int)Elemento.REMISION, ticket = (int)Elemento.TICKET });
         }
 
         /// <summary>The vouchers of the range, of one origin element when idElemento is set, or the one with the folio given.</summary>
@@ -384,15 +385,16 @@ namespace Domain.Models
             where f.tipoElemento = @tipoRemision";
 
         /// <summary>
-        /// The trips behind a chart bar: the day's (or, from the general report, the range's) remisiones or
-        /// traspasos, fronts of a branch, delivered, pending or cancelled ones.
+        /// The trips behind a chart bar: the day's remisiones or traspasos, or fronts of a branch, delivered, pending or
+        /// cancelled ones; from the general report (vieneDeReporte) the range's trips of every status, orders and fronts
+        /// together unless only fronts, traspasos or everything is asked for.
         /// </summary>
         public DataTable informacionPendientesEntregados(ReporteDTO reporteDTO)
         {
             string[] filtroUsuarios = usuarios(reporteDTO);
             DataTable informacion = tabla(string.Format(FLUJO, CLIENTE) + @"
                 and not @esTraspaso and r.fechaEntrega >= @inicio and r.fechaEntrega < @fin
-                and (@esTodos or r.esFrente = @esFrentes)
+                and (@esTodos or r.esFrente = @esFrentes or (@todosEstatus and not @esFrentes))
                 and (not @esFrentes or case when @frentesRecibidos then f.idSucursalFrente = @idSucursal else r.idSucursal = @idSucursal end)
                 and (@esFrentes or r.idSucursal = @idSucursal)
                 and (@idSucursalOrigen = 0 or r.idSucursal = @idSucursalOrigen or f.idSucursalFrente = @idSucursalOrigen)

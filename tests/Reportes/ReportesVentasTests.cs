@@ -105,5 +105,37 @@ namespace Tests.Reportes
             Assert.Equal(15, suma(cobros, "usuario = 'ana'"));
             Assert.All(cobros.Rows.Cast<DataRow>(), r => Assert.Equal("REMISION 5", r["elemento"]));
         }
+        [Fact]
+        public void ElTableroMuestraLosViajesDelDiaConSuEstatusYConElPermisoSoloLosTraspasos()
+        {
+            long idSucursal = DatosVentas.sucursal();
+            RemisionDTO hoy = remision(idSucursal, 10);
+            remisiones.registrarFlujo(new Remision { idRemision = hoy.idRemision }, false);
+            remisiones.regresarFlujoRemisiones(hoy.idRemision, FlujoPedido.EN_RUTA, 1);
+            long idTraspaso = DatosVentas.escalar<long>("insert into traspaso (consecutivo, idSucursalOrigen, idSucursalDestino) values (9, @idSucursal, @idSucursal) returning idTraspaso", new { idSucursal });
+            DatosVentas.ejecutar("insert into flujoRemision (tipoElemento, idRemision, estatus) values (@tipo, @idTraspaso, @estatus)",
+                new { tipo = (int)TipoElemento.TRASPASO, idTraspaso, estatus = (int)FlujoPedido.CREADO });
+            Func<bool, string[]> tablero = soloTraspasos => modelo.reportePedidosTablero(new ReporteDTO { fechaInicio = DateTime.Today, soloTraspasos = soloTraspasos })
+                .reporte.Rows.Cast<DataRow>().Where(r => (long)r["idRemision"] == (r["tipo"].ToString() == "R-" ? hoy.idRemision : idTraspaso))
+                .Select(r => $"{r["tipo"]}{r["consecutivo"]}|{r["flujoPedido"]}|{r["cliente"]}").OrderBy(x => x).ToArray();
+
+            string sucursal = DatosVentas.escalar<string>("select descripcion from sucursal where idSucursal = @idSucursal", new { idSucursal });
+            Assert.Equal(new[] { $"R-{hoy.consecutivo}|{(int)FlujoPedido.EN_RUTA}|DIANA", $"T-9|{(int)FlujoPedido.CREADO}|{sucursal}" }, tablero(false));
+            Assert.Single(tablero(true));
+        }
+
+        [Fact]
+        public void LasIncidenciasGeneradasDelClienteSonLasPendientesConElNombreDeSuTipo()
+        {
+            long idCliente = DatosVentas.cliente("GABY");
+            DatosVentas.ejecutar("insert into incidenciacliente (idCliente, tipo, monto, estatus) values (@idCliente, @cargo, 10, 0), (@idCliente, @favor, 20, 1)",
+                new { idCliente, cargo = (int)TipoIncidenciaCliente.CARGO, favor = (int)TipoIncidenciaCliente.FAVOR });
+
+            Func<bool, string[]> tipos = soloGeneradas => modelo.reporteIncidenciasCliente(new ReporteDTO { idCliente = idCliente, soloGeneradas = soloGeneradas })
+                .reporte.Rows.Cast<DataRow>().Select(r => r["tipo"].ToString()).ToArray();
+
+            Assert.Equal(new[] { "CARGO" }, tipos(true));
+            Assert.Equal(2, tipos(false).Length);
+        }
     }
 }
