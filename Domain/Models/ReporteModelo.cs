@@ -143,7 +143,7 @@ namespace Domain.Models
                         atiende = p.atiende,
                         tipo = ((FlujoPedido)(int)p.flujo).ToString(),
                         comentarios = p.comentarios,
-                        estatus = p.impreso,
+                        estatus = (FlujoPedido)(int)p.flujo,
                         tiempoTranscurrido = $"{(int)transcurrido.TotalHours:00}:{transcurrido.Minutes:00}",
                         colorFondo = p.envioexpress || transcurrido.TotalDays > 1 ? Color.IndianRed : Color.Orange,
                         envioExpress = p.envioexpress
