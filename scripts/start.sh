@@ -3,6 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/prepare.sh
+bash scripts/servicios.sh
 dotnet build src/Presentation.csproj
 export MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then

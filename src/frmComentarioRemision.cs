@@ -38,12 +38,12 @@ namespace Presentation.Formularios
         /// The {0} slot takes nombreArchivo, "{idRemision}_{trip}", so remission 1520 trip 2 is
         /// fetched as 1520_2.png; it must name the same file that pathImagen writes.
         /// </summary>
-        string urlImagen = "http://203.0.113.10:8071/releases/pv/qr/{0}.png";
+        string urlImagen = System.Configuration.ConfigurationManager.AppSettings["urlImagenQr"];
         /// <summary>
         /// Remote SFTP target for uploads, built from the same nombreArchivo as urlImagen, so an
         /// upload is visible at the download URL under the same name.
         /// </summary>
-        string pathImagen = "/home/qrupload/releases/pv/qr/{0}.png";
+        string pathImagen = System.Configuration.ConfigurationManager.AppSettings["rutaImagenQr"];
 
         int numeroViaje = 0;
         int consecutivo = 0;
@@ -355,10 +355,11 @@ namespace Presentation.Formularios
                     SessionOptions sessionOptions = new SessionOptions
                     {
                         Protocol = Protocol.Sftp,
-                        HostName = "203.0.113.10",
-                        UserName = "qrupload",
-                        Password = "<SFTP_PASSWORD>",
-                        SshHostKeyFingerprint = "<SSH_HOST_KEY_FINGERPRINT>"
+                        HostName = System.Configuration.ConfigurationManager.AppSettings["servidorSftp"],
+                        UserName = System.Configuration.ConfigurationManager.AppSettings["usuarioSftp"],
+                        Password = System.Configuration.ConfigurationManager.AppSettings["passwordSftp"],
+                        SshHostKeyFingerprint = System.Configuration.ConfigurationManager.AppSettings["huellaSftp"],
+                        PortNumber = int.Parse(System.Configuration.ConfigurationManager.AppSettings["puertoSftp"])
                     };
 
                     using (Session session = new Session())

@@ -47,11 +47,11 @@ namespace Presentation.Formularios
             SessionOptions sessionOptions = new SessionOptions
             {
                 Protocol = Protocol.Sftp,
-                HostName = "203.0.113.10",
-                UserName = "usuario_sftp",
-                Password = "CHANGE_ME",
-                SshHostKeyFingerprint = "SSH_HOST_KEY_FINGERPRINT",
-                PortNumber = 2323
+                HostName = System.Configuration.ConfigurationManager.AppSettings["servidorSftp"],
+                UserName = System.Configuration.ConfigurationManager.AppSettings["usuarioSftp"],
+                Password = System.Configuration.ConfigurationManager.AppSettings["passwordSftp"],
+                SshHostKeyFingerprint = System.Configuration.ConfigurationManager.AppSettings["huellaSftp"],
+                PortNumber = int.Parse(System.Configuration.ConfigurationManager.AppSettings["puertoSftp"])
             };
 
             List<EstructuraSucursal> estructuras = new List<EstructuraSucursal>();

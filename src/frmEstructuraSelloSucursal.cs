@@ -774,11 +774,11 @@ namespace Presentation.Formularios
             var sessionOptions = new SessionOptions
             {
                 Protocol = Protocol.Sftp,
-                HostName = "203.0.113.10",
-                UserName = "sftp-usuario",
-                Password = "<sftp-password>",
-                SshHostKeyFingerprint = "<ssh-host-key-fingerprint>",
-                PortNumber = 2323
+                HostName = System.Configuration.ConfigurationManager.AppSettings["servidorSftp"],
+                UserName = System.Configuration.ConfigurationManager.AppSettings["usuarioSftp"],
+                Password = System.Configuration.ConfigurationManager.AppSettings["passwordSftp"],
+                SshHostKeyFingerprint = System.Configuration.ConfigurationManager.AppSettings["huellaSftp"],
+                PortNumber = int.Parse(System.Configuration.ConfigurationManager.AppSettings["puertoSftp"])
             };
 
             return sessionOptions;

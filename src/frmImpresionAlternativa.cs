@@ -214,8 +214,8 @@ namespace Presentation.Formularios
 
                     if (imprimirPdf)
                     {
-                        string directorioRemisiones = @"C:\Remisiones";
-                        // A consecutivo of 42 gives C:\Remisiones\<tipo>_00042.pdf, where <tipo>
+                        string directorioRemisiones = System.Configuration.ConfigurationManager.AppSettings["rutaRemisiones"];
+                        // A consecutivo of 42 gives <rutaRemisiones>\<tipo>_00042.pdf, where <tipo>
                         // is the type combo's text. A consecutivo of 0 marks a quote and switches
                         // to COT_<tipo>_ plus the quote number.
                         string pdfRemision = string.Format(@"{0}\{1}_{2}.pdf", directorioRemisiones, cboTipoRemision.Text, remision.consecutivo.ToString("00000"));

@@ -321,7 +321,7 @@ namespace Presentation.Formularios {
                 if (imprimirPdf) {
                     // The PDF name is Type_00042.pdf for a note with consecutive 42. When there is
                     // no consecutive, it uses COT_ and the quote number instead.
-                    string ruta = "C:\\Remisiones";
+                    string ruta = System.Configuration.ConfigurationManager.AppSettings["rutaRemisiones"];
                     string rutaPDF = "{0}\\{1}_{2}.pdf";
                     rutaPDF = string.Format(rutaPDF, ruta, cboTipoRemision.Text, remision.consecutivo.ToString("00000"));
 
