@@ -25,7 +25,7 @@ fi
 # Stand-in HTTP server (CONTPAQi web service, SignalR hub, PAC, QR images).
 if ! escucha 8071; then
   dotnet build stubs/Servidor/Servidor.csproj --disable-build-servers -v q -nologo >/dev/null
-  (cd stubs/Servidor && nohup dotnet bin/Debug/net10.0/Servidor.dll >"$estado/servidor.log" 2>&1 &)
+  (cd stubs/Servidor; nohup dotnet bin/Debug/net10.0/Servidor.dll >"$estado/servidor.log" 2>&1 &)
   espera 8071 "El servidor sustituto"
 fi
 
