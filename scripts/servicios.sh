@@ -8,7 +8,7 @@ cd "$(dirname "$0")/.."
 estado=/tmp/ventas/servicios
 usuario=sftpventas
 impresoras="PDF"
-mkdir -p "$estado" /tmp/ventas/remisiones /tmp/ventas/cfdi /tmp/ventas/sello
+mkdir -p "$estado" /tmp/ventas/remisiones /tmp/ventas/cfdi
 
 escucha() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 espera() { for _ in $(seq 1 60); do escucha "$1" && return 0; sleep 1; done; echo "$2 no responde en el puerto $1" >&2; exit 1; }

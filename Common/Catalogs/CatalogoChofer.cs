@@ -1,0 +1,8 @@
+namespace Common.Catalogs
+{
+    public class CatalogoChofer
+    {
+        public string chofer { get; set; }
+        public long idEmpleado { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Common.Catalogs
+{
+    public class CatalogoConceptosContpaq
+    {
+        public string codigoConcepto { get; set; }
+        public string descripcionConcepto { get; set; }
+    }
+}

@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using System;
+using Common.ValueObjects;
+
+namespace Common.Entities
+{
+    public class DatosFiscales
+    {
+        public string calle { get; set; }
+        public Ciudad ciudad { get; set; }
+        public string cliente { get; set; }
+        public string CODIGO_MODELO => ((int)CodigoModelo.DATOS_FISCALES).ToString();
+        public string codigoPostal { get; set; }
+        public string colonia { get; set; }
+        public string correo { get; set; }
+        public string correo2 { get; set; }
+        public string correo3 { get; set; }
+        public List<CorreoDatosFiscales> correos { get; set; }
+        public string direccion { get; set; }
+        public Estado estado { get; set; }
+        public DateTime fechaCreacion { get; set; }
+        public DateTime fechaModificacion { get; set; }
+        public string filtro { get; set; }
+        public long idCliente { get; set; }
+        public long idDatosFiscales { get; set; }
+        public MovimientoSucursal movimientoSucursal { get; set; }
+        public Municipio municipio { get; set; }
+        public string nombreRazonSocial { get; set; }
+        public string numeroExterior { get; set; }
+        public string numeroInterior { get; set; }
+        public Pais pais { get; set; }
+        public string regimenFiscal { get; set; }
+        public string rfc { get; set; }
+        public string telefono { get; set; }
+        public string usoCfdi { get; set; }
+        public string usuarioCreacion { get; set; }
+        public string usuarioModificacion { get; set; }
+    }
+}

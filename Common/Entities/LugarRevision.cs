@@ -1,0 +1,8 @@
+namespace Common.Entities
+{
+    public enum LugarRevision
+    {
+        SUCURSAL,
+        RUTA,
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace Common.Entities
+{
+    public class ProductoSucursal
+    {
+        public ClasificacionRevisionRapida clasificacion { get; set; }
+        public bool estatus { get; set; }
+        public double existencia { get; set; }
+        public DateTime fechaModificacion { get; set; }
+        public long idProducto { get; set; }
+        public long idSucursal { get; set; }
+        public double promedioVentaDiario { get; set; }
+        public double reorden { get; set; }
+        public Ubicacion ubicacion { get; set; }
+        public bool vieneDeActualizacionInternet { get; set; }
+    }
+}

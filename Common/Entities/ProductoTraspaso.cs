@@ -1,0 +1,22 @@
+namespace Common.Entities
+{
+    public class ProductoTraspaso
+    {
+        public int agrupadorPagina { get; set; }
+        public double cantidad { get; set; }
+        public double cantidadVenta { get; set; }
+        public string codigoInterno { get; set; }
+        public string descripcion { get; set; }
+        public double descuento { get; set; }
+        public long idProducto { get; set; }
+        public long idProductoTraspaso { get; set; }
+        public long idSucursal { get; set; }
+        public double importe { get; set; }
+        public double iva { get; set; }
+        public double peso { get; set; }
+        public double precio { get; set; }
+        public long productoReferencia { get; set; }
+        public double subtotal { get; set; }
+        public double total { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Common.Entities
+{
+    public class SegmentoCliente
+    {
+        public long idSegmentoCliente { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Common.Facturacion40
+{
+    public class ComprobanteImpuestosTraslado40
+    {
+        public decimal Base { get; set; }
+        public decimal Importe { get; set; }
+        public string Impuesto { get; set; }
+        public decimal TasaOCuota { get; set; }
+        public string TipoFactor { get; set; }
+    }
+}

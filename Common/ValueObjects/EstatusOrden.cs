@@ -1,0 +1,10 @@
+namespace Common.ValueObjects
+{
+    public enum EstatusOrden
+    {
+        Todos,
+        Pendiente,
+        Surtida,
+        Cancelada,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Common.ValueObjects
+{
+    public enum MetodoSurtido
+    {
+        NINGUNO,
+        ENTREGA_PROVEEDOR,
+        RECOLECCION,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Common.ValueObjects
+{
+    public enum TipoAjuste
+    {
+        TODOS = -1,
+        NINGUNO = 0,
+        ENTRADA = 1,
+        NO_APLICA_TIPO_MOVIMIENTO = NINGUNO,
+    }
+}

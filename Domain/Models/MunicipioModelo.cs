@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Linq;
+using Common.Catalogs;
+using Common.Entities;
+using Dapper;
+
+namespace Domain.Models
+{
+    public class MunicipioModelo
+    {
+        /// <summary>
+        /// Municipalities of a state (0: of every state); with seleccione a first row with id -1.
+        /// </summary>
+        public IEnumerable<CatalogoMunicipio> catalogo(int idEstado, bool seleccione)
+        {
+            List<CatalogoMunicipio> municipios = consultar(idEstado).ToList();
+            if (seleccione)
+            {
+                municipios.Insert(0, new CatalogoMunicipio { idMunicipio = -1, idEstado = idEstado, descripcion = "SELECCIONE" });
+            }
+            return municipios;
+        }
+
+        /// <summary>
+        /// Every municipality with its state (estatus: active), for the catalogue grid.
+        /// </summary>
+        public IEnumerable<CatalogoMunicipio> catalogo()
+        {
+            return consultar(0);
+        }
+
+        private IEnumerable<CatalogoMunicipio> consultar(int idEstado)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return conexion.Query<CatalogoMunicipio, Estado, CatalogoMunicipio>(
+                    @"select m.idmunicipio, m.descripcion, m.idestado as ""idEstado"", m.estatus = 0 as estatus, e.idestado, e.descripcion
+                      from municipio m join estado e on e.idestado = m.idestado
+                      where (@idEstado = 0 or m.idestado = @idEstado) order by m.descripcion",
+                    (m, e) => { m.estado = e; return m; }, new { idEstado }, splitOn: "idestado").ToList();
+            }
+        }
+    }
+}
