@@ -4,6 +4,7 @@ using Common.Entities;
 using Common.ValueObjects;
 using Domain.Models;
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Presentation.Formularios
@@ -36,6 +37,7 @@ namespace Presentation.Formularios
         public void activarControlesInicioSesion(TextBox txtCodigo, Label lblMensaje)
         {
             this.lblMensaje = lblMensaje;
+            lblMensaje.ForeColor = Color.White;
             Mensajes.mostrarOcultarMensaje(true, lblMensaje, "Capture el número de ticket");
         }
 
