@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Common.Cache;
+using Common.Entities;
+using Common.ValueObjects;
+using Domain.Models;
+using Npgsql;
+using Presentation.Formularios;
+using Xunit;
+
+namespace Tests.Principal
+{
+    public class MenuPermisosTests
+    {
+        private const BindingFlags privado = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        private static T campo<T>(object objeto, string nombre) => (T)objeto.GetType().GetField(nombre, privado).GetValue(objeto);
+
+        private static void ejecutar(object objeto, string metodo) => objeto.GetType().GetMethod(metodo, privado, null, Type.EmptyTypes, null).Invoke(objeto, null);
+
+        [Fact]
+        public void AlIniciarSesionSoloSeActivanLosMenusYAccesosDeSusPermisos()
+        {
+            string username = Catalogos.Datos.unico("M");
+            new UsuarioModelo().guardar(new Usuario
+            {
+                username = username, password = "clave", estatus = EstatusEntidad.ACTIVO, empleado = new Empleado { idEmpleado = 1 },
+                usuarioCreacion = "TEST", fechaCreacion = DateTime.Now, usuarioModificacion = "TEST", fechaModificacion = DateTime.Now
+            });
+            using (var conexion = new NpgsqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["conexion"].ConnectionString))
+            using (var comando = new NpgsqlCommand("insert into permisousuario (username, permiso) values (@u, 'MNU_VENT'), (@u, 'MNU_VENT_PEDIDO')", conexion))
+            {
+                conexion.Open();
+                comando.Parameters.AddWithValue("u", username);
+                comando.ExecuteNonQuery();
+            }
+
+            using (var principal = new frmPrincipal())
+            {
+                ejecutar(principal, "procesosIniciales");
+                Assert.False(campo<Button>(principal, "btnVentas").Enabled);
+                Assert.True(campo<Button>(principal, "btnArchivo").Enabled);
+
+                // The sign-in dialog is answered as the user would; any other dialog the start opens is closed.
+                var respuesta = new Timer { Interval = 200 };
+                respuesta.Tick += (s, e) =>
+                {
+                    foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        if (abierta is frmLogin login)
+                        {
+                            campo<TextBox>(login, "txtUsuario").Text = username;
+                            campo<TextBox>(login, "txtPassword").Text = "clave";
+                            campo<Button>(login, "btnAceptar").PerformClick();
+                        }
+                        else
+                            abierta.Close();
+                    }
+                };
+                respuesta.Start();
+                ejecutar(principal, "iniciarSesion");
+                respuesta.Stop();
+
+                Assert.True(UsuarioLoginCache.logged);
+                Assert.True(campo<Button>(principal, "btnVentas").Enabled);
+                Assert.True(campo<Button>(principal, "btnPedidos").Enabled);
+                Assert.False(campo<Button>(principal, "btnCatalogos").Enabled);
+                Assert.True(campo<Label>(principal, "lblPedidos").Enabled);
+                Assert.False(campo<Label>(principal, "lblClientes").Enabled);
+                Assert.IsType<frmTickets>(campo<TabControl>(principal, "tabPrincipal").TabPages["tabPageTickets"].Controls[0]);
+
+                ejecutar(principal, "cerrarSesion");
+                Assert.False(UsuarioLoginCache.logged);
+                Assert.False(campo<Button>(principal, "btnVentas").Enabled);
+                Assert.False(campo<Label>(principal, "lblPedidos").Enabled);
+            }
+        }
+    }
+}
