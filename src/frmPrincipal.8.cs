@@ -136,7 +136,7 @@ namespace Presentation.Formularios
             Button[] botones = botonesAccesoDirecto();
             for (int i = 0; i < labels.Length; i++)
             {
-                labels[i].Enabled = activar && UsuarioLoginCache.permisos.Contains(botones[i].Tag?.ToString());
+                labels[i].Visible = activar && UsuarioLoginCache.permisos.Contains(botones[i].Tag?.ToString());
             }
         }
 
@@ -145,10 +145,9 @@ namespace Presentation.Formularios
             int indice = e.KeyCode - Keys.F1;
             if (e.Modifiers == Keys.None && indice >= 0 && indice < 12)
             {
-                Label acceso = labelsAccesoDirecto()[indice];
-                if (UsuarioLoginCache.logged && acceso.Enabled)
+                if (UsuarioLoginCache.logged && UsuarioLoginCache.permisos.Contains(botonesAccesoDirecto()[indice].Tag?.ToString()))
                 {
-                    InvokeOnClick(acceso, EventArgs.Empty);
+                    InvokeOnClick(labelsAccesoDirecto()[indice], EventArgs.Empty);
                     e.Handled = true;
                 }
             }

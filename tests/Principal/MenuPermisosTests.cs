@@ -38,44 +38,47 @@ namespace Tests.Principal
                 comando.ExecuteNonQuery();
             }
 
+            // The sign-in dialog is answered as the user would; any other dialog the start opens is closed.
+            var respuesta = new Timer { Interval = 200 };
+            respuesta.Tick += (s, e) =>
+            {
+                foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (abierta is frmLogin login)
+                    {
+                        campo<TextBox>(login, "txtUsuario").Text = username;
+                        campo<TextBox>(login, "txtPassword").Text = "clave";
+                        campo<Button>(login, "btnAceptar").PerformClick();
+                    }
+                    else
+                        abierta.Close();
+                }
+            };
+            UsuarioLoginCache.logged = false;
             using (var principal = new frmPrincipal())
             {
-                ejecutar(principal, "procesosIniciales");
-                Assert.False(campo<Button>(principal, "btnVentas").Enabled);
-                Assert.True(campo<Button>(principal, "btnArchivo").Enabled);
-
-                // The sign-in dialog is answered as the user would; any other dialog the start opens is closed.
-                var respuesta = new Timer { Interval = 200 };
-                respuesta.Tick += (s, e) =>
-                {
-                    foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        if (abierta is frmLogin login)
-                        {
-                            campo<TextBox>(login, "txtUsuario").Text = username;
-                            campo<TextBox>(login, "txtPassword").Text = "clave";
-                            campo<Button>(login, "btnAceptar").PerformClick();
-                        }
-                        else
-                            abierta.Close();
-                    }
-                };
+                // Showing the main window runs its Load and then its Shown, which checks for updates and
+                // asks for the sign-in.
                 respuesta.Start();
-                ejecutar(principal, "iniciarSesion");
+                principal.Show();
+                DateTime limite = DateTime.Now.AddSeconds(30);
+                while (!UsuarioLoginCache.logged && DateTime.Now < limite)
+                    Application.DoEvents();
                 respuesta.Stop();
 
                 Assert.True(UsuarioLoginCache.logged);
                 Assert.True(campo<Button>(principal, "btnVentas").Enabled);
                 Assert.True(campo<Button>(principal, "btnPedidos").Enabled);
                 Assert.False(campo<Button>(principal, "btnCatalogos").Enabled);
-                Assert.True(campo<Label>(principal, "lblPedidos").Enabled);
-                Assert.False(campo<Label>(principal, "lblClientes").Enabled);
+                Assert.True(campo<Label>(principal, "lblPedidos").Visible);
+                Assert.False(campo<Label>(principal, "lblClientes").Visible);
                 Assert.IsType<frmTickets>(campo<TabControl>(principal, "tabPrincipal").TabPages["tabPageTickets"].Controls[0]);
 
                 ejecutar(principal, "cerrarSesion");
                 Assert.False(UsuarioLoginCache.logged);
                 Assert.False(campo<Button>(principal, "btnVentas").Enabled);
-                Assert.False(campo<Label>(principal, "lblPedidos").Enabled);
+                Assert.True(campo<Button>(principal, "btnArchivo").Enabled);
+                Assert.False(campo<Label>(principal, "lblPedidos").Visible);
             }
         }
     }
