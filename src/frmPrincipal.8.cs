@@ -161,7 +161,7 @@ namespace Presentation.Formularios
         private void lblTraspaso_Click(object sender, EventArgs e) { btnTraspasos_Click(sender, e); }
         private void lblClientes_Click(object sender, EventArgs e) { btnClientes_Click(sender, e); }
         private void lblOrdenCompra_Click(object sender, EventArgs e) { btnOrdenCompra_Click(sender, e); }
-        private void lblProductos_Click(object sender, EventArgs e) { abrirFormulario<frmProductos>(true, null, null, TipoOrden.Ninguna, false, "", TipoUsoInterno.Ninguna, TipoTraspaso.Ninguna); }
+        private void lblProductos_Click(object sender, EventArgs e) { btnProductos_Click_1(sender, e); }
         private void lblOrdenTraspaso_Click(object sender, EventArgs e) { btnOrdenTraspaso_Click(sender, e); }
         private void lblDevoluciones_Click(object sender, EventArgs e) { btnDevoluciones_Click(sender, e); }
         private void lblProveedores_Click(object sender, EventArgs e) { btnProveedores_Click(sender, e); }
