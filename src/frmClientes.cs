@@ -779,7 +779,7 @@ namespace Presentation.Formularios
 
         private void btnCargarClientesContpaq_Click(object sender, EventArgs e)
         {
-            frmCargarClientesContpaq2 frm = new frmCargarClientesContpaq2();
+            frmCargarClientesContpaq frm = new frmCargarClientesContpaq();
             frm.inicializar(this);
         }
 

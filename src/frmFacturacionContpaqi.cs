@@ -697,9 +697,9 @@ namespace Presentation.Formularios
                 // is enabled; it reports back through IOpenerRegresoProducto.
                 if(formulario.Name.Equals("frmProductos"))
                 {
-                    ((formulario as frmProductos).btnRegresar.Visible = txtCodigo.Enabled);
-                    ((formulario as frmProductos).lblCantidad.Visible = txtCodigo.Enabled);
-                    ((formulario as frmProductos).txtCantidad.Visible = txtCodigo.Enabled);
+                    (formulario as frmProductos).btnRegresar.Visible = txtCodigo.Enabled;
+                    (formulario as frmProductos).lblCantidad.Visible = txtCodigo.Enabled;
+                    (formulario as frmProductos).txtCantidad.Visible = txtCodigo.Enabled;
                     (formulario as frmProductos).iOpenerRegresoProducto = this;
                 }
             }

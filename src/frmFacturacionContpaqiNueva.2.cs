@@ -482,7 +482,7 @@ namespace Presentation.Formularios
         /// Fills the tax-data combo, either with the single given record or with all records of the
         /// client, and selects the first entry.
         /// </summary>
-        private void cargarComboDatosFiscales(DatosFiscales datosFiscales, bool porIdDatosFiscales, long idCliente)
+        private void cargarComboDatosFiscales(DatosFiscales datosFiscales, bool porIdDatosFiscales, long idCliente = 0)
         {
             cboDatosFiscales.ValueMember = "idDatosFiscales";
             cboDatosFiscales.DisplayMember = "rfc";

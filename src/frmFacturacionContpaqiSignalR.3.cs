@@ -29,7 +29,7 @@ namespace Presentation.Formularios
 
             dgvSecciones.ClearSelection();
 
-            if (inList<TipoElemento>(tipoElemento, TipoElemento.FACTURA, TipoElemento.ENVIADO_FACTURACION, TipoElemento.FACTURA_ELABORADA))
+            if (Utils.inList<TipoElemento>(tipoElemento, TipoElemento.FACTURA, TipoElemento.ENVIADO_FACTURACION, TipoElemento.FACTURA_ELABORADA))
             {
                 btnGuardarInformacion.Visible = false;
             }
@@ -418,7 +418,7 @@ namespace Presentation.Formularios
         /// Función que carga los catálogos en la combobox
         /// </summary>
         /// <param name="documento"></param>
-        private void cargarCatalogos(Common.Contpaqi.Documento documento)
+        private void cargarCatalogos(Common.Contpaqi.Documento documento = null)
         {
             // With no document the combo boxes are bound to the catalogs. With a document only
             // selections are made, so the catalogs must already be bound by an earlier call with

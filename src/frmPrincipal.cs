@@ -272,7 +272,7 @@ namespace Presentation.Formularios
         private void btnProgramarFactura_Click(object sender, EventArgs e)
         {
             ocultarSubmenu();
-            abrirFormulario<frmProgramarFactura>();
+            abrirFormulario<frmProgramacionFacturaCliente>();
         }
         #endregion Botones submenú ADMINISTRACIÓN factura
 
