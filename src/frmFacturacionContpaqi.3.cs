@@ -527,7 +527,7 @@ namespace Presentation.Formularios
             try
             {
                 string archivoDestino = rutaArchivos + "." + extension;
-                string archivoFuente = configuracion.SdkRutaEmpresa + "\\XML_SDK\\" + txtSerie.Text + txtFolio.Text;
+                string archivoFuente = Path.Combine(configuracion.SdkRutaEmpresa, "XML_SDK", txtSerie.Text + txtFolio.Text);
                 //Copiamos el archivo PDF
                 if (File.Exists(archivoFuente + ".pdf"))
                 {

@@ -659,7 +659,7 @@ namespace Presentation.Formularios
             try
             {
                 string rutaArchivo = rutaDestino + "." + formato;
-                string rutaOrigen = this.configuracion.SdkRutaEmpresa + "\\XML_SDK\\" + txtSerie.Text + txtFolio.Text;
+                string rutaOrigen = Path.Combine(this.configuracion.SdkRutaEmpresa, "XML_SDK", txtSerie.Text + txtFolio.Text);
                 if (File.Exists(rutaOrigen + ".pdf"))
                 {
                     // File.Copy throws if the destination already exists. An exception while

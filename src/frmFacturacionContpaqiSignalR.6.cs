@@ -398,7 +398,7 @@ namespace Presentation.Formularios
                 // Despite the name, this holds the PDF target path first and the XML target path
                 // after ext changes.
                 string file_xml = nombreDoc + "." + ext;
-                string file = configuracion.SdkRutaEmpresa + "\\XML_SDK\\" + txtSerie.Text + txtFolio.Text;
+                string file = Path.Combine(configuracion.SdkRutaEmpresa, "XML_SDK", txtSerie.Text + txtFolio.Text);
 
                 if (File.Exists(file + ".pdf"))
                 {

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Common.Cache;
+using Common.Contpaqi;
+using Common.Entities;
+using Common.Objetos;
+using Common.ValueObjects;
+using ContpaqiSdk;
+using Domain.Models;
+using Presentation.Formularios;
+using Tests.Ventas;
+using Xunit;
+
+namespace Tests.FacturacionPantallas
+{
+    /// <summary>
+    /// The invoicing job of the CONTPAQi screen for a stored, paid remisión, the LOCAL way (CONTPAQi's SDK,
+    /// its stand-in here): the screen is opened as its callers open it and its Facturar button is pressed,
+    /// every question answered yes.
+    /// </summary>
+    public class FacturacionContpaqiTests
+    {
+        private readonly CFDIComprobanteModelo comprobantes = new CFDIComprobanteModelo();
+
+        [Fact]
+        public void FacturarUnaRemisionPagadaLaTimbraYCopiaSusFormatosALosComprobantes()
+        {
+            long idSucursal = DatosVentas.sucursal(), idCliente = DatosVentas.cliente("CARLOS");
+            string carpeta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "pantalla-" + Guid.NewGuid().ToString("N"))).FullName;
+            var configuracion = new ConfiguracionContpaqi
+            {
+                sistema = "PV", maquina = Environment.MachineName, idSucursal = idSucursal, tipo = "LOCAL", serie = "P", codigoConcepto = "4",
+                SdkRutaEjecutables = carpeta, SdkUsuario = "SUPERVISOR", SdkClave = "", SdkRutaEmpresa = Path.Combine(carpeta, "Empresas", "PANTALLA"),
+                SdkRutaComprobantes = Directory.CreateDirectory(Path.Combine(carpeta, "comprobantes")).FullName + Path.DirectorySeparatorChar, estatus = true
+            };
+            comprobantes.guardarConfiguracionContpaq(configuracion);
+            using (var factura = new FacturaModelo("PV", idSucursal, null))
+            {
+                Assert.Equal("", factura.abrirSDK(configuracion));
+                Sdk.AgregarEmpresa("PANTALLA");
+                Assert.Equal("", factura.abrirEmpresa(factura.listarEmpresas().Single().ruta));
+                Sdk.AgregarConcepto("4", "FACTURA");
+                Assert.Equal(1, factura.GuardarProducto(new Producto { codigoInterno = "AND-02", descripcion = "ANDAMIO", precioVenta = 50 }).Exito);
+            }
+            new ClienteModelo().guardarDatosFiscales(new DatosFiscales
+            {
+                idCliente = idCliente, rfc = "CAR" + DatosVentas.unico().ToString().Substring(0, 6) + "AB1", nombreRazonSocial = "CARLOS SA",
+                regimenFiscal = "601", usoCfdi = "G03", codigoPostal = "44100", pais = new Pais { idPais = 1 }, estado = new Estado { idEstado = 14 }, municipio = new Municipio { idMunicipio = 1 }, correo = "carlos@prueba.mx", usuarioCreacion = "prueba", fechaCreacion = DateTime.Now
+            });
+            UsuarioLoginCache.sistema = "PV";
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = idSucursal, abreviatura = "PR" };
+            UsuarioLoginCache.username = "prueba";
+            UsuarioLoginCache.permisos = new List<string> { "VEN_CFDI_GENERAR", "VEN_CFDI_VER_DOC", "VEN_CFDI_ENVI_DOC" };
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+            var remisiones = new RemisionModelo();
+            Remision nueva = RemisionTests.nueva(idSucursal, idCliente, AccionesRemision.Guardar);
+            nueva.total = nueva.monto = 100;
+            nueva.iva = 0;
+            nueva.productosRemision = new List<ProductoRemision>
+            {
+                new ProductoRemision { idProducto = 9, codigoInterno = "AND-02", descripcion = "ANDAMIO", cantidad = 2, cantidadVenta = 2, precio = 50, importe = 100, subtotal = 100, total = 100 }
+            };
+            Remision remision = remisiones.buscar(new RemisionDTO { idRemision = remisiones.guardar(nueva).idRemision });
+
+            var pantalla = new frmFacturacionContpaqi();
+            var preguntas = new List<string>();
+            var responder = new Timer { Interval = 100 };
+            var facturar = new Timer { Interval = 500 };
+            DateTime limite = DateTime.Now.AddSeconds(60);
+            responder.Tick += (s, e) =>
+            {
+                foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f != pantalla).ToList())
+                {
+                    preguntas.Add(abierta.Text);
+                    abierta.DialogResult = DialogResult.Yes;
+                }
+                var proceso = campo<Common.Delegados.DFacturas>(pantalla, "dFacturas").asyncrona;
+                if ((proceso != null && proceso.IsCompleted && Application.OpenForms.Count == 1) || DateTime.Now > limite)
+                {
+                    responder.Stop();
+                    pantalla.Close();
+                }
+            };
+            facturar.Tick += (s, e) =>
+            {
+                facturar.Stop();
+                responder.Start();
+                campo<Button>(pantalla, "btnFacturar").PerformClick();
+            };
+            facturar.Start();
+            pantalla.inicializar(remision, false, true, null);
+            responder.Dispose();
+            facturar.Dispose();
+
+            Documento guardado = comprobantes.obtenerDocumentoContpaqi(new Documento { elemento = TipoElemento.REMISION, idElemento = remision.idRemision });
+            Assert.NotNull(guardado);
+            Assert.True(guardado.timbrado);
+            Assert.Equal("P", guardado.serie);
+            Assert.True(File.Exists(configuracion.SdkRutaComprobantes + "P" + guardado.folio + ".pdf"), string.Join(" | ", preguntas));
+            Assert.True(File.Exists(configuracion.SdkRutaComprobantes + "P" + guardado.folio + ".xml"));
+        }
+
+        private static T campo<T>(object objeto, string nombre)
+        {
+            return (T)objeto.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);
+        }
+    }
+}
