@@ -12,6 +12,10 @@ namespace Presentation.Formularios
         private System.Windows.Forms.ComboBox cboRegimenFiscal;
         private System.Windows.Forms.Label lblUsoCfdi;
         private System.Windows.Forms.ComboBox cboUsoCfdi;
+        private System.Windows.Forms.Label lblEstado;
+        private System.Windows.Forms.ComboBox cboEstado;
+        private System.Windows.Forms.Label lblMunicipio;
+        private System.Windows.Forms.ComboBox cboMunicipio;
         private System.Windows.Forms.Label lblCodigoPostal;
         private System.Windows.Forms.TextBox txtCodigoPostal;
         private System.Windows.Forms.Label lblColonia;
@@ -48,6 +52,10 @@ namespace Presentation.Formularios
             this.cboRegimenFiscal = new System.Windows.Forms.ComboBox();
             this.lblUsoCfdi = new System.Windows.Forms.Label();
             this.cboUsoCfdi = new System.Windows.Forms.ComboBox();
+            this.lblEstado = new System.Windows.Forms.Label();
+            this.cboEstado = new System.Windows.Forms.ComboBox();
+            this.lblMunicipio = new System.Windows.Forms.Label();
+            this.cboMunicipio = new System.Windows.Forms.ComboBox();
             this.lblCodigoPostal = new System.Windows.Forms.Label();
             this.txtCodigoPostal = new System.Windows.Forms.TextBox();
             this.lblColonia = new System.Windows.Forms.Label();
@@ -68,7 +76,7 @@ namespace Presentation.Formularios
             // panelDatos
             this.panelDatos.Location = new System.Drawing.Point(12, 12);
             this.panelDatos.Name = "panelDatos";
-            this.panelDatos.Size = new System.Drawing.Size(460, 320);
+            this.panelDatos.Size = new System.Drawing.Size(460, 376);
             this.panelDatos.Controls.Add(this.lblRfc);
             this.panelDatos.Controls.Add(this.txtRfc);
             this.panelDatos.Controls.Add(this.lblNombreRazonSocial);
@@ -77,6 +85,10 @@ namespace Presentation.Formularios
             this.panelDatos.Controls.Add(this.cboRegimenFiscal);
             this.panelDatos.Controls.Add(this.lblUsoCfdi);
             this.panelDatos.Controls.Add(this.cboUsoCfdi);
+            this.panelDatos.Controls.Add(this.lblEstado);
+            this.panelDatos.Controls.Add(this.cboEstado);
+            this.panelDatos.Controls.Add(this.lblMunicipio);
+            this.panelDatos.Controls.Add(this.cboMunicipio);
             this.panelDatos.Controls.Add(this.lblCodigoPostal);
             this.panelDatos.Controls.Add(this.txtCodigoPostal);
             this.panelDatos.Controls.Add(this.lblColonia);
@@ -129,71 +141,92 @@ namespace Presentation.Formularios
             this.cboUsoCfdi.Name = "cboUsoCfdi";
             this.cboUsoCfdi.Size = new System.Drawing.Size(330, 20);
             this.cboUsoCfdi.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // lblEstado
+            this.lblEstado.AutoSize = true;
+            this.lblEstado.Location = new System.Drawing.Point(8, 123);
+            this.lblEstado.Name = "lblEstado";
+            this.lblEstado.Text = "Estado";
+            // cboEstado
+            this.cboEstado.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboEstado.Location = new System.Drawing.Point(120, 120);
+            this.cboEstado.Name = "cboEstado";
+            this.cboEstado.Size = new System.Drawing.Size(330, 20);
+            // lblMunicipio
+            this.lblMunicipio.AutoSize = true;
+            this.lblMunicipio.Location = new System.Drawing.Point(8, 151);
+            this.lblMunicipio.Name = "lblMunicipio";
+            this.lblMunicipio.Text = "Municipio";
+            // cboMunicipio
+            this.cboMunicipio.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboMunicipio.Location = new System.Drawing.Point(120, 148);
+            this.cboMunicipio.Name = "cboMunicipio";
+            this.cboMunicipio.Size = new System.Drawing.Size(330, 20);
+            this.cboEstado.SelectedIndexChanged += new System.EventHandler(this.cboEstado_SelectedIndexChanged);
             // lblCodigoPostal
             this.lblCodigoPostal.AutoSize = true;
-            this.lblCodigoPostal.Location = new System.Drawing.Point(8, 123);
+            this.lblCodigoPostal.Location = new System.Drawing.Point(8, 179);
             this.lblCodigoPostal.Name = "lblCodigoPostal";
             this.lblCodigoPostal.Text = "Código postal";
             // txtCodigoPostal
-            this.txtCodigoPostal.Location = new System.Drawing.Point(120, 120);
+            this.txtCodigoPostal.Location = new System.Drawing.Point(120, 176);
             this.txtCodigoPostal.Name = "txtCodigoPostal";
             this.txtCodigoPostal.Size = new System.Drawing.Size(330, 20);
             // lblColonia
             this.lblColonia.AutoSize = true;
-            this.lblColonia.Location = new System.Drawing.Point(8, 151);
+            this.lblColonia.Location = new System.Drawing.Point(8, 207);
             this.lblColonia.Name = "lblColonia";
             this.lblColonia.Text = "Colonia";
             // txtColonia
-            this.txtColonia.Location = new System.Drawing.Point(120, 148);
+            this.txtColonia.Location = new System.Drawing.Point(120, 204);
             this.txtColonia.Name = "txtColonia";
             this.txtColonia.Size = new System.Drawing.Size(330, 20);
             // lblCalle
             this.lblCalle.AutoSize = true;
-            this.lblCalle.Location = new System.Drawing.Point(8, 179);
+            this.lblCalle.Location = new System.Drawing.Point(8, 235);
             this.lblCalle.Name = "lblCalle";
             this.lblCalle.Text = "Calle";
             // txtCalle
-            this.txtCalle.Location = new System.Drawing.Point(120, 176);
+            this.txtCalle.Location = new System.Drawing.Point(120, 232);
             this.txtCalle.Name = "txtCalle";
             this.txtCalle.Size = new System.Drawing.Size(330, 20);
             // lblNumeroExterior
             this.lblNumeroExterior.AutoSize = true;
-            this.lblNumeroExterior.Location = new System.Drawing.Point(8, 207);
+            this.lblNumeroExterior.Location = new System.Drawing.Point(8, 263);
             this.lblNumeroExterior.Name = "lblNumeroExterior";
             this.lblNumeroExterior.Text = "Número exterior";
             // txtNumeroExterior
-            this.txtNumeroExterior.Location = new System.Drawing.Point(120, 204);
+            this.txtNumeroExterior.Location = new System.Drawing.Point(120, 260);
             this.txtNumeroExterior.Name = "txtNumeroExterior";
             this.txtNumeroExterior.Size = new System.Drawing.Size(330, 20);
             // lblNumeroInterior
             this.lblNumeroInterior.AutoSize = true;
-            this.lblNumeroInterior.Location = new System.Drawing.Point(8, 235);
+            this.lblNumeroInterior.Location = new System.Drawing.Point(8, 291);
             this.lblNumeroInterior.Name = "lblNumeroInterior";
             this.lblNumeroInterior.Text = "Número interior";
             // txtNumeroInterior
-            this.txtNumeroInterior.Location = new System.Drawing.Point(120, 232);
+            this.txtNumeroInterior.Location = new System.Drawing.Point(120, 288);
             this.txtNumeroInterior.Name = "txtNumeroInterior";
             this.txtNumeroInterior.Size = new System.Drawing.Size(330, 20);
             // lblTelefono
             this.lblTelefono.AutoSize = true;
-            this.lblTelefono.Location = new System.Drawing.Point(8, 263);
+            this.lblTelefono.Location = new System.Drawing.Point(8, 319);
             this.lblTelefono.Name = "lblTelefono";
             this.lblTelefono.Text = "Teléfono";
             // txtTelefono
-            this.txtTelefono.Location = new System.Drawing.Point(120, 260);
+            this.txtTelefono.Location = new System.Drawing.Point(120, 316);
             this.txtTelefono.Name = "txtTelefono";
             this.txtTelefono.Size = new System.Drawing.Size(330, 20);
             // lblCorreo
             this.lblCorreo.AutoSize = true;
-            this.lblCorreo.Location = new System.Drawing.Point(8, 291);
+            this.lblCorreo.Location = new System.Drawing.Point(8, 347);
             this.lblCorreo.Name = "lblCorreo";
             this.lblCorreo.Text = "Correo";
             // txtCorreo
-            this.txtCorreo.Location = new System.Drawing.Point(120, 288);
+            this.txtCorreo.Location = new System.Drawing.Point(120, 344);
             this.txtCorreo.Name = "txtCorreo";
             this.txtCorreo.Size = new System.Drawing.Size(330, 20);
             // btnGuardar
-            this.btnGuardar.Location = new System.Drawing.Point(372, 340);
+            this.btnGuardar.Location = new System.Drawing.Point(372, 396);
             this.btnGuardar.Name = "btnGuardar";
             this.btnGuardar.Size = new System.Drawing.Size(100, 30);
             this.btnGuardar.Text = "Guardar";
@@ -202,7 +235,7 @@ namespace Presentation.Formularios
             // frmDatosFiscales
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(484, 382);
+            this.ClientSize = new System.Drawing.Size(484, 438);
             this.Controls.Add(this.panelDatos);
             this.Controls.Add(this.btnGuardar);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Common.Cache;
 using Common.Entities;
@@ -44,6 +45,9 @@ namespace Presentation.Formularios
             cboUsoCfdi.DisplayMember = "descripcion";
             cboUsoCfdi.ValueMember = "usoCfdi";
             cboUsoCfdi.DataSource = catalogosFacturacionModelo.catalogoUsoCfdi(true);
+            cboEstado.DisplayMember = "descripcion";
+            cboEstado.ValueMember = "idEstado";
+            cboEstado.DataSource = new EstadoModelo().catalogo(1, true).ToList();
 
             datosFiscales = datos ?? new DatosFiscales { idCliente = idCliente };
             if (datos == null)
@@ -54,6 +58,8 @@ namespace Presentation.Formularios
             txtNombreRazonSocial.Text = datos.nombreRazonSocial;
             cboRegimenFiscal.SelectedValue = datos.regimenFiscal ?? "";
             cboUsoCfdi.SelectedValue = datos.usoCfdi ?? "";
+            cboEstado.SelectedValue = datos.estado?.idEstado ?? -1;
+            cboMunicipio.SelectedValue = datos.municipio?.idMunicipio ?? -1;
             txtCodigoPostal.Text = datos.codigoPostal;
             txtColonia.Text = datos.colonia;
             txtCalle.Text = datos.calle;
@@ -65,9 +71,9 @@ namespace Presentation.Formularios
 
         private void btnGuardar_Click(object sender, EventArgs e)
         {
-            if (txtRfc.Text.Trim().Length == 0 || txtNombreRazonSocial.Text.Trim().Length == 0)
+            if (txtRfc.Text.Trim().Length == 0 || txtNombreRazonSocial.Text.Trim().Length == 0 || (int)cboMunicipio.SelectedValue <= 0)
             {
-                Mensajes.alert("Favor de especificar el RFC y la razón social.", Text);
+                Mensajes.alert("Favor de especificar el RFC, la razón social, el estado y el municipio.", Text);
                 return;
             }
             if (clienteModelo.validarRfcExistente(txtRfc.Text.Trim(), (int)datosFiscales.idDatosFiscales))
@@ -84,6 +90,8 @@ namespace Presentation.Formularios
             datosFiscales.nombreRazonSocial = txtNombreRazonSocial.Text.Trim();
             datosFiscales.regimenFiscal = cboRegimenFiscal.SelectedValue?.ToString();
             datosFiscales.usoCfdi = cboUsoCfdi.SelectedValue?.ToString();
+            datosFiscales.estado = new Estado { idEstado = (int)cboEstado.SelectedValue };
+            datosFiscales.municipio = new Municipio { idMunicipio = (int)cboMunicipio.SelectedValue };
             datosFiscales.codigoPostal = txtCodigoPostal.Text.Trim();
             datosFiscales.colonia = txtColonia.Text.Trim();
             datosFiscales.calle = txtCalle.Text.Trim();
@@ -101,6 +109,13 @@ namespace Presentation.Formularios
             datosFiscales.idDatosFiscales = clienteModelo.guardarDatosFiscales(datosFiscales);
             Mensajes.alert("Los datos fiscales se guardaron correctamente.", Text);
             Close();
+        }
+
+        private void cboEstado_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            cboMunicipio.DisplayMember = "descripcion";
+            cboMunicipio.ValueMember = "idMunicipio";
+            cboMunicipio.DataSource = new MunicipioModelo().catalogo((int)cboEstado.SelectedValue, true).ToList();
         }
 
         private void frmDatosFiscales_KeyDown(object sender, KeyEventArgs e)

@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Common.Cache;
+using Common.Contpaqi;
+using Common.Entities;
+using Common.ValueObjects;
+using Domain.Models;
+using Presentation.Formularios;
+using Tests.Ventas;
+using Xunit;
+
+namespace Tests.FacturacionPantallas
+{
+    /// <summary>The invoicing dialogs, opened as their callers open them and closed once checked.</summary>
+    public class DialogosFacturacionTests
+    {
+        /// <summary>
+        /// Runs abrir (which shows the dialog modally); once the dialog is up, revisar runs on it and the
+        /// dialog is closed. Every other window that opens meanwhile (a message box) is answered yes.
+        /// </summary>
+        internal static List<string> mostrar(Form dialogo, Action abrir, Action revisar)
+        {
+            var avisos = new List<string>();
+            Exception error = null;
+            var responder = new Timer { Interval = 100 };
+            var revisarTimer = new Timer { Interval = 300 };
+            responder.Tick += (s, e) =>
+            {
+                foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f != dialogo).ToList())
+                {
+                    avisos.Add(abierta.Text);
+                    abierta.DialogResult = DialogResult.Yes;
+                }
+            };
+            revisarTimer.Tick += (s, e) =>
+            {
+                revisarTimer.Stop();
+                try { revisar(); } catch (Exception ex) { error = ex; }
+                dialogo.Close();
+            };
+            responder.Start();
+            revisarTimer.Start();
+            abrir();
+            responder.Dispose();
+            revisarTimer.Dispose();
+            if (error != null) throw error;
+            return avisos;
+        }
+
+        internal static T control<T>(Form dialogo, string nombre) =>
+            (T)dialogo.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialogo);
+
+        [Fact]
+        public void LosDocumentosDeCadaComprobanteSonSuPdfYSuXmlConSerieYFolio()
+        {
+            string carpeta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "documentos-" + Guid.NewGuid().ToString("N"))).FullName + Path.DirectorySeparatorChar;
+            File.WriteAllText(carpeta + "P7.pdf", "%PDF");
+            var dialogo = new frmDocumentosRemisionContpaqi();
+            var filas = new List<string>();
+
+            mostrar(dialogo,
+                () => dialogo.inicializar(7, new List<string> { "7#P" }, "a@b.mx", new ConfiguracionContpaqi { tipo = "LOCAL", SdkRutaComprobantes = carpeta },
+                    "P7", 1, TipoElemento.REMISION, null),
+                () => filas.AddRange(control<DataGridView>(dialogo, "dgvDocumentos").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["colDocumento"].Value + " " + r.Cells["colExiste"].Value + " " + r.Cells["colRuta"].Value)));
+
+            Assert.Equal(new[] { "P7.pdf Sí " + carpeta + "P7.pdf", "P7.xml No " + carpeta + "P7.xml" }, filas);
+        }
+
+        [Fact]
+        public void ElProductoParaCONTPAQiVuelveCorregidoAlAceptarYNuloAlCancelar()
+        {
+            var producto = new Producto { codigoInterno = "AND-9", descripcion = "ANDAMIO", precioVenta = 10, unidad = new Common.FacturacionCommon.CfdiUnidad { unidad = "PIEZA" } };
+            var dialogo = new frmProductoContpaqi();
+            Producto aceptado = null;
+            mostrar(dialogo, () => aceptado = dialogo.ValidarAltaProducto(producto, null), () =>
+            {
+                control<TextBox>(dialogo, "txtDescripcion").Text = " ANDAMIO TUBULAR ";
+                control<TextBox>(dialogo, "txtPrecio").Text = "12.5";
+                control<Button>(dialogo, "btnGuardar").PerformClick();
+            });
+            Assert.Same(producto, aceptado);
+            Assert.Equal("ANDAMIO TUBULAR", aceptado.descripcion);
+            Assert.Equal(12.5, aceptado.precioVenta);
+
+            var otro = new frmProductoContpaqi();
+            Producto cancelado = producto;
+            mostrar(otro, () => cancelado = otro.ValidarAltaProducto(producto, null), () => control<Button>(otro, "btnCancelar").PerformClick());
+            Assert.Null(cancelado);
+        }
+
+        [Fact]
+        public void LosDatosFiscalesDelClienteSeGuardanConSuLugarYUnRfcAjenoSeRechaza()
+        {
+            UsuarioLoginCache.username = "prueba";
+            var clientes = new ClienteModelo();
+            long idCliente = DatosVentas.cliente("DIANA"), idOtro = DatosVentas.cliente("ELSA");
+            string rfc = "DIA" + DatosVentas.unico().ToString().Substring(0, 6) + "AB1";
+            clientes.guardarDatosFiscales(new DatosFiscales { idCliente = idOtro, rfc = "OTR" + rfc.Substring(3), nombreRazonSocial = "ELSA" });
+
+            var dialogo = new frmDatosFiscales();
+            List<string> avisos = mostrar(dialogo, () => dialogo.inicializar(idCliente, true, null), () =>
+            {
+                control<TextBox>(dialogo, "txtRfc").Text = rfc.ToLower();
+                control<TextBox>(dialogo, "txtNombreRazonSocial").Text = "DIANA SA";
+                control<ComboBox>(dialogo, "cboEstado").SelectedValue = 14;
+                control<ComboBox>(dialogo, "cboMunicipio").SelectedValue = 2;
+                control<Button>(dialogo, "btnGuardar").PerformClick();
+            });
+            DatosFiscales guardado = clientes.obtenerDatosFiscales(idCliente, 0, false);
+            Assert.Equal(rfc, guardado.rfc);
+            Assert.Equal("DIANA SA", guardado.nombreRazonSocial);
+            Assert.Equal("ZAPOPAN", guardado.municipio.descripcion);
+            Assert.Equal(14, guardado.estado.idEstado);
+
+            var segundo = new frmDatosFiscales();
+            mostrar(segundo, () => segundo.inicializar(idOtro, true, null), () =>
+            {
+                control<TextBox>(segundo, "txtRfc").Text = rfc;
+                control<ComboBox>(segundo, "cboEstado").SelectedValue = 14;
+                control<ComboBox>(segundo, "cboMunicipio").SelectedValue = 1;
+                control<Button>(segundo, "btnGuardar").PerformClick();
+            });
+            Assert.Equal("OTR" + rfc.Substring(3), clientes.obtenerDatosFiscales(idOtro, 0, false).rfc);
+        }
+    }
+}
