@@ -3,6 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/prepare.sh
+bash scripts/servicios.sh
 dotnet build src/Presentation.csproj
 set +e
 xvfb-run -a dotnet test tests/Tests.csproj 2>&1 | tee /tmp/ventas-tests.log
