@@ -23,7 +23,7 @@ namespace Presentation.Formularios
 {
     public partial class frmFacturacionContpaqiSignalR : Form, Common.Contracts.IOpenerRegresoProducto, Common.Contracts.IOpenerFacturas
     {
-        private void frmFacturacion_Load(object sender, EventArgs e)
+        private async void frmFacturacion_Load(object sender, EventArgs e)
         {
             agregarTips(); //Se agregan los tips
 
@@ -40,17 +40,16 @@ namespace Presentation.Formularios
 
             conexionProcesoControl();
 
-            conexionClienteSignalR();
+            await conexionClienteSignalR();
 
-            // The announcement is posted after the client hub is set up. Facturar is enabled only
+            // The announcement is posted once the client hub is connected. Facturar is enabled only
             // when the server echoes back this form's nombreCliente through
-            // ConfirmacionConexionClienteSignalR. Since StartAsync runs in an async void method,
-            // the post can reach the server before the hub finishes connecting.
+            // ConfirmacionConexionClienteSignalR.
             conexionClienteSignalRDTO.proceso = ProcesoControlFactura.CONEXION_CLIENTE;
             mandarClienteSignalR(conexionClienteSignalRDTO);
         }
 
-        private async void conexionClienteSignalR()
+        private async System.Threading.Tasks.Task conexionClienteSignalR()
         {
             // Disabled until the server confirms this client, so no invoice can be sent without a
             // live listener for the answer.

@@ -342,8 +342,7 @@ namespace Presentation.Formularios
             this.colIdIncidenciaCliente,
             this.colConsiderar,
             this.idElemento,
-            this.colNumeroSeccionFactura,
-            this.colIdControlFacturaElemento});
+            this.colNumeroSeccionFactura});
             this.dgvProductos.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dgvProductos_CellBeginEdit);
             this.dgvProductos.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductos_CellEndEdit);
             this.dgvProductos.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvProductos_EditingControlShowing);
@@ -378,6 +377,7 @@ namespace Presentation.Formularios
             this.dgvElementos.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvElementos.ReadOnly = true;
             this.dgvElementos.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colIdControlFacturaElemento,
             this.colIdElemento,
             this.colFolioElemento,
             this.colFechaElemento,
