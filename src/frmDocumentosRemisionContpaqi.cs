@@ -18,8 +18,8 @@ using RestSharp;
 namespace Presentation.Formularios
 {
     /// <summary>
-    /// The stamped documents of an element: each comprobante "folio#serie" is the pair of files
-    /// {serie}{folio}.pdf and .xml in the receipts folder of the CONTPAQi setup. A double click opens
+    /// The stamped documents of an element: each comprobante starts with its {serie}{folio}, the
+    /// name of its .pdf and .xml in the receipts folder of the CONTPAQi setup. A double click opens
     /// a file; Enviar mails them (WS setup: the service sends them to the client's address).
     /// </summary>
     public partial class frmDocumentosRemisionContpaqi : Form
@@ -50,8 +50,7 @@ namespace Presentation.Formularios
             txtCorreo.Text = correo;
             foreach (string comprobante in comprobantes)
             {
-                string[] partes = comprobante.Split('#');
-                string nombre = partes.Length > 1 ? partes[1] + partes[0] : partes[0];
+                string nombre = comprobante.Split('#')[0];
                 foreach (string extension in new[] { ".pdf", ".xml" })
                 {
                     string archivo = configuracion.SdkRutaComprobantes + nombre + extension;

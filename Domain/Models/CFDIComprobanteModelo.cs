@@ -172,13 +172,14 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// Stores the element's billing documents as file names: "folio#serie" for each stamped
-        /// CONTPAQi document (files {serie}{folio}.xml/.pdf) and the UUID of each stamped comprobante.
+        /// The element's billing documents: "{serie}{folio}#{folder}" for each stamped CONTPAQi
+        /// document (files {serie}{folio}.xml/.pdf in the folder it was stamped with) and the UUID of
+        /// each stamped comprobante.
         /// </summary>
         public List<string> comprobanteElemento(long idElemento, TipoElemento tipoElemento)
         {
             using (IDbConnection conexion = Conexion.abrir())
-                return conexion.Query<string>(@"select d.folio || '#' || d.serie from documento d
+                return conexion.Query<string>(@"select d.serie || d.folio || '#' || coalesce(d.rutadocumentos, '') from documento d
                     where d.timbrado and not d.elementocancelado and ((d.elemento = @elemento and d.idelemento = @idElemento)
                        or exists (select 1 from elementofactura e where e.iddocumentocontpaqi = d.iddocumentocontpaqi and e.idelemento = @idElemento and e.tipoelemento = @elemento))
                     union all

@@ -79,7 +79,7 @@ namespace Tests.Facturacion
             ElementoFacturaDTO encontrado = modelo.validarElementoExistenteTimbrado(idRemision, TipoElemento.REMISION);
             Assert.True(encontrado.consolidado);
             Assert.Equal(idConsolidado, encontrado.idElementoConsolidado);
-            Assert.Equal(new[] { "30#A" }, modelo.comprobanteElemento(idRemision, TipoElemento.REMISION));
+            Assert.Equal(new[] { "A30#" }, modelo.comprobanteElemento(idRemision, TipoElemento.REMISION));
             Assert.Null(modelo.validarElementoExistenteTimbrado(idSuelta, TipoElemento.REMISION));
             Assert.Equal("4", modelo.validarExistenciaFactura(new FacturaElementoDTO { idElemento = idSuelta, elemento = TipoElemento.REMISION }).codigoConcepto);
         }

@@ -63,7 +63,7 @@ namespace Tests.FacturacionPantallas
             var filas = new List<string>();
 
             mostrar(dialogo,
-                () => dialogo.inicializar(7, new List<string> { "7#P" }, "a@b.mx", new ConfiguracionContpaqi { tipo = "LOCAL", SdkRutaComprobantes = carpeta },
+                () => dialogo.inicializar(7, new List<string> { "P7#" + carpeta }, "a@b.mx", new ConfiguracionContpaqi { tipo = "LOCAL", SdkRutaComprobantes = carpeta },
                     "P7", 1, TipoElemento.REMISION, null),
                 () => filas.AddRange(control<DataGridView>(dialogo, "dgvDocumentos").Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["colDocumento"].Value + " " + r.Cells["colExiste"].Value + " " + r.Cells["colRuta"].Value)));
