@@ -1,9 +1,10 @@
 namespace Common.ValueObjects
 {
+    // Column indexes of the invoicing screen's products grid (colCodigo, colDescripcion, colImporte).
     public enum ProductosCFDI
     {
-        Subtotal,
-        Codigo,
-        Descripcion,
+        Codigo = 1,
+        Descripcion = 3,
+        Subtotal = 6,
     }
 }
