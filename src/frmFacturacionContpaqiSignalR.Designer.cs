@@ -694,6 +694,7 @@ namespace Presentation.Formularios
             // frmFacturacionContpaqiSignalR
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1200, 760);
             this.Controls.Add(this.panelParametro);
             this.Controls.Add(this.dgvElementos);

@@ -100,6 +100,7 @@ namespace Tests.FacturacionPantallas
             Assert.NotNull(guardado);
             Assert.True(guardado.timbrado);
             Assert.Equal("P", guardado.serie);
+            Assert.Equal(100, guardado.monto);
             Assert.True(File.Exists(configuracion.SdkRutaComprobantes + "P" + guardado.folio + ".pdf"), string.Join(" | ", preguntas));
             Assert.True(File.Exists(configuracion.SdkRutaComprobantes + "P" + guardado.folio + ".xml"));
         }
