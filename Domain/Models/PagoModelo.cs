@@ -36,6 +36,35 @@ namespace Domain.Models
             }
         }
 
+        /// <summary>
+        /// Takes back the payments of a remisión or ticket: deletes its own payments, leaves it unpaid and stores the
+        /// despago for their sum under the next consecutivo, all or nothing; returns the stored despago.
+        /// </summary>
+        public Despago despagar(Despago despago, long idElemento)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Open();
+                using (var transaccion = conexion.BeginTransaction())
+                {
+                    var valores = new { idElemento, elemento = (int)despago.elemento, despago.consecutivoElemento, despago.motivo, despago.usuarioCreacion,
+                        creado = (int)EstatusVentas.CREADO, remision = (int)Elemento.REMISION, ticket = (int)Elemento.TICKET };
+                    conexion.Execute("lock table despago in exclusive mode", null, transaccion);
+                    Despago guardado = conexion.QuerySingle<Despago>(@"insert into despago (consecutivo, elemento, idElemento, consecutivoElemento, monto, motivo, usuarioCreacion)
+                        values ((select coalesce(max(consecutivo), 0) + 1 from despago), @elemento, @idElemento, @consecutivoElemento,
+                        (select coalesce(sum(monto), 0) from pago where idElemento = @idElemento and elemento = @elemento), @motivo, @usuarioCreacion) returning *",
+                        valores, transaccion);
+                    conexion.Execute("delete from pago where idElemento = @idElemento and elemento = @elemento", valores, transaccion);
+                    conexion.Execute(@"update remision set estatus = @creado, pagado = false, usuarioPago = null, idSucursalPago = null, fechaPago = null
+                        where @elemento = @remision and idRemision = @idElemento", valores, transaccion);
+                    conexion.Execute("update ticket set estatus = @creado, pagado = false, fechaPago = null where @elemento = @ticket and idTicket = @idElemento",
+                        valores, transaccion);
+                    transaccion.Commit();
+                    return guardado;
+                }
+            }
+        }
+
         /// <summary>Whether the element already has a payment of its own or within a consolidated one.</summary>
         public bool elementoPagado(long idElemento, Elemento elemento, int consecutivo)
         {
