@@ -206,19 +206,6 @@ create table retiroDiario (
     unique (identificador, idSucursal, usuarioReportar)
 );
 
--- A withdrawal of cash from a user's drawer (tableros): it takes its amount off the user's retiroDiario of the day.
-create table retiro (
-    idRetiro bigserial primary key,
-    identificador int not null,
-    idSucursal bigint not null,
-    consecutivo int not null,
-    montoRetirado double precision not null,
-    numeroImpresion int not null default 0,
-    usuarioAutoriza text,
-    usuarioCreacion text,
-    fechaCreacion timestamp not null default now()
-);
-
 create table uniforme (
     idUniforme bigserial primary key,
     codigo text not null unique,
