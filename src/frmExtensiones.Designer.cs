@@ -1,0 +1,114 @@
+namespace Presentation.Formularios
+{
+    partial class frmExtensiones
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.dgvExtensiones = new System.Windows.Forms.DataGridView();
+            this.flowFiltros = new System.Windows.Forms.FlowLayoutPanel();
+            this.lblFiltro = new System.Windows.Forms.Label();
+            this.txtFiltro = new System.Windows.Forms.TextBox();
+            this.btnRefrescar = new System.Windows.Forms.Button();
+            this.lblNumeroRegistros = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvExtensiones)).BeginInit();
+            this.flowFiltros.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dgvExtensiones
+            // 
+            this.dgvExtensiones.AllowUserToAddRows = false;
+            this.dgvExtensiones.AllowUserToDeleteRows = false;
+            this.dgvExtensiones.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dgvExtensiones.BackgroundColor = System.Drawing.Color.White;
+            this.dgvExtensiones.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvExtensiones.ReadOnly = true;
+            this.dgvExtensiones.RowHeadersVisible = false;
+            this.dgvExtensiones.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvExtensiones.Name = "dgvExtensiones";
+            this.dgvExtensiones.TabIndex = 1;
+            // 
+            // flowFiltros
+            // 
+            this.flowFiltros.Controls.Add(this.lblFiltro);
+            this.flowFiltros.Controls.Add(this.txtFiltro);
+            this.flowFiltros.Controls.Add(this.btnRefrescar);
+            this.flowFiltros.Dock = System.Windows.Forms.DockStyle.Top;
+            this.flowFiltros.Name = "flowFiltros";
+            this.flowFiltros.Size = new System.Drawing.Size(1000, 40);
+            this.flowFiltros.TabIndex = 0;
+            // 
+            // lblFiltro
+            // 
+            this.lblFiltro.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F);
+            this.lblFiltro.Margin = new System.Windows.Forms.Padding(3, 8, 3, 3);
+            this.lblFiltro.Name = "lblFiltro";
+            this.lblFiltro.AutoSize = true;
+            this.lblFiltro.Text = "Buscar";
+            // 
+            // txtFiltro
+            // 
+            this.txtFiltro.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F);
+            this.txtFiltro.Margin = new System.Windows.Forms.Padding(3, 8, 3, 3);
+            this.txtFiltro.Name = "txtFiltro";
+            this.txtFiltro.Size = new System.Drawing.Size(250, 24);
+            // 
+            // btnRefrescar
+            // 
+            this.btnRefrescar.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F);
+            this.btnRefrescar.Margin = new System.Windows.Forms.Padding(3, 8, 3, 3);
+            this.btnRefrescar.Name = "btnRefrescar";
+            this.btnRefrescar.Margin = new System.Windows.Forms.Padding(3, 3, 3, 3);
+            this.btnRefrescar.Size = new System.Drawing.Size(110, 34);
+            this.btnRefrescar.Text = "Refrescar";
+            this.btnRefrescar.UseVisualStyleBackColor = true;
+            this.btnRefrescar.Click += new System.EventHandler(this.btnRefrescar_Click);
+            // 
+            // lblNumeroRegistros
+            // 
+            this.lblNumeroRegistros.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.lblNumeroRegistros.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
+            this.lblNumeroRegistros.Name = "lblNumeroRegistros";
+            this.lblNumeroRegistros.Size = new System.Drawing.Size(1000, 25);
+            this.lblNumeroRegistros.Text = "0";
+            this.lblNumeroRegistros.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // frmExtensiones
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(1000, 560);
+            this.Controls.Add(this.dgvExtensiones);
+            this.Controls.Add(this.lblNumeroRegistros);
+            this.Controls.Add(this.flowFiltros);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.KeyPreview = true;
+            this.Name = "frmExtensiones";
+            this.Text = "Extensiones";
+            this.Load += new System.EventHandler(this.frmExtensiones_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmExtensiones_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvExtensiones)).EndInit();
+            this.flowFiltros.ResumeLayout(false);
+            this.flowFiltros.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.DataGridView dgvExtensiones;
+        private System.Windows.Forms.FlowLayoutPanel flowFiltros;
+        private System.Windows.Forms.Label lblFiltro;
+        private System.Windows.Forms.TextBox txtFiltro;
+        private System.Windows.Forms.Button btnRefrescar;
+        private System.Windows.Forms.Label lblNumeroRegistros;
+    }
+}
