@@ -865,5 +865,156 @@ namespace Domain.Models
         }
 
         #endregion
+
+        #region Pantallas de reporte
+
+        /// <summary>The employees' acquisitions of goods registered at the branch in the range.</summary>
+        public ReporteDTO reporteAdquisiciones(ReporteDTO reporteDTO)
+        {
+            return reporte(reporteDTO, $@"select a.idAdquisicion as ""idAdquisicion"", a.consecutivo, coalesce(em.codigo || ' - ' || {CLIENTE}, '') as empleado,
+                    coalesce(a.descripcionConcepto, '') as concepto, a.monto, a.periodos, coalesce(a.comentarios, '') as comentarios,
+                    coalesce(a.usuarioCreacion, '') as usuario, a.fechaCreacion as fecha
+                from adquisicion a left join empleado em on em.idEmpleado = a.idEmpleado left join persona p on p.idPersona = em.idPersona
+                where a.idSucursal = @idSucursal and a.fechaCreacion >= @inicio and a.fechaCreacion < @fin order by a.consecutivo",
+                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO) });
+        }
+
+        /// <summary>The customers' credit movements registered at the branch in the range, with the customer's current credit.</summary>
+        public ReporteDTO reporteCreditos(ReporteDTO reporteDTO)
+        {
+            return reporte(reporteDTO, $@"select m.idMovimientoCredito as ""idMovimientoCredito"", coalesce({CLIENTE}, '') as cliente, m.folio,
+                    (@tipos::text[])[m.tipo + 1] as tipo, m.montoInicial as ""montoInicial"", m.monto, m.montoFinal as ""montoFinal"",
+                    cr.creditoActual as ""creditoActual"", coalesce(m.comentarios, '') as comentarios, coalesce(m.usuarioCreacion, '') as usuario, m.fechaCreacion as fecha
+                from movimientosCredito m join credito cr on cr.idCredito = m.idCredito left join cliente c on c.idCliente = cr.idCliente
+                left join persona p on p.idPersona = c.idPersona
+                where m.idSucursal = @idSucursal and m.fechaCreacion >= @inicio and m.fechaCreacion < @fin order by m.fechaCreacion, m.idMovimientoCredito",
+                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), tipos = nombres<TipoMovimientoFinanciero>() });
+        }
+
+        /// <summary>The surveys answered in the range for the branch's remisiones.</summary>
+        public ReporteDTO reporteEncuestas(ReporteDTO reporteDTO)
+        {
+            return reporte(reporteDTO, $@"select e.idEncuesta as ""idEncuesta"", r.consecutivo as remision, coalesce({CLIENTE}, '') as cliente, e.tipo,
+                    e.calificacion, coalesce(e.comentarios, '') as comentarios, coalesce(e.usuarioCreacion, '') as usuario, e.fechaCreacion as fecha
+                from encuesta e join remision r on r.idRemision = e.idRemision left join cliente c on c.idCliente = r.idCliente
+                left join persona p on p.idPersona = c.idPersona
+                where r.idSucursal = @idSucursal and e.fechaCreacion >= @inicio and e.fechaCreacion < @fin order by e.fechaCreacion",
+                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO) });
+        }
+
+        /// <summary>Every customer's incidents, only the generated (pending) ones when soloGeneradas.</summary>
+        public ReporteDTO reporteIncidencias(ReporteDTO reporteDTO)
+        {
+            return reporte(reporteDTO, $@"select i.idIncidenciaCliente as ""idIncidenciaCliente"", coalesce({CLIENTE}, '') as cliente,
+                    (@tipos::text[])[i.tipo + 1] as tipo, i.monto, case when i.estatus = 0 then 'GENERADA' else 'APLICADA' end as estatus
+                from incidenciacliente i left join cliente c on c.idCliente = i.idCliente left join persona p on p.idPersona = c.idPersona
+                where not @soloGeneradas or i.estatus = 0 order by cliente, i.idIncidenciaCliente",
+                new { reporteDTO.soloGeneradas, tipos = nombres<TipoIncidenciaCliente>() });
+        }
+
+        /// <summary>The damaged goods registered at the branch in the range.</summary>
+        public ReporteDTO reporteMaterialDaniado(ReporteDTO reporteDTO)
+        {
+            return reporte(reporteDTO, @"select m.idMaterialDaniado as ""idMaterialDaniado"", m.consecutivo, m.codigoInterno as ""codigoInterno"", m.descripcion,
+                    m.cantidad, coalesce(m.comentarios, '') as comentarios, coalesce(m.usuarioCreacion, '') as usuario, m.fechaCreacion as fecha
+                from materialDaniado m where m.idSucursal = @idSucursal and m.fechaCreacion >= @inicio and m.fechaCreacion < @fin order by m.consecutivo",
+                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO) });
+        }
+
+        /// <summary>The payroll movements of the branch's payrolls that start in the range, by employee.</summary>
+        public ReporteDTO reporteMovimientosNomina(ReporteDTO reporteDTO)
+        {
+            return reporte(reporteDTO, $@"select mn.idMovimientoNomina as ""idMovimientoNomina"", coalesce(n.semana, '') as semana, n.fechaInicio as ""fechaInicio"",
+                    em.codigo || ' - ' || coalesce({CLIENTE}, '') as empleado, coalesce(mn.descripcionConcepto, mn.codigoConcepto, '') as concepto,
+                    case when mn.modo = 0 then 'PERCEPCION' else 'DEDUCCION' end as modo, mn.monto, mn.origen
+                from movimientoNomina mn join nomina n on n.idNomina = mn.idNomina join empleado em on em.idEmpleado = mn.idEmpleado
+                left join persona p on p.idPersona = em.idPersona
+                where n.idSucursal = @idSucursal and n.fechaInicio >= @inicio and n.fechaInicio < @fin order by n.fechaInicio, empleado, concepto",
+                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO) });
+        }
+
+        /// <summary>The products the branch sent on fronts in the range, summed by receiving branch and product.</summary>
+        public ReporteDTO reporteProductosFrente(ReporteDTO reporteDTO)
+        {
+            return reporte(reporteDTO, @"select coalesce(s.abreviatura, '') as frente, pr.codigoInterno as ""codigoInterno"", pr.descripcion,
+                    sum(pr.cantidad) as cantidad, sum(pr.total) as total
+                from remision r join productoRemision pr on pr.idRemision = r.idRemision
+                left join flujoRemision f on f.tipoElemento = @tipoRemision and f.idRemision = r.idRemision and f.numeroViaje = 1
+                left join sucursal s on s.idSucursal = f.idSucursalFrente
+                where r.esFrente and r.idSucursal = @idSucursal and r.estatus <> all(@cancelados) and r.fechaCreacion >= @inicio and r.fechaCreacion < @fin
+                group by s.abreviatura, pr.codigoInterno, pr.descripcion order by frente, pr.codigoInterno",
+                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), cancelados = CANCELADOS, tipoRemision = (int)TipoElemento.REMISION });
+        }
+
+        /// <summary>The promotions with their base and promoted products, only the active ones unless esTodos.</summary>
+        public ReporteDTO reportePromociones(ReporteDTO reporteDTO)
+        {
+            return reporte(reporteDTO, @"select pm.idPromocion as ""idPromocion"", pm.consecutivo, (@tipos::text[])[pm.tipoPromocion + 1] as tipo,
+                    coalesce(pb.codigoInterno || ' - ' || pb.descripcion, '') as ""productoBase"", pm.cantidadBase as ""cantidadBase"",
+                    coalesce(pp.codigoInterno || ' - ' || pp.descripcion, '') as ""productoPromocion"", pm.cantidadProductoPromocion as ""cantidadPromocion"",
+                    pm.procentajePromocion as porcentaje, case when pm.activa then 'SI' else 'NO' end as activa
+                from promocion pm left join producto pb on pb.idProducto = pm.idProductoBase left join producto pp on pp.idProducto = pm.idProductoPromocion
+                where @esTodos or pm.activa order by pm.consecutivo",
+                new { reporteDTO.esTodos, tipos = nombres<TipoPromocion>() });
+        }
+
+        /// <summary>The cash withdrawals taken at the branch in the range.</summary>
+        public ReporteDTO reporteRetiros(ReporteDTO reporteDTO)
+        {
+            return reporte(reporteDTO, @"select r.idRetiro as ""idRetiro"", r.consecutivo, r.montoRetirado as ""montoRetirado"", coalesce(r.usuarioAutoriza, '') as autoriza,
+                    coalesce(r.usuarioCreacion, '') as usuario, r.fechaCreacion as fecha
+                from retiro r where r.idSucursal = @idSucursal and r.fechaCreacion >= @inicio and r.fechaCreacion < @fin order by r.fechaCreacion",
+                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO) });
+        }
+
+        /// <summary>The customers' credit-balance movements in the range, with the customer's current balance.</summary>
+        public ReporteDTO reporteSaldoFavor(ReporteDTO reporteDTO)
+        {
+            return reporte(reporteDTO, $@"select m.idMovimientoSaldoFavor as ""idMovimientoSaldoFavor"", coalesce({CLIENTE}, '') as cliente, m.monto,
+                    sf.monto as saldo, m.fechaCreacion as fecha
+                from movimientosSaldoFavor m join saldoFavor sf on sf.idSaldoFavor = m.idSaldoFavor left join cliente c on c.idCliente = sf.idCliente
+                left join persona p on p.idPersona = c.idPersona
+                where m.fechaCreacion >= @inicio and m.fechaCreacion < @fin order by m.fechaCreacion, m.idMovimientoSaldoFavor",
+                new { inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO) });
+        }
+
+        /// <summary>The trucks' logistics reports to the workshop registered in the range, with their truck, driver and order.</summary>
+        public ReporteDTO reporteTallerLogistica(ReporteDTO reporteDTO)
+        {
+            return reporte(reporteDTO, $@"select rl.idReporteLogisticaTaller as ""idReporteLogisticaTaller"", rl.consecutivo, coalesce(ca.codigoInterno, '') as camion,
+                    coalesce({CLIENTE}, '') as chofer, coalesce(rl.fallaGeneral, '') as falla, coalesce(rl.posibleFalla, '') as ""posibleFalla"",
+                    coalesce(rl.comentarios, '') as comentarios, (@estatus::text[])[rl.estatus + 1] as estatus, coalesce(ot.consecutivo, 0) as orden,
+                    coalesce(rl.usuarioCreacion, '') as usuario, rl.fechaCreacion as fecha
+                from reporteLogisticaTaller rl left join camion ca on ca.idCamion = rl.idCamion left join empleado em on em.idEmpleado = rl.idChofer
+                left join persona p on p.idPersona = em.idPersona left join ordenTaller ot on ot.idOrdenTaller = rl.idOrdenTaller
+                where rl.fechaCreacion >= @inicio and rl.fechaCreacion < @fin order by rl.consecutivo",
+                new { inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), estatus = nombres<EstatusReporteLogistica>() });
+        }
+
+        /// <summary>The traspasos the branch sent or received in the range, with each trip's flow status and the traspaso's total.</summary>
+        public ReporteDTO reporteTraspasos(ReporteDTO reporteDTO)
+        {
+            return reporte(reporteDTO, @"select t.idTraspaso as ""idTraspaso"", t.consecutivo, coalesce(f.numeroViaje, 1) as viaje, coalesce(so.descripcion, '') as origen,
+                    coalesce(sd.descripcion, '') as destino, coalesce((@flujos::text[])[f.estatus + 1], '') as estatus,
+                    coalesce((select sum(pt.total) from productoTraspaso pt where pt.idTraspaso = t.idTraspaso), 0) as total,
+                    t.fechaEntrega as ""fechaEntrega"", t.fechaCreacion as fecha
+                from traspaso t left join flujoRemision f on f.tipoElemento = @tipoTraspaso and f.idRemision = t.idTraspaso
+                left join sucursal so on so.idSucursal = t.idSucursalOrigen left join sucursal sd on sd.idSucursal = t.idSucursalDestino
+                where (t.idSucursalOrigen = @idSucursal or t.idSucursalDestino = @idSucursal) and t.fechaCreacion >= @inicio and t.fechaCreacion < @fin
+                order by t.consecutivo, viaje",
+                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), flujos = nombres<FlujoPedido>(), tipoTraspaso = (int)TipoElemento.TRASPASO });
+        }
+
+        /// <summary>The tickets and remisiones of the branch marked as atypical sales in the range.</summary>
+        public ReporteDTO reporteVentasAtipicas(ReporteDTO reporteDTO)
+        {
+            return reporte(reporteDTO, @"select v.idVentaAtipica as ""idVentaAtipica"", (@elementos::text[])[v.elemento + 1] as elemento,
+                    v.consecutivoElemento as consecutivo, v.fechaElemento as ""fechaElemento"", coalesce(v.comentarios, '') as comentarios,
+                    coalesce(v.usuarioCreacion, '') as usuario, v.fechaCreacion as fecha
+                from ventaAtipica v where v.idSucursal = @idSucursal and v.fechaCreacion >= @inicio and v.fechaCreacion < @fin order by v.fechaCreacion",
+                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), elementos = nombres<Elemento>() });
+        }
+
+        #endregion
     }
 }

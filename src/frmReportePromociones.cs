@@ -1,0 +1,86 @@
+using Common.Cache;
+using Common.Objetos;
+using Common.Utils;
+using Domain.Models;
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Presentation.Formularios
+{
+    /// <summary>
+    /// The promotions with their products, only the active ones unless the check is set.
+    /// </summary>
+    public partial class frmReportePromociones : Form
+    {
+        private ReporteModelo reporteModelo = new ReporteModelo();
+        private ReporteDTO reporteDTO = new ReporteDTO();
+        /// <summary>The id columns: hidden in the grid and left out of the spreadsheet.</summary>
+        private readonly string[] columnasId = { "idPromocion" };
+
+        public frmReportePromociones()
+        {
+            InitializeComponent();
+        }
+
+        private void frmReportePromociones_Load(object sender, EventArgs e)
+        {
+            buscar(false);
+        }
+
+        private void btnBuscar_Click(object sender, EventArgs e)
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            buscar(true);
+            Cursor.Current = Cursors.Default;
+        }
+
+        /// <summary>
+        /// mostrarMensaje is false only on load, so opening the screen with no data shows no alert.
+        /// </summary>
+        private void buscar(bool mostrarMensaje)
+        {
+            lblNumeroRegistros.Text = "0";
+            dgvReporte.DataSource = null;
+            reporteDTO = reporteModelo.reportePromociones(datosReporte());
+            if (reporteDTO.reporte.Rows.Count > 0)
+            {
+                dgvReporte.DataSource = reporteDTO.reporte;
+                foreach (string columna in columnasId)
+                {
+                    dgvReporte.Columns[columna].Visible = false;
+                }
+                lblNumeroRegistros.Text = reporteDTO.reporte.Rows.Count.ToString();
+            }
+            else if (mostrarMensaje)
+            {
+                Mensajes.alert("No se encontró Información para mostrar", Text);
+            }
+        }
+
+        private ReporteDTO datosReporte()
+        {
+            return new ReporteDTO
+            {
+                esTodos = chkFiltro.Checked
+            };
+        }
+
+        private void btnExportar_Click(object sender, EventArgs e)
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            if (reporteDTO.reporte != null && reporteDTO.reporte.Rows.Count > 0)
+            {
+                // A copy, so that dropping the id columns leaves the table bound to the grid as it is.
+                DataTable datos = reporteDTO.reporte.Copy();
+                Utils.eliminarColumnaDatatable(datos, columnasId);
+                Utils.exportarTablaExcel(datos, $"ReportePromociones[{DateTime.Now:dd_MM_yyyy}]", "Promociones");
+            }
+            else
+            {
+                Mensajes.alert("No se encontró Información para exportar", Text);
+            }
+            Cursor.Current = Cursors.Default;
+        }
+    }
+}
