@@ -54,5 +54,67 @@ namespace Tests.ReportesPantallas
             Assert.Equal("LLANTAS", logistica["falla"]);
             Assert.Equal("FINALIZADO", logistica["estatus"]);
         }
+
+        [Fact]
+        public void LosReportesDeVentasTomanLaSucursalYElRango()
+        {
+            string nombre = "ROSA " + DatosVentas.unico();
+            long idSucursal = DatosVentas.sucursal(), otra = DatosVentas.sucursal(), idCliente = DatosVentas.cliente(nombre);
+            string folio = "F" + DatosVentas.unico();
+            long idCredito = DatosVentas.escalar<long>("insert into credito (idCliente, creditoActual) values (@idCliente, 500) returning idCredito", new { idCliente });
+            long idSaldoFavor = DatosVentas.escalar<long>("insert into saldoFavor (idCliente, monto) values (@idCliente, 80) returning idSaldoFavor", new { idCliente });
+            foreach (var (sucursal, fecha, numero) in new[] { (idSucursal, DateTime.Now, 1), (idSucursal, antes, 2), (otra, DateTime.Now, 3) })
+            {
+                DatosVentas.ejecutar(@"insert into movimientosCredito (idCredito, tipo, folio, idSucursal, monto, fechaCreacion) values (@idCredito, @abono, @numero, @sucursal, 100, @fecha);
+                    insert into movimientosSaldoFavor (idSaldoFavor, monto, fechaCreacion) values (@idSaldoFavor, @numero, @fecha);
+                    insert into materialDaniado (consecutivo, idSucursal, codigoInterno, descripcion, cantidad, fechaCreacion) values (@numero, @sucursal, @folio, 'TABLA ROTA', 2, @fecha)",
+                    new { idCredito, abono = (int)TipoMovimientoFinanciero.ABONO, numero, sucursal, fecha, idSaldoFavor, folio });
+                long idRemision = DatosVentas.escalar<long>(@"insert into remision (consecutivo, idSucursal, idCliente, esFrente, fechaCreacion) values (@numero, @sucursal, @idCliente, true, @fecha) returning idRemision",
+                    new { numero, sucursal, idCliente, fecha });
+                DatosVentas.ejecutar(@"insert into productoRemision (idRemision, codigoInterno, descripcion, cantidad, total) values (@idRemision, @folio, 'ANDAMIO', 3, 30), (@idRemision, @folio, 'ANDAMIO', 1, 10);
+                    insert into flujoRemision (tipoElemento, idRemision, idSucursalFrente) values (@tipoRemision, @idRemision, @otra);
+                    insert into encuesta (idRemision, tipo, calificacion, fechaCreacion) values (@idRemision, 'ENTREGA', 9, @fecha)",
+                    new { idRemision, folio, tipoRemision = (int)TipoElemento.REMISION, otra, fecha });
+                long idTraspaso = DatosVentas.escalar<long>("insert into traspaso (consecutivo, idSucursalOrigen, idSucursalDestino, fechaCreacion) values (@numero, @otra, @sucursal, @fecha) returning idTraspaso",
+                    new { numero, otra, sucursal, fecha });
+                DatosVentas.ejecutar(@"insert into productoTraspaso (idTraspaso, cantidad, total) values (@idTraspaso, 1, 25), (@idTraspaso, 2, 50);
+                    insert into flujoRemision (tipoElemento, idRemision, estatus) values (@tipoTraspaso, @idTraspaso, @enRuta)",
+                    new { idTraspaso, tipoTraspaso = (int)TipoElemento.TRASPASO, enRuta = (int)FlujoPedido.EN_RUTA });
+            }
+
+            DataRow credito = Assert.Single(modelo.reporteCreditos(filtro(idSucursal)).reporte.Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { 1, "ABONO", 500d }, new[] { credito["folio"], credito["tipo"], credito["creditoActual"] });
+            Assert.Equal(new[] { "1", "3" }, modelo.reporteSaldoFavor(filtro(idSucursal)).reporte.Rows.Cast<DataRow>()
+                .Where(r => r["cliente"].ToString() == nombre).Select(r => r["monto"].ToString()).ToArray());
+            Assert.Equal(new[] { "1" }, columna(modelo.reporteMaterialDaniado(filtro(idSucursal)).reporte, "consecutivo"));
+            DataRow frente = Assert.Single(modelo.reporteProductosFrente(filtro(idSucursal)).reporte.Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { DatosVentas.escalar<string>("select abreviatura from sucursal where idSucursal = @otra", new { otra }), 4d, 40d }, new[] { frente["frente"], frente["cantidad"], frente["total"] });
+            DataRow encuesta = Assert.Single(modelo.reporteEncuestas(filtro(idSucursal)).reporte.Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { 1, nombre, 9 }, new[] { encuesta["remision"], encuesta["cliente"], encuesta["calificacion"] });
+            DataTable traspasos = modelo.reporteTraspasos(filtro(idSucursal)).reporte;
+            Assert.Equal(new[] { "1" }, columna(traspasos, "consecutivo"));
+            Assert.Equal(new object[] { Enum.GetName(typeof(FlujoPedido), FlujoPedido.EN_RUTA), 75d }, new[] { traspasos.Rows[0]["estatus"], traspasos.Rows[0]["total"] });
+            Assert.Equal(new[] { "1", "3" }, columna(modelo.reporteTraspasos(filtro(otra)).reporte, "consecutivo"));
+        }
+
+        [Fact]
+        public void IncidenciasYPromocionesSeFiltranPorSuEstatus()
+        {
+            string cliente = "CLIENTE " + DatosVentas.unico(), codigo = "P" + DatosVentas.unico();
+            long idCliente = DatosVentas.cliente(cliente);
+            DatosVentas.ejecutar("insert into incidenciacliente (idCliente, tipo, monto, estatus) values (@idCliente, 0, 10, 0), (@idCliente, 0, 20, 1)", new { idCliente });
+            long idProducto = DatosVentas.escalar<long>("insert into producto (codigoInterno, descripcion) values (@codigo, 'CLAVO') returning idProducto", new { codigo });
+            DatosVentas.ejecutar(@"insert into promocion (tipoPromocion, idProductoBase, idProductoPromocion, activa) values (@combo, @idProducto, @idProducto, true), (@combo, @idProducto, @idProducto, false)",
+                new { combo = (int)TipoPromocion.COMBO, idProducto });
+
+            string[] incidencias(bool soloGeneradas) => modelo.reporteIncidencias(new ReporteDTO { soloGeneradas = soloGeneradas }).reporte.Rows.Cast<DataRow>()
+                .Where(r => r["cliente"].ToString() == cliente).Select(r => r["estatus"] + " " + r["monto"]).ToArray();
+            Assert.Equal(new[] { "GENERADA 10" }, incidencias(true));
+            Assert.Equal(new[] { "GENERADA 10", "APLICADA 20" }, incidencias(false));
+            string[] promociones(bool esTodos) => modelo.reportePromociones(new ReporteDTO { esTodos = esTodos }).reporte.Rows.Cast<DataRow>()
+                .Where(r => r["productoBase"].ToString() == codigo + " - CLAVO").Select(r => r["tipo"] + " " + r["activa"]).ToArray();
+            Assert.Equal(new[] { "COMBO SI" }, promociones(false));
+            Assert.Equal(new[] { "COMBO SI", "COMBO NO" }, promociones(true));
+        }
     }
 }
