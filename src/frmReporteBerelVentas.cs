@@ -19,7 +19,7 @@ namespace Presentation.Formularios
         private SucursalModelo sucursalModelo = new SucursalModelo();
         private ReporteDTO reporteDTO = new ReporteDTO();
         /// <summary>The id columns: hidden in the grid and left out of the spreadsheet.</summary>
-        private readonly string[] columnasId = {  };
+        private readonly string[] columnasId = { };
 
         public frmReporteBerelVentas()
         {

@@ -28,7 +28,7 @@ namespace Presentation.Formularios
             System.Windows.Forms.DataGridViewCellStyle estiloFilas = new System.Windows.Forms.DataGridViewCellStyle();
             this.layoutBotones = new System.Windows.Forms.FlowLayoutPanel();
             this.panelParametro = new System.Windows.Forms.Panel();
-            this.chkFiltro = new System.Windows.Forms.CheckBox();
+            this.chkSoloGeneradas = new System.Windows.Forms.CheckBox();
             this.btnBuscar = new System.Windows.Forms.Button();
             this.btnExportar = new System.Windows.Forms.Button();
             this.panelRegistros = new System.Windows.Forms.Panel();
@@ -55,23 +55,23 @@ namespace Presentation.Formularios
             // 
             // panelParametro
             // 
-            this.panelParametro.Controls.Add(this.chkFiltro);
+            this.panelParametro.Controls.Add(this.chkSoloGeneradas);
             this.panelParametro.Location = new System.Drawing.Point(3, 3);
             this.panelParametro.Name = "panelParametro";
             this.panelParametro.Size = new System.Drawing.Size(175, 39);
             this.panelParametro.TabIndex = 0;
             // 
-            // chkFiltro
+            // chkSoloGeneradas
             // 
-            this.chkFiltro.AutoSize = true;
-            this.chkFiltro.Checked = true;
-            this.chkFiltro.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
-            this.chkFiltro.Text = "Solo generadas";
-            this.chkFiltro.UseVisualStyleBackColor = true;
-            this.chkFiltro.Location = new System.Drawing.Point(5, 8);
-            this.chkFiltro.Name = "chkFiltro";
-            this.chkFiltro.Size = new System.Drawing.Size(160, 24);
-            this.chkFiltro.TabIndex = 1;
+            this.chkSoloGeneradas.AutoSize = true;
+            this.chkSoloGeneradas.Checked = true;
+            this.chkSoloGeneradas.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
+            this.chkSoloGeneradas.Text = "Solo generadas";
+            this.chkSoloGeneradas.UseVisualStyleBackColor = true;
+            this.chkSoloGeneradas.Location = new System.Drawing.Point(5, 8);
+            this.chkSoloGeneradas.Name = "chkSoloGeneradas";
+            this.chkSoloGeneradas.Size = new System.Drawing.Size(160, 24);
+            this.chkSoloGeneradas.TabIndex = 1;
             // 
             // btnBuscar
             // 
@@ -179,7 +179,7 @@ namespace Presentation.Formularios
 
         private System.Windows.Forms.FlowLayoutPanel layoutBotones;
         private System.Windows.Forms.Panel panelParametro;
-        private System.Windows.Forms.CheckBox chkFiltro;
+        private System.Windows.Forms.CheckBox chkSoloGeneradas;
         private System.Windows.Forms.Button btnBuscar;
         private System.Windows.Forms.Button btnExportar;
         private System.Windows.Forms.Panel panelRegistros;

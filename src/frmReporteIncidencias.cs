@@ -62,7 +62,7 @@ namespace Presentation.Formularios
         {
             return new ReporteDTO
             {
-                soloGeneradas = chkFiltro.Checked
+                soloGeneradas = chkSoloGeneradas.Checked
             };
         }
 

@@ -32,7 +32,7 @@ namespace Presentation.Formularios
             this.txtFechaInicio = new System.Windows.Forms.DateTimePicker();
             this.lblFechaFin = new System.Windows.Forms.Label();
             this.txtFechaFin = new System.Windows.Forms.DateTimePicker();
-            this.chkFiltro = new System.Windows.Forms.CheckBox();
+            this.chkProductos = new System.Windows.Forms.CheckBox();
             this.btnBuscar = new System.Windows.Forms.Button();
             this.btnExportar = new System.Windows.Forms.Button();
             this.panelRegistros = new System.Windows.Forms.Panel();
@@ -63,7 +63,7 @@ namespace Presentation.Formularios
             this.panelParametro.Controls.Add(this.txtFechaInicio);
             this.panelParametro.Controls.Add(this.lblFechaFin);
             this.panelParametro.Controls.Add(this.txtFechaFin);
-            this.panelParametro.Controls.Add(this.chkFiltro);
+            this.panelParametro.Controls.Add(this.chkProductos);
             this.panelParametro.Location = new System.Drawing.Point(3, 3);
             this.panelParametro.Name = "panelParametro";
             this.panelParametro.Size = new System.Drawing.Size(569, 39);
@@ -107,17 +107,17 @@ namespace Presentation.Formularios
             this.txtFechaFin.Size = new System.Drawing.Size(123, 24);
             this.txtFechaFin.TabIndex = 2;
             // 
-            // chkFiltro
+            // chkProductos
             // 
-            this.chkFiltro.AutoSize = true;
-            this.chkFiltro.Checked = false;
-            this.chkFiltro.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
-            this.chkFiltro.Text = "Ver productos";
-            this.chkFiltro.UseVisualStyleBackColor = true;
-            this.chkFiltro.Location = new System.Drawing.Point(399, 8);
-            this.chkFiltro.Name = "chkFiltro";
-            this.chkFiltro.Size = new System.Drawing.Size(160, 24);
-            this.chkFiltro.TabIndex = 3;
+            this.chkProductos.AutoSize = true;
+            this.chkProductos.Checked = false;
+            this.chkProductos.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
+            this.chkProductos.Text = "Ver productos";
+            this.chkProductos.UseVisualStyleBackColor = true;
+            this.chkProductos.Location = new System.Drawing.Point(399, 8);
+            this.chkProductos.Name = "chkProductos";
+            this.chkProductos.Size = new System.Drawing.Size(160, 24);
+            this.chkProductos.TabIndex = 3;
             // 
             // btnBuscar
             // 
@@ -229,7 +229,7 @@ namespace Presentation.Formularios
         private System.Windows.Forms.DateTimePicker txtFechaInicio;
         private System.Windows.Forms.Label lblFechaFin;
         private System.Windows.Forms.DateTimePicker txtFechaFin;
-        private System.Windows.Forms.CheckBox chkFiltro;
+        private System.Windows.Forms.CheckBox chkProductos;
         private System.Windows.Forms.Button btnBuscar;
         private System.Windows.Forms.Button btnExportar;
         private System.Windows.Forms.Panel panelRegistros;

@@ -67,7 +67,7 @@ namespace Presentation.Formularios
                 sucursal = UsuarioLoginCache.sucursalActual,
                 fechaInicio = txtFechaInicio.Value,
                 fechaFin = txtFechaFin.Value,
-                verProductos = chkFiltro.Checked,
+                verProductos = chkProductos.Checked,
                 usuariosPermisos = new List<string> { ((int)TipoUsoInterno.Produccion).ToString() }
             };
         }

@@ -16,7 +16,7 @@ namespace Presentation.Formularios
         private ReporteModelo reporteModelo = new ReporteModelo();
         private ReporteDTO reporteDTO = new ReporteDTO();
         /// <summary>The id columns: hidden in the grid and left out of the spreadsheet.</summary>
-        private readonly string[] columnasId = {  };
+        private readonly string[] columnasId = { };
 
         public frmReporteProductoFrente()
         {

@@ -62,7 +62,7 @@ namespace Presentation.Formularios
         {
             return new ReporteDTO
             {
-                esTodos = chkFiltro.Checked
+                esTodos = chkInactivas.Checked
             };
         }
 
