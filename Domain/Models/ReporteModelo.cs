@@ -954,7 +954,7 @@ namespace Domain.Models
                     coalesce(pp.codigoInterno || ' - ' || pp.descripcion, '') as ""productoPromocion"", pm.cantidadProductoPromocion as ""cantidadPromocion"",
                     pm.procentajePromocion as porcentaje, case when pm.activa then 'SI' else 'NO' end as activa
                 from promocion pm left join producto pb on pb.idProducto = pm.idProductoBase left join producto pp on pp.idProducto = pm.idProductoPromocion
-                where @esTodos or pm.activa order by pm.consecutivo",
+                where @esTodos or pm.activa order by pm.consecutivo, pm.idPromocion",
                 new { reporteDTO.esTodos, tipos = nombres<TipoPromocion>() });
         }
 

@@ -17,6 +17,13 @@ namespace Tests.ReportesPantallas
         private readonly ReporteModelo modelo = new ReporteModelo();
         private static readonly DateTime antes = DateTime.Now.AddDays(-10);
 
+        /// <summary>The withdrawals table of part tableros, created here when this part's database alone lacks it.</summary>
+        static ReportesPantallasTests()
+        {
+            DatosVentas.ejecutar(@"create table if not exists retiro (idRetiro bigserial primary key, identificador int not null, idSucursal bigint not null, consecutivo int not null,
+                montoRetirado double precision not null, numeroImpresion int not null default 0, usuarioAutoriza text, usuarioCreacion text, fechaCreacion timestamp not null default now())");
+        }
+
         private static ReporteDTO filtro(long idSucursal) => new ReporteDTO
         {
             sucursal = new Sucursal { idSucursal = idSucursal }, fechaInicio = DateTime.Today.AddDays(-1), fechaFin = DateTime.Today
@@ -67,6 +74,7 @@ namespace Tests.ReportesPantallas
             {
                 DatosVentas.ejecutar(@"insert into movimientosCredito (idCredito, tipo, folio, idSucursal, monto, fechaCreacion) values (@idCredito, @abono, @numero, @sucursal, 100, @fecha);
                     insert into movimientosSaldoFavor (idSaldoFavor, monto, fechaCreacion) values (@idSaldoFavor, @numero, @fecha);
+                    insert into retiro (identificador, idSucursal, consecutivo, montoRetirado, fechaCreacion) values (1, @sucursal, @numero, 200, @fecha);
                     insert into materialDaniado (consecutivo, idSucursal, codigoInterno, descripcion, cantidad, fechaCreacion) values (@numero, @sucursal, @folio, 'TABLA ROTA', 2, @fecha)",
                     new { idCredito, abono = (int)TipoMovimientoFinanciero.ABONO, numero, sucursal, fecha, idSaldoFavor, folio });
                 long idRemision = DatosVentas.escalar<long>(@"insert into remision (consecutivo, idSucursal, idCliente, esFrente, fechaCreacion) values (@numero, @sucursal, @idCliente, true, @fecha) returning idRemision",
@@ -86,6 +94,7 @@ namespace Tests.ReportesPantallas
             Assert.Equal(new object[] { 1, "ABONO", 500d }, new[] { credito["folio"], credito["tipo"], credito["creditoActual"] });
             Assert.Equal(new[] { "1", "3" }, modelo.reporteSaldoFavor(filtro(idSucursal)).reporte.Rows.Cast<DataRow>()
                 .Where(r => r["cliente"].ToString() == nombre).Select(r => r["monto"].ToString()).ToArray());
+            Assert.Equal(new[] { "1" }, columna(modelo.reporteRetiros(filtro(idSucursal)).reporte, "consecutivo"));
             Assert.Equal(new[] { "1" }, columna(modelo.reporteMaterialDaniado(filtro(idSucursal)).reporte, "consecutivo"));
             DataRow frente = Assert.Single(modelo.reporteProductosFrente(filtro(idSucursal)).reporte.Rows.Cast<DataRow>());
             Assert.Equal(new object[] { DatosVentas.escalar<string>("select abreviatura from sucursal where idSucursal = @otra", new { otra }), 4d, 40d }, new[] { frente["frente"], frente["cantidad"], frente["total"] });
