@@ -926,11 +926,11 @@ namespace Domain.Models
         {
             return reporte(reporteDTO, $@"select mn.idMovimientoNomina as ""idMovimientoNomina"", coalesce(n.semana, '') as semana, n.fechaInicio as ""fechaInicio"",
                     em.codigo || ' - ' || coalesce({CLIENTE}, '') as empleado, coalesce(mn.descripcionConcepto, mn.codigoConcepto, '') as concepto,
-                    case when mn.modo = 0 then 'PERCEPCION' else 'DEDUCCION' end as modo, mn.monto, mn.origen
+                    (@modos::text[])[mn.modo + 1] as modo, mn.monto, mn.origen
                 from movimientoNomina mn join nomina n on n.idNomina = mn.idNomina join empleado em on em.idEmpleado = mn.idEmpleado
                 left join persona p on p.idPersona = em.idPersona
                 where n.idSucursal = @idSucursal and n.fechaInicio >= @inicio and n.fechaInicio < @fin order by n.fechaInicio, empleado, concepto",
-                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO) });
+                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), modos = nombres<TipoMovimientoFinanciero>() });
         }
 
         /// <summary>The products the branch sent on fronts in the range, summed by receiving branch and product.</summary>

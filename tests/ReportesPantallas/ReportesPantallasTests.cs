@@ -43,7 +43,8 @@ namespace Tests.ReportesPantallas
                 long idNomina = DatosVentas.escalar<long>(@"insert into nomina (fechaBase, idSucursal, fechaInicio, fechaFin, semana, identificador, estatus)
                     values (@fecha, @sucursal, @fecha, @fecha, @semana, 1, 0) returning idNomina", new { fecha, sucursal, semana = "S" + consecutivo });
                 DatosVentas.ejecutar(@"insert into movimientoNomina (idNomina, idEmpleado, codigoConcepto, descripcionConcepto, modo, monto, origen, idEntidad)
-                    values (@idNomina, @idEmpleado, 'P01', 'SUELDO', 0, 1000, 'NOMINA', 0), (@idNomina, @idEmpleado, 'D01', 'PRESTAMO', 1, 50, 'PRESTAMO', 0)", new { idNomina, idEmpleado });
+                    values (@idNomina, @idEmpleado, null, 'DIA EXTRA', @ingreso, 1000, 'DIA_EXTRA', 0), (@idNomina, @idEmpleado, null, 'AHORRO', @egreso, 50, 'AHORRO', 0)",
+                    new { idNomina, idEmpleado, ingreso = (int)TipoMovimientoFinanciero.INGRESO, egreso = (int)TipoMovimientoFinanciero.EGRESO });
             }
             string camion = "C" + DatosVentas.unico();
             long idCamion = DatosVentas.escalar<long>("insert into camion (codigoInterno) values (@camion) returning idCamion", new { camion });
@@ -56,7 +57,7 @@ namespace Tests.ReportesPantallas
             Assert.Contains("PEREZ", adquisiciones.Rows[0]["empleado"].ToString());
             DataTable nomina = modelo.reporteMovimientosNomina(filtro(idSucursal)).reporte;
             Assert.Equal(new[] { "S1", "S1" }, columna(nomina, "semana"));
-            Assert.Equal(new[] { "DEDUCCION", "PERCEPCION" }, columna(nomina, "modo").OrderBy(m => m).ToArray());
+            Assert.Equal(new[] { "AHORRO EGRESO", "DIA EXTRA INGRESO" }, nomina.Rows.Cast<DataRow>().Select(r => r["concepto"] + " " + r["modo"]).OrderBy(m => m).ToArray());
             DataRow logistica = Assert.Single(modelo.reporteTallerLogistica(filtro(idSucursal)).reporte.Rows.Cast<DataRow>(), r => r["camion"].Equals(camion));
             Assert.Equal("LLANTAS", logistica["falla"]);
             Assert.Equal("FINALIZADO", logistica["estatus"]);
