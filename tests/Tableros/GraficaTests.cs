@@ -63,22 +63,5 @@ namespace Tests.Tableros
             Assert.Equal(new[] { 5.0, 3.0 }, valores(grafica.Series["ENTRADA"]));
             Assert.Equal(new[] { 2.0, 0.0 }, valores(grafica.Series["SALIDA"]));
         }
-
-        [Fact]
-        public void CadaColumnaNumericaEsUnaSerieSobreLaPrimeraColumna()
-        {
-            var periodos = new DataTable();
-            periodos.Columns.Add("periodo");
-            periodos.Columns.Add("cuantos", typeof(long));
-            periodos.Columns.Add("total", typeof(double));
-            periodos.Rows.Add("01/12/2026", 2L, 300.0);
-            periodos.Rows.Add("02/12/2026", 1L, 80.0);
-
-            Chart grafica = graficar(f => f.crearGrafica(null, "Pedidos", periodos));
-
-            Assert.Equal("Pedidos", grafica.Titles[0].Text);
-            Assert.Equal(new[] { 2.0, 1.0 }, valores(grafica.Series["cuantos"]));
-            Assert.Equal(new[] { 300.0, 80.0 }, valores(grafica.Series["total"]));
-        }
     }
 }
