@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Common.Entities;
@@ -11,6 +12,27 @@ namespace Domain.Models
         {
             using (var conexion = Conexion.abrir())
                 return conexion.Query<Refaccion>("select * from refaccion where idRefaccion = @idRefaccion", new { idRefaccion }).FirstOrDefault();
+        }
+
+        /// <summary>Every part, by code.</summary>
+        public List<Refaccion> catalogo()
+        {
+            using (var conexion = Conexion.abrir())
+                return conexion.Query<Refaccion>("select * from refaccion order by codigo").ToList();
+        }
+
+        /// <summary>Inserts a new part (id 0) or updates it; returns its id.</summary>
+        public long guardar(Refaccion refaccion)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                if (refaccion.idRefaccion > 0)
+                {
+                    conexion.Execute("update refaccion set codigo = @codigo, descripcion = @descripcion where idRefaccion = @idRefaccion", refaccion);
+                    return refaccion.idRefaccion;
+                }
+                return conexion.ExecuteScalar<long>("insert into refaccion (codigo, descripcion) values (@codigo, @descripcion) returning idRefaccion", refaccion);
+            }
         }
 
         /// <summary>The parts of a truck service, as the grid shows them.</summary>
