@@ -15,7 +15,7 @@ namespace Common.Catalogs
         public double peso { get; set; }
         public double precioCompra { get; set; }
         public double precioVenta { get; set; }
-        public bool tieneComentarios { get; set; }
+        public string tieneComentarios { get; set; }
         public string tienePromo { get; set; }
         public string zona { get; set; }
     }
