@@ -71,7 +71,7 @@ create table producto (
     descripcion2 text not null default '', idproductoreferencia bigint, cantidadventa double precision not null default 1,
     preciocompra double precision not null default 0, precioventa double precision not null default 0,
     iva double precision not null default 0.16, peso double precision not null default 0,
-    idunidad int, imagen text, estatus int not null default 0,
+    idunidad int, imagen text, estatus int not null default 0, comentarios text not null default '',
     fechamodificacion timestamp not null default now(), usuariomodificacion text);
 create table productosucursal (
     idproducto bigint not null, idsucursal bigint not null, existencia double precision not null default 0,

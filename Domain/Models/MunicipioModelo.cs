@@ -29,6 +29,23 @@ namespace Domain.Models
             return consultar(0);
         }
 
+        /// <summary>
+        /// Inserts a new municipality (id 0) or updates it; returns its id.
+        /// </summary>
+        public int guardar(Municipio municipio)
+        {
+            var valores = new { municipio.idMunicipio, municipio.descripcion, municipio.estado.idEstado, estatus = (int)municipio.estatus };
+            using (var conexion = Conexion.abrir())
+            {
+                if (municipio.idMunicipio > 0)
+                {
+                    conexion.Execute("update municipio set descripcion = @descripcion, idestado = @idEstado, estatus = @estatus where idmunicipio = @idMunicipio", valores);
+                    return municipio.idMunicipio;
+                }
+                return conexion.ExecuteScalar<int>("insert into municipio (descripcion, idestado, estatus) values (@descripcion, @idEstado, @estatus) returning idmunicipio", valores);
+            }
+        }
+
         private IEnumerable<CatalogoMunicipio> consultar(int idEstado)
         {
             using (var conexion = Conexion.abrir())

@@ -31,7 +31,8 @@ namespace Domain.Models
                     @"select p.idproducto::text as idproducto, p.codigointerno, p.descripcion, p.descripcion2, p.preciocompra, p.precioventa,
                       coalesce(s.existencia, 0) as existencia, coalesce(s.ubicacion, '') as zona,
                       case when exists (select 1 from promocion pr where pr.productobase = p.idproducto and pr.activa) then 'SI' else '' end as ""tienePromo"",
-                      exists (select 1 from paquete pq where pq.codigo = p.codigointerno) as ""esPaquete"", p.fechamodificacion, p.peso
+                      exists (select 1 from paquete pq where pq.codigo = p.codigointerno) as ""esPaquete"", p.fechamodificacion, p.peso,
+                      case when p.comentarios <> '' then 'SI' else '' end as ""tieneComentarios""
                       from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
                       where (not @soloActivos or p.estatus = 0) order by p.codigointerno",
                     new { soloActivos, idSucursal = sucursalSesion }).ToList();
@@ -93,6 +94,53 @@ namespace Domain.Models
                       from productoremision pr join remision r on r.idremision = pr.idremision
                       where pr.idproducto = @idProducto and r.entrega is null and r.fechacancelacion is null and r.consecutivo > 0",
                     new { idProducto }).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Inserts a new product (id 0) or updates it; returns its id, or 0 when another product already has its internal code.
+        /// </summary>
+        public long guardar(Producto producto)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                var valores = new
+                {
+                    producto.idProducto, codigoInterno = producto.codigoInterno.Trim(), producto.descripcion, descripcion2 = producto.descripcion2 ?? "",
+                    producto.cantidadVenta, producto.precioCompra, producto.precioVenta, peso = (double)producto.peso,
+                    estatus = producto.estatus ? 0 : 1, usuario = producto.movimientoSucursal?.usuarioModificacion
+                };
+                if (conexion.ExecuteScalar<bool>("select exists (select 1 from producto where codigointerno = @codigoInterno and idproducto <> @idProducto)", valores))
+                {
+                    return 0;
+                }
+                if (producto.idProducto > 0)
+                {
+                    conexion.Execute(
+                        @"update producto set codigointerno = @codigoInterno, descripcion = @descripcion, descripcion2 = @descripcion2, cantidadventa = @cantidadVenta,
+                          preciocompra = @precioCompra, precioventa = @precioVenta, peso = @peso, estatus = @estatus, fechamodificacion = now(),
+                          usuariomodificacion = @usuario where idproducto = @idProducto", valores);
+                    return producto.idProducto;
+                }
+                return conexion.ExecuteScalar<long>(
+                    @"insert into producto (codigointerno, descripcion, descripcion2, cantidadventa, preciocompra, precioventa, peso, estatus, usuariomodificacion)
+                      values (@codigoInterno, @descripcion, @descripcion2, @cantidadVenta, @precioCompra, @precioVenta, @peso, @estatus, @usuario) returning idproducto", valores);
+            }
+        }
+
+        public string comentarios(long idProducto)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return conexion.ExecuteScalar<string>("select comentarios from producto where idproducto = @idProducto", new { idProducto }) ?? "";
+            }
+        }
+
+        public void guardarComentarios(long idProducto, string comentarios)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Execute("update producto set comentarios = @comentarios where idproducto = @idProducto", new { idProducto, comentarios });
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Data;
 using System.Linq;
 using Common.Entities;
 using Common.ValueObjects;
@@ -22,6 +23,20 @@ namespace Domain.Models
                     proveedor.persona = new PersonaModelo().personaPorId(conexion.ExecuteScalar<long>("select idpersona from proveedor where idproveedor = @idProveedor", new { idProveedor }));
                 }
                 return proveedor;
+            }
+        }
+
+        /// <summary>
+        /// Every active supplier as idProveedor / proveedor (the person's full name).
+        /// </summary>
+        public DataTable catalogo()
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                var tabla = new DataTable();
+                tabla.Load(conexion.ExecuteReader(@"select pr.idproveedor as ""idProveedor"", concat_ws(' ', p.nombre, p.apellidopaterno, p.apellidomaterno) as proveedor
+                    from proveedor pr join persona p on p.idpersona = pr.idpersona where pr.estatus = 0 order by 2"));
+                return tabla;
             }
         }
 
