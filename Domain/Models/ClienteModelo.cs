@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using Common.Catalogs;
 using Common.Entities;
@@ -93,6 +94,153 @@ namespace Domain.Models
                         estatus = (int)cliente.estatus, idEmpleado, cliente.usuarioCreacion, cliente.fechaCreacion,
                         cliente.usuarioModificacion, cliente.fechaModificacion
                     });
+            }
+        }
+
+        /// <summary>
+        /// Inserts (idCliente 0) or updates the client and its person; returns the client's id.
+        /// </summary>
+        public long guardar(Cliente cliente)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Open();
+                using (var transaccion = conexion.BeginTransaction())
+                {
+                    var persona = new
+                    {
+                        cliente.persona.idPersona, nombre = cliente.persona.nombre ?? "", apellidoPaterno = cliente.persona.apellidoPaterno ?? "",
+                        apellidoMaterno = cliente.persona.apellidoMaterno ?? "", cliente.usuarioModificacion
+                    };
+                    if (cliente.idCliente > 0)
+                    {
+                        conexion.Execute(@"update persona set nombre = @nombre, apellidopaterno = @apellidoPaterno, apellidomaterno = @apellidoMaterno,
+                            usuariomodificacion = @usuarioModificacion, fechamodificacion = now() where idpersona = @idPersona", persona, transaccion);
+                    }
+                    else
+                    {
+                        cliente.persona.idPersona = conexion.ExecuteScalar<long>(@"insert into persona (nombre, apellidopaterno, apellidomaterno, usuariocreacion, usuariomodificacion)
+                            values (@nombre, @apellidoPaterno, @apellidoMaterno, @usuarioModificacion, @usuarioModificacion) returning idpersona", persona, transaccion);
+                    }
+                    var valores = new
+                    {
+                        cliente.idCliente, cliente.persona.idPersona, telefono = cliente.telefono ?? "", celular = cliente.celular ?? "", correo = cliente.correo ?? "",
+                        recibe = cliente.recibe ?? "", alerta = cliente.alerta ?? "", cliente.aplicaCredito, cliente.creditoMaximo,
+                        estatus = (int)cliente.estatus, cliente.usuarioModificacion
+                    };
+                    if (cliente.idCliente > 0)
+                    {
+                        conexion.Execute(@"update cliente set telefono = @telefono, celular = @celular, correo = @correo, recibe = @recibe, alerta = @alerta,
+                            aplicacredito = @aplicaCredito, creditomaximo = @creditoMaximo, estatus = @estatus, usuariomodificacion = @usuarioModificacion,
+                            fechamodificacion = now() where idcliente = @idCliente", valores, transaccion);
+                    }
+                    else
+                    {
+                        cliente.idCliente = conexion.ExecuteScalar<long>(@"insert into cliente (idpersona, telefono, celular, correo, recibe, alerta, aplicacredito,
+                            creditomaximo, estatus, usuariocreacion, usuariomodificacion) values (@idPersona, @telefono, @celular, @correo, @recibe, @alerta,
+                            @aplicaCredito, @creditoMaximo, @estatus, @usuarioModificacion, @usuarioModificacion) returning idcliente", valores, transaccion);
+                    }
+                    transaccion.Commit();
+                    return cliente.idCliente;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The other clients' phones and addresses that use the number, as telefono / celular / cliente / domicilio.
+        /// </summary>
+        public DataTable telefonosExistentes(string numero, long idCliente)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                var tabla = new DataTable();
+                tabla.Load(conexion.ExecuteReader($@"select c.telefono, c.celular, {NOMBRE_CLIENTE} as cliente, '' as domicilio
+                    from cliente c join persona p on p.idpersona = c.idpersona
+                    where c.idcliente <> @idCliente and (c.telefono = @numero or c.celular = @numero)
+                    union all
+                    select d.telefono, d.celular, {NOMBRE_CLIENTE} as cliente, trim(d.calle || ' ' || d.numero) as domicilio
+                    from domicilio d join persona p on p.idpersona = d.idpersona join cliente c on c.idpersona = d.idpersona
+                    where c.idcliente <> @idCliente and (d.telefono = @numero or d.celular = @numero) order by 3", new { numero, idCliente }));
+                return tabla;
+            }
+        }
+
+        /// <summary>
+        /// Clients whose addresses hold every word of the filter, as cliente / direccion.
+        /// </summary>
+        public DataTable clientesPorDomicilio(string filtro)
+        {
+            string[] palabras = filtro.ToUpper().Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries).Select(x => "%" + x + "%").ToArray();
+            using (var conexion = Conexion.abrir())
+            {
+                var tabla = new DataTable();
+                tabla.Load(conexion.ExecuteReader($@"select {NOMBRE_CLIENTE} as cliente,
+                    trim(d.calle || ' ' || d.numero || ', ' || coalesce(co.descripcion, '') || ', ' || coalesce(m.descripcion, '')) as direccion
+                    from domicilio d join cliente c on c.idpersona = d.idpersona join persona p on p.idpersona = c.idpersona
+                    left join colonia co on co.idcolonia = d.idcolonia left join municipio m on m.idmunicipio = d.idmunicipio
+                    where upper(d.calle || ' ' || d.numero || ' ' || coalesce(co.descripcion, '') || ' ' || coalesce(m.descripcion, '') || ' ' || d.referencias)
+                    like all(@palabras) order by 1", new { palabras }));
+                return tabla;
+            }
+        }
+
+        /// <summary>
+        /// The client's incidents, newest first.
+        /// </summary>
+        public List<IncidenciaCliente> incidenciasCliente(long idCliente)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return conexion.Query<IncidenciaCliente>("select * from incidenciacliente where idcliente = @idCliente order by idincidenciacliente desc",
+                    new { idCliente }).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Registers a generated incident (estatus 0) for the client; returns its id.
+        /// </summary>
+        public long guardarIncidencia(long idCliente, IncidenciaCliente incidencia)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return conexion.ExecuteScalar<long>(@"insert into incidenciacliente (idcliente, tipo, monto, estatus) values (@idCliente, @tipo, @monto, 0)
+                    returning idincidenciacliente", new { idCliente, tipo = (int)incidencia.tipo, incidencia.monto });
+            }
+        }
+
+        /// <summary>
+        /// The client's remisiones (every client's with idCliente 0) made between the two dates.
+        /// </summary>
+        public DataTable pedidosCliente(long idCliente, System.DateTime fechaInicio, System.DateTime fechaFin)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                var tabla = new DataTable();
+                tabla.Load(conexion.ExecuteReader($@"select r.consecutivo, r.fechacreacion as ""fechaCreacion"", {NOMBRE_CLIENTE} as cliente, r.total,
+                    case when r.fechacancelacion is not null then 'CANCELADA' when r.entrega is not null then 'ENTREGADA' else 'PENDIENTE' end as estatus
+                    from remision r join cliente c on c.idcliente = r.idcliente join persona p on p.idpersona = c.idpersona
+                    where (@idCliente = 0 or r.idcliente = @idCliente) and r.consecutivo > 0
+                    and r.fechacreacion::date between @fechaInicio::date and @fechaFin::date order by r.fechacreacion desc",
+                    new { idCliente, fechaInicio, fechaFin }));
+                return tabla;
+            }
+        }
+
+        /// <summary>
+        /// The products the client (every client with idCliente 0) ordered between the two dates, with their quantity and amount; cancelled remisiones left out.
+        /// </summary>
+        public DataTable productosPedidosCliente(long idCliente, System.DateTime fechaInicio, System.DateTime fechaFin)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                var tabla = new DataTable();
+                tabla.Load(conexion.ExecuteReader(@"select pr.codigointerno as ""codigoInterno"", pr.descripcion, sum(pr.cantidad) as cantidad, sum(pr.importe) as importe,
+                    count(distinct r.idremision) as pedidos
+                    from productoremision pr join remision r on r.idremision = pr.idremision
+                    where (@idCliente = 0 or r.idcliente = @idCliente) and r.consecutivo > 0 and r.fechacancelacion is null
+                    and r.fechacreacion::date between @fechaInicio::date and @fechaFin::date
+                    group by pr.codigointerno, pr.descripcion order by 3 desc", new { idCliente, fechaInicio, fechaFin }));
+                return tabla;
             }
         }
 

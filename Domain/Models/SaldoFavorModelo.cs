@@ -1,3 +1,4 @@
+using System.Data;
 using Common.Entities;
 using Common.ValueObjects;
 using Dapper;
@@ -10,6 +11,29 @@ namespace Domain.Models
     public class SaldoFavorModelo
     {
         public TipoConexion tipoConexion { get; set; }
+
+        /// <summary>
+        /// The client's credits in favour with what their movements have used and what is left (monto less the movements).
+        /// </summary>
+        public DataTable saldosCliente(long idCliente)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                var tabla = new DataTable();
+                tabla.Load(conexion.ExecuteReader(@"select s.idSaldoFavor as ""idSaldoFavor"", s.fechaCreacion as ""fechaCreacion"", s.monto,
+                    coalesce(sum(m.monto), 0) as aplicado, s.monto - coalesce(sum(m.monto), 0) as disponible
+                    from saldoFavor s left join movimientosSaldoFavor m on m.idSaldoFavor = s.idSaldoFavor
+                    where s.idCliente = @idCliente group by s.idSaldoFavor order by s.fechaCreacion desc", new { idCliente }));
+                return tabla;
+            }
+        }
+
+        /// <summary>Registers a credit in favour of the client; returns its id.</summary>
+        public long guardarSaldoFavor(long idCliente, double monto)
+        {
+            using (var conexion = Conexion.abrir())
+                return conexion.ExecuteScalar<long>("insert into saldoFavor (idCliente, monto) values (@idCliente, @monto) returning idSaldoFavor", new { idCliente, monto });
+        }
 
         /// <summary>Records the movement that replicated the credit movement (idEntidad names it).</summary>
         public void guardaMigradoDescargadoMovimientoSaldo(MovimientosSaldoFavor movimientosSaldoFavor, TipoMovimiento tipoMovimiento)
