@@ -2,5 +2,6 @@ namespace Common.Contracts
 {
     public interface IOpenerRegresoProveedor
     {
+        void buscarProveedor(long idProveedor);
     }
 }
