@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Common.Entities;
 using Common.ValueObjects;
@@ -10,6 +11,13 @@ namespace Domain.Models
         public TipoConexion tipoConexion { get; set; }
 
         private const string selectUniforme = "select u.*, p.codigoInterno as codigoProducto from uniforme u left join producto p on p.idProducto = u.idProducto";
+
+        /// <summary>Every uniform with its product's code, by code.</summary>
+        public List<Uniforme> catalogo()
+        {
+            using (var conexion = Conexion.abrir())
+                return conexion.Query<Uniforme>(selectUniforme + " order by u.codigo").ToList();
+        }
 
         public Uniforme uniformePorId(long idUniforme)
         {
