@@ -17,6 +17,22 @@ namespace Domain.Models
                     where (cardinality(@padres) = 0 and coalesce(padre, '') = '') or padre = any(@padres) order by codigoFalla", new { padres }).ToList();
         }
 
+        /// <summary>
+        /// Stores a fault under its general fault (padre "" for a general one); a code already stored gets the new text, parent and status.
+        /// A fault can't be its own parent. Returns the fault's id, or 0 when it was not stored.
+        /// </summary>
+        public int guardarFalla(FallaGeneralTaller falla, string padre)
+        {
+            if (falla.codigoFalla == padre)
+            {
+                return 0;
+            }
+            using (var conexion = Conexion.abrir())
+                return conexion.ExecuteScalar<int>(@"insert into fallaGeneralTaller (codigoFalla, padre, descripcion, estatus) values (@codigoFalla, @padre, @descripcion, @estatus)
+                    on conflict (codigoFalla) do update set padre = excluded.padre, descripcion = excluded.descripcion, estatus = excluded.estatus
+                    returning idFallaGeneralTaller", new { falla.codigoFalla, padre = padre == "" ? null : padre, falla.descripcion, falla.estatus });
+        }
+
         public FallaGeneralTaller fallaPorCodigo(string codigoFalla)
         {
             using (var conexion = Conexion.abrir())
