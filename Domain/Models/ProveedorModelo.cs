@@ -34,7 +34,7 @@ namespace Domain.Models
             using (var conexion = Conexion.abrir())
             {
                 var tabla = new DataTable();
-                tabla.Load(conexion.ExecuteReader(@"select pr.idproveedor as ""idProveedor"", concat_ws(' ', p.nombre, p.apellidopaterno, p.apellidomaterno) as proveedor
+                tabla.Load(conexion.ExecuteReader(@"select pr.idproveedor as ""idProveedor"", trim(p.nombre || ' ' || p.apellidopaterno || ' ' || p.apellidomaterno) as proveedor
                     from proveedor pr join persona p on p.idpersona = pr.idpersona where pr.estatus = 0 order by 2"));
                 return tabla;
             }

@@ -27,7 +27,7 @@ namespace Domain.Models
             {
                 var tabla = new DataTable();
                 tabla.Load(conexion.ExecuteReader(@"select pp.idproveedorproducto as ""idProveedorProducto"", pp.idproveedor as ""idProveedor"",
-                    concat_ws(' ', p.nombre, p.apellidopaterno, p.apellidomaterno) as proveedor, pp.preciocompra as ""precioCompra""
+                    trim(p.nombre || ' ' || p.apellidopaterno || ' ' || p.apellidomaterno) as proveedor, pp.preciocompra as ""precioCompra""
                     from proveedorproducto pp join proveedor pr on pr.idproveedor = pp.idproveedor join persona p on p.idpersona = pr.idpersona
                     where pp.idproducto = @idProducto order by 3", new { idProducto }));
                 return tabla;

@@ -1,0 +1,132 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Common.Cache;
+using Common.Entities;
+using Common.ValueObjects;
+using Domain.Models;
+using Presentation.Formularios;
+using Xunit;
+
+namespace Tests.CatalogosPantallas
+{
+    public class CatalogosPantallasTests
+    {
+        public CatalogosPantallasTests()
+        {
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
+            UsuarioLoginCache.username = "ADMIN";
+        }
+
+        [Fact]
+        public void ElCatalogoDeMunicipiosMuestraElMunicipioQueGuardaSuDialogo()
+        {
+            string nombre = DatosPantallas.unico("MUN");
+            int id = new MunicipioModelo().guardar(new Municipio { descripcion = nombre, estado = new Estado { idEstado = 14 }, estatus = EstatusEntidad.Activo });
+
+            using (var catalogo = new frmMunicipios())
+            {
+                catalogo.Show();
+                var grid = catalogo.Controls.Find("dgvMunicipios", true).OfType<DataGridView>().Single();
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), f => f.Cells[1].Value.ToString() == nombre && Convert.ToInt32(f.Cells[0].Value) == id);
+                catalogo.Close();
+            }
+        }
+
+        [Fact]
+        public void UnCodigoDeProductoRepetidoNoSeGuardaYLosComentariosMarcanElProducto()
+        {
+            var modelo = new ProductoModelo();
+            string codigo = DatosPantallas.unico("P");
+            long id = modelo.guardar(new Producto { codigoInterno = codigo, descripcion = "VARILLA", precioVenta = 10, estatus = true });
+
+            Assert.True(id > 0);
+            Assert.Equal(0, modelo.guardar(new Producto { codigoInterno = codigo, descripcion = "OTRA", estatus = true }));
+            Assert.Equal(id, modelo.guardar(new Producto { idProducto = id, codigoInterno = codigo, descripcion = "VARILLA 3/8", estatus = true }));
+            Assert.Equal("", modelo.catalogo(false).Single(p => p.idProducto == id.ToString()).tieneComentarios);
+
+            modelo.guardarComentarios(id, "SE VENDE POR TRAMO");
+            Assert.Equal("SI", modelo.catalogo(false).Single(p => p.idProducto == id.ToString()).tieneComentarios);
+            Assert.Equal("VARILLA 3/8", modelo.productoPorId(id, 1).descripcion);
+        }
+
+        [Fact]
+        public void ElClienteSeEditaSobreSuPersonaYSusTelefonosSeHallanEnOtrosClientes()
+        {
+            var modelo = new ClienteModelo();
+            string telefono = DatosPantallas.unico("33").Substring(0, 10);
+            long id = modelo.guardar(new Cliente { persona = new Persona { nombre = "JUAN", apellidoPaterno = "PEREZ" }, telefono = telefono });
+            Cliente cliente = modelo.clientePorId(id);
+            cliente.persona.apellidoMaterno = "LOPEZ";
+            Assert.Equal(id, modelo.guardar(cliente));
+
+            Assert.Equal("LOPEZ", modelo.clientePorId(id).persona.apellidoMaterno);
+            Assert.Equal(1, DatosPantallas.valor<int>("select count(*) from cliente where idpersona = @idPersona", new { cliente.persona.idPersona }));
+            Assert.Empty(modelo.telefonosExistentes(telefono, id).Rows.Cast<DataRow>());
+            Assert.Equal("JUAN PEREZ LOPEZ", modelo.telefonosExistentes(telefono, 0).Rows[0]["cliente"]);
+        }
+
+        [Fact]
+        public void ElClienteSeEncuentraPorTodasLasPalabrasDeSuDomicilio()
+        {
+            var modelo = new ClienteModelo();
+            string calle = DatosPantallas.unico("CALLE");
+            long id = modelo.guardar(new Cliente { persona = new Persona { nombre = "MARIA", apellidoPaterno = "DIAZ" } });
+            long idPersona = modelo.clientePorId(id).persona.idPersona;
+            DatosPantallas.valor<long>("insert into domicilio (idpersona, calle, numero) values (@idPersona, @calle, '120') returning iddomicilio", new { idPersona, calle });
+
+            Assert.Equal("MARIA DIAZ", modelo.clientesPorDomicilio(calle.ToLower() + " 120").Rows[0]["cliente"]);
+            Assert.Empty(modelo.clientesPorDomicilio(calle + " 999").Rows.Cast<DataRow>());
+        }
+
+        [Fact]
+        public void LosProductosPedidosPorElClienteDejanFueraLasRemisionesCanceladas()
+        {
+            long id = new ClienteModelo().guardar(new Cliente { persona = new Persona { nombre = DatosPantallas.unico("C") } });
+            foreach (var cancelada in new[] { false, false, true })
+            {
+                long idRemision = DatosPantallas.valor<long>(@"insert into remision (consecutivo, idcliente, fechacancelacion) values (1, @id, @fecha) returning idremision",
+                    new { id, fecha = cancelada ? (DateTime?)DateTime.Now : null });
+                DatosPantallas.valor<int>("insert into productoremision (idremision, codigointerno, descripcion, cantidad, importe) values (@idRemision, 'C1', 'CEMENTO', 2, 300) returning 1",
+                    new { idRemision });
+            }
+
+            DataRow fila = new ClienteModelo().productosPedidosCliente(id, DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().Single();
+            Assert.Equal(4d, Convert.ToDouble(fila["cantidad"]));
+            Assert.Equal(2L, Convert.ToInt64(fila["pedidos"]));
+            Assert.Equal(3, new ClienteModelo().pedidosCliente(id, DateTime.Today, DateTime.Today).Rows.Count);
+        }
+
+        [Fact]
+        public void ElSaldoAFavorDisponibleEsSuMontoMenosSusMovimientos()
+        {
+            long idCliente = new ClienteModelo().guardar(new Cliente { persona = new Persona { nombre = DatosPantallas.unico("C") } });
+            var modelo = new SaldoFavorModelo();
+            long idSaldo = modelo.guardarSaldoFavor(idCliente, 500);
+            DatosPantallas.valor<int>("insert into movimientosSaldoFavor (idSaldoFavor, monto) values (@idSaldo, 120), (@idSaldo, 80) returning 1", new { idSaldo });
+
+            DataRow saldo = modelo.saldosCliente(idCliente).Rows.Cast<DataRow>().Single();
+            Assert.Equal(200d, Convert.ToDouble(saldo["aplicado"]));
+            Assert.Equal(300d, Convert.ToDouble(saldo["disponible"]));
+        }
+
+        [Fact]
+        public void UnProveedorYaLigadoAlProductoSoloCambiaDePrecio()
+        {
+            long idProducto = new ProductoModelo().guardar(new Producto { codigoInterno = DatosPantallas.unico("P"), descripcion = "ARENA", estatus = true });
+            long idPersona = DatosPantallas.valor<long>("insert into persona (nombre) values ('MATERIALES SA') returning idpersona");
+            long idProveedor = DatosPantallas.valor<long>("insert into proveedor (idpersona) values (@idPersona) returning idproveedor", new { idPersona });
+            var modelo = new ProveedorProductoModelo();
+
+            long id = modelo.guardar(new ProveedorProducto { idProveedor = idProveedor, idProducto = idProducto, precioCompra = 10 });
+            Assert.Equal(id, modelo.guardar(new ProveedorProducto { idProveedor = idProveedor, idProducto = idProducto, precioCompra = 12 }));
+
+            DataRow fila = modelo.proveedoresProducto(idProducto).Rows.Cast<DataRow>().Single();
+            Assert.Equal(12d, Convert.ToDouble(fila["precioCompra"]));
+            Assert.Equal("MATERIALES SA", fila["proveedor"]);
+            modelo.eliminar(id);
+            Assert.Empty(modelo.proveedoresProducto(idProducto).Rows.Cast<DataRow>());
+        }
+    }
+}
