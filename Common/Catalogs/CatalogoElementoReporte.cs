@@ -2,7 +2,7 @@ namespace Common.Catalogs
 {
     public class CatalogoElementoReporte
     {
-        public int idDocumento { get; set; }
         public string descripcion { get; set; }
+        public int idDocumento { get; set; }
     }
 }

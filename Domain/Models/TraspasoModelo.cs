@@ -37,7 +37,7 @@ namespace Domain.Models
                     new { tipo = (int)TipoElemento.TRASPASO, traspaso.idTraspaso, creado = (int)FlujoPedido.CREADO });
                 traspaso.productosTraspaso = conexion.Query<ProductoTraspaso>("select * from productoTraspaso where idTraspaso = @idTraspaso order by idProductoTraspaso",
                     new { traspaso.idTraspaso }).ToList();
-                traspaso.flujo = RemisionModelo.flujos<FlujoRemision>(conexion, TipoElemento.TRASPASO, traspaso.idTraspaso, Math.Max(1, traspasoDTO.numeroViaje)).FirstOrDefault();
+                traspaso.flujo = RemisionModelo.flujos<FlujoTraspaso>(conexion, TipoElemento.TRASPASO, traspaso.idTraspaso, Math.Max(1, traspasoDTO.numeroViaje)).FirstOrDefault();
                 return traspaso;
             }
         }
@@ -81,7 +81,7 @@ namespace Domain.Models
         }
 
         /// <summary>Adds trips up to the flow's numeroViaje, each still to configure; returns the first trip, or null when none was added.</summary>
-        public FlujoTraspaso replicarFlujo(FlujoRemision flujo, bool esFaltante)
+        public FlujoTraspaso replicarFlujo(FlujoTraspaso flujo, bool esFaltante)
         {
             using (var conexion = Conexion.abrir())
             {

@@ -1,8 +1,0 @@
-namespace Common.Entities
-{
-    public enum ClasificacionRevisionRapida
-    {
-        PREVENTIVO,
-        CORRECTIVO,
-    }
-}
