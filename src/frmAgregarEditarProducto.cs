@@ -1,6 +1,7 @@
 using Common.Cache;
 using Common.Entities;
 using Common.Utils;
+using Common.ValueObjects;
 using Domain.Models;
 using System;
 using System.Windows.Forms;
@@ -40,7 +41,7 @@ namespace Presentation.Formularios
                 txtPrecioVenta.Text = producto.precioVenta.ToString("N2");
                 txtCantidadVenta.Text = producto.cantidadVenta.ToString("N2");
                 txtPeso.Text = producto.peso.ToString();
-                chkActivo.Checked = producto.estatus;
+                chkActivo.Checked = producto.estatus == EstatusEntidad.Activo;
             }
             ShowDialog(owner);
             return resultado;
@@ -64,7 +65,7 @@ namespace Presentation.Formularios
             producto.precioVenta = double.Parse(txtPrecioVenta.Text);
             producto.cantidadVenta = double.Parse(txtCantidadVenta.Text);
             producto.peso = int.TryParse(txtPeso.Text, out int peso) ? peso : 0;
-            producto.estatus = chkActivo.Checked;
+            producto.estatus = chkActivo.Checked ? EstatusEntidad.Activo : EstatusEntidad.Inactivo;
             producto.movimientoSucursal = new MovimientoSucursal { usuarioModificacion = UsuarioLoginCache.username };
             long idGuardado = productoModelo.guardar(producto);
             if (idGuardado == 0)

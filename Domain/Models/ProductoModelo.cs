@@ -49,7 +49,7 @@ namespace Domain.Models
                 Producto producto = conexion.QueryFirstOrDefault<Producto>(
                     @"select p.idproducto, p.codigointerno, p.descripcion, p.descripcion2, p.cantidadventa, p.preciocompra, p.precioventa,
                       round(p.peso)::int as peso, coalesce(s.existencia, 0) as existencia, coalesce(s.reorden, 0) as reorden,
-                      coalesce(s.estatus, p.estatus) = 0 as estatus, coalesce(s.promedioventadiario, 0) as promedioventadiario
+                      coalesce(s.estatus, p.estatus) as estatus, coalesce(s.promedioventadiario, 0) as promedioventadiario
                       from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
                       where p.idproducto = @idProducto", new { idProducto, idSucursal });
                 if (producto != null)
@@ -108,7 +108,7 @@ namespace Domain.Models
                 {
                     producto.idProducto, codigoInterno = producto.codigoInterno.Trim(), producto.descripcion, descripcion2 = producto.descripcion2 ?? "",
                     producto.cantidadVenta, producto.precioCompra, producto.precioVenta, peso = (double)producto.peso,
-                    estatus = producto.estatus ? 0 : 1, usuario = producto.movimientoSucursal?.usuarioModificacion
+                    estatus = (int)producto.estatus, usuario = producto.movimientoSucursal?.usuarioModificacion
                 };
                 if (conexion.ExecuteScalar<bool>("select exists (select 1 from producto where codigointerno = @codigoInterno and idproducto <> @idProducto)", valores))
                 {

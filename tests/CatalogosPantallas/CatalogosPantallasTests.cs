@@ -39,11 +39,11 @@ namespace Tests.CatalogosPantallas
         {
             var modelo = new ProductoModelo();
             string codigo = DatosPantallas.unico("P");
-            long id = modelo.guardar(new Producto { codigoInterno = codigo, descripcion = "VARILLA", precioVenta = 10, estatus = true });
+            long id = modelo.guardar(new Producto { codigoInterno = codigo, descripcion = "VARILLA", precioVenta = 10, estatus = EstatusEntidad.Activo });
 
             Assert.True(id > 0);
-            Assert.Equal(0, modelo.guardar(new Producto { codigoInterno = codigo, descripcion = "OTRA", estatus = true }));
-            Assert.Equal(id, modelo.guardar(new Producto { idProducto = id, codigoInterno = codigo, descripcion = "VARILLA 3/8", estatus = true }));
+            Assert.Equal(0, modelo.guardar(new Producto { codigoInterno = codigo, descripcion = "OTRA", estatus = EstatusEntidad.Activo }));
+            Assert.Equal(id, modelo.guardar(new Producto { idProducto = id, codigoInterno = codigo, descripcion = "VARILLA 3/8", estatus = EstatusEntidad.Activo }));
             Assert.Equal("", modelo.catalogo(false).Single(p => p.idProducto == id.ToString()).tieneComentarios);
 
             modelo.guardarComentarios(id, "SE VENDE POR TRAMO");
@@ -114,7 +114,7 @@ namespace Tests.CatalogosPantallas
         [Fact]
         public void UnProveedorYaLigadoAlProductoSoloCambiaDePrecio()
         {
-            long idProducto = new ProductoModelo().guardar(new Producto { codigoInterno = DatosPantallas.unico("P"), descripcion = "ARENA", estatus = true });
+            long idProducto = new ProductoModelo().guardar(new Producto { codigoInterno = DatosPantallas.unico("P"), descripcion = "ARENA", estatus = EstatusEntidad.Activo });
             long idPersona = DatosPantallas.valor<long>("insert into persona (nombre) values ('MATERIALES SA') returning idpersona");
             long idProveedor = DatosPantallas.valor<long>("insert into proveedor (idpersona) values (@idPersona) returning idproveedor", new { idPersona });
             var modelo = new ProveedorProductoModelo();
