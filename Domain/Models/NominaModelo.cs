@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using Common.Entities;
 using Common.ValueObjects;
@@ -49,6 +50,25 @@ namespace Domain.Models
                     nomina.movimientos = conexion.Query<MovimientoNomina>("select * from movimientoNomina where idNomina = @idNomina order by idMovimientoNomina",
                         new { idNomina }).ToList();
                 return nomina;
+            }
+        }
+
+        /// <summary>
+        /// The period's payroll movements with their employee, as empleado / concepto / modo / monto / origen; modo is the
+        /// TipoMovimientoFinanciero's name, and monto is positive for an INGRESO and negative for an EGRESO.
+        /// </summary>
+        public DataTable movimientosNomina(long idNomina)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                var tabla = new DataTable();
+                tabla.Load(conexion.ExecuteReader(@"select trim(p.nombre || ' ' || p.apellidoPaterno || ' ' || p.apellidoMaterno) as empleado,
+                    coalesce(m.descripcionConcepto, m.codigoConcepto, '') as concepto, (@modos::text[])[m.modo + 1] as modo,
+                    case when m.modo = @egreso then -m.monto else m.monto end as monto, m.origen
+                    from movimientoNomina m left join empleado e on e.idEmpleado = m.idEmpleado left join persona p on p.idPersona = e.idPersona
+                    where m.idNomina = @idNomina order by 1, m.idMovimientoNomina",
+                    new { idNomina, modos = Enum.GetNames(typeof(TipoMovimientoFinanciero)), egreso = (int)TipoMovimientoFinanciero.EGRESO }));
+                return tabla;
             }
         }
 

@@ -1,3 +1,5 @@
+using System;
+using System.Data;
 using System.Linq;
 using Common.Entities;
 using Domain.Models;
@@ -22,6 +24,24 @@ namespace Tests.CatalogosPantallas
             Assert.Equal("NO ENCIENDE", guardada.descripcion);
             Assert.Equal(1, guardada.estatus);
             Assert.Equal(0, modelo.guardarFalla(new FallaGeneralTaller { codigoFalla = general, descripcion = "MOTOR" }, general));
+        }
+
+        [Fact]
+        public void LosMovimientosDeNominaRestanLasDeduccionesYNombranAlEmpleado()
+        {
+            long idPersona = DatosPantallas.valor<long>("insert into persona (nombre, apellidoPaterno) values ('PEDRO', 'RUIZ') returning idPersona");
+            long idEmpleado = DatosPantallas.valor<long>("insert into empleado (codigo, idPersona) values (@codigo, @idPersona) returning idEmpleado",
+                new { codigo = DatosPantallas.unico("E"), idPersona });
+            long idNomina = DatosPantallas.valor<long>(@"insert into nomina (fechaBase, idSucursal, fechaInicio, fechaFin, identificador, estatus)
+                values (now(), 1, now(), now(), 202650, 0) returning idNomina");
+            DatosPantallas.valor<int>(@"insert into movimientoNomina (idNomina, idEmpleado, descripcionConcepto, modo, monto, origen, idEntidad)
+                values (@idNomina, @idEmpleado, 'DIA EXTRA', 2, 300, 'DIA_EXTRA', 1), (@idNomina, @idEmpleado, 'AHORRO', 3, 100, 'AHORRO', 1) returning 1",
+                new { idNomina, idEmpleado });
+
+            DataRow[] filas = new NominaModelo().movimientosNomina(idNomina).Rows.Cast<DataRow>().ToArray();
+            Assert.All(filas, f => Assert.Equal("PEDRO RUIZ", f["empleado"]));
+            Assert.Equal(new[] { "INGRESO", "EGRESO" }, filas.Select(f => f["modo"].ToString()));
+            Assert.Equal(200d, filas.Sum(f => Convert.ToDouble(f["monto"])));
         }
     }
 }
