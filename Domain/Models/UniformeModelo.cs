@@ -19,6 +19,36 @@ namespace Domain.Models
                 return conexion.Query<Uniforme>(selectUniforme + " order by u.codigo").ToList();
         }
 
+        /// <summary>
+        /// Moves the quantity from the stock of the uniform's product at the branch to the uniform's own stock. False, with
+        /// nothing moved, when the quantity is not positive, the uniform has no product or the product's stock is short.
+        /// </summary>
+        public bool traspasar(long idUniforme, double cantidad, long idSucursal)
+        {
+            if (cantidad <= 0)
+            {
+                return false;
+            }
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Open();
+                using (var transaccion = conexion.BeginTransaction())
+                {
+                    int productos = conexion.Execute(@"update productoSucursal ps set existencia = ps.existencia - @cantidad from uniforme u
+                        where u.idUniforme = @idUniforme and ps.idProducto = u.idProducto and ps.idSucursal = @idSucursal and ps.existencia >= @cantidad",
+                        new { idUniforme, cantidad, idSucursal }, transaccion);
+                    if (productos == 0)
+                    {
+                        return false;
+                    }
+                    conexion.Execute("update uniforme set existencia = existencia + @cantidad, fechaModificacion = now() where idUniforme = @idUniforme",
+                        new { idUniforme, cantidad }, transaccion);
+                    transaccion.Commit();
+                    return true;
+                }
+            }
+        }
+
         public Uniforme uniformePorId(long idUniforme)
         {
             using (var conexion = Conexion.abrir())

@@ -43,5 +43,20 @@ namespace Tests.CatalogosPantallas
             Assert.Equal(new[] { "INGRESO", "EGRESO" }, filas.Select(f => f["modo"].ToString()));
             Assert.Equal(200d, filas.Sum(f => Convert.ToDouble(f["monto"])));
         }
+
+        [Fact]
+        public void ElTraspasoPasaExistenciaDelProductoAlUniformeSoloSiAlcanza()
+        {
+            long idProducto = DatosPantallas.valor<long>("insert into producto (codigoInterno, descripcion) values (@codigo, 'PLAYERA') returning idProducto",
+                new { codigo = DatosPantallas.unico("P") });
+            DatosPantallas.valor<int>("insert into productoSucursal (idProducto, idSucursal, existencia) values (@idProducto, 1, 10) returning 1", new { idProducto });
+            var modelo = new UniformeModelo();
+            long idUniforme = modelo.guardar(new Uniforme { codigo = DatosPantallas.unico("U"), descripcion = "PLAYERA", idProducto = idProducto, existencia = 2 });
+
+            Assert.False(modelo.traspasar(idUniforme, 11, 1));
+            Assert.True(modelo.traspasar(idUniforme, 4, 1));
+            Assert.Equal(6d, modelo.uniformePorId(idUniforme).existencia);
+            Assert.Equal(6d, DatosPantallas.valor<double>("select existencia from productoSucursal where idProducto = @idProducto and idSucursal = 1", new { idProducto }));
+        }
     }
 }
