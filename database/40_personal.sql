@@ -460,3 +460,15 @@ create table estructuraSucursal (
     usuarioModificacion text,
     fechaModificacion timestamp not null default now()
 );
+
+-- Employee loans (frmPrestamoEmpleado); their instalments are movimientoPrestamo rows.
+create table prestamo (
+    idPrestamo bigserial primary key,
+    idEmpleado bigint not null,
+    idSucursal bigint,
+    monto double precision not null default 0,
+    descripcion text,
+    fechaPrestamo timestamp not null default now(),
+    usuarioCreacion text,
+    fechaCreacion timestamp not null default now()
+);

@@ -94,7 +94,7 @@ namespace Domain.Models
 
         /// <summary>
         /// Computes the period's payroll movements (all employees of its branch, or only idEmpleado): the
-        /// approved consumos' instalments that fall in the period are deducted (EGRESO) and marked processed, approved
+        /// approved consumos' and the loans' instalments that fall in the period are deducted (EGRESO) and marked processed, approved
         /// savings are deducted and added to what each plan has saved, extra days sent to payroll and
         /// vacations or disabilities paid in the period are perceptions (INGRESO). Returns the number of movements.
         /// </summary>
@@ -124,6 +124,11 @@ namespace Domain.Models
                             where c.idSucursal = @idSucursal and c.estatus = @aprobado and m.estatus in (@registrado, @pendiente, @procesado)
                             and m.fechaInicial::date between @fechaInicio::date and @fechaFin::date and (@idEmpleado = 0 or c.idEmpleado = @idEmpleado);
                         insert into movimientoNomina (idNomina, idEmpleado, codigoConcepto, descripcionConcepto, modo, monto, origen, idEntidad)
+                            select @idNomina, p.idEmpleado, null, 'PRESTAMO', @egreso, m.montoCobrar, 'PRESTAMO', m.idMovimientoPrestamo
+                            from movimientoPrestamo m join prestamo p on p.idPrestamo = m.idPrestamo
+                            where p.idSucursal = @idSucursal and m.estatus in (@registrado, @pendiente, @procesado)
+                            and m.fechaInicial::date between @fechaInicio::date and @fechaFin::date and (@idEmpleado = 0 or p.idEmpleado = @idEmpleado);
+                        insert into movimientoNomina (idNomina, idEmpleado, codigoConcepto, descripcionConcepto, modo, monto, origen, idEntidad)
                             select @idNomina, a.idEmpleado, null, 'AHORRO', @egreso, a.montoAhorro, 'AHORRO', a.idAhorro from ahorro a
                             where a.idSucursal = @idSucursal and a.estatus = @ahorroAprobado and (@idEmpleado = 0 or a.idEmpleado = @idEmpleado);
                         insert into movimientoNomina (idNomina, idEmpleado, codigoConcepto, descripcionConcepto, modo, monto, origen, idEntidad)
@@ -137,6 +142,8 @@ namespace Domain.Models
                             and v.fechaPago::date between @fechaInicio::date and @fechaFin::date and (@idEmpleado = 0 or v.idEmpleado = @idEmpleado);
                         update movimientoConsumo set estatus = @procesado from movimientoNomina m
                             where m.idNomina = @idNomina and m.origen = 'CONSUMO' and m.idEntidad = movimientoConsumo.idMovimientoConsumo;
+                        update movimientoPrestamo set estatus = @procesado from movimientoNomina m
+                            where m.idNomina = @idNomina and m.origen = 'PRESTAMO' and m.idEntidad = movimientoPrestamo.idMovimientoPrestamo;
                         update ahorro a set montoAhorrado = a.montoAhorrado + m.monto, fechaUltimoMovimiento = now() from movimientoNomina m
                             where m.idNomina = @idNomina and m.origen = 'AHORRO' and m.idEntidad = a.idAhorro and (@idEmpleado = 0 or m.idEmpleado = @idEmpleado);",
                         valores, transaccion);

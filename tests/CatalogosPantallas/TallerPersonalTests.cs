@@ -58,5 +58,31 @@ namespace Tests.CatalogosPantallas
             Assert.Equal(6d, modelo.uniformePorId(idUniforme).existencia);
             Assert.Equal(6d, DatosPantallas.valor<double>("select existencia from productoSucursal where idProducto = @idProducto and idSucursal = 1", new { idProducto }));
         }
+
+        [Fact]
+        public void ElPrestamoSePagaEnAbonosSemanalesQueLaNominaDescuenta()
+        {
+            var inicio = new DateTime(2026, 3, 2);
+            var pagos = PrestamoModelo.calcularAmortizacion(1000, 300, inicio, "ADMIN");
+            Assert.Equal(new[] { 300d, 300d, 300d, 100d }, pagos.Select(p => p.montoCobrar));
+            Assert.Equal(0d, pagos.Last().montoFinal);
+            Assert.Equal(inicio.AddDays(21), pagos.Last().fechaInicial);
+            Assert.Equal(inicio.AddDays(27), pagos.Last().fechaFinal);
+
+            long idSucursal = DatosPantallas.valor<long>("select 1000000 + (random() * 1000000000)::bigint");
+            long idEmpleado = DatosPantallas.valor<long>("insert into empleado (codigo, idSucursal) values (@codigo, @idSucursal) returning idEmpleado",
+                new { codigo = DatosPantallas.unico("E"), idSucursal });
+            var modelo = new PrestamoModelo();
+            long idPrestamo = modelo.guardar(new Prestamo { idEmpleado = idEmpleado, monto = 1000, fechaPrestamo = inicio, movimientos = pagos }, idSucursal, "ADMIN");
+            var nomina = new Nomina { fechaInicio = inicio.AddDays(7), fechaFin = inicio.AddDays(13), sucursal = new Sucursal { idSucursal = idSucursal } };
+            nomina.idNomina = DatosPantallas.valor<long>(@"insert into nomina (fechaBase, idSucursal, fechaInicio, fechaFin, identificador, estatus)
+                values (@fechaInicio, @idSucursal, @fechaInicio, @fechaFin, 202610, 0) returning idNomina", new { nomina.fechaInicio, idSucursal, nomina.fechaFin });
+
+            Assert.Equal(1, new NominaModelo().procesarNomina(nomina, 0));
+            DataRow prestamo = modelo.prestamosEmpleado(idEmpleado).Rows.Cast<DataRow>().Single();
+            Assert.Equal(300d, Convert.ToDouble(prestamo["pagado"]));
+            Assert.Equal(700d, Convert.ToDouble(prestamo["saldo"]));
+            Assert.Equal(-300d, Convert.ToDouble(new NominaModelo().movimientosNomina(nomina.idNomina).Rows[0]["monto"]));
+        }
     }
 }
