@@ -30,7 +30,7 @@ namespace Presentation.Formularios
         /// branch) for that shipment. When nothing is found, the tuple comes from a DTO with existe
         /// = false and default ids.
         /// </summary>
-        private (bool, bool, string, long, string) validarEnvioExistente(bool mostrarMensaje, TipoEnvio tipoEnvio, bool esCancelar = false)
+        private (bool, bool, string, long, string) validarEnvioExistente(bool mostrarMensaje, TipoEnvio tipoEnvio = TipoEnvio.NINGUNO, bool esCancelar = false)
         {
             EnvioDTO envioBusqueda = new EnvioDTO
             {

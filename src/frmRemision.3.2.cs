@@ -566,7 +566,7 @@ namespace Presentation.Formularios
         /// </summary>
         /// <param name="codigoInterno">Código interno/descripción generado por el usuario</param>
         /// <returns>true si el proceso se realizó exitosamente, false en caso contrario</returns>
-        public bool buscarProducto(string codigoInterno, bool vieneDeCodigo, bool vieneDeRegreso, IncidenciaCliente incidenciaCliente)
+        public bool buscarProducto(string codigoInterno, bool vieneDeCodigo, bool vieneDeRegreso, IncidenciaCliente incidenciaCliente = null)
         {
             Mensajes.mostrarOcultarMensaje(false, lblMensaje, "", Color.DarkRed);
 
@@ -748,7 +748,7 @@ namespace Presentation.Formularios
             return true;
         }
 
-        private void validarEnvios(bool calcularTotales)
+        private void validarEnvios(bool calcularTotales = false)
         {
             // The flag is reset on every call, so it is true only when this pass added the fee.
             aplicarFlete = false;

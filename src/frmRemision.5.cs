@@ -286,7 +286,7 @@ namespace Presentation.Formularios
 
         private void btnPdf_Click(object sender, EventArgs e)
         {
-            imprimir(true, chkMontosCeros.Checked);
+            imprimir(true, chkMontosCeros.Checked, true, false);
         }
 
         private void btnCotizar_Click(object sender, EventArgs e)
@@ -690,7 +690,7 @@ namespace Presentation.Formularios
             if (domicilioEncontrado != null)
             {
                 remision.domicilio = domicilioEncontrado;
-                regresarCliente(remision.cliente, domicilioEncontrado);
+                regresarCliente(remision.cliente, domicilioEncontrado, false);
 
                 if (remision.idRemision > 0)
                 {

@@ -541,7 +541,7 @@ namespace Presentation.Formularios
             // Branch 100040 uses three authorization levels and every other branch uses the
             // default. The solicitar flag lets the authorization return a pending cancellation
             // request, which is marked as applied further down.
-            Common.Objetos.CancelacionDTO a = autorizar("VEN_REM_CANCELAR", solicitar: true, tresNiveles: Common.Cache.UsuarioLoginCache.sucursalActual.idSucursal == 100040L,
+            Common.Objetos.CancelacionDTO a = autorizar("VEN_REM_CANCELAR", requiereComentarios: true, requiereUsuarioSolicita: Common.Cache.UsuarioLoginCache.sucursalActual.idSucursal == 100040L,
                 true);
 
             // Denial or dismissal leaves the note untouched. None of the fields below are changed

@@ -55,6 +55,17 @@ namespace Domain.Models
             }
         }
 
+        /// <summary>How many registered remisiones of the customer came from a branch other than the one given.</summary>
+        public int remisionesSucursalPorCliente(long idCliente, long idSucursal)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return conexion.ExecuteScalar<int>(@"select count(*) from remisionSucursal rs join remision r on r.idRemision = rs.idRemision
+                    where r.idCliente = @idCliente and rs.idSucursalOrigen <> @idSucursal",
+                    new { idCliente, idSucursal });
+            }
+        }
+
         /// <summary>Registered remisiones of every branch since the date, newest first.</summary>
         public IEnumerable<RemisionSucursal> remisionesSucursal(DateTime fecha, TipoConexion tipoConexion)
         {

@@ -229,6 +229,21 @@ namespace Domain.Models
             }
         }
 
+        /// <summary>
+        /// Changes the Sunday delivery flag and the delivery date; the freight amount moves to the column of the flag
+        /// (envioDomingo on Sundays, envio otherwise). Returns the rows changed.
+        /// </summary>
+        public int cambiarDatos(long idRemision, bool fleteDomingo, DateTime entrega)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return conexion.Execute(@"update remision set fleteDomingo = @fleteDomingo,
+                    envio = case when @fleteDomingo then 0 else envio + envioDomingo end,
+                    envioDomingo = case when @fleteDomingo then envio + envioDomingo else 0 end,
+                    entrega = @entrega, fechaEntrega = @entrega where idRemision = @idRemision", new { idRemision, fleteDomingo, entrega });
+            }
+        }
+
         /// <summary>Stores a comment (a new one, or the text of an existing one); returns its id.</summary>
         public int guardarComentarios(ComentarioRemision comentario)
         {
