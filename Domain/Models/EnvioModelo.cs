@@ -286,5 +286,22 @@ namespace Domain.Models
                         envio.observacionesEntrega, envio.kmInicial, envio.kmFinal, envio.llegadaCliente, envio.salidaCliente });
             }
         }
+
+        /// <summary>The shipments of the branch that the driver (0: none) delivered on the day, with their remisión and customer.</summary>
+        public DataTable entregasChofer(long idChofer, DateTime fecha, long idSucursal)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                var entregas = new DataTable();
+                entregas.Load(conexion.ExecuteReader(@"select coalesce(r.consecutivo, e.consecutivo) as consecutivo, e.numeroViaje as ""numeroViaje"",
+                        trim(coalesce(p.nombre || ' ' || p.apellidoPaterno || ' ' || p.apellidoMaterno, '')) as cliente, e.estatus,
+                        e.fechaEntregado as ""fechaEntregado"", e.total
+                    from envio e left join remision r on r.idRemision = e.idRemision left join cliente c on c.idCliente = r.idCliente
+                    left join persona p on p.idPersona = c.idPersona
+                    where coalesce(e.idChofer, 0) = @idChofer and e.idSucursalOrigen = @idSucursal and e.fechaEntregado >= @dia and e.fechaEntregado < @siguiente
+                    order by e.fechaEntregado", new { idChofer, idSucursal, dia = fecha.Date, siguiente = fecha.Date.AddDays(1) }));
+                return entregas;
+            }
+        }
     }
 }

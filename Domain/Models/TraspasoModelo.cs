@@ -90,5 +90,15 @@ namespace Domain.Models
                 return RemisionModelo.flujos<FlujoTraspaso>(conexion, TipoElemento.TRASPASO, idTraspaso, 1).FirstOrDefault();
             }
         }
+
+        /// <summary>The products of the traspaso, in the order they were captured.</summary>
+        public List<ProductoTraspaso> productosTraspaso(long idTraspaso)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                return conexion.Query<ProductoTraspaso>("select * from productoTraspaso where idTraspaso = @idTraspaso order by idProductoTraspaso",
+                    new { idTraspaso }).ToList();
+            }
+        }
     }
 }
