@@ -30,7 +30,7 @@ namespace Domain.Models
                 return conexion.Query<CatalogoProducto>(
                     @"select p.idproducto::text as idproducto, p.codigointerno, p.descripcion, p.descripcion2, p.preciocompra, p.precioventa,
                       coalesce(s.existencia, 0) as existencia, coalesce(s.ubicacion, '') as zona,
-                      case when exists (select 1 from promocion pr where pr.productobase = p.idproducto and pr.activa) then 'SI' else '' end as ""tienePromo"",
+                      case when exists (select 1 from promocion pr where pr.idproductobase = p.idproducto and pr.activa) then 'SI' else '' end as ""tienePromo"",
                       exists (select 1 from paquete pq where pq.codigo = p.codigointerno) as ""esPaquete"", p.fechamodificacion, p.peso
                       from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
                       where (not @soloActivos or p.estatus = 0) order by p.codigointerno",
@@ -74,7 +74,7 @@ namespace Domain.Models
                     @"select p.idproducto, p.codigointerno, p.descripcion, 1.0 as cantidad, p.precioventa, p.iva,
                       coalesce(p.idproductoreferencia, p.idproducto) as productoreferencia, p.cantidadventa, p.preciocompra, p.peso,
                       coalesce(s.existencia, 0) as existencia, 0::bigint as idincidenciacliente, 0 as consecutivopromocion,
-                      (select count(*) from promocion pr where pr.productobase = p.idproducto and pr.activa)::int as cuantaspromociones
+                      (select count(*) from promocion pr where pr.idproductobase = p.idproducto and pr.activa)::int as cuantaspromociones
                       from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
                       where upper(p.codigointerno) = upper(@codigoInterno) and p.estatus = 0",
                     new { codigoInterno = codigoInterno?.Trim(), idSucursal = sucursalSesion });

@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Common.Cache;
+using Common.Entities;
+using Common.ValueObjects;
+using Dapper;
+using Domain.Models;
+using Npgsql;
+using Presentation.Formularios;
+using Xunit;
+
+namespace Tests.Remisiones
+{
+    /// <summary>
+    /// The sales-order job through frmRemision itself: a customer and a product are filled through the callbacks the
+    /// customer and product screens use, and the generate button is run with its confirmation answered yes.
+    /// </summary>
+    public class RemisionFormularioTests
+    {
+        private static T valor<T>(string sql, object parametros = null)
+        {
+            using (var conexion = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["conexion"].ConnectionString))
+                return conexion.ExecuteScalar<T>(sql, parametros);
+        }
+
+        private static object campo(Form form, string nombre) =>
+            form.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
+        [Fact]
+        public void GenerarRemisionGuardaElPedidoDelClienteConSusProductos()
+        {
+            string codigo = "REM" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            long idPersona = valor<long>("insert into persona (nombre, apellidopaterno, idtipopersona) values (@codigo, 'PRUEBA', 1) returning idpersona", new { codigo });
+            long idCliente = valor<long>("insert into cliente (idpersona, telefono) values (@idPersona, '3300000000') returning idcliente", new { idPersona });
+            long idColonia = valor<long>("insert into colonia (descripcion, idestado, idmunicipio, parametro, flete) values (@codigo, 14, 1, 0, 50) returning idcolonia", new { codigo });
+            long idDomicilio = valor<long>(@"insert into domicilio (idpersona, calle, numero, idestado, idmunicipio, idcolonia, esprincipal, recibe)
+                values (@idPersona, 'AV. PRUEBA', '10', 14, 1, @idColonia, 1, 'ANA') returning iddomicilio", new { idPersona, idColonia });
+            long idProducto = valor<long>("insert into producto (codigointerno, descripcion, precioventa, iva) values (@codigo, 'ANDAMIO DE PRUEBA', 116, 0.16) returning idproducto", new { codigo });
+            valor<int>("insert into productosucursal (idproducto, idsucursal, existencia) values (@idProducto, 1, 10)", new { idProducto });
+
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1, abreviatura = "MAT", descripcion = "MATRIZ" };
+            UsuarioLoginCache.username = "PRUEBA";
+            UsuarioLoginCache.atiende = "PRUEBA";
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+            UsuarioLoginCache.permisos = new List<string> { "VEN_REM_GEN_REM", "VEN_REM_COTIZA", "VEN_REM_IMPRIMIR" };
+
+            var form = new frmRemision();
+            // Every question the save asks (MessageBox or frmAlerta) is answered yes as soon as it shows.
+            var respuesta = new Timer { Interval = 100 };
+            respuesta.Tick += (s, e) =>
+            {
+                foreach (Form abierta in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (abierta != form && abierta.Modal)
+                    {
+                        abierta.DialogResult = DialogResult.Yes;
+                    }
+                }
+            };
+            try
+            {
+                form.Show();
+                form.regresarCliente(new ClienteModelo().clientePorId(idCliente), new DomicilioModelo().domicilioPorId(idDomicilio), true);
+                form.buscarProducto(codigo, false);
+                ((TextBox)campo(form, "txtAtiende")).Text = "PRUEBA";
+                ((ComboBox)campo(form, "cboCanal")).SelectedItem = CanalVenta.MOSTRADOR;
+                DateTime entrega = DateTime.Today.AddDays(1).AddHours(12);
+                if (entrega.DayOfWeek == DayOfWeek.Sunday) entrega = entrega.AddDays(1);
+                ((DateTimePicker)campo(form, "txtFechaEntrega")).Value = entrega;
+
+                respuesta.Start();
+                form.GetType().GetMethod("btnGenerarRemision_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            finally
+            {
+                respuesta.Stop();
+                form.Close();
+            }
+
+            long idRemision = valor<long>("select coalesce(max(idremision), 0) from remision where idcliente = @idCliente", new { idCliente });
+            Assert.True(idRemision > 0);
+            Assert.Equal(idDomicilio, valor<long>("select iddomicilio from remision where idremision = @idRemision", new { idRemision }));
+            Assert.Equal(116.0, valor<double>("select total from remision where idremision = @idRemision", new { idRemision }));
+            Assert.Equal("PRUEBA", valor<string>("select atiende from remision where idremision = @idRemision", new { idRemision }));
+            Assert.Equal(1.0, valor<double>("select cantidad from productoremision where idremision = @idRemision and idproducto = @idProducto", new { idRemision, idProducto }));
+        }
+    }
+}
