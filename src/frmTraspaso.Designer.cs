@@ -1,0 +1,152 @@
+namespace Presentation.Formularios
+{
+    partial class frmTraspaso
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.lblConsecutivo = new System.Windows.Forms.Label();
+            this.txtConsecutivo = new System.Windows.Forms.TextBox();
+            this.lblEstatus = new System.Windows.Forms.Label();
+            this.dgvProductos = new System.Windows.Forms.DataGridView();
+            this.lblTotales = new System.Windows.Forms.Label();
+            this.colCodigo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDescripcion = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colCantidad = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colPrecio = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colPeso = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvProductos)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lblConsecutivo
+            // 
+            this.lblConsecutivo.Location = new System.Drawing.Point(12, 15);
+            this.lblConsecutivo.Size = new System.Drawing.Size(80, 20);
+            this.lblConsecutivo.Name = "lblConsecutivo";
+            this.lblConsecutivo.TabIndex = 0;
+            this.lblConsecutivo.Text = "Traspaso";
+            // 
+            // txtConsecutivo
+            // 
+            this.txtConsecutivo.Location = new System.Drawing.Point(98, 12);
+            this.txtConsecutivo.Size = new System.Drawing.Size(120, 20);
+            this.txtConsecutivo.Name = "txtConsecutivo";
+            this.txtConsecutivo.TabIndex = 1;
+            this.txtConsecutivo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtConsecutivo_KeyDown);
+            this.txtConsecutivo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtConsecutivo_KeyPress);
+            // 
+            // lblEstatus
+            // 
+            this.lblEstatus.Location = new System.Drawing.Point(230, 12);
+            this.lblEstatus.Size = new System.Drawing.Size(558, 25);
+            this.lblEstatus.Name = "lblEstatus";
+            this.lblEstatus.TabIndex = 2;
+            this.lblEstatus.Text = "";
+            this.lblEstatus.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Bold);
+            // 
+            // dgvProductos
+            // 
+            this.dgvProductos.Location = new System.Drawing.Point(12, 45);
+            this.dgvProductos.Size = new System.Drawing.Size(776, 380);
+            this.dgvProductos.Name = "dgvProductos";
+            this.dgvProductos.TabIndex = 3;
+            this.dgvProductos.AllowUserToAddRows = false;
+            this.dgvProductos.AllowUserToDeleteRows = false;
+            this.dgvProductos.RowHeadersVisible = false;
+            this.dgvProductos.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colCodigo,
+            this.colDescripcion,
+            this.colCantidad,
+            this.colPrecio,
+            this.colTotal,
+            this.colPeso});
+            this.dgvProductos.ReadOnly = true;
+            this.dgvProductos.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            // 
+            // lblTotales
+            // 
+            this.lblTotales.Location = new System.Drawing.Point(12, 432);
+            this.lblTotales.Size = new System.Drawing.Size(776, 40);
+            this.lblTotales.Name = "lblTotales";
+            this.lblTotales.TabIndex = 4;
+            this.lblTotales.Text = "";
+            this.lblTotales.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Bold);
+            this.lblTotales.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblTotales.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            // 
+            // colCodigo
+            // 
+            this.colCodigo.Name = "colCodigo";
+            this.colCodigo.HeaderText = "Código";
+            // 
+            // colDescripcion
+            // 
+            this.colDescripcion.Name = "colDescripcion";
+            this.colDescripcion.HeaderText = "Descripción";
+            this.colDescripcion.Width = 300;
+            // 
+            // colCantidad
+            // 
+            this.colCantidad.Name = "colCantidad";
+            this.colCantidad.HeaderText = "Cantidad";
+            // 
+            // colPrecio
+            // 
+            this.colPrecio.Name = "colPrecio";
+            this.colPrecio.HeaderText = "Precio";
+            // 
+            // colTotal
+            // 
+            this.colTotal.Name = "colTotal";
+            this.colTotal.HeaderText = "Total";
+            // 
+            // colPeso
+            // 
+            this.colPeso.Name = "colPeso";
+            this.colPeso.HeaderText = "Peso";
+            // 
+            // frmTraspaso
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(800, 480);
+            this.Controls.Add(this.lblConsecutivo);
+            this.Controls.Add(this.txtConsecutivo);
+            this.Controls.Add(this.lblEstatus);
+            this.Controls.Add(this.dgvProductos);
+            this.Controls.Add(this.lblTotales);
+            this.KeyPreview = true;
+            this.Name = "frmTraspaso";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Traspaso";
+            this.Load += new System.EventHandler(this.frmTraspaso_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmTraspaso_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvProductos)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.Label lblConsecutivo;
+        private System.Windows.Forms.TextBox txtConsecutivo;
+        private System.Windows.Forms.Label lblEstatus;
+        private System.Windows.Forms.DataGridView dgvProductos;
+        private System.Windows.Forms.Label lblTotales;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCodigo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDescripcion;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCantidad;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPrecio;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPeso;
+    }
+}
