@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using Common.Entities;
 using Common.ValueObjects;
@@ -36,6 +38,43 @@ namespace Domain.Models
             using (var conexion = Conexion.abrir())
             {
                 MovimientoSucursalModelo.registrar(conexion, paquete.movimientoSucursal, paquete.movimientoSucursal?.idEntidad ?? 0);
+            }
+        }
+
+        /// <summary>Every package with how many products it holds, by code.</summary>
+        public DataTable listaPaquetes()
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                var paquetes = new DataTable();
+                paquetes.Load(conexion.ExecuteReader(@"select p.idPaquete as ""idPaquete"", p.codigo, coalesce(p.descripcion, '') as descripcion,
+                    (select count(*) from productoPaquete pp where pp.idPaquete = p.idPaquete) as productos from paquete p order by p.codigo"));
+                return paquetes;
+            }
+        }
+
+        /// <summary>Stores a new package (idPaquete 0) or the changes of one, with its products in place of the ones it had; returns its id.</summary>
+        public long guardar(long idPaquete, string codigo, string descripcion, List<ProductoPaquete> productos)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Open();
+                using (var transaccion = conexion.BeginTransaction())
+                {
+                    idPaquete = idPaquete > 0
+                        ? conexion.ExecuteScalar<long>("update paquete set codigo = @codigo, descripcion = @descripcion where idPaquete = @idPaquete returning idPaquete",
+                            new { idPaquete, codigo, descripcion }, transaccion)
+                        : conexion.ExecuteScalar<long>("insert into paquete (codigo, descripcion) values (@codigo, @descripcion) returning idPaquete",
+                            new { codigo, descripcion }, transaccion);
+                    conexion.Execute("delete from productoPaquete where idPaquete = @idPaquete", new { idPaquete }, transaccion);
+                    foreach (ProductoPaquete producto in productos)
+                    {
+                        conexion.Execute("insert into productoPaquete (idPaquete, codigo, cantidad) values (@idPaquete, @codigo, @cantidad)",
+                            new { idPaquete, producto.codigo, producto.cantidad }, transaccion);
+                    }
+                    transaccion.Commit();
+                    return idPaquete;
+                }
             }
         }
     }
