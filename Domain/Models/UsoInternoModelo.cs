@@ -1,3 +1,5 @@
+using System;
+using System.Data;
 using System.Linq;
 using Common.Entities;
 using Common.ValueObjects;
@@ -51,6 +53,21 @@ namespace Domain.Models
                     p.cantidad * p.precio as importe from productoUsoInterno p join usoInterno u on u.idUsoInterno = p.idUsoInterno
                     where u.consecutivo = @consecutivo and u.tipo = @tipo and u.idSucursal = @idSucursal order by p.idProductoUsoInterno", datos).ToList();
                 return usoInterno;
+            }
+        }
+    
+
+        /// <summary>The branch's internal uses of the type since the date, newest first, with how many products each holds.</summary>
+        public DataTable lista(TipoUsoInterno tipo, long idSucursal, DateTime desde)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                var usos = new DataTable();
+                usos.Load(conexion.ExecuteReader(@"select u.consecutivo, u.fechaCreacion as ""fechaCreacion"", coalesce(a.descripcion, '') as area, u.solicita,
+                    (select count(*) from productoUsoInterno p where p.idUsoInterno = u.idUsoInterno) as productos, u.total
+                    from usoInterno u left join area a on a.idArea = u.idArea where u.tipo = @tipo and u.idSucursal = @idSucursal and u.fechaCreacion >= @desde
+                    order by u.consecutivo desc", new { tipo = (int)tipo, idSucursal, desde = desde.Date }));
+                return usos;
             }
         }
     }
