@@ -38,18 +38,19 @@ namespace Tests.Remisiones
                 return conexion.ExecuteScalar<T>(sql, parametros);
         }
 
-        /// <summary>Runs the action on the first modal window that opens, then lets the caller's ShowDialog return.</summary>
-        private static void responder(Action<Form> accion)
+        /// <summary>Runs the action on the dialog of type T once it shows modally; disposing the timer stops the wait.</summary>
+        private static Timer responder<T>(Action<T> accion) where T : Form
         {
             var reloj = new Timer { Interval = 100 };
             reloj.Tick += (s, e) =>
             {
-                Form dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
                 if (dialogo == null) return;
                 reloj.Stop();
                 accion(dialogo);
             };
             reloj.Start();
+            return reloj;
         }
 
         [Fact]
@@ -174,7 +175,7 @@ namespace Tests.Remisiones
                 }
             };
             string mensaje = null;
-            responder(dialogo =>
+            using (responder<frmProductosEnvio>(dialogo =>
             {
                 var grid = (DataGridView)dialogo.Controls["dgvProductos"];
                 grid.Rows[0].Cells["colEnviar"].Value = "5";
@@ -183,9 +184,10 @@ namespace Tests.Remisiones
                 grid.Rows[0].Cells["colEnviar"].Value = "1";
                 grid.Rows[1].Cells["colEnviar"].Value = "0";
                 ((Button)dialogo.Controls["btnAceptar"]).PerformClick();
-            });
-
-            Assert.True(new frmProductosEnvio().inicializar(envio, null, 1));
+            }))
+            {
+                Assert.True(new frmProductosEnvio().inicializar(envio, null, 1));
+            }
 
             Assert.Contains("entre 0 y 4", mensaje);
             ProductoRemision enviado = envio.productosEnvio.Single();
@@ -199,16 +201,18 @@ namespace Tests.Remisiones
         {
             Func<string, string, string, (bool, string)> autorizar = (permiso, password, motivo) =>
             {
-                responder(dialogo =>
+                using (responder<frmConfirmarAccion>(dialogo =>
                 {
                     dialogo.Controls["txtUsuario"].Text = "ADMIN";
                     dialogo.Controls["txtPassword"].Text = password;
                     dialogo.Controls["txtMotivo"].Text = motivo;
                     ((Button)dialogo.Controls["btnAutorizar"]).PerformClick();
                     if (dialogo.Visible) dialogo.Close();
-                });
-                var resultado = new frmConfirmarAccion().confirmarAccion(permiso, true, null);
-                return (resultado.autorizado, resultado.usuario);
+                }))
+                {
+                    var resultado = new frmConfirmarAccion().confirmarAccion(permiso, true, null);
+                    return (resultado.autorizado, resultado.usuario);
+                }
             };
 
             Assert.Equal((true, "ADMIN"), autorizar("VEN_REM_CANCELAR", "admin", "CLIENTE"));
