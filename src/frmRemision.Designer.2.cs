@@ -202,7 +202,7 @@ namespace Presentation.Formularios
             // layoutBotones
             // 
             this.layoutBotones.Location = new System.Drawing.Point(0, 180);
-            this.layoutBotones.Size = new System.Drawing.Size(1180, 40);
+            this.layoutBotones.Size = new System.Drawing.Size(1180, 72);
             this.layoutBotones.Name = "layoutBotones";
             this.layoutBotones.TabIndex = 2;
             this.layoutBotones.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -236,7 +236,7 @@ namespace Presentation.Formularios
             // 
             // flpAnuncios
             // 
-            this.flpAnuncios.Location = new System.Drawing.Point(0, 222);
+            this.flpAnuncios.Location = new System.Drawing.Point(0, 254);
             this.flpAnuncios.Size = new System.Drawing.Size(1180, 26);
             this.flpAnuncios.Name = "flpAnuncios";
             this.flpAnuncios.TabIndex = 3;
@@ -324,6 +324,7 @@ namespace Presentation.Formularios
             this.imgEstatus.Size = new System.Drawing.Size(36, 36);
             this.imgEstatus.Name = "imgEstatus";
             this.imgEstatus.TabIndex = 13;
+            this.imgEstatus.Enabled = false;
             this.imgEstatus.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
             // lblCintaVacia
@@ -419,6 +420,7 @@ namespace Presentation.Formularios
             this.txtAtiende.Size = new System.Drawing.Size(130, 20);
             this.txtAtiende.Name = "txtAtiende";
             this.txtAtiende.TabIndex = 25;
+            this.txtAtiende.Enabled = false;
             // 
             // lblZona
             // 
@@ -557,6 +559,7 @@ namespace Presentation.Formularios
             this.chkEnvioExpress.Name = "chkEnvioExpress";
             this.chkEnvioExpress.TabIndex = 42;
             this.chkEnvioExpress.Text = "Express";
+            this.chkEnvioExpress.Enabled = false;
             // 
             // chkEnvioDomingo
             // 
@@ -573,6 +576,7 @@ namespace Presentation.Formularios
             this.chkEnvioCredito.Name = "chkEnvioCredito";
             this.chkEnvioCredito.TabIndex = 44;
             this.chkEnvioCredito.Text = "Crédito";
+            this.chkEnvioCredito.Enabled = false;
             // 
             // chkMejoravit
             // 
@@ -581,6 +585,7 @@ namespace Presentation.Formularios
             this.chkMejoravit.Name = "chkMejoravit";
             this.chkMejoravit.TabIndex = 45;
             this.chkMejoravit.Text = "Mejoravit";
+            this.chkMejoravit.Enabled = false;
             // 
             // chkTransferencia
             // 
@@ -589,6 +594,7 @@ namespace Presentation.Formularios
             this.chkTransferencia.Name = "chkTransferencia";
             this.chkTransferencia.TabIndex = 46;
             this.chkTransferencia.Text = "Transferencia";
+            this.chkTransferencia.Enabled = false;
             // 
             // chkEquipoDeSeguridad
             // 
@@ -597,6 +603,7 @@ namespace Presentation.Formularios
             this.chkEquipoDeSeguridad.Name = "chkEquipoDeSeguridad";
             this.chkEquipoDeSeguridad.TabIndex = 47;
             this.chkEquipoDeSeguridad.Text = "Eq. Seg.";
+            this.chkEquipoDeSeguridad.Enabled = false;
             // 
             // chkAplicaCredito
             // 
@@ -613,6 +620,7 @@ namespace Presentation.Formularios
             this.chkMontosCeros.Name = "chkMontosCeros";
             this.chkMontosCeros.TabIndex = 49;
             this.chkMontosCeros.Text = "Montos en ceros";
+            this.chkMontosCeros.Enabled = false;
             // 
             // lblParametro
             // 
@@ -645,6 +653,7 @@ namespace Presentation.Formularios
             this.btnCotizar.TabIndex = 53;
             this.btnCotizar.Text = "Cotizar";
             this.btnCotizar.AutoSize = true;
+            this.btnCotizar.Visible = false;
             this.btnCotizar.Click += new System.EventHandler(this.btnCotizar_Click);
             // 
             // btnGenerarRemision
@@ -653,6 +662,7 @@ namespace Presentation.Formularios
             this.btnGenerarRemision.TabIndex = 54;
             this.btnGenerarRemision.Text = "Generar";
             this.btnGenerarRemision.AutoSize = true;
+            this.btnGenerarRemision.Visible = false;
             this.btnGenerarRemision.Click += new System.EventHandler(this.btnGenerarRemision_Click);
             // 
             // btnModificar
@@ -661,6 +671,7 @@ namespace Presentation.Formularios
             this.btnModificar.TabIndex = 55;
             this.btnModificar.Text = "Modificar";
             this.btnModificar.AutoSize = true;
+            this.btnModificar.Visible = false;
             // 
             // btnImprimir
             // 
@@ -668,6 +679,7 @@ namespace Presentation.Formularios
             this.btnImprimir.TabIndex = 56;
             this.btnImprimir.Text = "Imprimir";
             this.btnImprimir.AutoSize = true;
+            this.btnImprimir.Visible = false;
             this.btnImprimir.Click += new System.EventHandler(this.btnImprimir_Click);
             // 
             // btnImprimeCeros
@@ -676,6 +688,7 @@ namespace Presentation.Formularios
             this.btnImprimeCeros.TabIndex = 57;
             this.btnImprimeCeros.Text = "Imprimir ceros";
             this.btnImprimeCeros.AutoSize = true;
+            this.btnImprimeCeros.Visible = false;
             // 
             // btnPdf
             // 
@@ -683,6 +696,7 @@ namespace Presentation.Formularios
             this.btnPdf.TabIndex = 58;
             this.btnPdf.Text = "PDF";
             this.btnPdf.AutoSize = true;
+            this.btnPdf.Visible = false;
             this.btnPdf.Click += new System.EventHandler(this.btnPdf_Click);
             // 
             // btnPagar
@@ -691,6 +705,7 @@ namespace Presentation.Formularios
             this.btnPagar.TabIndex = 59;
             this.btnPagar.Text = "Pagar";
             this.btnPagar.AutoSize = true;
+            this.btnPagar.Visible = false;
             this.btnPagar.Click += new System.EventHandler(this.btnPagar_Click);
             // 
             // btnEnviar
@@ -699,6 +714,7 @@ namespace Presentation.Formularios
             this.btnEnviar.TabIndex = 60;
             this.btnEnviar.Text = "Enviar";
             this.btnEnviar.AutoSize = true;
+            this.btnEnviar.Visible = false;
             this.btnEnviar.Click += new System.EventHandler(this.btnEnviar_Click);
             // 
             // btnNumeroViajes
@@ -707,6 +723,7 @@ namespace Presentation.Formularios
             this.btnNumeroViajes.TabIndex = 61;
             this.btnNumeroViajes.Text = "Viajes";
             this.btnNumeroViajes.AutoSize = true;
+            this.btnNumeroViajes.Visible = false;
             // 
             // btnCancelar
             // 
@@ -714,6 +731,7 @@ namespace Presentation.Formularios
             this.btnCancelar.TabIndex = 62;
             this.btnCancelar.Text = "Cancelar";
             this.btnCancelar.AutoSize = true;
+            this.btnCancelar.Visible = false;
             this.btnCancelar.Click += new System.EventHandler(this.btnCancelar_Click);
             // 
             // btnSolicitudCancelacion
@@ -722,6 +740,7 @@ namespace Presentation.Formularios
             this.btnSolicitudCancelacion.TabIndex = 63;
             this.btnSolicitudCancelacion.Text = "Solicitar canc.";
             this.btnSolicitudCancelacion.AutoSize = true;
+            this.btnSolicitudCancelacion.Visible = false;
             // 
             // btnRehabilitar
             // 
@@ -729,6 +748,7 @@ namespace Presentation.Formularios
             this.btnRehabilitar.TabIndex = 64;
             this.btnRehabilitar.Text = "Rehabilitar";
             this.btnRehabilitar.AutoSize = true;
+            this.btnRehabilitar.Visible = false;
             // 
             // btnCfdi
             // 
@@ -736,6 +756,7 @@ namespace Presentation.Formularios
             this.btnCfdi.TabIndex = 65;
             this.btnCfdi.Text = "CFDI";
             this.btnCfdi.AutoSize = true;
+            this.btnCfdi.Visible = false;
             this.btnCfdi.Click += new System.EventHandler(this.btnCfdi_Click);
             // 
             // btnEnviarPorCorreo
@@ -751,6 +772,7 @@ namespace Presentation.Formularios
             this.btnCopiar.TabIndex = 67;
             this.btnCopiar.Text = "Copiar";
             this.btnCopiar.AutoSize = true;
+            this.btnCopiar.Visible = false;
             // 
             // btnFolioRojo
             // 
@@ -758,6 +780,7 @@ namespace Presentation.Formularios
             this.btnFolioRojo.TabIndex = 68;
             this.btnFolioRojo.Text = "Folio rojo";
             this.btnFolioRojo.AutoSize = true;
+            this.btnFolioRojo.Visible = false;
             // 
             // btnImpresionAlternativa
             // 
@@ -765,6 +788,7 @@ namespace Presentation.Formularios
             this.btnImpresionAlternativa.TabIndex = 69;
             this.btnImpresionAlternativa.Text = "Imp. alternativa";
             this.btnImpresionAlternativa.AutoSize = true;
+            this.btnImpresionAlternativa.Visible = false;
             // 
             // btnCambiarDatos
             // 
@@ -772,6 +796,7 @@ namespace Presentation.Formularios
             this.btnCambiarDatos.TabIndex = 70;
             this.btnCambiarDatos.Text = "Cambiar datos";
             this.btnCambiarDatos.AutoSize = true;
+            this.btnCambiarDatos.Visible = false;
             // 
             // btnValidarPrecios
             // 
@@ -779,6 +804,7 @@ namespace Presentation.Formularios
             this.btnValidarPrecios.TabIndex = 71;
             this.btnValidarPrecios.Text = "Validar precios";
             this.btnValidarPrecios.AutoSize = true;
+            this.btnValidarPrecios.Visible = false;
             // 
             // btnComentarios
             // 
@@ -786,6 +812,7 @@ namespace Presentation.Formularios
             this.btnComentarios.TabIndex = 72;
             this.btnComentarios.Text = "Comentarios";
             this.btnComentarios.AutoSize = true;
+            this.btnComentarios.Visible = false;
             // 
             // btnIncidencias
             // 
@@ -793,6 +820,7 @@ namespace Presentation.Formularios
             this.btnIncidencias.TabIndex = 73;
             this.btnIncidencias.Text = "Incidencias";
             this.btnIncidencias.AutoSize = true;
+            this.btnIncidencias.Visible = false;
             // 
             // btnSaldoFavor
             // 
@@ -800,6 +828,7 @@ namespace Presentation.Formularios
             this.btnSaldoFavor.TabIndex = 74;
             this.btnSaldoFavor.Text = "Saldo a favor";
             this.btnSaldoFavor.AutoSize = true;
+            this.btnSaldoFavor.Visible = false;
             // 
             // btnEncuestaEntrega
             // 
@@ -807,6 +836,7 @@ namespace Presentation.Formularios
             this.btnEncuestaEntrega.TabIndex = 75;
             this.btnEncuestaEntrega.Text = "Enc. entrega";
             this.btnEncuestaEntrega.AutoSize = true;
+            this.btnEncuestaEntrega.Visible = false;
             // 
             // btnEncuestaPostVenta
             // 
@@ -814,6 +844,7 @@ namespace Presentation.Formularios
             this.btnEncuestaPostVenta.TabIndex = 76;
             this.btnEncuestaPostVenta.Text = "Enc. post venta";
             this.btnEncuestaPostVenta.AutoSize = true;
+            this.btnEncuestaPostVenta.Visible = false;
             // 
             // btnEncuestaServicio
             // 
@@ -821,6 +852,7 @@ namespace Presentation.Formularios
             this.btnEncuestaServicio.TabIndex = 77;
             this.btnEncuestaServicio.Text = "Enc. mostrador";
             this.btnEncuestaServicio.AutoSize = true;
+            this.btnEncuestaServicio.Visible = false;
             this.btnEncuestaServicio.Click += new System.EventHandler(this.btnEncuestaServicio_Click);
             // 
             // btnCerrar
@@ -829,19 +861,21 @@ namespace Presentation.Formularios
             this.btnCerrar.TabIndex = 78;
             this.btnCerrar.Text = "Cerrar";
             this.btnCerrar.AutoSize = true;
+            this.btnCerrar.Visible = false;
             // 
             // txtCodigo
             // 
-            this.txtCodigo.Location = new System.Drawing.Point(5, 252);
+            this.txtCodigo.Location = new System.Drawing.Point(5, 284);
             this.txtCodigo.Size = new System.Drawing.Size(200, 20);
             this.txtCodigo.Name = "txtCodigo";
             this.txtCodigo.TabIndex = 79;
+            this.txtCodigo.Enabled = false;
             this.txtCodigo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.txtCodigo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCodigo_KeyDown);
             // 
             // lblMensaje
             // 
-            this.lblMensaje.Location = new System.Drawing.Point(210, 255);
+            this.lblMensaje.Location = new System.Drawing.Point(210, 287);
             this.lblMensaje.Size = new System.Drawing.Size(700, 20);
             this.lblMensaje.Name = "lblMensaje";
             this.lblMensaje.TabIndex = 80;
@@ -850,8 +884,8 @@ namespace Presentation.Formularios
             // 
             // dgvProductos
             // 
-            this.dgvProductos.Location = new System.Drawing.Point(5, 278);
-            this.dgvProductos.Size = new System.Drawing.Size(1170, 330);
+            this.dgvProductos.Location = new System.Drawing.Point(5, 310);
+            this.dgvProductos.Size = new System.Drawing.Size(1170, 298);
             this.dgvProductos.Name = "dgvProductos";
             this.dgvProductos.TabIndex = 81;
             this.dgvProductos.AllowUserToAddRows = false;
