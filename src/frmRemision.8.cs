@@ -56,6 +56,14 @@ namespace Presentation.Formularios
             modificarControl(true);
         }
 
+        /// <summary>
+        /// Shown only when the screen stands in a tab of the main window (verBotonCerrar): it closes that tab.
+        /// </summary>
+        private void btnCerrar_Click(object sender, EventArgs e)
+        {
+            iOpenerPrincipalRemision.cerrarPestania(Tag.ToString());
+        }
+
         private void btnEnviar_Click(object sender, EventArgs e)
         {
             enviar();

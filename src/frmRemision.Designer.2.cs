@@ -862,6 +862,7 @@ namespace Presentation.Formularios
             this.btnCerrar.Text = "Cerrar";
             this.btnCerrar.AutoSize = true;
             this.btnCerrar.Visible = false;
+            this.btnCerrar.Click += new System.EventHandler(this.btnCerrar_Click);
             // 
             // txtCodigo
             // 
