@@ -17,7 +17,7 @@ namespace Tests.Remisiones
 {
     /// <summary>
     /// The sales-order job through frmRemision itself: a customer and a product are filled through the callbacks the
-    /// customer and product screens use, and the generate button is run with its confirmation answered yes.
+    /// customer and product screens use, and the generate button is pressed twice (store, then number) with every confirmation answered yes.
     /// </summary>
     public class RemisionFormularioTests
     {
@@ -31,7 +31,7 @@ namespace Tests.Remisiones
             form.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
 
         [Fact]
-        public void GenerarRemisionGuardaElPedidoDelClienteConSusProductos()
+        public void GenerarRemisionGuardaElPedidoDelClienteYLeDaSuConsecutivo()
         {
             string codigo = "REM" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             long idPersona = valor<long>("insert into persona (nombre, apellidopaterno, idtipopersona) values (@codigo, 'PRUEBA', 1) returning idpersona", new { codigo });
@@ -73,7 +73,10 @@ namespace Tests.Remisiones
                 ((DateTimePicker)campo(form, "txtFechaEntrega")).Value = entrega;
 
                 respuesta.Start();
-                form.GetType().GetMethod("btnGenerarRemision_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                // The first press stores the order; the second one, on the stored order, gives it its consecutivo.
+                MethodInfo generar = form.GetType().GetMethod("btnGenerarRemision_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                generar.Invoke(form, new object[] { null, EventArgs.Empty });
+                generar.Invoke(form, new object[] { null, EventArgs.Empty });
             }
             finally
             {
@@ -86,6 +89,8 @@ namespace Tests.Remisiones
             Assert.Equal(idDomicilio, valor<long>("select iddomicilio from remision where idremision = @idRemision", new { idRemision }));
             Assert.Equal(116.0, valor<double>("select total from remision where idremision = @idRemision", new { idRemision }));
             Assert.Equal("PRUEBA", valor<string>("select atiende from remision where idremision = @idRemision", new { idRemision }));
+            Assert.True(valor<int>("select consecutivo from remision where idremision = @idRemision", new { idRemision }) > 0);
+            Assert.Equal((int)EstatusVentas.Pendiente, valor<int>("select estatus from remision where idremision = @idRemision", new { idRemision }));
             Assert.Equal(1.0, valor<double>("select cantidad from productoremision where idremision = @idRemision and idproducto = @idProducto", new { idRemision, idProducto }));
         }
     }
