@@ -23,13 +23,13 @@ namespace Presentation.Formularios
 {
     public partial class frmFacturacionContpaqiSignalR : Form, Common.Contracts.IOpenerRegresoProducto, Common.Contracts.IOpenerFacturas
     {
-        private void frmFacturacion_Load(object sender, EventArgs e)
+        private async void frmFacturacion_Load(object sender, EventArgs e)
         {
             agregarTips(); //Se agregan los tips
 
             dgvSecciones.ClearSelection();
 
-            if (inList<TipoElemento>(tipoElemento, TipoElemento.FACTURA, TipoElemento.ENVIADO_FACTURACION, TipoElemento.FACTURA_ELABORADA))
+            if (Utils.inList<TipoElemento>(tipoElemento, TipoElemento.FACTURA, TipoElemento.ENVIADO_FACTURACION, TipoElemento.FACTURA_ELABORADA))
             {
                 btnGuardarInformacion.Visible = false;
             }
@@ -40,17 +40,16 @@ namespace Presentation.Formularios
 
             conexionProcesoControl();
 
-            conexionClienteSignalR();
+            await conexionClienteSignalR();
 
-            // The announcement is posted after the client hub is set up. Facturar is enabled only
+            // The announcement is posted once the client hub is connected. Facturar is enabled only
             // when the server echoes back this form's nombreCliente through
-            // ConfirmacionConexionClienteSignalR. Since StartAsync runs in an async void method,
-            // the post can reach the server before the hub finishes connecting.
+            // ConfirmacionConexionClienteSignalR.
             conexionClienteSignalRDTO.proceso = ProcesoControlFactura.CONEXION_CLIENTE;
             mandarClienteSignalR(conexionClienteSignalRDTO);
         }
 
-        private async void conexionClienteSignalR()
+        private async System.Threading.Tasks.Task conexionClienteSignalR()
         {
             // Disabled until the server confirms this client, so no invoice can be sent without a
             // live listener for the answer.
@@ -418,7 +417,7 @@ namespace Presentation.Formularios
         /// Función que carga los catálogos en la combobox
         /// </summary>
         /// <param name="documento"></param>
-        private void cargarCatalogos(Common.Contpaqi.Documento documento)
+        private void cargarCatalogos(Common.Contpaqi.Documento documento = null)
         {
             // With no document the combo boxes are bound to the catalogs. With a document only
             // selections are made, so the catalogs must already be bound by an earlier call with
