@@ -117,6 +117,9 @@ namespace Domain.Models
             ConfiguracionContpaqi configuracion = this.configuracion();
             if (configuracion == null)
                 return error("No se encontró la configuración de CONTPAQi de este equipo.");
+            // The serie and concept of the setup serve a document that names none, in both modes.
+            documento.serie = documento.serie ?? configuracion.serie;
+            documento.codigoConcepto = documento.codigoConcepto ?? configuracion.codigoConcepto;
             estatus($"Generando el documento {documento.serie}…", Color.SteelBlue);
             if (configuracion.tipo == "WS")
             {
@@ -139,12 +142,11 @@ namespace Domain.Models
                             documento.datosFiscales.rfc, documento.datosFiscales.codigoPostal, documento.regimenFiscal, documento.correoGenerico ?? documento.datosFiscales.correo);
                     int folio = 0;
                     if (mensaje.Length == 0)
-                        mensaje = Sdk.CrearDocumento(documento.codigoConcepto ?? configuracion.codigoConcepto, documento.serie ?? configuracion.serie,
+                        mensaje = Sdk.CrearDocumento(documento.codigoConcepto, documento.serie,
                             documento.datosFiscales?.rfc, (documento.productos ?? new List<Common.Views.ProductoVenta>()).Select(p =>
                                 new MovimientoSdk { codigoProducto = p.codigoInterno, cantidad = Convert.ToDouble(p.cantidadVenta), precio = Convert.ToDouble(p.precioVenta) }), out folio);
                     if (mensaje.Length > 0)
                         return error(mensaje);
-                    documento.serie = documento.serie ?? configuracion.serie;
                     documento.folio = folio;
                     documento.idEmpresaContpaq = configuracion.idEmpresaContpaq;
                     mensaje = Sdk.Timbrar(documento.serie, folio, configuracion.passwordEmisor);

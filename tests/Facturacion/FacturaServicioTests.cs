@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using Common.Contpaqi;
+using Common.Entities;
+using Common.Response;
+using Common.ValueObjects;
+using Common.Views;
+using Domain.Models;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace Tests.Facturacion
+{
+    /// <summary>The WS way: CONTPAQi through the invoicing web service (its stand-in server, started by the test command).</summary>
+    public class FacturaServicioTests
+    {
+        [Fact]
+        public void UnDocumentoSinSerieSeTimbraEnElServicioConLaSerieDeLaConfiguracion()
+        {
+            long idSucursal = Datos.id(), idElemento = Datos.id();
+            Assert.Equal(1, new CFDIComprobanteModelo().guardarConfiguracionContpaq(new ConfiguracionContpaqi
+            {
+                sistema = "PV", maquina = Environment.MachineName, idSucursal = idSucursal, tipo = "WS", url = "http://127.0.0.1:8071/",
+                serie = "W", codigoConcepto = "4", SdkRutaComprobantes = "/tmp/ventas/cfdi/", estatus = true
+            }));
+            using (var factura = new FacturaModelo("PV", idSucursal, null))
+            {
+                Respuesta respuesta = factura.GenerarDocumento(new Documento
+                {
+                    elemento = TipoElemento.REMISION, idElemento = idElemento, metodoPago = "PUE", formaPago = "01", usuarioCreacion = "admin",
+                    datosFiscales = new DatosFiscales { rfc = "XAXX010101000", nombreRazonSocial = "PUBLICO" },
+                    productos = new List<ProductoVenta> { new ProductoVenta { codigoInterno = "AND-01", cantidadVenta = 2.0, precioVenta = 50 } }
+                });
+
+                Assert.Equal(1, respuesta.Exito);
+                Documento generado = JsonConvert.DeserializeObject<Documento>(respuesta.Data.ToString());
+                Assert.Equal("W", generado.serie);
+                Assert.True(generado.timbrado);
+            }
+        }
+    }
+}
