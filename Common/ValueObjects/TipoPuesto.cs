@@ -2,7 +2,7 @@ namespace Common.ValueObjects
 {
     public enum TipoPuesto
     {
-        CHOFER,
-        MECANICO,
+        CHOFER = 4,
+        MECANICO = 5,
     }
 }
