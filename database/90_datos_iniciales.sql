@@ -24,6 +24,9 @@ insert into fallaGeneralTaller (codigoFalla, padre, descripcion) values
     ('F0201', 'F02', 'FRENOS - NO FRENA'),
     ('F0301', 'F03', 'LLANTAS - PONCHADURA'),
     ('F0401', 'F04', 'ELECTRICO - SIN LUCES');
+-- The administrator's employee (person 1 of the catalogos section, branch 1).
+insert into empleado (idEmpleado, codigo, idPersona, idSucursal) values (1, '0001', 1, 1);
+do $$ begin perform setval('empleado_idempleado_seq', 1); end $$;
 -- Reasons of stock adjustments (-1 stands for all of them).
 insert into catalogoMovimientos (idCatalogoMovimiento, descripcion, tipo) values
     (-1, 'TODOS', -1),
