@@ -412,7 +412,7 @@ namespace Presentation.Formularios
 
         private void btnSubirQr_Click(object sender, EventArgs e)
         {
-            OpenFileDialog of = new OpenFileDialog();
+            System.Windows.Forms.OpenFileDialog of = new System.Windows.Forms.OpenFileDialog();
             of.Filter = GetImageFilter();
             of.FileName = null;
 
