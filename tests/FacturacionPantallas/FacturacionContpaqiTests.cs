@@ -67,19 +67,21 @@ namespace Tests.FacturacionPantallas
             Remision remision = remisiones.buscar(new RemisionDTO { idRemision = remisiones.guardar(nueva).idRemision });
 
             var pantalla = new frmFacturacionContpaqi();
+            var antes = Application.OpenForms.Cast<Form>().ToList();
             var preguntas = new List<string>();
             var responder = new Timer { Interval = 100 };
             var facturar = new Timer { Interval = 500 };
             DateTime limite = DateTime.Now.AddSeconds(60);
             responder.Tick += (s, e) =>
             {
-                foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f != pantalla).ToList())
+                var dialogos = Application.OpenForms.Cast<Form>().Where(f => f != pantalla && !antes.Contains(f)).ToList();
+                foreach (Form abierta in dialogos)
                 {
                     preguntas.Add(abierta.Text);
                     abierta.DialogResult = DialogResult.Yes;
                 }
                 var proceso = campo<Common.Delegados.DFacturas>(pantalla, "dFacturas").asyncrona;
-                if ((proceso != null && proceso.IsCompleted && Application.OpenForms.Count == 1) || DateTime.Now > limite)
+                if ((proceso != null && proceso.IsCompleted && dialogos.Count == 0) || DateTime.Now > limite)
                 {
                     responder.Stop();
                     pantalla.Close();
