@@ -147,6 +147,7 @@ namespace Domain.Models
                     int filas = conexion.Execute(@"update remision set consecutivo = @consecutivo, estatus = @estatus, fechaCreacion = @fechaCreacion,
                         comentarios = @comentarios where idRemision = @idRemision and consecutivo = 0",
                         new { consecutivo, estatus = (int)EstatusVentas.Pendiente, remision.fechaCreacion, remision.comentarios, remision.idRemision }, transaccion);
+                    if (filas > 0) guardarFlujo(conexion, remision, transaccion);
                     transaccion.Commit();
                     if (filas == 0) return 0;
                     remision.consecutivo = consecutivo;
@@ -219,6 +220,7 @@ namespace Domain.Models
                                 producto.idIncidenciaCliente, producto.precioCompra, producto.idProductoPromocion,
                                 producto.peso }, transaccion);
                     }
+                    if (remision.consecutivo > 0) guardarFlujo(conexion, remision, transaccion);
                     transaccion.Commit();
                     return new RemisionDTO
                     {
@@ -227,6 +229,15 @@ namespace Domain.Models
                     };
                 }
             }
+        }
+
+        /// <summary>Stores the trip the remisión carries (the screen gives a new one trip 1, CREADO) once it is a numbered remisión.</summary>
+        private static void guardarFlujo(IDbConnection conexion, Remision remision, IDbTransaction transaccion)
+        {
+            if (remision.flujo == null) return;
+            conexion.Execute(@"insert into flujoRemision (tipoElemento, idRemision, numeroViaje, estatus) values (@tipo, @idRemision, @numeroViaje, @estatus)
+                on conflict do nothing", new { tipo = (int)TipoElemento.REMISION, remision.idRemision, numeroViaje = Math.Max(remision.flujo.numeroViaje, 1),
+                estatus = (int)remision.flujo.estatus }, transaccion);
         }
 
         /// <summary>

@@ -92,6 +92,9 @@ namespace Tests.Remisiones
             Assert.True(valor<int>("select consecutivo from remision where idremision = @idRemision", new { idRemision }) > 0);
             Assert.Equal((int)EstatusVentas.Pendiente, valor<int>("select estatus from remision where idremision = @idRemision", new { idRemision }));
             Assert.Equal(1.0, valor<double>("select cantidad from productoremision where idremision = @idRemision and idproducto = @idProducto", new { idRemision, idProducto }));
+            // Its first trip is stored with it, so the boards and the print see the remisión.
+            Assert.Equal(1L, valor<long>("select count(*) from flujoremision where idremision = @idRemision and tipoelemento = @tipo and numeroviaje = 1 and estatus = @creado",
+                new { idRemision, tipo = (int)TipoElemento.REMISION, creado = (int)FlujoPedido.CREADO }));
         }
     }
 }
