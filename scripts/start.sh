@@ -6,6 +6,8 @@ bash scripts/prepare.sh
 bash scripts/servicios.sh
 dotnet build src/Presentation.csproj
 export MONO_IOMAP=all
+# The program's amounts and dates are written for a Mexican Spanish desktop.
+export LANG=es_MX.UTF-8
 if [ -n "${DISPLAY:-}" ]; then
   mono src/bin/Debug/net48/Presentation.exe
 else
