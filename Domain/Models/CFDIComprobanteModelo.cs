@@ -575,9 +575,14 @@ namespace Domain.Models
                         guardarSeccion(conexion, seccion, idControlFactura);
                         if (seccion.documento != null)
                         {
+                            // A section saved without a folio gets the next one of its serie, which it is stamped with.
+                            if (seccion.documento.folio == 0)
+                                seccion.documento.folio = conexion.ExecuteScalar<int>("select coalesce(max(folio), 0) + 1 from documento where serie = @serie",
+                                    new { seccion.documento.serie });
                             seccion.documento.idSeccionFactura = seccion.idSeccionFactura;
                             seccion.documento.idDocumentoContpaqi = seccion.idDocumentoContpaq;
                             seccion.idDocumentoContpaq = guardarDocumento(seccion.documento);
+                            seccion.folio = seccion.documento.folio.ToString();
                         }
                         seccion.exito = true;
                     }

@@ -111,11 +111,13 @@ namespace Tests.Facturacion
 
             ControlFactura guardado = modelo.guardarDocumentoFactura(control);
             Assert.True(guardado.secciones.Single().idDocumentoContpaq > 0);
+            Assert.True(int.Parse(guardado.secciones.Single().folio) > 0);
 
             ControlFactura leido = modelo.obtenerControlFactura(idElemento, false);
             Assert.Equal(control.codigoFacturacion, leido.codigoFacturacion);
             Assert.Equal(idElemento, Convert.ToInt64(leido.elementos.Single().idElemento));
             Assert.Equal(80.0, leido.secciones.Single().productos.Single().total);
+            Assert.Equal(guardado.secciones.Single().folio, leido.secciones.Single().folio);
             Assert.Equal(TipoElemento.REMISION, modelo.obtenerDocumentoPrincipal(guardado.secciones[0].idDocumentoContpaq, idElemento, TipoElemento.REMISION).elementoFacturado);
             Assert.Null(modelo.obtenerControlFactura(Datos.id(), false));
         }
