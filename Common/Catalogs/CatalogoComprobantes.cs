@@ -26,7 +26,7 @@ namespace Common.Catalogs
         public bool nuevoProceso { get; set; }
         public bool seccionada { get; set; }
         public string serie { get; set; }
-        public Sucursal sucursal { get; set; }
+        public string sucursal { get; set; }
         public bool timbrado { get; set; }
         public string usuarioCreacion { get; set; }
     }
