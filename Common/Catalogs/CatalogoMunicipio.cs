@@ -1,4 +1,3 @@
-using Common.Entities;
 using Common.ValueObjects;
 
 namespace Common.Catalogs
@@ -6,7 +5,7 @@ namespace Common.Catalogs
     public class CatalogoMunicipio
     {
         public string descripcion { get; set; }
-        public Estado estado { get; set; }
+        public string estado { get; set; }
         public EstatusEntidad estatus { get; set; }
         public long idEstado { get; set; }
         public int idMunicipio { get; set; }
