@@ -22,7 +22,7 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// Every municipality with its state (estatus: active), for the catalogue grid.
+        /// Every municipality with its state's name and its status, for the catalogue grid.
         /// </summary>
         public IEnumerable<CatalogoMunicipio> catalogo()
         {
@@ -50,11 +50,10 @@ namespace Domain.Models
         {
             using (var conexion = Conexion.abrir())
             {
-                return conexion.Query<CatalogoMunicipio, Estado, CatalogoMunicipio>(
-                    @"select m.idmunicipio, m.descripcion, m.idestado as ""idEstado"", m.estatus = 0 as estatus, e.idestado, e.descripcion
+                return conexion.Query<CatalogoMunicipio>(
+                    @"select m.idmunicipio, m.descripcion, m.idestado as ""idEstado"", m.estatus, e.descripcion as estado
                       from municipio m join estado e on e.idestado = m.idestado
-                      where (@idEstado = 0 or m.idestado = @idEstado) order by m.descripcion",
-                    (m, e) => { m.estado = e; return m; }, new { idEstado }, splitOn: "idestado").ToList();
+                      where (@idEstado = 0 or m.idestado = @idEstado) order by m.descripcion", new { idEstado }).ToList();
             }
         }
     }

@@ -29,7 +29,10 @@ namespace Tests.CatalogosPantallas
             {
                 catalogo.Show();
                 var grid = catalogo.Controls.Find("dgvMunicipios", true).OfType<DataGridView>().Single();
-                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), f => f.Cells[1].Value.ToString() == nombre && Convert.ToInt32(f.Cells[0].Value) == id);
+                DataGridViewRow fila = grid.Rows.Cast<DataGridViewRow>().Single(f => f.Cells[1].Value.ToString() == nombre);
+                Assert.Equal(id, Convert.ToInt32(fila.Cells[0].Value));
+                Assert.Equal("JALISCO", fila.Cells[3].Value);
+                Assert.Equal(EstatusEntidad.Activo, (EstatusEntidad)fila.Cells[4].Value);
                 catalogo.Close();
             }
         }
