@@ -31,7 +31,8 @@ do $$ begin perform setval('empleado_idempleado_seq', 1); end $$;
 insert into catalogoMovimientos (idCatalogoMovimiento, descripcion, tipo) values
     (-1, 'TODOS', -1),
     (1, 'AJUSTE POR CONTEO', 1),
-    (2, 'DEVOLUCION A ALMACEN', 1);
+    (2, 'DEVOLUCION A ALMACEN', 1),
+    (3, 'SALIDA POR MERMA', 2);
 -- Folder catalogue of the branch document structure.
 insert into estructuraCarpetas (codigo, padre, nombreCarpeta, orden, permiteAgregar, permiteModificar) values
     ('CP100', '', 'DOCUMENTOS', 1, false, false),

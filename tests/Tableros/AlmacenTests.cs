@@ -42,9 +42,10 @@ namespace Tests.Tableros
             var modelo = new AjustesAlmacenModelo();
 
             int primero = modelo.guardarAjustes(new List<MovimientoContrarioDTO> { ajuste(5, TipoAjuste.ENTRADA), ajuste(1, TipoAjuste.ENTRADA) });
-            int segundo = modelo.guardarAjustes(new List<MovimientoContrarioDTO> { ajuste(-2, TipoAjuste.NINGUNO) });
+            int segundo = modelo.guardarAjustes(new List<MovimientoContrarioDTO> { ajuste(-2, TipoAjuste.SALIDA) });
 
             Assert.Equal(new[] { 1, 2 }, new[] { primero, segundo });
+            Assert.Contains(new CatalogoMovimientosModelo().catalogo(TipoAjuste.SALIDA), m => m.idCatalogoMovimiento > 0);
             using (var db = conexion())
             {
                 Assert.Equal(4, db.ExecuteScalar<double>("select existencia from productoSucursal where idProducto = @idProducto and idSucursal = @idSucursal", new { idProducto, idSucursal }));
