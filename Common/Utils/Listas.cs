@@ -125,15 +125,13 @@ namespace Common.Utils
                 .Select(anio => new CatalogoGenerico { idCatalogoGenerico = (long)anio, descripcion = anio.ToString() }).ToList();
         }
 
+        // Sucursales de los datos iniciales (database/90_datos_iniciales.sql).
         public static List<CatalogoGenerico> catalogoSucursales(bool incluirTodas)
         {
             var sucursales = new List<CatalogoGenerico>();
             if (incluirTodas)
                 sucursales.Add(new CatalogoGenerico { idCatalogoGenerico = -1L, descripcion = "TODAS" });
-            sucursales.Add(new CatalogoGenerico { idCatalogoGenerico = 100010L, descripcion = "MIGUEL ALEMAN" });
-            sucursales.Add(new CatalogoGenerico { idCatalogoGenerico = 100020L, descripcion = "HUINALA" });
-            sucursales.Add(new CatalogoGenerico { idCatalogoGenerico = 100030L, descripcion = "EL TRIUNFO" });
-            sucursales.Add(new CatalogoGenerico { idCatalogoGenerico = 100040L, descripcion = "SUPER CEDIS" });
+            sucursales.Add(new CatalogoGenerico { idCatalogoGenerico = 1L, descripcion = "MATRIZ" });
             return sucursales;
         }
     }
