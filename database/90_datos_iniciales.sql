@@ -243,3 +243,6 @@ insert into reporteSql (nombre, consulta) values ('reporteFacturas',
     from documento d left join datosfiscales f on f.iddatosfiscales = d.iddatosfiscales
     where d.fechacreacion >= @fechaInicio and d.fechacreacion < @fechaFin and (@concepto = '''' or d.codigoconcepto = @concepto)
     order by d.fechacreacion, d.serie, d.folio');
+-- smoke-nomina
+-- A truck of the fleet: trucks come only from the central database (migration), and the workshop screens choose from them.
+insert into camion (codigoInterno, descripcion, costoViaje) values ('C-01', 'CAMION 1', 0);
