@@ -41,6 +41,13 @@ namespace Tests.Personal
         }
 
         [Fact]
+        public void LasSucursalesQueOfreceElRegistroDeNominaExistenEnLaBase()
+        {
+            foreach (var sucursal in Common.Utils.Listas.catalogoSucursales(false))
+                Assert.NotNull(new SucursalModelo().sucursalPorId(sucursal.idCatalogoGenerico));
+        }
+
+        [Fact]
         public void ProcesarCobraLosAbonosDelPeriodoYLosAhorrosSinDuplicarAlRepetirse()
         {
             long idSucursal = DatosPersonal.unico();
