@@ -246,3 +246,5 @@ insert into reporteSql (nombre, consulta) values ('reporteFacturas',
 -- smoke-nomina
 -- A truck of the fleet: trucks come only from the central database (migration), and the workshop screens choose from them.
 insert into camion (codigoInterno, descripcion, costoViaje) values ('C-01', 'CAMION 1', 0);
+-- The administrator works with every payroll concept (the consumos list shows only the user's concepts).
+insert into usuarioConcepto (username, codigoConcepto) select 'ADMIN', codigoConcepto from conceptoNomina where codigoConcepto <> '000';
