@@ -249,3 +249,8 @@ insert into reporteSql (nombre, consulta) values ('reporteFacturas',
 insert into camion (codigoInterno, descripcion, costoViaje) values ('C-01', 'CAMION 1', 0);
 -- The administrator works with every payroll concept (the consumos list shows only the user's concepts).
 insert into usuarioConcepto (username, codigoConcepto) select 'ADMIN', codigoConcepto from conceptoNomina where codigoConcepto <> '000';
+-- A driver (job 4) and a mechanic (job 5) of branch 1: shipments and workshop inspections choose them.
+with p as (insert into persona (nombre, apellidopaterno, usuariocreacion) values ('CHOFER', 'UNO', 'ADMIN') returning idpersona)
+insert into empleado (codigo, idPersona, idSucursal, idPuesto) select '0002', idpersona, 1, 4 from p;
+with p as (insert into persona (nombre, apellidopaterno, usuariocreacion) values ('MECANICO', 'UNO', 'ADMIN') returning idpersona)
+insert into empleado (codigo, idPersona, idSucursal, idPuesto) select '0003', idpersona, 1, 5 from p;
