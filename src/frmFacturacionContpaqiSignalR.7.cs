@@ -122,9 +122,9 @@ namespace Presentation.Formularios
             }
             else if (tipoElemento != TipoElemento.LIBRE && dgvSecciones.Rows.Count == 1)
             {
-                if (dgvSecciones.CurrentRow != null && dgvSecciones.CurrentRow.Cells["colFolio"].Value.ToString().Trim().Length == 0 && dgvSecciones.Rows[0].Cells["colTimbrado"].Value.ToString().Equals("0"))
+                if (dgvSecciones.Rows[0].Cells["colFolio"].Value.ToString().Trim().Length == 0 && dgvSecciones.Rows[0].Cells["colTimbrado"].Value.ToString().Equals("0"))
                 {
-                    dgvSecciones.CurrentRow.Cells["colMonto"].Value = double.Parse(txtTotal.Text);
+                    dgvSecciones.Rows[0].Cells["colMonto"].Value = double.Parse(txtTotal.Text);
                     calcularTotalSecciones();
                 }
             }
