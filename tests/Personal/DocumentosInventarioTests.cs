@@ -25,7 +25,7 @@ namespace Tests.Personal
             Assert.Equal(raiz, modelo.obtenerEstructuraSucursal(abreviatura, "", false).Single().codigo);
             Assert.Equal(anio, modelo.obtenerEstructuraSucursal("", raiz, false).Single().codigo);
             Assert.True(modelo.actualizarEstructuraAvance(new EstructuraSucursal { codigo = anio, porcentaje = 40 }));
-            Assert.Equal(40, modelo.filtroEstructuraSucursal("202", raiz).Single().porcentaje);
+            Assert.Equal(40, modelo.filtroEstructuraSucursal("202", raiz).Single(x => x.codigo == anio).porcentaje);
 
             Assert.True(modelo.actualizarEstructuraEliminar(new EstructuraSucursal { codigo = anio }));
             Assert.Null(modelo.obtenerEstructuraSucursal(anio));
