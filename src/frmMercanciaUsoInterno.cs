@@ -115,7 +115,7 @@ namespace Presentation.Formularios
         }
 
         /// <summary>
-        /// A quantity that is not a number above zero goes back to the one before.
+        /// A quantity that is not a number above zero goes back to one.
         /// </summary>
         private void dgvProductos_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
