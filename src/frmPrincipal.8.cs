@@ -451,16 +451,31 @@ namespace Presentation.Formularios
 
         /// <summary>
         /// Each order opens frmRemision in its own tabPagePedidos_n tab; cerrarPestania and
-        /// validarCierre read these tabs by that name.
+        /// validarCierre read these tabs by that name. A converted ticket's products come with
+        /// the type chosen for them.
         /// </summary>
-        private void abrirPestaniaPedidos()
+        public void abrirPestaniaPedidos(List<Common.Views.ProductoVenta> listaProductos = null, Common.Catalogs.CatalogoTipoRemision catalogoTipoRemision = null)
         {
             int numero = 1;
             while (tabPrincipal.TabPages.ContainsKey("tabPagePedidos_" + numero))
                 numero++;
             string nombrePestania = "tabPagePedidos_" + numero;
             tabPrincipal.TabPages.Add(new TabPage() { Name = nombrePestania, Text = "Pedido " + numero });
-            abrirFormulario<frmRemision>(false, null, null, TipoOrden.Ninguna, true, nombrePestania, TipoUsoInterno.Ninguna, TipoTraspaso.Ninguna);
+            abrirFormulario<frmRemision>(false, listaProductos, catalogoTipoRemision, TipoOrden.Ninguna, true, nombrePestania, TipoUsoInterno.Ninguna, TipoTraspaso.Ninguna);
+        }
+
+        /// <summary>
+        /// A ticket converted in frmConvertir: a transfer (4) opens frmTraspaso, the two transfer
+        /// orders (5 and 6) open frmOrden, and every other type a new order tab.
+        /// </summary>
+        public void convertir(List<Common.Views.ProductoVenta> listaProductos, Common.Catalogs.CatalogoTipoRemision catalogoTipoRemision)
+        {
+            if (catalogoTipoRemision.idTipo == 4)
+                abrirFormulario<frmTraspaso>(true, listaProductos, catalogoTipoRemision);
+            else if (catalogoTipoRemision.idTipo == (int)TipoRemisiones.Traspaso_recibido || catalogoTipoRemision.idTipo == (int)TipoRemisiones.Traspaso_enviado)
+                abrirFormulario<frmOrden>(true, listaProductos, catalogoTipoRemision);
+            else
+                abrirPestaniaPedidos(listaProductos, catalogoTipoRemision);
         }
 
         private void btnTraspasos_Click(object sender, EventArgs e)

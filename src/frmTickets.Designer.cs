@@ -21,6 +21,7 @@ namespace Presentation.Formularios
             this.txtConsecutivo = new System.Windows.Forms.TextBox();
             this.btnBuscar = new System.Windows.Forms.Button();
             this.btnCobrar = new System.Windows.Forms.Button();
+            this.btnConvertir = new System.Windows.Forms.Button();
             this.lblEstatus = new System.Windows.Forms.Label();
             this.dgvProductos = new System.Windows.Forms.DataGridView();
             this.lblTotalTitulo = new System.Windows.Forms.Label();
@@ -67,9 +68,18 @@ namespace Presentation.Formularios
             this.btnCobrar.UseVisualStyleBackColor = true;
             this.btnCobrar.Click += new System.EventHandler(this.btnCobrar_Click);
             this.btnCobrar.Name = "btnCobrar";
+            this.btnConvertir.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnConvertir.Font = new System.Drawing.Font("Arial Black", 9.75F, System.Drawing.FontStyle.Bold);
+            this.btnConvertir.Location = new System.Drawing.Point(620, 9);
+            this.btnConvertir.Size = new System.Drawing.Size(110, 35);
+            this.btnConvertir.TabIndex = 5;
+            this.btnConvertir.Text = "Convertir";
+            this.btnConvertir.UseVisualStyleBackColor = true;
+            this.btnConvertir.Click += new System.EventHandler(this.btnConvertir_Click);
+            this.btnConvertir.Name = "btnConvertir";
             this.lblEstatus.AutoSize = true;
             this.lblEstatus.Font = new System.Drawing.Font("Arial Black", 11.25F, System.Drawing.FontStyle.Bold);
-            this.lblEstatus.Location = new System.Drawing.Point(625, 17);
+            this.lblEstatus.Location = new System.Drawing.Point(740, 17);
             this.lblEstatus.Name = "lblEstatus";
             this.dgvProductos.AllowUserToAddRows = false;
             this.dgvProductos.AllowUserToDeleteRows = false;
@@ -103,6 +113,7 @@ namespace Presentation.Formularios
             this.Controls.Add(this.dgvProductos);
             this.Controls.Add(this.lblEstatus);
             this.Controls.Add(this.btnCobrar);
+            this.Controls.Add(this.btnConvertir);
             this.Controls.Add(this.btnBuscar);
             this.Controls.Add(this.txtConsecutivo);
             this.Controls.Add(this.lblTicket);
@@ -122,6 +133,7 @@ namespace Presentation.Formularios
         private System.Windows.Forms.TextBox txtConsecutivo;
         private System.Windows.Forms.Button btnBuscar;
         private System.Windows.Forms.Button btnCobrar;
+        private System.Windows.Forms.Button btnConvertir;
         private System.Windows.Forms.Label lblEstatus;
         private System.Windows.Forms.DataGridView dgvProductos;
         private System.Windows.Forms.Label lblTotalTitulo;

@@ -1,10 +1,13 @@
 using Common.Cache;
+using Common.Catalogs;
 using Common.Contracts;
 using Common.Entities;
 using Common.ValueObjects;
+using Common.Views;
 using Domain.Models;
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Presentation.Formularios
@@ -31,7 +34,7 @@ namespace Presentation.Formularios
             dgvProductos.Columns.Add(new DataGridViewTextBoxColumn() { DataPropertyName = "cantidad", HeaderText = "Cantidad", Width = 90 });
             dgvProductos.Columns.Add(new DataGridViewTextBoxColumn() { DataPropertyName = "precio", HeaderText = "Precio", Width = 100, DefaultCellStyle = { Format = "N2" } });
             dgvProductos.Columns.Add(new DataGridViewTextBoxColumn() { DataPropertyName = "total", HeaderText = "Total", Width = 110, DefaultCellStyle = { Format = "N2" } });
-            btnCobrar.Enabled = false;
+            btnCobrar.Enabled = btnConvertir.Enabled = false;
         }
 
         public void activarControlesInicioSesion(TextBox txtCodigo, Label lblMensaje)
@@ -97,6 +100,7 @@ namespace Presentation.Formularios
             lblTotal.Text = ticket != null ? ticket.monto.ToString("N2") : "";
             lblEstatus.Text = ticket != null ? ticket.estatus.ToString() : "";
             btnCobrar.Enabled = ticket != null && (ticket.estatus == EstatusVentas.CREADO || ticket.estatus == EstatusVentas.PARCIAL);
+            btnConvertir.Enabled = ticket != null;
         }
 
         private void btnCobrar_Click(object sender, EventArgs e)
@@ -106,6 +110,22 @@ namespace Presentation.Formularios
             new frmPagar().pagar(ticket, this);
             ticket = ticketModelo.buscarTicket(ticket);
             mostrarTicket();
+        }
+
+        /// <summary>
+        /// The ticket's products go on, as sale lines at the ticket's prices, to what frmConvertir picks.
+        /// </summary>
+        private void btnConvertir_Click(object sender, EventArgs e)
+        {
+            CatalogoTipoRemision catalogoTipoRemision = ticket != null ? new frmConvertir().inicializar(this) : null;
+            if (catalogoTipoRemision == null)
+                return;
+            iOpenerCoversion.convertir(ticket.productosTicket.Select(p => new ProductoVenta
+            {
+                idProducto = p.idProducto, codigoInterno = p.codigoInterno, descripcion = p.descripcion, cantidad = p.cantidad, cantidadVenta = p.cantidadVenta,
+                precioVenta = p.precio, precioVentaBase = p.precio, iva = p.iva, importe = p.total, productoReferencia = p.productoReferencia,
+                consecutivoPromocion = p.consecutivoPromocion
+            }).ToList(), catalogoTipoRemision);
         }
     }
 }

@@ -1,9 +1,12 @@
 using System;
 using System.Configuration;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Common.Cache;
 using Common.Entities;
+using Common.ValueObjects;
+using Domain.Models;
 using Npgsql;
 using Presentation.Formularios;
 using Xunit;
@@ -15,10 +18,8 @@ namespace Tests.Principal
         private static T control<T>(Form form, string nombre) =>
             (T)form.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
-        [Fact]
-        public void ElNumeroCapturadoMuestraElTicketDelDiaYSoloUnoSinPagarSeCobra()
+        private static int ticket()
         {
-            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
             int consecutivo = new Random().Next(100000, 999999);
             using (var conexion = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["conexion"].ConnectionString))
             using (var comando = new NpgsqlCommand(@"with t as (insert into ticket (consecutivo, identificador, idSucursal, monto, estatus)
@@ -30,6 +31,14 @@ namespace Tests.Principal
                 comando.Parameters.AddWithValue("identificador", int.Parse(DateTime.Today.ToString("yyMMdd")));
                 comando.ExecuteNonQuery();
             }
+            return consecutivo;
+        }
+
+        [Fact]
+        public void ElNumeroCapturadoMuestraElTicketDelDiaYSoloUnoSinPagarSeCobra()
+        {
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
+            int consecutivo = ticket();
 
             using (var tickets = new frmTickets())
             {
@@ -41,6 +50,68 @@ namespace Tests.Principal
 
                 tickets.limpiarControlesCerrarSesion();
                 Assert.False(control<Button>(tickets, "btnCobrar").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ElTicketConvertidoEnPedidoAbreUnaPestaniaDePedidoConSusProductos()
+        {
+            int consecutivo = ticket();
+            string username = Catalogos.Datos.unico("T");
+            new UsuarioModelo().guardar(new Usuario
+            {
+                username = username, password = "clave", estatus = EstatusEntidad.ACTIVO, empleado = new Empleado { idEmpleado = 1 },
+                usuarioCreacion = "TEST", fechaCreacion = DateTime.Now, usuarioModificacion = "TEST", fechaModificacion = DateTime.Now
+            });
+            using (var conexion = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["conexion"].ConnectionString))
+            using (var comando = new NpgsqlCommand("insert into permisousuario (username, permiso) values (@u, 'MNU_VENT'), (@u, 'MNU_VENT_PEDIDO')", conexion))
+            {
+                conexion.Open();
+                comando.Parameters.AddWithValue("u", username);
+                comando.ExecuteNonQuery();
+            }
+            // The user signs in and, in frmConvertir, picks Pedido; any other dialog is closed.
+            var respuesta = new Timer { Interval = 200 };
+            respuesta.Tick += (s, e) =>
+            {
+                foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    if (abierta is frmLogin login)
+                    {
+                        control<TextBox>(login, "txtUsuario").Text = username;
+                        control<TextBox>(login, "txtPassword").Text = "clave";
+                        control<Button>(login, "btnAceptar").PerformClick();
+                    }
+                    else if (abierta is frmConvertir)
+                        control<Button>(abierta, "btnPedidos").PerformClick();
+                    else
+                        abierta.Close();
+                }
+            };
+            UsuarioLoginCache.logged = false;
+            using (var principal = new frmPrincipal())
+            {
+                try
+                {
+                    respuesta.Start();
+                    principal.Show();
+                    DateTime limite = DateTime.Now.AddSeconds(30);
+                    while (!UsuarioLoginCache.logged && DateTime.Now < limite)
+                        Application.DoEvents();
+                    TabControl pestanias = control<TabControl>(principal, "tabPrincipal");
+                    var tickets = (frmTickets)pestanias.TabPages["tabPageTickets"].Controls[0];
+                    tickets.buscarProducto(consecutivo.ToString(), false);
+                    tickets.GetType().GetMethod("btnConvertir_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tickets, new object[] { null, EventArgs.Empty });
+
+                    frmRemision remision = Assert.IsType<frmRemision>(pestanias.TabPages["tabPagePedidos_1"].Controls[0]);
+                    DataGridViewRow producto = Assert.Single(control<DataGridView>(remision, "dgvProductos").Rows.Cast<DataGridViewRow>());
+                    Assert.Equal("ANDAMIO", producto.Cells[1].Value);
+                    Assert.Equal(3.0, producto.Cells[2].Value);
+                }
+                finally
+                {
+                    respuesta.Stop();
+                }
             }
         }
     }
