@@ -7,6 +7,8 @@ namespace Common.Entities
     {
         public int consecutivo { get; set; }
         public FlujoTraspaso flujo { get; set; }
+        public long idSucursalDestino { get; set; }
+        public long idSucursalOrigen { get; set; }
         public long idTraspaso { get; set; }
         public int numeroImpresion { get; set; }
         public List<ProductoTraspaso> productosTraspaso { get; set; }

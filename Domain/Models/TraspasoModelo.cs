@@ -25,20 +25,58 @@ namespace Domain.Models
             }
         }
 
-        /// <summary>The traspaso with that consecutivo, its products and the flow of the trip asked for (its first trip is registered if missing); null if none.</summary>
+        /// <summary>The traspaso with that id (or else that consecutivo), its products and the flow of the trip asked for; null if none.</summary>
         public Traspaso buscar(TraspasoDTO traspasoDTO)
         {
             using (var conexion = Conexion.abrir())
             {
-                Traspaso traspaso = conexion.QueryFirstOrDefault<Traspaso>("select * from traspaso where consecutivo = @consecutivo order by idTraspaso desc limit 1",
-                    new { traspasoDTO.consecutivo });
+                Traspaso traspaso = conexion.QueryFirstOrDefault<Traspaso>(@"select * from traspaso where idTraspaso = @idTraspaso or (@idTraspaso = 0 and consecutivo = @consecutivo)
+                    order by idTraspaso desc limit 1", new { traspasoDTO.idTraspaso, traspasoDTO.consecutivo });
                 if (traspaso == null) return null;
-                conexion.Execute("insert into flujoRemision (tipoElemento, idRemision, numeroViaje, estatus) values (@tipo, @idTraspaso, 1, @creado) on conflict do nothing",
-                    new { tipo = (int)TipoElemento.TRASPASO, traspaso.idTraspaso, creado = (int)FlujoPedido.CREADO });
                 traspaso.productosTraspaso = conexion.Query<ProductoTraspaso>("select * from productoTraspaso where idTraspaso = @idTraspaso order by idProductoTraspaso",
                     new { traspaso.idTraspaso }).ToList();
                 traspaso.flujo = RemisionModelo.flujos<FlujoTraspaso>(conexion, TipoElemento.TRASPASO, traspaso.idTraspaso, Math.Max(1, traspasoDTO.numeroViaje)).FirstOrDefault();
                 return traspaso;
+            }
+        }
+
+        /// <summary>
+        /// Stores a new traspaso under the next consecutivo with its products and its first trip (CREADO); returns it as buscar finds it.
+        /// </summary>
+        public Traspaso guardar(Traspaso traspaso)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Open();
+                using (var transaccion = conexion.BeginTransaction())
+                {
+                    traspaso.idTraspaso = conexion.ExecuteScalar<long>(@"insert into traspaso (consecutivo, idSucursalOrigen, idSucursalDestino)
+                        select coalesce(max(consecutivo), 0) + 1, @idSucursalOrigen, @idSucursalDestino from traspaso returning idTraspaso",
+                        new { traspaso.idSucursalOrigen, traspaso.idSucursalDestino }, transaccion);
+                    foreach (ProductoTraspaso producto in traspaso.productosTraspaso)
+                    {
+                        conexion.Execute(@"insert into productoTraspaso (idTraspaso, idProducto, codigoInterno, descripcion, cantidad, cantidadVenta, precio, importe,
+                            total, peso, agrupadorPagina, idSucursal) values (@idTraspaso, @idProducto, @codigoInterno, @descripcion, @cantidad, @cantidadVenta, @precio,
+                            @importe, @total, @peso, @agrupadorPagina, @idSucursal)", new { traspaso.idTraspaso, producto.idProducto, producto.codigoInterno,
+                            producto.descripcion, producto.cantidad, producto.cantidadVenta, producto.precio, producto.importe, producto.total, producto.peso,
+                            producto.agrupadorPagina, idSucursal = traspaso.idSucursalOrigen }, transaccion);
+                    }
+                    conexion.Execute("insert into flujoRemision (tipoElemento, idRemision, numeroViaje, estatus) values (@tipo, @idTraspaso, 1, @creado)",
+                        new { tipo = (int)TipoElemento.TRASPASO, traspaso.idTraspaso, creado = (int)FlujoPedido.CREADO }, transaccion);
+                    transaccion.Commit();
+                }
+            }
+            return buscar(new TraspasoDTO { idTraspaso = traspaso.idTraspaso, numeroViaje = 1 });
+        }
+
+        /// <summary>The destination branch receives the traspaso: its delivery date is set and its trips become ENTREGADO.</summary>
+        public int recibir(long idTraspaso)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Execute("update traspaso set fechaEntrega = now() where idTraspaso = @idTraspaso", new { idTraspaso });
+                return conexion.Execute("update flujoRemision set estatus = @entregado, fechaEstatus = now() where tipoElemento = @tipo and idRemision = @idTraspaso",
+                    new { idTraspaso, tipo = (int)TipoElemento.TRASPASO, entregado = (int)FlujoPedido.ENTREGADO });
             }
         }
 

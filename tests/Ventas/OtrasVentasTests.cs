@@ -96,13 +96,16 @@ namespace Tests.Ventas
         }
 
         [Fact]
-        public void ElTraspasoTieneSuPrimerViajeYSusViajesSeReplicanYRegresan()
+        public void ElTraspasoGuardadoTieneSuPrimerViajeQueUnaBusquedaNoRegistraYSusViajesSeReplicanYRegresan()
         {
             TraspasoModelo modelo = new TraspasoModelo();
             int consecutivo = (int)(DatosVentas.unico() % 1000000000);
-            long idTraspaso = DatosVentas.escalar<long>("insert into traspaso (consecutivo) values (@consecutivo) returning idTraspaso", new { consecutivo });
+            long idBuscado = DatosVentas.escalar<long>("insert into traspaso (consecutivo) values (@consecutivo) returning idTraspaso", new { consecutivo });
+            Assert.Null(modelo.buscar(new TraspasoDTO { consecutivo = consecutivo, numeroViaje = 1 }).flujo);
+            Assert.Equal(0, modelo.numeroViajesActual(idBuscado));
 
-            Traspaso traspaso = modelo.buscar(new TraspasoDTO { consecutivo = consecutivo, numeroViaje = 1 });
+            Traspaso traspaso = modelo.guardar(new Traspaso { productosTraspaso = new List<ProductoTraspaso>() });
+            long idTraspaso = traspaso.idTraspaso;
             Assert.Equal(FlujoPedido.CREADO, traspaso.flujo.estatus);
 
             traspaso.flujo.numeroViaje = 2;
