@@ -217,11 +217,12 @@ namespace Domain.Models
             {
                 var tabla = new DataTable();
                 tabla.Load(conexion.ExecuteReader($@"select r.consecutivo, r.fechacreacion as ""fechaCreacion"", {NOMBRE_CLIENTE} as cliente, r.total,
-                    case when r.fechacancelacion is not null then 'CANCELADA' when r.entrega is not null then 'ENTREGADA' else 'PENDIENTE' end as estatus
+                    case when r.fechacancelacion is not null then 'CANCELADA' when (select bool_and(f.estatus = any(@entregados)) from flujoremision f
+                        where f.tipoelemento = @remision and f.idremision = r.idremision) then 'ENTREGADA' else 'PENDIENTE' end as estatus
                     from remision r join cliente c on c.idcliente = r.idcliente join persona p on p.idpersona = c.idpersona
                     where (@idCliente = 0 or r.idcliente = @idCliente) and r.consecutivo > 0
                     and r.fechacreacion::date between @fechaInicio::date and @fechaFin::date order by r.fechacreacion desc",
-                    new { idCliente, fechaInicio, fechaFin }));
+                    new { idCliente, fechaInicio, fechaFin, remision = (int)TipoElemento.REMISION, entregados = new[] { (int)FlujoPedido.Entregado, (int)FlujoPedido.EntregaCliente } }));
                 return tabla;
             }
         }

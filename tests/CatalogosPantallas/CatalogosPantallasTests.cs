@@ -102,6 +102,20 @@ namespace Tests.CatalogosPantallas
         }
 
         [Fact]
+        public void UnPedidoDelClienteEstaEntregadoSoloCuandoSuFlujoLlegaAEntregado()
+        {
+            long id = new ClienteModelo().guardar(new Cliente { persona = new Persona { nombre = DatosPantallas.unico("C") } });
+            foreach (var (consecutivo, flujo) in new[] { (1, FlujoPedido.CREADO), (2, FlujoPedido.ENTREGADO) })
+                DatosPantallas.valor<int>(@"with r as (insert into remision (consecutivo, idcliente, entrega) values (@consecutivo, @id, now()) returning idremision)
+                    insert into flujoremision (tipoelemento, idremision, estatus) select @tipo, idremision, @estatus from r returning 1",
+                    new { consecutivo, id, tipo = (int)TipoElemento.REMISION, estatus = (int)flujo });
+
+            var estatus = new ClienteModelo().pedidosCliente(id, DateTime.Today, DateTime.Today).Rows.Cast<DataRow>().ToDictionary(f => (int)f["consecutivo"], f => f["estatus"]);
+            Assert.Equal("PENDIENTE", estatus[1]);
+            Assert.Equal("ENTREGADA", estatus[2]);
+        }
+
+        [Fact]
         public void ElSaldoAFavorDisponibleEsSuMontoMenosSusMovimientos()
         {
             long idCliente = new ClienteModelo().guardar(new Cliente { persona = new Persona { nombre = DatosPantallas.unico("C") } });
