@@ -30,7 +30,7 @@ namespace Presentation.Formularios
         private void frmOrden_Load(object sender, EventArgs e)
         {
             Text = $"Orden - {tipoOrden}";
-            cboMetodoSurtido.DataSource = Enum.GetValues(typeof(MetodoSurtido));
+            cboMetodoSurtido.DataSource = Enum.GetValues(typeof(MetodoSurtido)).Cast<MetodoSurtido>().Where(m => m != MetodoSurtido.NINGUNO).ToList();
             if (vieneDeBuscar)
             {
                 buscar();

@@ -68,7 +68,8 @@ namespace Presentation.Formularios
                 fechaInicio = txtFechaInicio.Value,
                 fechaFin = txtFechaFin.Value,
                 verProductos = chkProductos.Checked,
-                usuariosPermisos = new List<string> { ((int)TipoUsoInterno.Produccion).ToString() }
+                // "1": the workshop's internal uses, which are the Produccion ones.
+                usuariosPermisos = new List<string> { "1" }
             };
         }
 

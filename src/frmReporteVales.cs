@@ -279,8 +279,7 @@ namespace Presentation.Formularios
             if (dgvVales.CurrentRow != null)
             {
                 // The folio cell holds "identificador-consecutivo"; element 0 is the identifier
-                // and element 1 is parsed as an int after trimming. A value without a hyphen makes
-                // consecutivoVale[1] throw.
+                // and element 1 is parsed as an int after trimming.
                 string[] consecutivoVale = dgvVales.CurrentRow.Cells["colConsecutivo"].Value.ToString().Split('-');
 
                 frmVales vales = new frmVales();

@@ -334,18 +334,18 @@ namespace Domain.Models
                 new { inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), elementos = nombres<Elemento>(), remision = (int)Elemento.REMISION, ticket = (int)Elemento.TICKET });
         }
 
-        /// <summary>The vouchers of the range, of one origin element when idElemento is set, or the one with the folio given.</summary>
+        /// <summary>The branch's vouchers (folio "identificador-consecutivo") of the range, of one origin element when idElemento is set, or the one with the folio given.</summary>
         public ReporteDTO reporteVales(ReporteDTO reporteDTO)
         {
             int.TryParse(reporteDTO.folio, out int folio);
-            return reporte(reporteDTO, @"select v.idVale as ""idVale"", v.consecutivo, (@origenes::text[])[v.origen + 1] as origen, v.consecutivoOrigen as ""consecutivoOrigen"",
+            return reporte(reporteDTO, @"select v.idVale as ""idVale"", coalesce(v.identificador, '') || '-' || v.consecutivo as consecutivo, (@origenes::text[])[v.origen + 1] as origen, v.consecutivoOrigen as ""consecutivoOrigen"",
                     coalesce(v.concepto, '') as concepto, v.montoVale as monto, (@estatus::text[])[v.estatus + 1] as estatus, coalesce(v.comentarioEstatus, '') as ""comentarioEstatus"",
                     coalesce(s.descripcion, '') as ""sucursalEstatus"", v.fechaCreacion as ""fechaCreacion"", v.fechaModificacion as ""fechaModificacion""
                 from vale v left join sucursal s on s.idSucursal = v.idSucursalEstatus
-                where case when @folio > 0 then v.consecutivo = @folio or v.identificador = @texto
+                where v.idSucursal = @idSucursal and case when @folio > 0 then v.consecutivo = @folio or v.identificador = @texto
                       else v.fechaCreacion >= @inicio and v.fechaCreacion < @fin and (@idElemento = 0 or v.idOrigen = @idElemento) end
                 order by v.consecutivo",
-                new { folio, texto = reporteDTO.folio ?? "", reporteDTO.idElemento, inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), origenes = nombres<OrigenMovimientoFinanciero>(), estatus = nombres<EstatusMovimientoFinanciero>() });
+                new { folio, texto = reporteDTO.folio ?? "", idSucursal = sucursal(reporteDTO), reporteDTO.idElemento, inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), origenes = nombres<OrigenMovimientoFinanciero>(), estatus = nombres<EstatusMovimientoFinanciero>() });
         }
 
         /// <summary>The customer's credit movements since the date.</summary>
@@ -801,8 +801,8 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// The purchase orders of the range (of a supplier, branch, type, supply method and status; the first value of each
-        /// list, Ninguna, NINGUNO or Todos, takes all) or the one with the folio, per order or per product.
+        /// The purchase orders of the range (of the user's branch, or of the chosen one for donations; of a supplier, type, supply method and
+        /// status, the first value of each list, Ninguna, NINGUNO or Todos, taking all) or the one with the folio, per order or per product.
         /// </summary>
         public ReporteDTO reporteOrdenes(ReporteDTO reporteDTO)
         {
@@ -827,23 +827,26 @@ namespace Domain.Models
                 order by o.consecutivo",
                 new
                 {
-                    orden.consecutivo, idProveedor = orden.proveedor?.idProveedor ?? 0, idSucursal = orden.sucursal?.idSucursal ?? 0, tipoOrden = (int)orden.tipoOrden,
+                    orden.consecutivo, idProveedor = orden.proveedor?.idProveedor ?? 0, idSucursal = orden.tipoOrden == TipoOrden.Donacion ? orden.sucursal?.idSucursal ?? 0 : sucursal(reporteDTO), tipoOrden = (int)orden.tipoOrden,
                     metodoSurtido = (int)orden.metodoSurtido, estatusOrden = (int)orden.estatus, inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO),
                     estatus = nombres<EstatusOrden>(), tiposOrden = nombres<TipoOrden>(), metodos = nombres<MetodoSurtido>()
                 });
         }
 
-        /// <summary>The branch's internal uses of the range of the types the user may see (usuariosPermisos holds the type numbers), with their products when verProductos.</summary>
+        /// <summary>
+        /// The branch's internal uses of the range that the user may see, with their products when verProductos: usuariosPermisos holds "0" for
+        /// the inventory's (every type but Produccion) and "1" for the workshop's (Produccion).
+        /// </summary>
         public ReporteDTO reporteUsoInterno(ReporteDTO reporteDTO)
         {
-            int[] tiposPermitidos = (reporteDTO.usuariosPermisos ?? new List<string>()).Select(t => int.TryParse(t, out int tipo) ? tipo : -1).ToArray();
+            bool[] deTaller = (reporteDTO.usuariosPermisos ?? new List<string>()).Where(p => p == "0" || p == "1").Select(p => p == "1").ToArray();
             return reporte(reporteDTO, @"select u.idUsoInterno as ""idUsoInterno"", u.idSucursal as ""idSucursal"", u.consecutivo, (@tipos::text[])[u.tipo + 1] as tipo,
                     u.solicita, u.entrega, u.autoriza, coalesce(u.comentarios, '') as comentarios, u.estatus, u.fechaCreacion as ""fechaCreacion"", u.total" +
                 (reporteDTO.verProductos ? @", pu.codigoInterno as ""codigoInterno"", pu.descripcion as ""producto"", pu.cantidad, pu.precio
                 from usoInterno u join productoUsoInterno pu on pu.idUsoInterno = u.idUsoInterno" : " from usoInterno u") + @"
-                where u.idSucursal = @idSucursal and u.fechaCreacion >= @inicio and u.fechaCreacion < @fin and u.tipo = any(@tiposPermitidos)
+                where u.idSucursal = @idSucursal and u.fechaCreacion >= @inicio and u.fechaCreacion < @fin and (u.tipo = @produccion) = any(@deTaller)
                 order by u.consecutivo",
-                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), tiposPermitidos, tipos = nombres<TipoUsoInterno>() });
+                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), deTaller, produccion = (int)TipoUsoInterno.Produccion, tipos = nombres<TipoUsoInterno>() });
         }
 
         #endregion

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Common.Entities;
 using Common.Objetos;
 using Common.ValueObjects;
+using Common.Views;
 using Domain.Models;
 using Tests.Personal;
 using Tests.Ventas;
@@ -105,6 +107,50 @@ namespace Tests.ReportesPantallas
             Assert.Equal(new[] { "1" }, columna(traspasos, "consecutivo"));
             Assert.Equal(new object[] { Enum.GetName(typeof(FlujoPedido), FlujoPedido.EN_RUTA), 75d }, new[] { traspasos.Rows[0]["estatus"], traspasos.Rows[0]["total"] });
             Assert.Equal(new[] { "1", "3" }, columna(modelo.reporteTraspasos(filtro(otra)).reporte, "consecutivo"));
+        }
+
+        [Fact]
+        public void LasOrdenesSonLasDeLaSucursalDelUsuarioAunqueElComboDeSucursalTengaOtra()
+        {
+            long idSucursal = DatosVentas.sucursal(), otra = DatosVentas.sucursal();
+            foreach (var (sucursal, metodo) in new[] { (idSucursal, MetodoSurtido.ENTREGA_PROVEEDOR), (idSucursal, MetodoSurtido.RECOLECCION), (otra, MetodoSurtido.ENTREGA_PROVEEDOR) })
+                new OrdenModelo().guardar(new Orden { tipoOrden = TipoOrden.Compra, metodoSurtido = metodo, sucursal = new Sucursal { idSucursal = sucursal } }, new List<ProductoVenta>(), "ADMIN");
+
+            // As frmReporteOrdenes sends it: the disabled branch combo holds another branch, the supply method its first item.
+            ReporteDTO reporteDTO = filtro(idSucursal);
+            reporteDTO.orden = new Orden { sucursal = new Sucursal { idSucursal = otra }, metodoSurtido = MetodoSurtido.ENTREGA_PROVEEDOR };
+            DataRow orden = Assert.Single(modelo.reporteOrdenes(reporteDTO).reporte.Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { DatosVentas.escalar<string>("select descripcion from sucursal where idSucursal = @idSucursal", new { idSucursal }), "ENTREGA_PROVEEDOR" },
+                new[] { orden["Sucursal"], orden["Metodo de surtido"] });
+        }
+
+        [Fact]
+        public void LosValesSonLosDeLaSucursalConSuFolioIdentificadorConsecutivo()
+        {
+            long idSucursal = DatosVentas.sucursal(), otra = DatosVentas.sucursal();
+            string identificador = "V" + DatosVentas.unico();
+            DatosVentas.ejecutar("insert into vale (consecutivo, identificador, idSucursal, montoVale) values (7, @identificador, @idSucursal, 50), (8, @identificador, @otra, 60)",
+                new { identificador, idSucursal, otra });
+
+            Assert.Equal(new[] { identificador + "-7" }, columna(modelo.reporteVales(filtro(idSucursal)).reporte, "consecutivo"));
+        }
+
+        [Fact]
+        public void ElUsoInternoMuestraElDeInventarioOElDeTallerSegunLosPermisosQueMandaLaPantalla()
+        {
+            long idSucursal = DatosVentas.sucursal();
+            foreach (var tipo in new[] { TipoUsoInterno.USO_INTERNO, TipoUsoInterno.Produccion })
+                new UsoInternoModelo().guardar(new UsoInterno { tipo = tipo, productosUsoInterno = new List<ProductoUsoInterno>() }, idSucursal, "ADMIN");
+
+            string[] tipos(params string[] permisos)
+            {
+                ReporteDTO reporteDTO = filtro(idSucursal);
+                reporteDTO.usuariosPermisos = permisos.ToList();
+                return columna(modelo.reporteUsoInterno(reporteDTO).reporte, "tipo");
+            }
+            Assert.Equal(new[] { "USO_INTERNO" }, tipos("0"));
+            Assert.Equal(new[] { "Produccion" }, tipos("1"));
+            Assert.Equal(2, tipos("0", "1").Length);
         }
 
         [Fact]
