@@ -651,6 +651,11 @@ namespace Presentation.Formularios
 
 		private void dgvReporte_SelectionChanged(object sender, EventArgs e)
 		{
+			if (dgvReporte.CurrentRow == null)
+			{
+				return;
+			}
+
 			// Keeps the per-cell Pagado and CFDI colours visible while a row is selected, instead
 			// of the grid's selection colour.
 			dgvReporte.CurrentRow.Cells["colPagado"].Style.SelectionBackColor = dgvReporte.CurrentRow.Cells["colPagado"].Style.BackColor;
