@@ -82,6 +82,7 @@ namespace Presentation.Formularios
             }
             else
             {
+                txtTotal.Text = "0.00";
                 if (mostrarMensaje)
                 {
                     Mensajes.alert("No se encontró Información para exportar", this.Text);

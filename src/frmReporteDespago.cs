@@ -42,11 +42,13 @@ namespace Presentation.Formularios
             dgvDespagos.AutoGenerateColumns = false;
             reporteDTO = datosReporte();
             reporteDTO = reporteModelo.reporteDespagos(reporteDTO);
-            // On an empty or null result the grid keeps its previous DataSource, so old rows stay
-            // visible after a refresh that finds nothing.
+            // An empty result leaves an empty grid and a zero total.
+            dgvDespagos.DataSource = null;
+            txtTotalRetirado.Text = "0.00";
             if (reporteDTO != null && reporteDTO.reporte != null && reporteDTO.reporte.Rows.Count > 0)
             {
                 dgvDespagos.DataSource = reporteDTO.reporte;
+                txtTotalRetirado.Text = Convert.ToDouble(reporteDTO.reporte.Compute("SUM(monto)", string.Empty)).ToString("N");
             }
         }
         private ReporteDTO datosReporte()
