@@ -138,7 +138,7 @@ namespace Presentation.Formularios
             // reset to "0" whenever the type changes or F12 is pressed, so it must always stay a
             // parseable number.
             orden.proveedor = new Proveedor { idProveedor = long.Parse(txtProveedor.Tag.ToString()) };
-            orden.sucursal = new Sucursal { idSucursal = long.Parse(cboSucursal.SelectedValue.ToString()) };
+            orden.sucursal = new Sucursal { idSucursal = Convert.ToInt64(cboSucursal.SelectedValue) };
             // Empty or non-numeric text leaves consecutivo at 0.
             int.TryParse(txtConsecutivo.Text.Trim(), out consecutivo);
             orden.consecutivo = consecutivo;
