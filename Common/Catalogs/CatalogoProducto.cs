@@ -9,7 +9,7 @@ namespace Common.Catalogs
         public string descripcion2 { get; set; }
         public bool esPaquete { get; set; }
         public double existencia { get; set; }
-        public DateTime fechaModificacion { get; set; }
+        public string fechaModificacion { get; set; }
         public string idProducto { get; set; }
         public byte[] imagen { get; set; }
         public double peso { get; set; }

@@ -31,7 +31,7 @@ namespace Domain.Models
                     @"select p.idproducto::text as idproducto, p.codigointerno, p.descripcion, p.descripcion2, p.preciocompra, p.precioventa,
                       coalesce(s.existencia, 0) as existencia, coalesce(s.ubicacion, '') as zona,
                       case when exists (select 1 from promocion pr where pr.idProductoBase = p.idproducto and pr.activa) then 'SI' else '' end as ""tienePromo"",
-                      exists (select 1 from paquete pq where pq.codigo = p.codigointerno) as ""esPaquete"", p.fechamodificacion, p.peso,
+                      exists (select 1 from paquete pq where pq.codigo = p.codigointerno) as ""esPaquete"", to_char(p.fechamodificacion, 'DD/MM/YYYY') as fechamodificacion, p.peso,
                       case when p.comentarios <> '' then 'SI' else '' end as ""tieneComentarios""
                       from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
                       where (not @soloActivos or p.estatus = 0) order by p.codigointerno",
