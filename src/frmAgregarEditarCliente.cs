@@ -5,6 +5,7 @@ using Common.ValueObjects;
 using Domain.Models;
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Presentation.Formularios
@@ -82,6 +83,12 @@ namespace Presentation.Formularios
             cliente.usuarioModificacion = UsuarioLoginCache.username;
             if (clienteModelo.guardar(cliente) > 0)
             {
+                // The catalogue enables "Dirección" only for a client with an address, so a client
+                // without one gets its principal address here.
+                if (new DomicilioModelo().domiciliosPersonaCatalogo(cliente.persona.idPersona).Count() == 0)
+                {
+                    new frmAgregarEditarDomicilio().inicializar(0, cliente.persona.idPersona, nombreCompleto(), this);
+                }
                 resultado = true;
                 Close();
             }

@@ -54,7 +54,7 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// Inserts (id 0) or updates the address; returns its id.
+        /// Inserts (id 0) or updates the address; returns its id. A person's first address is its principal one.
         /// </summary>
         public long guardar(Domicilio domicilio)
         {
@@ -83,7 +83,8 @@ namespace Domain.Models
                           comentarios, tipodomicilio, origendomicilio, esprincipal, activa, esempresa, cliente, telefono, celular, recibe,
                           urlmaps, usuariocreacion, fechacreacion, usuariomodificacion, fechamodificacion)
                           values (@idPersona, @calle, @numero, @idPais, @idEstado, @idMunicipio, @idColonia, @entrecalles, @referencias,
-                          @comentarios, @tipoDomicilio, @origenDomicilio, @esPrincipal, @activa, @esEmpresa, @cliente, @telefono, @celular,
+                          @comentarios, @tipoDomicilio, @origenDomicilio,
+                          case when exists (select 1 from domicilio where idpersona = @idPersona) then @esPrincipal else 1 end, @activa, @esEmpresa, @cliente, @telefono, @celular,
                           @recibe, @urlMaps, @usuarioCreacion, @fechaCreacion, @usuarioModificacion, @fechaModificacion)
                           returning iddomicilio", valores);
             }
