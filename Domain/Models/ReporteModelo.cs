@@ -726,11 +726,12 @@ namespace Domain.Models
                 from producto pr left join cfdiunidad u on u.idunidad = pr.idUnidad where pr.estatus = 0 order by pr.codigoInterno");
         }
 
-        /// <summary>The price sheet of the colonias: id, name, postal code, then the three prices loaded back by position.</summary>
+        /// <summary>The price sheet of the colonias: the rows given a validacion above 0 are loaded back.</summary>
         public ReporteDTO reporteColoniaActualizarPrecios(ReporteDTO reporteDTO)
         {
-            return reporte(reporteDTO, @"select c.idColonia as ""idColonia"", c.descripcion, c.codigoPostal as ""codigoPostal"", c.parametro, c.flete,
-                    c.fleteDomingo as ""fleteDomingo"" from colonia c where c.estatus = 0 order by c.descripcion");
+            return reporte(reporteDTO, @"select c.idColonia as ""idColonia"", c.descripcion, c.codigoPostal as ""codigoPostal"", coalesce(m.descripcion, '') as ""Municipio"",
+                    c.parametro, c.flete, c.fleteDomingo as ""fleteDomingo"", 0 as validacion
+                from colonia c left join municipio m on m.idMunicipio = c.idMunicipio where c.estatus = 0 order by c.descripcion");
         }
 
         /// <summary>A catalogue as a sheet; CLIENTES gives the customers with their contact data.</summary>
