@@ -75,6 +75,7 @@ namespace Presentation.Formularios
             this.KeyPreview = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmAreas_KeyDown);
+            this.Shown += new System.EventHandler(this.frmAreas_Shown);
             this.Name = "frmAreas";
             this.Text = "Áreas";
             ((System.ComponentModel.ISupportInitialize)(this.dgvDatos)).EndInit();

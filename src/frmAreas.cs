@@ -15,6 +15,14 @@ namespace Presentation.Formularios
         public frmAreas()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Loaded once shown: the grid selects its first row on showing, which would leave that
+        /// row in edit; loading here leaves the screen ready for a new one.
+        /// </summary>
+        private void frmAreas_Shown(object sender, EventArgs e)
+        {
             cargarAreas();
         }
 

@@ -90,6 +90,7 @@ namespace Presentation.Formularios
             this.KeyPreview = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmUbicacion_KeyDown);
+            this.Shown += new System.EventHandler(this.frmUbicacion_Shown);
             this.Name = "frmUbicacion";
             this.Text = "Ubicaciones";
             ((System.ComponentModel.ISupportInitialize)(this.dgvDatos)).EndInit();

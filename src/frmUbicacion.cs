@@ -15,6 +15,14 @@ namespace Presentation.Formularios
         public frmUbicacion()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Loaded once shown: the grid selects its first row on showing, which would leave that
+        /// row in edit; loading here leaves the screen ready for a new one.
+        /// </summary>
+        private void frmUbicacion_Shown(object sender, EventArgs e)
+        {
             cargarUbicaciones();
         }
 
