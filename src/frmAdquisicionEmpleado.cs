@@ -18,7 +18,7 @@ namespace Presentation.Formularios
     public partial class frmAdquisicionEmpleado : Form
     {
         Empleado empleado;
-        List<ProductoAdquisicion> productos = new List<ProductoAdquisicion>();
+        List<ProductoConsumo> productos = new List<ProductoConsumo>();
         AdquisicionEmpleado adquisicion;
 
         public frmAdquisicionEmpleado()
@@ -31,7 +31,9 @@ namespace Presentation.Formularios
         {
             cboConcepto.DisplayMember = "descripcion";
             cboConcepto.ValueMember = "codigoConcepto";
-            cboConcepto.DataSource = new NominaModelo().listaConceptosNomina(true, false, null);
+            // Only the concepts whose codes frmMercanciaAdquisicion takes: products (008) and uniforms (014, 026).
+            cboConcepto.DataSource = new NominaModelo().listaConceptosNomina(true, false, null)
+                .Where(c => new[] { "008", "014", "026" }.Contains(c.codigoConcepto)).ToList();
         }
 
         private void btnSeleccionarEmpleado_Click(object sender, EventArgs e)
@@ -46,7 +48,7 @@ namespace Presentation.Formularios
 
         private void btnAgregarProductos_Click(object sender, EventArgs e)
         {
-            productos = new frmMercanciaAdquisicion().agregarProductos(productos, this) ?? new List<ProductoAdquisicion>();
+            productos = new frmMercanciaAdquisicion().agregarProductos(productos, cboConcepto.SelectedValue.ToString(), this) ?? new List<ProductoConsumo>();
             dgvProductos.DataSource = null;
             dgvProductos.DataSource = productos;
             lblTotal.Text = "Total: " + productos.Sum(p => p.importe).ToString("N2");
@@ -80,12 +82,7 @@ namespace Presentation.Formularios
                 fechaCreacion = DateTime.Now,
                 usuarioModificacion = UsuarioLoginCache.username,
                 fechaModificacion = DateTime.Now,
-                productos = productos.Select(p => new ProductoConsumo
-                {
-                    idProducto = p.idProducto, codigoConcepto = codigoConcepto, codigoInterno = p.codigoInterno, codigoProducto = p.codigoProducto,
-                    descripcion = p.descripcion, cantidad = p.cantidad, cantidadVenta = p.cantidadVenta, precio = p.precio, importe = p.importe,
-                    productoReferencia = p.productoReferencia
-                }).ToList(),
+                productos = productos,
                 movimientos = PrestamoModelo.calcularAmortizacion(monto, Math.Round(monto / periodos, 2), DateTime.Today, UsuarioLoginCache.username)
                     .Select(m => new MovimientoConsumo
                     {
@@ -107,7 +104,11 @@ namespace Presentation.Formularios
                 fechaCreacion = consumo.fechaCreacion,
                 monto = monto,
                 periodos = periodos,
-                productosAdquisicion = productos,
+                productosAdquisicion = productos.Select(p => new ProductoAdquisicion
+                {
+                    idProducto = p.idProducto, codigoInterno = p.codigoInterno, codigoProducto = p.codigoProducto, descripcion = p.descripcion,
+                    cantidad = p.cantidad, cantidadVenta = p.cantidadVenta, precio = p.precio, importe = p.importe, productoReferencia = p.productoReferencia
+                }).ToList(),
                 sucursal = UsuarioLoginCache.sucursalActual,
                 usuarioCreacion = UsuarioLoginCache.username,
                 comentarios = consumo.comentarios
@@ -142,7 +143,7 @@ namespace Presentation.Formularios
         {
             empleado = null;
             adquisicion = null;
-            productos = new List<ProductoAdquisicion>();
+            productos = new List<ProductoConsumo>();
             lblEmpleado.Text = lblFolio.Text = "";
             txtPeriodos.Text = "1";
             txtComentarios.Clear();
