@@ -209,6 +209,7 @@ namespace Presentation.Formularios
         private void btnConfiguracion_Click(object sender, EventArgs e)
         {
             ocultarSubmenu();
+            abrirFormulario<frmCambiarSucursal>();
         }
 
         private void btnActualizaciones_Click(object sender, EventArgs e)

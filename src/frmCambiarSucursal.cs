@@ -1,0 +1,46 @@
+using Common.Cache;
+using Common.Entities;
+using Domain.Models;
+using System.Configuration;
+using System.Windows.Forms;
+
+namespace Presentation.Formularios
+{
+    /// <summary>
+    /// The branch this machine's sessions work in (the idSucursal setting that frmLogin reads),
+    /// chosen from the stored branches; frmPrincipal starts a new session after OK.
+    /// </summary>
+    public partial class frmCambiarSucursal : Form
+    {
+        public frmCambiarSucursal()
+        {
+            InitializeComponent();
+            cboSucursal.DisplayMember = "descripcion";
+            cboSucursal.ValueMember = "idSucursal";
+            cboSucursal.DataSource = new SucursalModelo().catalogo(true);
+            if (UsuarioLoginCache.sucursalActual != null)
+                cboSucursal.SelectedValue = UsuarioLoginCache.sucursalActual.idSucursal;
+        }
+
+        private void btnGuardar_Click(object sender, System.EventArgs e)
+        {
+            if (!(cboSucursal.SelectedItem is Sucursal sucursal))
+            {
+                Mensajes.alert("Seleccione la sucursal.", Text);
+                return;
+            }
+            Configuration configuracion = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            configuracion.AppSettings.Settings["idSucursal"].Value = sucursal.idSucursal.ToString();
+            configuracion.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
+            UsuarioLoginCache.sucursalActual = new SucursalModelo().sucursalPorId(sucursal.idSucursal);
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void btnCancelar_Click(object sender, System.EventArgs e)
+        {
+            Close();
+        }
+    }
+}
