@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Common.Cache;
 using Common.Entities;
@@ -52,6 +54,31 @@ namespace Tests.CatalogosPantallas
             modelo.guardarComentarios(id, "SE VENDE POR TRAMO");
             Assert.Equal("SI", modelo.catalogo(false).Single(p => p.idProducto == id.ToString()).tieneComentarios);
             Assert.Equal("VARILLA 3/8", modelo.productoPorId(id, 1).descripcion);
+        }
+
+        [Fact]
+        public void UnPrecioCambiadoEnLaRejillaDeProductosSeGuardaConSuFechaYSuAuditoria()
+        {
+            string codigo = DatosPantallas.unico("P");
+            long id = new ProductoModelo().guardar(new Producto { codigoInterno = codigo, descripcion = "ARENA " + codigo, precioVenta = 200, precioCompra = 150, estatus = EstatusEntidad.Activo });
+            UsuarioLoginCache.permisos = new List<string> { "VEN_PROD_EDITAR_GRID" };
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+
+            using (var catalogo = new frmProductos())
+            {
+                catalogo.Show();
+                var grid = catalogo.Controls.Find("dgvProductos", true).OfType<DataGridView>().Single();
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(f => f.Cells[1].Value.ToString() == codigo).Cells[5];
+                Action<string> evento = nombre => catalogo.GetType().GetMethod(nombre, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(catalogo, new object[] { null, null });
+                evento("dgvProductos_CellBeginEdit");
+                grid.CurrentCell.Value = 250d;
+                evento("dgvProductos_CellEndEdit");
+
+                Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), grid.CurrentRow.Cells["colFechaModificacion"].Value);
+                catalogo.Close();
+            }
+            Assert.Equal(250, new ProductoModelo().productoPorId(id, 1).precioVenta);
+            Assert.Equal(1, DatosPantallas.valor<int>("select count(*)::int from auditoria where descripcion like @texto", new { texto = "%" + codigo + "%Valor nuevo: 250%" }));
         }
 
         [Fact]
