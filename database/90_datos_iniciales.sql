@@ -25,7 +25,7 @@ insert into fallaGeneralTaller (codigoFalla, padre, descripcion) values
     ('F0301', 'F03', 'LLANTAS - PONCHADURA'),
     ('F0401', 'F04', 'ELECTRICO - SIN LUCES');
 -- The administrator's employee (person 1 of the catalogos section, branch 1).
-insert into empleado (idEmpleado, codigo, idPersona, idSucursal) values (1, '0001', 1, 1);
+insert into empleado (idEmpleado, codigo, idPersona, idSucursal, sueldo) values (1, '0001', 1, 1, 2500);
 do $$ begin perform setval('empleado_idempleado_seq', 1); end $$;
 -- Reasons of stock adjustments (-1 stands for all of them).
 insert into catalogoMovimientos (idCatalogoMovimiento, descripcion, tipo) values
@@ -251,6 +251,6 @@ insert into camion (codigoInterno, descripcion, costoViaje) values ('C-01', 'CAM
 insert into usuarioConcepto (username, codigoConcepto) select 'ADMIN', codigoConcepto from conceptoNomina where codigoConcepto <> '000';
 -- A driver (job 4) and a mechanic (job 5) of branch 1: shipments and workshop inspections choose them.
 with p as (insert into persona (nombre, apellidopaterno, usuariocreacion) values ('CHOFER', 'UNO', 'ADMIN') returning idpersona)
-insert into empleado (codigo, idPersona, idSucursal, idPuesto) select '0002', idpersona, 1, 4 from p;
+insert into empleado (codigo, idPersona, idSucursal, idPuesto, sueldo) select '0002', idpersona, 1, 4, 2500 from p;
 with p as (insert into persona (nombre, apellidopaterno, usuariocreacion) values ('MECANICO', 'UNO', 'ADMIN') returning idpersona)
-insert into empleado (codigo, idPersona, idSucursal, idPuesto) select '0003', idpersona, 1, 5 from p;
+insert into empleado (codigo, idPersona, idSucursal, idPuesto, sueldo) select '0003', idpersona, 1, 5, 2500 from p;

@@ -195,14 +195,19 @@ namespace Domain.Models
                 return conexion.Query<UsuarioConcepto>("select * from usuarioConcepto where username = @username", new { username }).ToList();
         }
 
-        private const string selectAhorro = @"select a.*, " + EmpleadoModelo.nombreEmpleado + @" as empleadoStr, e.idEmpleado, e.codigo, a.idSucursal
+        /// <summary>The plan with its employee (salary, adjustment and branch) and, as detalles, its payroll movements one a line.</summary>
+        private const string selectAhorro = @"select a.*, " + EmpleadoModelo.nombreEmpleado + @" as empleadoStr,
+            (select string_agg(to_char(n.fechaInicio, 'DD/MM/YYYY') || ' - ' || to_char(n.fechaFin, 'DD/MM/YYYY') || ': ' || to_char(m.monto, 'FM999,999,990.00'),
+                E'\r\n' order by n.fechaInicio) from movimientoNomina m join nomina n on n.idNomina = m.idNomina
+                where m.origen = 'AHORRO' and m.idEntidad = a.idAhorro) as detalles,
+            e.idEmpleado, e.codigo, e.sueldo, e.ajuste, e.idSucursal, a.idSucursal
             from ahorro a join empleado e on e.idEmpleado = a.idEmpleado left join persona p on p.idPersona = e.idPersona";
 
         private static List<Ahorro> consultarAhorros(string condicion, object valores)
         {
             using (var conexion = Conexion.abrir())
-                return conexion.Query<Ahorro, Empleado, Sucursal, Ahorro>(selectAhorro + condicion,
-                    (a, e, s) => { a.empleado = e; a.sucursal = s; return a; }, valores, splitOn: "idEmpleado,idSucursal").ToList();
+                return conexion.Query<Ahorro, Empleado, Sucursal, Sucursal, Ahorro>(selectAhorro + condicion,
+                    (a, e, se, s) => { e.sucursal = se; a.empleado = e; a.sucursal = s; return a; }, valores, splitOn: "idEmpleado,idSucursal,idSucursal").ToList();
         }
 
         /// <summary>The employee's savings plans, newest first.</summary>

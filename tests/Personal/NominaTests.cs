@@ -81,6 +81,25 @@ namespace Tests.Personal
         }
 
         [Fact]
+        public void ElAhorroTraeElSueldoYLaSucursalDeSuEmpleadoYSusCobrosComoDetalles()
+        {
+            long idSucursal = DatosPersonal.unico();
+            long idEmpleado = DatosPersonal.empleado(idSucursal);
+            DatosPersonal.ejecutar("update empleado set sueldo = 2000, ajuste = 150 where idEmpleado = @idEmpleado", new { idEmpleado });
+            modelo.guardaAhorro(new Ahorro
+            {
+                empleado = new Empleado { idEmpleado = idEmpleado }, sucursal = new Sucursal { idSucursal = idSucursal }, montoAhorro = 50, estatus = EstatusAhorro.APROBADO
+            });
+            modelo.procesarNomina(nuevaNomina(idSucursal, new DateTime(2026, 6, 7)), 0);
+
+            // frmAhorro checks the amount against sueldo + ajuste and lists the plans of the employee's branch.
+            Ahorro ahorro = modelo.buscarAhorros(idEmpleado, idSucursal).Single();
+            Assert.Equal(2150, ahorro.empleado.sueldo + ahorro.empleado.ajuste);
+            Assert.Equal(idSucursal, ahorro.empleado.sucursal.idSucursal);
+            Assert.Equal("07/06/2026 - 13/06/2026: 50.00", ahorro.detalles);
+        }
+
+        [Fact]
         public void DescargarLaSemanaMarcaComoDescargadosLosPeriodosMigradosDeLaSucursal()
         {
             long idSucursal = DatosPersonal.unico();
