@@ -13,7 +13,7 @@ namespace Domain.Models
         /// <summary>
         /// The weekly instalments of a loan of monto at montoDescuento a week from the first day: as many as the amount
         /// needs (1000 at 300 gives 300, 300, 300 and a last one of 100), each week seven days long, the balance before
-        /// and after each one.
+        /// and after each one. Each is PENDIENTE, as frmAmortizacion expects of an instalment it may shift.
         /// </summary>
         public static List<MovimientoPrestamo> calcularAmortizacion(double monto, double montoDescuento, DateTime fechaInicio, string usuario)
         {
@@ -33,7 +33,7 @@ namespace Domain.Models
                     montoInicial = saldo, montoCobrar = cobrar, montoFinal = Math.Round(saldo - cobrar, 2),
                     periodoInicial = (PeriodoSemanas)pago, periodoFinal = (PeriodoSemanas)pagos,
                     fechaInicial = fechaInicio.Date.AddDays(7 * (pago - 1)), fechaFinal = fechaInicio.Date.AddDays(7 * pago - 1),
-                    estatus = EstatusMovimientoPrestamoAhorro.AC,
+                    estatus = EstatusMovimientoPrestamoAhorro.PENDIENTE,
                     usuarioCreacion = usuario, fechaCreacion = DateTime.Now, usuarioModificacion = usuario, fechaModificacion = DateTime.Now
                 });
                 saldo = Math.Round(saldo - cobrar, 2);

@@ -1,8 +1,11 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Common.Entities;
 using Domain.Models;
+using Presentation.Formularios;
 using Xunit;
 
 namespace Tests.CatalogosPantallas
@@ -83,6 +86,31 @@ namespace Tests.CatalogosPantallas
             Assert.Equal(300d, Convert.ToDouble(prestamo["pagado"]));
             Assert.Equal(700d, Convert.ToDouble(prestamo["saldo"]));
             Assert.Equal(-300d, Convert.ToDouble(new NominaModelo().movimientosNomina(nomina.idNomina).Rows[0]["monto"]));
+
+            // Amortización: "Omitir" on the charged instalment, then "Guardar" (each question answered yes), shifts it and all after it a week.
+            var responder = new Timer { Interval = 100 };
+            responder.Tick += (s, e) =>
+            {
+                foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is frmAmortizacion)).ToList())
+                    abierta.DialogResult = DialogResult.Yes;
+            };
+            var pasos = new Timer { Interval = 300 };
+            pasos.Tick += (s, e) =>
+            {
+                pasos.Stop();
+                var pantalla = Application.OpenForms.OfType<frmAmortizacion>().Single();
+                var grid = (DataGridView)pantalla.Controls.Find("dgvMovimientos", true).Single();
+                grid.CurrentCell = grid.Rows[1].Cells["colDescripcion"];
+                foreach (string boton in new[] { "btnOmitir_Click", "btnGuardar_Click" })
+                    pantalla.GetType().GetMethod(boton, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { null, EventArgs.Empty });
+                if (!pantalla.IsDisposed)
+                    pantalla.Close();
+            };
+            responder.Start();
+            pasos.Start();
+            new frmAmortizacion().inicializar(modelo.movimientosPrestamo(idPrestamo), null);
+            responder.Stop();
+            Assert.Equal(new[] { 0, 7, 14, 21, 28 }, modelo.movimientosPrestamo(idPrestamo).Select(m => (int)(m.fechaInicial - inicio).TotalDays));
         }
     }
 }
