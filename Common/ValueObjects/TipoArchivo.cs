@@ -3,7 +3,7 @@ namespace Common.ValueObjects
     public enum TipoArchivo
     {
         DIRECTORIO,
-        Carpeta,
+        Carpeta = DIRECTORIO,
         Excel,
         Word,
         PowerPoint,

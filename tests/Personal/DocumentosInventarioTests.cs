@@ -18,12 +18,14 @@ namespace Tests.Personal
             string abreviatura = "S" + DatosPersonal.unico();
             string raiz = abreviatura + "_CP000", anio = abreviatura + "_CP001";
             modelo.guardarEstructuraSucursal(new EstructuraSucursal { codigo = raiz, codigoPrincipal = raiz, nombreArchivoCarpeta = abreviatura, padre = "", nivel = -1 });
-            var carpeta = modelo.guardarEstructuraSucursal(new EstructuraSucursal { codigo = anio, codigoPrincipal = raiz, nombreArchivoCarpeta = "2026", padre = raiz, tipoArchivo = TipoArchivo.Carpeta });
+            var carpeta = modelo.guardarEstructuraSucursal(new EstructuraSucursal { codigo = anio, codigoPrincipal = raiz, nombreArchivoCarpeta = "2026", padre = raiz, tipoArchivo = TipoArchivo.DIRECTORIO });
 
             Assert.NotNull(carpeta);
             Assert.Null(modelo.guardarEstructuraSucursal(new EstructuraSucursal { codigo = anio, nombreArchivoCarpeta = "OTRA" }));
             Assert.Equal(raiz, modelo.obtenerEstructuraSucursal(abreviatura, "", false).Single().codigo);
             Assert.Equal(anio, modelo.obtenerEstructuraSucursal("", raiz, false).Single().codigo);
+            // A folder of Estructura Archivos (DIRECTORIO) is one that Documentación navigates (Carpeta).
+            Assert.Equal(TipoArchivo.Carpeta, modelo.obtenerEstructuraSucursal("", raiz, false).Single().tipoArchivo);
             Assert.True(modelo.actualizarEstructuraAvance(new EstructuraSucursal { codigo = anio, porcentaje = 40 }));
             Assert.Equal(40, modelo.filtroEstructuraSucursal("202", raiz).Single(x => x.codigo == anio).porcentaje);
 
