@@ -785,7 +785,8 @@ namespace Domain.Models
             });
         }
 
-        /// <summary>The spare parts the branch's workshop orders of the range used, one row per part and order, with the truck as counterpart.</summary>
+        /// <summary>The spare parts the branch's workshop orders of the range used, one row per part and order, each a SALIDA (the type filter keeps
+        /// them for SALIDA or TODOS), with the truck as counterpart.</summary>
         public ReporteDTO reporteMovimientosTaller(ReporteDTO reporteDTO)
         {
             return reporte(reporteDTO, @"select o.fechaOrden as ""F. SOLICITUD"", @salida as ""TIPO"", o.consecutivo as ""CONSEC."", rf.codigo as ""PRODUCTO"",
@@ -797,8 +798,13 @@ namespace Domain.Models
                 from refaccionEnTaller rt join ordenTaller o on o.idOrdenTaller = rt.idOrdenTaller join refaccion rf on rf.idRefaccion = rt.idRefaccion
                 left join camion c on c.idCamion = o.idCamion
                 where o.idSucursal = @idSucursal and o.fechaOrden >= @inicio and o.fechaOrden < @fin and (@idProducto <= 0 or rt.idRefaccion = @idProducto)
+                    and @tipo in (@todos, @tipoSalida)
                 order by o.fechaOrden, o.consecutivo",
-                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), reporteDTO.idProducto, salida = TipoAjuste.NO_APLICA_TIPO_MOVIMIENTO.ToString() });
+                new
+                {
+                    idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), reporteDTO.idProducto, salida = TipoAjuste.SALIDA.ToString(),
+                    reporteDTO.tipo, todos = (int)TipoAjuste.TODOS, tipoSalida = (int)TipoAjuste.SALIDA
+                });
         }
 
         /// <summary>
