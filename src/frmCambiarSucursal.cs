@@ -22,6 +22,16 @@ namespace Presentation.Formularios
                 cboSucursal.SelectedValue = UsuarioLoginCache.sucursalActual.idSucursal;
         }
 
+        /// <summary>
+        /// The program's settings file, read afresh (Mono's RefreshSection reloads nothing), so frmLogin
+        /// takes the branch saved here.
+        /// </summary>
+        internal static Configuration configuracion()
+        {
+            return ConfigurationManager.OpenMappedExeConfiguration(
+                new ExeConfigurationFileMap { ExeConfigFilename = System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile }, ConfigurationUserLevel.None);
+        }
+
         private void btnGuardar_Click(object sender, System.EventArgs e)
         {
             if (!(cboSucursal.SelectedItem is Sucursal sucursal))
@@ -29,7 +39,7 @@ namespace Presentation.Formularios
                 Mensajes.alert("Seleccione la sucursal.", Text);
                 return;
             }
-            Configuration configuracion = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            Configuration configuracion = frmCambiarSucursal.configuracion();
             configuracion.AppSettings.Settings["idSucursal"].Value = sucursal.idSucursal.ToString();
             configuracion.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");

@@ -52,7 +52,7 @@ namespace Presentation.Formularios
             UsuarioLoginCache.idEmpleado = usuario.empleado != null ? usuario.empleado.idEmpleado : 0;
             UsuarioLoginCache.sistema = "PV";
             UsuarioLoginCache.permisos = new SeguridadModelo().obtenerPermisos(usuario.username);
-            UsuarioLoginCache.sucursalActual = new SucursalModelo().sucursalPorId(long.Parse(ConfigurationManager.AppSettings["idSucursal"]));
+            UsuarioLoginCache.sucursalActual = new SucursalModelo().sucursalPorId(long.Parse(frmCambiarSucursal.configuracion().AppSettings.Settings["idSucursal"].Value));
             UsuarioLoginCache.logged = true;
             logged = true;
 

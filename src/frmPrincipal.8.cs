@@ -209,7 +209,7 @@ namespace Presentation.Formularios
         private void btnConfiguracion_Click(object sender, EventArgs e)
         {
             ocultarSubmenu();
-            abrirFormulario<frmCambiarSucursal>();
+            abrirFormulario<frmCambiarSucursal>(false, null, null, TipoOrden.Ninguna, false, "", TipoUsoInterno.Ninguna, TipoTraspaso.Ninguna);
         }
 
         private void btnActualizaciones_Click(object sender, EventArgs e)
