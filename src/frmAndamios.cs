@@ -73,7 +73,7 @@ namespace Presentation.Formularios
         {
             if (renta.pagado)
             {
-                new frmPagar().verPagos(renta, new PagoModelo().pagosElemento(renta.idRenta), this);
+                new frmPagar().verPagos(renta, new PagoModelo().pagosElemento(renta.idRenta, Common.ValueObjects.Elemento.RENTAS), this);
                 return;
             }
             renta = new frmPagar().pagar(renta, null, this) ?? renta;

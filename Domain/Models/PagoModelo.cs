@@ -65,14 +65,14 @@ namespace Domain.Models
             }
         }
 
-        /// <summary>Whether the element already has a payment of its own or within a consolidated one.</summary>
+        /// <summary>Whether the element already has a payment of its own that is not partial, or one within a consolidated one.</summary>
         public bool elementoPagado(long idElemento, Elemento elemento, int consecutivo)
         {
             using (var conexion = Conexion.abrir())
             {
-                return conexion.ExecuteScalar<bool>(@"select exists (select 1 from pago where idElemento = @idElemento and elemento = @elemento)
+                return conexion.ExecuteScalar<bool>(@"select exists (select 1 from pago where idElemento = @idElemento and elemento = @elemento and estatus <> @parcial)
                     or exists (select 1 from pagoConsolidado where idElemento = @idElemento and elemento = @elemento)",
-                    new { idElemento, elemento = (int)elemento });
+                    new { idElemento, elemento = (int)elemento, parcial = (int)EstatusPago.PARCIAL });
             }
         }
 
@@ -121,10 +121,10 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// The element's payments with the payment form's and branch's names. Their estatus is 1: the payment
-        /// screen adds the rows still to store with 0.
+        /// The element's payments (of that kind of element, when one is given) with the payment form's and branch's
+        /// names. Their estatus is 1: the payment screen adds the rows still to store with 0.
         /// </summary>
-        public DataTable pagosElemento(long idElemento)
+        public DataTable pagosElemento(long idElemento, Elemento elemento = Elemento.todos)
         {
             using (var conexion = Conexion.abrir())
             {
@@ -133,7 +133,8 @@ namespace Domain.Models
                     p.monto, p.referencia, p.comision, p.cambio, 1 as estatus, p.fecha, p.usuario, coalesce(s.abreviatura, '') as abreviatura,
                     p.numeroViaje as ""numeroViaje"", p.elemento, p.idElemento as ""idElemento"", p.consecutivoElemento as ""consecutivoElemento""
                     from pago p left join formaPago f on f.idFormaPago = p.idFormaPago left join sucursal s on s.idSucursal = p.idSucursal
-                    where p.idElemento = @idElemento order by p.idPago", new { idElemento }));
+                    where p.idElemento = @idElemento and (@elemento = -1 or p.elemento = @elemento) order by p.idPago",
+                    new { idElemento, elemento = (int)elemento }));
                 return tabla;
             }
         }

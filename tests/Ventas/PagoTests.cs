@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Common.Entities;
 using Common.ValueObjects;
 using Domain.Models;
@@ -36,6 +37,22 @@ namespace Tests.Ventas
             Assert.Equal(DatosVentas.escalar<string>("select abreviatura from sucursal where idSucursal = @idSucursal", new { idSucursal }), pagos.Rows[0]["abreviatura"]);
             Assert.Equal("EFECTIVO", pagos.Rows[0]["descripcion"]);
             Assert.True(modelo.elementoPagado(idElemento, Elemento.TICKET, 1));
+        }
+
+        [Fact]
+        public void UnPagoParcialNoDejaPagadoElElementoHastaQueSePagaElRestoYCadaElementoVeSusPagos()
+        {
+            long idSucursal = DatosVentas.sucursal(), idElemento = DatosVentas.unico();
+            Pago parcial = pago(idElemento, Elemento.REMISION, 40, idSucursal);
+            parcial.estatus = EstatusPago.PARCIAL;
+            Assert.True(modelo.pagar(new List<Pago> { parcial, pago(idElemento, Elemento.RENTAS, 90, idSucursal) }, false));
+            Assert.False(modelo.elementoPagado(idElemento, Elemento.REMISION, 1));
+
+            Pago resto = pago(idElemento, Elemento.REMISION, 60, idSucursal);
+            resto.estatus = EstatusPago.NORMAL;
+            Assert.True(modelo.pagar(new List<Pago> { resto }, false));
+            Assert.True(modelo.elementoPagado(idElemento, Elemento.REMISION, 1));
+            Assert.Equal("90", Assert.Single(modelo.pagosElemento(idElemento, Elemento.RENTAS).Rows.Cast<DataRow>())["monto"].ToString());
         }
 
         [Fact]
