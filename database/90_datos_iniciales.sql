@@ -101,8 +101,8 @@ do $$ begin perform setval('pais_idpais_seq', 1); perform setval('estado_idestad
 insert into tipopersona (idtipopersona, tipopersona, descripcion) values (1, 'F', 'FÍSICA'), (2, 'M', 'MORAL');
 insert into segmentocliente (idsegmentocliente, descripcion) values (1, 'GENERAL'), (2, 'EMPLEADO');
 insert into formapago (idformapago, descripcion, requierereferencia) values
-    (1, 'EFECTIVO', false), (2, 'CHEQUE', true), (3, 'TRANSFERENCIA', true), (4, 'TARJETA DE CRÉDITO', true),
-    (5, 'TARJETA DE DÉBITO', true), (9, 'VALE', true), (11, 'SALDO A FAVOR', false);
+    (1, 'EFECTIVO', false), (2, 'CHEQUE', true), (3, 'TRANSFERENCIA', true), (4, 'MEJORAVIT', true),
+    (5, 'TARJETA DE CRÉDITO', true), (6, 'TARJETA DE DÉBITO', true), (9, 'VALE', true), (11, 'SALDO A FAVOR', false);
 insert into area (idarea, descripcion) values (1, 'ADMINISTRACION'), (2, 'VENTAS'), (3, 'LOGISTICA'), (4, 'TRANSFERENCIAS'), (5, 'TALLER'), (6, 'ALMACEN');
 do $$ begin perform setval('area_idarea_seq', 6); end $$;
 insert into ubicacion (claveubicacion, descripcion) values ('A1', 'ALMACÉN PASILLO 1'), ('A2', 'ALMACÉN PASILLO 2'), ('PATIO', 'PATIO');
@@ -159,7 +159,8 @@ insert into parametrogeneral (codigo, activo) values
     ('USO_CLAVE_PERSONAL_NOMINA', false), ('VALIDAR_CORTE_DIA_EXTRA', false),
     ('VALIDAR_CORTE_PRESTAMO_MIERCOLES', false);
 
--- The administrator (employee 1, person 1) holds every permission code and menu Tag the screens check.
+-- The administrator (employee 1, person 1) holds every permission code and menu Tag the screens check, but
+-- MNU_VENT_TABLERO_TRA, which limits the board to transfers.
 insert into persona (idpersona, nombre, apellidopaterno, apellidomaterno, usuariocreacion) values (1, 'ADMINISTRADOR', '', '', 'ADMIN');
 do $$ begin perform setval('persona_idpersona_seq', 1); end $$;
 insert into usuario (idusuario, username, password, idempleado, estatus, clavepersonal, tipopermiso, usuariocreacion) values
@@ -203,7 +204,7 @@ insert into permisousuario (username, permiso) select 'ADMIN', p from unnest(arr
     'MNU_VENT_GRAFICA_TIC', 'MNU_VENT_INGRESOS', 'MNU_VENT_INVE_BER', 'MNU_VENT_INVE_SUC',
     'MNU_VENT_PAG_CERO', 'MNU_VENT_PAG_GEN_VAL', 'MNU_VENT_PAG_PARCIAL', 'MNU_VENT_PEDIDO',
     'MNU_VENT_PED_SUC', 'MNU_VENT_PREC_SUC', 'MNU_VENT_PRESUPUESTO', 'MNU_VENT_TABLERO',
-    'MNU_VENT_TABLERO_TRA', 'MNU_VENT_TABLE_ANDAM', 'MNU_VENT_TABLE_PAGO', 'MNU_VENT_TRASPASO',
+    'MNU_VENT_TABLE_ANDAM', 'MNU_VENT_TABLE_PAGO', 'MNU_VENT_TRASPASO',
     'MNU_VENT_TRAS_SUC', 'MNU_VENT_VENCIDO_LOG', 'MNU_VENT_VENCIDO_NOR', 'VEN_CFDI_ENVI_DOC',
     'VEN_CFDI_GENERAR', 'VEN_CFDI_OMITIR_MSJ', 'VEN_CFDI_SIGNAL', 'VEN_CFDI_VER_DOC',
     'VEN_CLI_ACT_DESAC', 'VEN_CLI_CARGA_EXCEL', 'VEN_CLI_DIRECCION', 'VEN_CLI_D_FISC',
