@@ -71,7 +71,7 @@ namespace Domain.Models
             }
         }
 
-        /// <summary>Stores a new return with its products, numbered after the branch's last one of the day; returns its numbers.</summary>
+        /// <summary>Stores a new return, PENDIENTE, with its products, numbered after the branch's last one of the day; returns its numbers.</summary>
         public DevolucionDTO guardar(Devolucion devolucion)
         {
             using (var conexion = Conexion.abrir())
@@ -90,7 +90,7 @@ namespace Domain.Models
                         returning idDevolucion",
                         new { identificador, elemento = (int)devolucion.elemento, devolucion.idElemento, devolucion.consecutivoElemento, devolucion.fechaElemento,
                             idSucursal, idSucursalOrigen = devolucion.sucursalOrigen?.idSucursal, devolucion.atiende, devolucion.motivo, devolucion.monto,
-                            estatus = (int)devolucion.estatus, estatusFinanciero = (int)devolucion.estatusFinanciero, devolucion.usuarioCreacion, fechaCreacion },
+                            estatus = (int)EstatusVentas.PENDIENTE, estatusFinanciero = (int)devolucion.estatusFinanciero, devolucion.usuarioCreacion, fechaCreacion },
                         transaccion);
                     foreach (ProductoDevolucion producto in devolucion.productosDevolucion ?? new ProductoDevolucion[0])
                     {

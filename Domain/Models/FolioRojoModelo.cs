@@ -33,9 +33,10 @@ namespace Domain.Models
                 int registros = 0;
                 for (int hoja = 1; hoja <= folio.numeroFolios; hoja++)
                 {
-                    registros += conexion.Execute(@"insert into folioRojo (elemento, idElemento, consecutivo, consecutivoElemento,
-                        usuarioCreacion, fechaCreacion) values (@elemento, @idElemento, @hoja, @consecutivoElemento, @usuarioCreacion, @fechaCreacion)",
-                        new { elemento = (int)folio.elemento, folio.idElemento, hoja, folio.consecutivoElemento, folio.usuarioCreacion, folio.fechaCreacion });
+                    registros += conexion.Execute(@"insert into folioRojo (elemento, idElemento, consecutivo, consecutivoElemento, comentarios,
+                        usuarioCreacion, fechaCreacion) values (@elemento, @idElemento, @hoja, @consecutivoElemento, @comentarios, @usuarioCreacion, @fechaCreacion)",
+                        new { elemento = (int)folio.elemento, folio.idElemento, hoja, folio.consecutivoElemento, comentarios = folio.comentarios ?? "",
+                            folio.usuarioCreacion, folio.fechaCreacion });
                 }
                 return registros;
             }

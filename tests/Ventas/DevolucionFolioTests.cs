@@ -18,7 +18,7 @@ namespace Tests.Ventas
             {
                 elemento = ElementoDevolucion.REMISION, idElemento = idElemento, consecutivoElemento = 1, fechaElemento = DateTime.Today,
                 sucursal = new Sucursal { idSucursal = idSucursal }, sucursalOrigen = new Sucursal { idSucursal = -1 }, motivo = "DAÑADO", monto = 58,
-                estatus = EstatusVentas.PENDIENTE, usuarioCreacion = "prueba", fechaCreacion = fecha,
+                usuarioCreacion = "prueba", fechaCreacion = fecha,
                 productosDevolucion = new List<ProductoDevolucion> { new ProductoDevolucion { idProducto = 7L, codigoInterno = "A7", cantidad = 2, cantidadDevolver = cantidadDevolver, precio = 58 } }
             };
         }
@@ -40,7 +40,9 @@ namespace Tests.Ventas
             Assert.True(modelo.existeDevolucion(ElementoDevolucion.REMISION, idElemento));
             Assert.Equal(1.5, Convert.ToDouble(modelo.cantidadDevueltaProducto(ElementoDevolucion.REMISION, idElemento).Rows[0]["cantidadDevueltaProducto"]));
             UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = idSucursal };
-            Assert.Equal("A7", modelo.buscar(new DevolucionDTO { consecutivo = 2, identificador = registro.identificador }).productosDevolucion.Single().codigoInterno);
+            Devolucion guardada = modelo.buscar(new DevolucionDTO { consecutivo = 2, identificador = registro.identificador });
+            Assert.Equal("A7", guardada.productosDevolucion.Single().codigoInterno);
+            Assert.Equal(EstatusVentas.PENDIENTE, guardada.estatus);
 
             segunda.estatus = EstatusVentas.CANCELADO;
             segunda.motivoCancelacion = "ERROR";
@@ -62,6 +64,7 @@ namespace Tests.Ventas
             Assert.Equal(0, modelo.validarFolioRojo(idRemision, Elemento.ENVIOS));
 
             FolioRojo hoja = modelo.obtenerFoliosRemision(idRemision, Elemento.REMISION).First();
+            Assert.Equal("", hoja.comentarios);
             hoja.folioRojo = folio;
             hoja.usuarioCaptura = "prueba";
             Assert.Equal(1, modelo.guardar(hoja));

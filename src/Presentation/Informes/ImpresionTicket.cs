@@ -414,9 +414,7 @@ namespace Presentation.Informes
                 {
                     textoTicket.Append(productoDevolucion.codigoInterno).Append(nuevoRegistro);
                     textoTicket.Append(productoDevolucion.descripcion).Append(nuevoRegistro);
-                    // The plain-text layout prints cantidad, while the thermal layout prints
-                    // cantidadDevolver.
-                    textoTicket.Append((productoDevolucion.cantidad == 0.5 || productoDevolucion.cantidad == 0.6 ? "1/2" : productoDevolucion.cantidad.ToString()) + "\t" + productoDevolucion.precio.ToString("N") + "\t" + productoDevolucion.importe.ToString("N")).Append(nuevoRegistro);
+                    textoTicket.Append((productoDevolucion.cantidadDevolver == 0.5 || productoDevolucion.cantidadDevolver == 0.6 ? "1/2" : productoDevolucion.cantidadDevolver.ToString()) + "\t" + productoDevolucion.precio.ToString("N") + "\t" + productoDevolucion.importe.ToString("N")).Append(nuevoRegistro);
                 }
 
                 textoTicket.Append(nuevoRegistro).Append("           TOTAL: " + devolucion.monto.ToString("N")).Append(nuevoRegistro).Append(nuevoRegistro);
