@@ -163,7 +163,10 @@ namespace Domain.Models
             return guardar(envio);
         }
 
-        /// <summary>Stores a new shipment or the changes of an existing one; returns its id.</summary>
+        /// <summary>
+        /// Stores a new shipment or the changes of an existing one, and the products that its trip carries (those of
+        /// a charge, CobroIndividual, are the remisión's); returns its id.
+        /// </summary>
         public long guardar(Envio envio)
         {
             using (var conexion = Conexion.abrir())
@@ -179,7 +182,7 @@ namespace Domain.Models
                     envio.usuarioCreacion, fechaCreacion = envio.fechaCreacion == default(DateTime) ? DateTime.Now : envio.fechaCreacion,
                     envio.usuarioModificacion, envio.fechaModificacion
                 };
-                return envio.idEnvio > 0
+                long idEnvio = envio.idEnvio > 0
                     ? conexion.ExecuteScalar<long>(@"update envio set idSucursalDestino = @idSucursalDestino, tipo = @tipo, estatus = @estatus,
                         idModoEnvio = @idModoEnvio, total = @total, abono = @abono, restante = @restante, montosCeros = @montosCeros, envia = @envia,
                         comentarios = @comentarios, usuarioModificacion = @usuarioModificacion, fechaModificacion = @fechaModificacion
@@ -191,6 +194,20 @@ namespace Domain.Models
                         @idModoEnvio, @total, @abono, @restante, @montoOriginal, @abonoOriginal, @faltanteOriginal, @montosCeros, @envia, @comentarios,
                         @numeroImpresion, @numeroDeViajes, @viajesMultiples, @esFaltante, @fechaEntrega, @usuarioCreacion, @fechaCreacion,
                         @usuarioModificacion, @fechaModificacion) returning idEnvio", datos);
+                if (envio.productosEnvio != null && envio.tipo != TipoEnvio.CobroIndividual)
+                {
+                    var viaje = new { tipo = (int)TipoElemento.REMISION, datos.idRemision, datos.numeroViaje };
+                    conexion.Execute("delete from productoEnvio where tipoElemento = @tipo and idElemento = @idRemision and numeroViaje = @numeroViaje", viaje);
+                    conexion.Execute(@"insert into productoEnvio (tipoElemento, idElemento, numeroViaje, idProductoRemision, idProducto, codigoInterno,
+                        descripcion, cantidad, cantidadEnviar, cantidadVenta, precio, precioCompra, iva, importe, subtotal, descuento, total, peso,
+                        productoReferencia, idSucursal) values (@tipo, @idRemision, @numeroViaje, @idProductoRemision, @idProducto, @codigoInterno,
+                        @descripcion, @cantidad, @cantidadEnviar, @cantidadVenta, @precio, @precioCompra, @iva, @importe, @subtotal, @descuento, @total,
+                        @peso, @productoReferencia, @idSucursal)",
+                        envio.productosEnvio.Select(p => new { viaje.tipo, viaje.idRemision, viaje.numeroViaje, p.idProductoRemision, p.idProducto,
+                            p.codigoInterno, p.descripcion, p.cantidad, p.cantidadEnviar, p.cantidadVenta, p.precio, p.precioCompra, p.iva, p.importe,
+                            p.subtotal, p.descuento, p.total, p.peso, p.productoReferencia, p.idSucursal }).ToList());
+                }
+                return idEnvio;
             }
         }
 
@@ -263,7 +280,10 @@ namespace Domain.Models
             var ids = conexion.QueryFirst<(long? idRemision, long? idSucursalOrigen, long? idSucursalDestino, int? idModoEnvio, long? idChofer, long? idChecador, long? idCamion)>(
                 "select idRemision, idSucursalOrigen, idSucursalDestino, idModoEnvio, idChofer, idChecador, idCamion from envio where idEnvio = @idEnvio", new { idEnvio });
             envio.remision = ids.idRemision == null ? null : new RemisionModelo().buscar(new RemisionDTO { idRemision = ids.idRemision.Value, numeroViaje = envio.numeroViaje });
-            envio.productosEnvio = envio.remision?.productosRemision;
+            List<ProductoRemision> enviados = conexion.Query<ProductoRemision>(@"select * from productoEnvio where tipoElemento = @tipo
+                and idElemento = @idRemision and numeroViaje = @numeroViaje order by idProductoEnvio",
+                new { tipo = (int)TipoElemento.REMISION, ids.idRemision, envio.numeroViaje }).ToList();
+            envio.productosEnvio = enviados.Count > 0 && envio.tipo != TipoEnvio.CobroIndividual ? enviados : envio.remision?.productosRemision;
             envio.sucursalOrigen = Relaciones.sucursal(conexion, ids.idSucursalOrigen);
             envio.sucursalDestino = Relaciones.sucursal(conexion, ids.idSucursalDestino);
             envio.modoEnvio = new CatalogoModoEnvio { idModoEnvio = ids.idModoEnvio ?? 0 };

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Common.Catalogs;
@@ -31,12 +32,13 @@ namespace Tests.Ventas
         {
             long idOrigen = DatosVentas.sucursal(), idDestino = DatosVentas.sucursal();
             Envio nuevo = envio(idOrigen, idDestino, TipoEnvio.Normal, FlujoPedido.NoAsignado, "LUIS");
+            nuevo.productosEnvio = new List<ProductoRemision> { new ProductoRemision { idProducto = 7, codigoInterno = "A7", cantidad = 1, precio = 58, total = 58 } };
             nuevo.idEnvio = modelo.guardar(nuevo);
 
             Envio leido = modelo.obtenerInformacionEnvio(nuevo.idEnvio, false);
             Assert.Equal("LUIS", leido.remision.cliente.persona.nombre);
             Assert.Equal(idDestino, leido.sucursalDestino.idSucursal);
-            Assert.Single(leido.productosEnvio);
+            Assert.Equal(1, Assert.Single(leido.productosEnvio).cantidad);
 
             var existentes = modelo.buscarEnvioExistente(new EnvioDTO { consecutivo = nuevo.remision.consecutivo, idSucursalOrigen = idOrigen });
             Assert.Equal(nuevo.idEnvio, existentes.Single().idEnvio);
