@@ -28,7 +28,8 @@ namespace Domain.Models
 
         /// <summary>
         /// The customer's credit account (or, with idCredito above 0, that account), with its movements since the
-        /// date, newest first; null if the customer has none.
+        /// date, newest first. A customer with no account yet gets an empty one (idCredito 0) with the customer's
+        /// creditoMaximo; an account asked for by id that is missing gives null.
         /// </summary>
         public Credito buscarSaldoCliente(long idCliente, DateTime fechaInicio, long idCredito, bool porId)
         {
@@ -37,10 +38,10 @@ namespace Domain.Models
                 var fila = conexion.QueryFirstOrDefault<(long idCredito, long idCliente)>(
                     "select idCredito, idCliente from credito where (@idCredito > 0 and idCredito = @idCredito) or (@idCredito <= 0 and idCliente = @idCliente)",
                     new { idCliente, idCredito });
-                if (fila.idCredito == 0) return null;
-                Credito credito = conexion.QueryFirst<Credito>("select * from credito where idCredito = @idCredito", new { fila.idCredito });
+                if (fila.idCredito == 0 && idCredito > 0) return null;
+                Credito credito = conexion.QueryFirstOrDefault<Credito>("select * from credito where idCredito = @idCredito", new { fila.idCredito }) ?? new Credito();
                 credito.idCredito = fila.idCredito;
-                credito.cliente = Relaciones.cliente(conexion, fila.idCliente);
+                credito.cliente = Relaciones.cliente(conexion, fila.idCredito == 0 ? idCliente : fila.idCliente);
                 credito.creditoMaximo = credito.cliente.creditoMaximo;
                 credito.movimientos = conexion.Query<MovimientosCredito>(consultaMovimientos + "where m.idCredito = @idCredito and m.fechaCreacion >= @fechaInicio order by m.idMovimientoCredito desc",
                     new { fila.idCredito, fechaInicio = fechaInicio < new DateTime(1900, 1, 1) ? new DateTime(1900, 1, 1) : fechaInicio }).ToList();

@@ -108,7 +108,8 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// Quantities of the product on remisiones that are neither delivered nor cancelled.
+        /// Quantities of the product on remisiones that are not cancelled and have a trip that the flow has not finished
+        /// (delivered, taken by the customer, validated or cancelled).
         /// </summary>
         public List<EntregaPendiente> entregasPendientes(long idProducto)
         {
@@ -117,8 +118,9 @@ namespace Domain.Models
                 return conexion.Query<EntregaPendiente>(
                     @"select r.idremision, r.consecutivo, r.idsucursal, pr.cantidad::int as cantidad
                       from productoremision pr join remision r on r.idremision = pr.idremision
-                      where pr.idproducto = @idProducto and r.entrega is null and r.fechacancelacion is null and r.consecutivo > 0",
-                    new { idProducto }).ToList();
+                      where pr.idproducto = @idProducto and r.fechacancelacion is null and r.consecutivo > 0 and exists (select 1 from flujoRemision f
+                          where f.tipoElemento = @tipoRemision and f.idRemision = r.idRemision and f.estatus <> all(@terminados))",
+                    new { idProducto, tipoRemision = (int)TipoElemento.REMISION, terminados = ReporteModelo.FLUJO_TERMINADO }).ToList();
             }
         }
 

@@ -58,7 +58,7 @@ namespace Domain.Models
             (reporteDTO.usuariosPermisos ?? new List<string>()).Select(u => u.Trim('\'')).Where(u => u.Length > 0 && u != "TODOS").ToArray();
 
         private static readonly int[] CANCELADOS = { (int)EstatusVentas.CANCELADO, (int)EstatusVentas.CANCELADA };
-        private static readonly int[] FLUJO_TERMINADO = { (int)FlujoPedido.ENTREGADO, (int)FlujoPedido.CANCELADO, (int)FlujoPedido.Cancelada,
+        internal static readonly int[] FLUJO_TERMINADO = { (int)FlujoPedido.ENTREGADO, (int)FlujoPedido.CANCELADO, (int)FlujoPedido.Cancelada,
             (int)FlujoPedido.VALIDADO, (int)FlujoPedido.ClienteSeLoLLeva, (int)FlujoPedido.CLIENTE_SE_LLEVA, (int)FlujoPedido.RECOGIDOPORCLIENTE };
 
         #region Notificaciones
@@ -850,7 +850,7 @@ namespace Domain.Models
 
         #region Personal
 
-        /// <summary>The branch's extra days of the range, by the day worked or, with filtroFechaCreacion, by the day registered.</summary>
+        /// <summary>The branch's extra days of the range, by the day registered or, with filtroFechaCreacion (the screen's "F. Día extra"), by the day worked.</summary>
         public ReporteDTO reporteDiasExtra(ReporteDTO reporteDTO)
         {
             return reporte(reporteDTO, $@"select d.idDiaExtra as ""idDiaExtra"", d.idEmpleado as ""idEmpleado"", d.idSucursal as ""idSucursal"",
@@ -858,8 +858,8 @@ namespace Domain.Models
                     d.estatus, (@estatus::text[])[d.estatus + 1] as ""estatusStr"", coalesce(to_char(d.fechaNomina, 'DD/MM/YYYY'), '') as ""fechaNominaStr"",
                     d.fechaCreacion as ""fechaCreacion"", coalesce(d.usuarioCorte, '') as ""usuarioCorte""
                 from diaExtra d join empleado em on em.idEmpleado = d.idEmpleado left join persona p on p.idPersona = em.idPersona
-                where d.idSucursal = @idSucursal and case when @filtroFechaCreacion then d.fechaCreacion else d.fechaDiaExtra end >= @inicio
-                    and case when @filtroFechaCreacion then d.fechaCreacion else d.fechaDiaExtra end < @fin
+                where d.idSucursal = @idSucursal and case when @filtroFechaCreacion then d.fechaDiaExtra else d.fechaCreacion end >= @inicio
+                    and case when @filtroFechaCreacion then d.fechaDiaExtra else d.fechaCreacion end < @fin
                 order by d.fechaDiaExtra, ""empleadoStr""",
                 new { idSucursal = sucursal(reporteDTO), reporteDTO.filtroFechaCreacion, inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), estatus = nombres<EstatusDiaExtra>() });
         }
@@ -967,12 +967,17 @@ namespace Domain.Models
                 new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO) });
         }
 
-        /// <summary>The customers' credit-balance movements in the range, with the customer's current balance.</summary>
+        /// <summary>
+        /// The customers' credit balances captured in the range (with id 0) and their balance movements in the range, with
+        /// the balance's amount.
+        /// </summary>
         public ReporteDTO reporteSaldoFavor(ReporteDTO reporteDTO)
         {
             return reporte(reporteDTO, $@"select m.idMovimientoSaldoFavor as ""idMovimientoSaldoFavor"", coalesce({CLIENTE}, '') as cliente, m.monto,
                     sf.monto as saldo, m.fechaCreacion as fecha
-                from movimientosSaldoFavor m join saldoFavor sf on sf.idSaldoFavor = m.idSaldoFavor left join cliente c on c.idCliente = sf.idCliente
+                from (select idMovimientoSaldoFavor, idSaldoFavor, monto, fechaCreacion from movimientosSaldoFavor
+                    union all select 0, idSaldoFavor, monto, fechaCreacion from saldoFavor) m
+                join saldoFavor sf on sf.idSaldoFavor = m.idSaldoFavor left join cliente c on c.idCliente = sf.idCliente
                 left join persona p on p.idPersona = c.idPersona
                 where m.fechaCreacion >= @inicio and m.fechaCreacion < @fin order by m.fechaCreacion, m.idMovimientoSaldoFavor",
                 new { inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO) });

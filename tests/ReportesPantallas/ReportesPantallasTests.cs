@@ -93,8 +93,8 @@ namespace Tests.ReportesPantallas
 
             DataRow credito = Assert.Single(modelo.reporteCreditos(filtro(idSucursal)).reporte.Rows.Cast<DataRow>());
             Assert.Equal(new object[] { 1, "ABONO", 500d }, new[] { credito["folio"], credito["tipo"], credito["creditoActual"] });
-            Assert.Equal(new[] { "1", "3" }, modelo.reporteSaldoFavor(filtro(idSucursal)).reporte.Rows.Cast<DataRow>()
-                .Where(r => r["cliente"].ToString() == nombre).Select(r => r["monto"].ToString()).ToArray());
+            Assert.Equal(new[] { "1", "3", "80" }, modelo.reporteSaldoFavor(filtro(idSucursal)).reporte.Rows.Cast<DataRow>()
+                .Where(r => r["cliente"].ToString() == nombre).Select(r => r["monto"].ToString()).OrderBy(m => m).ToArray());
             Assert.Equal(new[] { "1" }, columna(modelo.reporteRetiros(filtro(idSucursal)).reporte, "consecutivo"));
             Assert.Equal(new[] { "1" }, columna(modelo.reporteMaterialDaniado(filtro(idSucursal)).reporte, "consecutivo"));
             DataRow frente = Assert.Single(modelo.reporteProductosFrente(filtro(idSucursal)).reporte.Rows.Cast<DataRow>());

@@ -25,7 +25,8 @@ namespace Tests.Ventas
         {
             CreditoModelo modelo = new CreditoModelo();
             long idCliente = DatosVentas.cliente("MARIO", 1000), idRemision = DatosVentas.unico();
-            Assert.Null(modelo.buscarSaldoCliente(idCliente));
+            Credito vacio = modelo.buscarSaldoCliente(idCliente);
+            Assert.Equal(new[] { 0, 1000d }, new[] { vacio.idCredito, vacio.creditoMaximo });
 
             MovimientosCredito cargo = movimiento(TipoMovimientoFinanciero.CARGO, -250, 0);
             cargo.idRemision = idRemision;

@@ -169,6 +169,21 @@ namespace Tests.Ventas
         }
 
         [Fact]
+        public void LasEntregasPendientesSonLasRemisionesQueElFlujoNoHaEntregado()
+        {
+            Remision remision = nueva(DatosVentas.sucursal(), DatosVentas.cliente("OSCAR"), AccionesRemision.Guardar);
+            long idProducto = DatosVentas.unico();
+            remision.productosRemision.Single().idProducto = idProducto;
+            remision.flujo = new FlujoRemision { numeroViaje = 1, estatus = FlujoPedido.CREADO };
+            int consecutivo = modelo.guardar(remision).consecutivo;
+
+            EntregaPendiente pendiente = Assert.Single(new ProductoModelo().entregasPendientes(idProducto));
+            Assert.Equal(new[] { consecutivo, 2 }, new[] { pendiente.consecutivo, pendiente.cantidad });
+            modelo.regresarFlujoRemisiones(remision.idRemision, FlujoPedido.Entregado, 1);
+            Assert.Empty(new ProductoModelo().entregasPendientes(idProducto));
+        }
+
+        [Fact]
         public void LosComentariosSeGuardanListanYEliminanPorElemento()
         {
             long idRemision = modelo.guardar(nueva(DatosVentas.sucursal(), DatosVentas.cliente("IVAN"), AccionesRemision.Guardar)).idRemision;
