@@ -375,6 +375,7 @@ namespace Presentation.Formularios
         private void frmVales_Load(object sender, EventArgs e)
         {
             cargarCombos();
+            cboEstatus.SelectedItem = EstatusMovimientoFinanciero.EMITIDO;
             txtFechaVale.Text = DateTime.Now.ToShortDateString();
 
             // When the form is opened from a report, inicializar has already filled the

@@ -328,7 +328,7 @@ namespace Presentation.Formularios
 
             if (vieneDeBotonNuevo)
             {
-                cboElemento.SelectedItem = ElementoDevolucion.TICKET;
+                cboElemento.SelectedItem = Elemento.TICKET;
                 txtConsecutivoElemento.Text = "";
             }
 
@@ -390,14 +390,14 @@ namespace Presentation.Formularios
         }
         /// <summary>
         /// Changing the type drops the listed products. The date picker is only editable for
-        /// remisions.
+        /// tickets, whose search reads it.
         /// </summary>
         private void cboElemento_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ElementoDevolucion elemento = (ElementoDevolucion)cboElemento.SelectedValue;            
+            Elemento elemento = (Elemento)cboElemento.SelectedValue;            
 
             dgvProductos.Rows.Clear();
-            if (elemento == ElementoDevolucion.REMISION)
+            if (elemento == Elemento.TICKET)
             {
                 txtConsecutivoElemento.Enabled = true;
                 txtFechaElemento.Enabled = true;
