@@ -91,6 +91,8 @@ namespace Common.Utils
                 RedirectStandardOutput = true,
                 RedirectStandardError = true
             };
+            // lpstat responde en el idioma del escritorio; se le pide en inglés para leer su estado.
+            inicio.EnvironmentVariables["LC_ALL"] = "C";
             using (Process lpstat = Process.Start(inicio))
             {
                 string estado = lpstat.StandardOutput.ReadToEnd();

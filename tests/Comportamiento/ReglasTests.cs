@@ -107,5 +107,21 @@ namespace Tests.Comportamiento
             Assert.Equal("MIL DOSCIENTOS VEINTIUN PESOS 05/100 M.N.", Utils.NumeroALetras(1221.05m));
             Assert.Equal("DOS MILLONES TRESCIENTOS CUARENTA Y CINCO MIL CIENTO UN PESOS 00/100 M.N.", Utils.NumeroALetras(2345101m));
         }
+
+        [Fact]
+        public void LaImpresoraListaSeReconoceAunqueElEscritorioEsteEnEspanol()
+        {
+            string idioma = Environment.GetEnvironmentVariable("LANG");
+            Environment.SetEnvironmentVariable("LANG", "es_MX.UTF-8");
+            try
+            {
+                Assert.True(Utils.validarEstatusImpresora("PDF"));
+                Assert.False(Utils.validarEstatusImpresora("NO_EXISTE"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LANG", idioma);
+            }
+        }
     }
 }
