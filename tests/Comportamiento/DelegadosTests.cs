@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Common.Delegados;
 using Common.ValueObjects;
@@ -51,6 +52,31 @@ namespace Tests.Comportamiento
             Assert.True(boton.Enabled);
             sucursales.modificarControles(DRemisionesSucursal.LABELCOUNTER, boton, null, null, "", dgv, pedidos);
             Assert.IsType<List<Pedido>>(dgv.DataSource);
+        }
+
+        // Como buscarNotificaciones: la alerta oculta (sin ventana propia aún) se muestra desde un hilo de fondo en cada ciclo.
+        [Fact]
+        public void LaAlertaOcultaSeMuestraDesdeOtroHiloCicloTrasCicloSinTrabarLaPantalla()
+        {
+            using (var forma = new Form { ShowInTaskbar = false })
+            {
+                var alerta = new PictureBox { Visible = false };
+                forma.Controls.Add(alerta);
+                forma.Show();
+                var remisiones = new DRemisiones();
+                for (int ciclo = 0; ciclo < 3; ciclo++)
+                {
+                    alerta.Visible = false;
+                    Task busqueda = Task.Factory.StartNew(() => remisiones.modificarControles(1, alerta, null, null, null, false, null, ""), TaskCreationOptions.LongRunning);
+                    for (int espera = 0; espera < 250 && !busqueda.IsCompleted; espera++)
+                    {
+                        Application.DoEvents();
+                        busqueda.Wait(20);
+                    }
+                    Assert.True(busqueda.IsCompleted);
+                }
+                Assert.True(alerta.Visible);
+            }
         }
     }
 }
