@@ -22,7 +22,7 @@ namespace Presentation.Formularios
         public IOpenerImagenes iOpenerImagenes;
         private String nombreRegreso = null;
         private ProductoModelo productoModelo = new ProductoModelo();
-        private String servidorLocal = ConfigurationManager.AppSettings["servidorLocal"].ToString() + "images" + "\\";
+        private String servidorLocal = ConfigurationManager.AppSettings["servidorLocal"].ToString() + "images" + Path.DirectorySeparatorChar;
         private bool vieneDeCatalogo = false;
         private bool cambioImagen = false;
         private long idProducto = 0;
