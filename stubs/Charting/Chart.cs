@@ -185,7 +185,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         private void dibujarEjes(Graphics g, RectangleF resto, ChartArea area, List<Series> series, StringFormat centrado)
         {
             int categorias = series.Max(s => s.Points.Count);
-            var valores = series.SelectMany(s => s.Points.Select(p => p.YValues[0])).ToList();
+            var valores = series.SelectMany(s => s.Points.Select(p => p.YValues[0])).Where(v => !double.IsNaN(v)).DefaultIfEmpty(0).ToList();
             double minimo = Math.Min(0, valores.Min()), maximo = Math.Max(valores.Max(), minimo + 1);
             double paso = Math.Pow(10, Math.Floor(Math.Log10((maximo - minimo) / 5)));
             paso *= (maximo - minimo) / paso > 25 ? 5 : (maximo - minimo) / paso > 10 ? 2 : 1;
@@ -235,6 +235,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 for (int i = 0; i < serie.Points.Count; i++)
                 {
                     DataPoint punto = serie.Points[i];
+                    // Un valor NaN es un punto vacío: no se dibuja.
+                    if (double.IsNaN(punto.YValues[0]))
+                        continue;
                     float y = posicionY(punto.YValues[0]);
                     var zona = new GraphicsPath();
                     RectangleF caja;

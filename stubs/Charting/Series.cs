@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 
 namespace System.Windows.Forms.DataVisualization.Charting
@@ -123,7 +124,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public void SetValueXY(object xValue, params object[] yValue)
         {
-            YValues = yValue.Select(Convert.ToDouble).ToArray();
+            // Un texto se lee como número o importe con moneda en la cultura actual ("$4,024.00").
+            YValues = yValue.Select(y => y is string texto ? double.Parse(texto, NumberStyles.Currency) : Convert.ToDouble(y)).ToArray();
             AxisLabel = Convert.ToString(xValue);
         }
     }
