@@ -337,9 +337,8 @@ namespace Presentation.Formularios
         {
             if (dgvReporte.Rows.Count > 0)
             {
-                DataTable consulta = (DataTable)dgvReporte.DataSource;
-                // The columns are removed from the table bound to the grid, not from a copy. After
-                // export, those columns stay missing until the next search rebinds the grid.
+                // The columns are removed from a copy, so the table bound to the grid keeps them.
+                DataTable consulta = ((DataTable)dgvReporte.DataSource).Copy();
                 if (consulta.Columns.Contains("idElemento"))
                 {
                     consulta.Columns.Remove("idElemento");

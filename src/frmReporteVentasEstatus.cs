@@ -313,9 +313,8 @@ namespace Presentation.Formularios
 		{
 			if (dgvReporte.Rows.Count > 0)
 			{
-				// Removing these columns changes the grid's bound table, so after an export the
-				// hidden id column has no data until the next search.
-				DataTable reporte = (DataTable)dgvReporte.DataSource;
+				// The columns are removed from a copy, so the grid's bound table keeps them.
+				DataTable reporte = ((DataTable)dgvReporte.DataSource).Copy();
 				if (reporte.Columns.Contains("idElemento"))
 				{
 					reporte.Columns.Remove("idElemento");
