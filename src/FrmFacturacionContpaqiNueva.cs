@@ -241,7 +241,7 @@ namespace Presentation.Formularios
             if (tipoElemento == TipoElemento.Remision || tipoElemento == TipoElemento.Devolucion)
             {
                 cboElemento.DataSource = Enum.GetValues(typeof(TipoElemento))
-                    .OfType<TipoElemento>()
+                    .OfType<TipoElemento>().Distinct()
                     .OrderByDescending(x => (int)x)
                     .Where(X => X == TipoElemento.Remision || X == TipoElemento.Devolucion)
                 .ToList();
@@ -249,7 +249,7 @@ namespace Presentation.Formularios
             else if ((int)tipoElemento == (int)TipoElemento.Consolidado)
             {
                 cboElemento.DataSource = Enum.GetValues(typeof(TipoElemento))
-                    .OfType<TipoElemento>()
+                    .OfType<TipoElemento>().Distinct()
                     .OrderByDescending(x => (int)x)
                     .Where(X => (int)X == (int)TipoElemento.Consolidado)
                 .ToList();
@@ -257,7 +257,7 @@ namespace Presentation.Formularios
             else
             {
                 cboElemento.DataSource = Enum.GetValues(typeof(TipoElemento))
-                    .OfType<TipoElemento>()
+                    .OfType<TipoElemento>().Distinct()
                     .OrderByDescending(x => (int)x)
                     .Where(X => X == TipoElemento.Remision || X == TipoElemento.Devolucion || X == TipoElemento.Factura)
                 .ToList();
@@ -268,7 +268,7 @@ namespace Presentation.Formularios
             if (vieneDeLibre)
             {
                 cboElementoFacturar.DataSource = Enum.GetValues(typeof(TipoElemento))
-                    .OfType<TipoElemento>()
+                    .OfType<TipoElemento>().Distinct()
                     .OrderByDescending(x => (int)x)
                     .Where(X => X == TipoElemento.Remision || X == TipoElemento.Devolucion)
                 .ToList();

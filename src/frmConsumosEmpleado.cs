@@ -64,7 +64,7 @@ namespace Presentation.Formularios
         {
             cboPeriodo.DataSource = Enum.GetValues(typeof(PeriodoSemanas));
             cboTipoDescuento.DataSource = Enum.GetValues(typeof(TipoDescuentoPrestamo)).OfType<TipoDescuentoPrestamo>().ToList();
-            cboEstatus.DataSource = Enum.GetValues(typeof(EstatusPrestamo));
+            cboEstatus.DataSource = Enum.GetValues(typeof(EstatusPrestamo)).Cast<EstatusPrestamo>().Distinct().ToList();
 
             // The second argument restricts the list when the user lacks VEN_NOMI_VER_PERCE.
             // conceptosUsuario must be loaded before this call, which frmCalcularNomina_Load

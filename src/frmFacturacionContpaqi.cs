@@ -184,7 +184,7 @@ namespace Presentation.Formularios
         private void cargarCombo()
         {
             // Only TICKET, REMISION and LIBRE are offered, ordered by descending enum value.
-            cboElemento.DataSource = Enum.GetValues(typeof(TipoElemento)).OfType<TipoElemento>().OrderByDescending(x => (int)x).Where(x => x == TipoElemento.TICKET || x == TipoElemento.REMISION || x == TipoElemento.LIBRE).ToList();
+            cboElemento.DataSource = Enum.GetValues(typeof(TipoElemento)).OfType<TipoElemento>().Distinct().OrderByDescending(x => (int)x).Where(x => x == TipoElemento.TICKET || x == TipoElemento.REMISION || x == TipoElemento.LIBRE).ToList();
         }
 
         public int inicializar(long idDocumentoContpaqi, long idElemento, IWin32Window owner)

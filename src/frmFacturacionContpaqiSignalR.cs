@@ -323,7 +323,7 @@ namespace Presentation.Formularios
             if (this.tipoElemento == TipoElemento.REMISIONES || this.tipoElemento == TipoElemento.TICKETS)
             {
                 cboElemento.DataSource = Enum.GetValues(typeof(TipoElemento))
-                    .OfType<TipoElemento>()
+                    .OfType<TipoElemento>().Distinct()
                     .OrderByDescending(x => (int)x)
                     .Where(x => x == TipoElemento.REMISIONES || x == TipoElemento.TICKETS)
                     .ToList();
@@ -332,7 +332,7 @@ namespace Presentation.Formularios
             {
                 // The consolidated mode lists only the enum member whose value is -1.
                 cboElemento.DataSource = Enum.GetValues(typeof(TipoElemento))
-                   .OfType<TipoElemento>()
+                   .OfType<TipoElemento>().Distinct()
                    .OrderByDescending(x => (int)x)
                    .Where(x => (int)x == -1)
                    .ToList();
@@ -340,7 +340,7 @@ namespace Presentation.Formularios
             else
             {
                 cboElemento.DataSource = Enum.GetValues(typeof(TipoElemento))
-                .OfType<TipoElemento>()
+                .OfType<TipoElemento>().Distinct()
                 .OrderByDescending(x => (int)x)
                 .Where(x => x == TipoElemento.REMISIONES || x == TipoElemento.TICKETS || x == TipoElemento.LIBRES)
                 .ToList();
@@ -351,7 +351,7 @@ namespace Presentation.Formularios
             if (vieneDeLibre)
             {
                 cboElementoFacturar.DataSource = Enum.GetValues(typeof(TipoElemento))
-                .OfType<TipoElemento>()
+                .OfType<TipoElemento>().Distinct()
                 .OrderByDescending(x => (int)x)
                 .Where(x => x == TipoElemento.REMISIONES || x == TipoElemento.TICKETS)
                 .ToList();

@@ -34,7 +34,7 @@ namespace Presentation.Formularios
 
             // Only the -1 value, Remisiones and Traspasos are offered, sorted by numeric value;
             // the -1 entry is the one filtrar treats as "no element filter".
-            cboElementoNotificacion.DataSource = Enum.GetValues(typeof(Elemento)).OfType<Elemento>().OrderBy(x => (int)x).Where(x => (int)x == -1 ||
+            cboElementoNotificacion.DataSource = Enum.GetValues(typeof(Elemento)).OfType<Elemento>().Distinct().OrderBy(x => (int)x).Where(x => (int)x == -1 ||
                 x == Elemento.Remisiones || x == Elemento.Traspasos).ToList();
             // Setting the selection fires SelectedIndexChanged, which runs filtrar(-1) and fills
             // the counters before the dialog opens.

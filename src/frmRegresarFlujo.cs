@@ -56,16 +56,16 @@ namespace Presentation.Formularios
             // selection" placeholder that keeps Procesar disabled.
             if (UsuarioLoginCache.permisos.Contains("VEN_FLU_ENTREGADO"))
             {
-                this.cboEstatus.DataSource = Enum.GetValues(typeof(FlujoPedido)).OfType<FlujoPedido>().OrderBy(x => (int)x).Where(x=> ((int)x == -1 || x == FlujoPedido.Impreso || x == FlujoPedido.EnPreparacion || x == FlujoPedido.EnCarga || x == FlujoPedido.EnRuta || x == FlujoPedido.Entregado || x == FlujoPedido.NoEntregado)).ToList();
+                this.cboEstatus.DataSource = Enum.GetValues(typeof(FlujoPedido)).OfType<FlujoPedido>().Distinct().OrderBy(x => (int)x).Where(x=> ((int)x == -1 || x == FlujoPedido.Impreso || x == FlujoPedido.EnPreparacion || x == FlujoPedido.EnCarga || x == FlujoPedido.EnRuta || x == FlujoPedido.Entregado || x == FlujoPedido.NoEntregado)).ToList();
             }
             else
             {
-                this.cboEstatus.DataSource = Enum.GetValues(typeof(FlujoPedido)).OfType<FlujoPedido>().OrderBy(x => (int)x).Where(x => ((int)x == -1 || x == FlujoPedido.Impreso || x == FlujoPedido.EnPreparacion || x == FlujoPedido.EnCarga )).ToList();
+                this.cboEstatus.DataSource = Enum.GetValues(typeof(FlujoPedido)).OfType<FlujoPedido>().Distinct().OrderBy(x => (int)x).Where(x => ((int)x == -1 || x == FlujoPedido.Impreso || x == FlujoPedido.EnPreparacion || x == FlujoPedido.EnCarga )).ToList();
 
             }
             // Only these three element kinds can be searched or changed on this form.
             // buscarElemento and btnProcesar_Click switch over exactly these values.
-            this.cboElemento.DataSource = Enum.GetValues(typeof(Elemento)).OfType<Elemento>().OrderBy(x => (int)x)
+            this.cboElemento.DataSource = Enum.GetValues(typeof(Elemento)).OfType<Elemento>().Distinct().OrderBy(x => (int)x)
                 .Where(x => x == Elemento.Remision 
                 || x == Elemento.Frente 
                 || x == Elemento.Traspaso).ToList();

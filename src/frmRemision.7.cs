@@ -472,7 +472,7 @@ namespace Presentation.Formularios
             // Channels are listed in enum value order, so the SelectedItem assignments elsewhere
             // match boxed CanalVenta values.
             cboCanal.DataSource = Enum.GetValues(typeof(CanalVenta))
-                .OfType<CanalVenta>()
+                .OfType<CanalVenta>().Distinct()
                 .OrderBy(x => x).ToList();
         }
 

@@ -152,7 +152,7 @@ namespace Presentation.Formularios {
             cboElemento.DataSource = Enum.GetValues(typeof(Elemento));
             // Replaces the line above so the chart picker only offers PEDIDO and FRENTE;
             // btnConsultar_Click treats anything other than PEDIDO as FRENTE.
-            cboElemento.DataSource = Enum.GetValues(typeof(Elemento)).Cast<Elemento>()
+            cboElemento.DataSource = Enum.GetValues(typeof(Elemento)).Cast<Elemento>().Distinct()
                                     .OrderBy(x => (int)x)
                                     .Where(x => x == Elemento.PEDIDO || x == Elemento.FRENTE)                                    
                                     .ToList();
@@ -160,7 +160,7 @@ namespace Presentation.Formularios {
             cboPeriodo.DataSource = Enum.GetValues(typeof(PeriodoGrafica));
             // The general report reads this combo by its Text, so these enum names must match the
             // strings compared in generarGeneral.
-            cboElementoReporte.DataSource = Enum.GetValues(typeof(Elemento)).Cast<Elemento>()
+            cboElementoReporte.DataSource = Enum.GetValues(typeof(Elemento)).Cast<Elemento>().Distinct()
                                     .OrderBy(x => (int)x)
                                     .Where(x => x == Elemento.TODOS || x == Elemento.FRENTE || x == Elemento.TRASPASO || x == Elemento.PEDIDOS_FRENTES)                                    
                                     .ToList();

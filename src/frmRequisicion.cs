@@ -355,7 +355,7 @@ namespace Presentation.Formularios
                 .ToList();
 
             cboEstatus.DataSource = Enum.GetValues(typeof(EstatusRequisicion))
-                .OfType<EstatusRequisicion>()
+                .OfType<EstatusRequisicion>().Distinct()
                 .OrderBy(x => (int)x)
                 .Where(x=> (int)x != -1)
                 .ToList();

@@ -184,7 +184,7 @@ namespace Presentation.Formularios
         /// </summary>
         private void frmDevolucion_Load(object sender, EventArgs e)
         {
-            cboElemento.DataSource = Enum.GetValues(typeof(Elemento)).Cast<Elemento>().OrderBy(x => (int)x).Where(x => x == Elemento.TICKET || x == Elemento.REMISION).ToList();            
+            cboElemento.DataSource = Enum.GetValues(typeof(Elemento)).Cast<Elemento>().Distinct().OrderBy(x => (int)x).Where(x => x == Elemento.TICKET || x == Elemento.REMISION).ToList();            
         }
         private void txtConsecutivoElemento_KeyPress(object sender, KeyPressEventArgs e)
         {

@@ -49,5 +49,22 @@ namespace Tests.Tableros
             Assert.Equal(new[] { 1.0, 2.0 }, grafica.Series["cuantos"].Points.Select(p => p.YValues[0]));
             Assert.Equal(new[] { 70.0, 150.0 }, grafica.Series["total"].Points.Select(p => p.YValues[0]));
         }
+
+        // Elemento lleva alias (TODOS = todos, TRASPASO = Traspaso = Traspasos...): cada valor se lista una vez, con el texto que generarGeneral compara.
+        [Fact]
+        public void LosCombosDeElementoMuestranCadaValorUnaVez()
+        {
+            using (var forma = new frmReporteVarios())
+            {
+                forma.Show();
+                Func<string, string[]> textos = nombre =>
+                {
+                    var combo = (ComboBox)forma.Controls.Find(nombre, true)[0];
+                    return combo.Items.Cast<object>().Select(combo.GetItemText).ToArray();
+                };
+                Assert.Equal(new[] { "FRENTE", "PEDIDO" }, textos("cboElemento"));
+                Assert.Equal(new[] { "TODOS", "TRASPASO", "FRENTE", "PEDIDOS_FRENTES" }, textos("cboElementoReporte"));
+            }
+        }
     }
 }
