@@ -65,20 +65,32 @@ namespace Domain.Models
 
         /// <summary>
         /// The product with that internal code as a sale line (quantity 1) with the session branch's stock
-        /// and its number of active promotions, or null.
+        /// and its number of active promotions, or null. A text "cantidad x código" that is no code itself
+        /// (the product search and packages hand products on as "3xQB01") gives that code with that quantity.
         /// </summary>
         public ProductoVenta productoVenta(string codigoInterno)
+        {
+            ProductoVenta producto = productoVenta(codigoInterno, 1);
+            string[] partes = (codigoInterno ?? "").Split(new[] { 'x', 'X' }, 2);
+            if (producto == null && partes.Length == 2 && double.TryParse(partes[0].Trim(), out double cantidad) && cantidad > 0)
+            {
+                producto = productoVenta(partes[1], cantidad);
+            }
+            return producto;
+        }
+
+        private ProductoVenta productoVenta(string codigoInterno, double cantidad)
         {
             using (var conexion = Conexion.abrir())
             {
                 return conexion.QueryFirstOrDefault<ProductoVenta>(
-                    @"select p.idproducto, p.codigointerno, p.descripcion, 1.0 as cantidad, p.precioventa, p.iva,
+                    @"select p.idproducto, p.codigointerno, p.descripcion, @cantidad as cantidad, p.precioventa, p.iva,
                       coalesce(p.idproductoreferencia, p.idproducto) as productoreferencia, p.cantidadventa, p.preciocompra, p.peso,
                       coalesce(s.existencia, 0) as existencia, 0::bigint as idincidenciacliente, 0 as consecutivopromocion,
                       (select count(*) from promocion pr where pr.idProductoBase = p.idproducto and pr.activa)::int as cuantaspromociones
                       from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
                       where upper(p.codigointerno) = upper(@codigoInterno) and p.estatus = 0",
-                    new { codigoInterno = codigoInterno?.Trim(), idSucursal = sucursalSesion });
+                    new { codigoInterno = codigoInterno?.Trim(), cantidad, idSucursal = sucursalSesion });
             }
         }
 
