@@ -50,14 +50,15 @@ namespace Common.Utils
             };
         }
 
-        // El tipo 4 es "CLIENTE SE LO LLEVA" (sin envío).
+        // El tipo 2 es a crédito (solo clientes con crédito), el 3 nota sin envío (sin flete) y el 4 "CLIENTE SE LO LLEVA"; -1 es "SELECCIONE".
         public static List<CatalogoTipoRemision> catalogoTipoRemision()
         {
             return new List<CatalogoTipoRemision>
             {
+                new CatalogoTipoRemision { idTipo = -1, descripcion = "SELECCIONE" },
                 new CatalogoTipoRemision { idTipo = 1, descripcion = "NORMAL" },
-                new CatalogoTipoRemision { idTipo = 2, descripcion = "MOSTRADOR" },
-                new CatalogoTipoRemision { idTipo = 3, descripcion = "CRÉDITO" },
+                new CatalogoTipoRemision { idTipo = 2, descripcion = "CRÉDITO" },
+                new CatalogoTipoRemision { idTipo = 3, descripcion = "NOTA SIN ENVÍO" },
                 new CatalogoTipoRemision { idTipo = 4, descripcion = "CLIENTE SE LO LLEVA" }
             };
         }
@@ -125,12 +126,11 @@ namespace Common.Utils
                 .Select(anio => new CatalogoGenerico { idCatalogoGenerico = (long)anio, descripcion = anio.ToString() }).ToList();
         }
 
-        // Sucursales de los datos iniciales (database/90_datos_iniciales.sql).
+        // Sucursales de los datos iniciales (database/90_datos_iniciales.sql), tras el -1: "TODAS" o "SELECCIONE".
         public static List<CatalogoGenerico> catalogoSucursales(bool incluirTodas)
         {
             var sucursales = new List<CatalogoGenerico>();
-            if (incluirTodas)
-                sucursales.Add(new CatalogoGenerico { idCatalogoGenerico = -1L, descripcion = "TODAS" });
+            sucursales.Add(new CatalogoGenerico { idCatalogoGenerico = -1L, descripcion = incluirTodas ? "TODAS" : "SELECCIONE" });
             sucursales.Add(new CatalogoGenerico { idCatalogoGenerico = 1L, descripcion = "MATRIZ" });
             return sucursales;
         }

@@ -8,15 +8,19 @@ namespace Domain.Models
     public class SucursalModelo
     {
         /// <summary>
-        /// Branches by name; with soloActivas the inactive ones are left out.
+        /// The active branches by name; with seleccione first the "SELECCIONE" (-1) item that the screens select.
         /// </summary>
-        public IEnumerable<Sucursal> catalogo(bool soloActivas)
+        public IEnumerable<Sucursal> catalogo(bool seleccione)
         {
             using (var conexion = Conexion.abrir())
             {
-                return conexion.Query<Sucursal>(
-                    "select idsucursal, descripcion, abreviatura, idcatalogogenerico from sucursal where (not @soloActivas or estatus = 0) order by descripcion",
-                    new { soloActivas }).ToList();
+                List<Sucursal> sucursales = conexion.Query<Sucursal>(
+                    "select idsucursal, descripcion, abreviatura, idcatalogogenerico from sucursal where estatus = 0 order by descripcion").ToList();
+                if (seleccione)
+                {
+                    sucursales.Insert(0, new Sucursal { idSucursal = -1, descripcion = "SELECCIONE" });
+                }
+                return sucursales;
             }
         }
 

@@ -43,7 +43,7 @@ namespace Tests.Personal
         [Fact]
         public void LasSucursalesQueOfreceElRegistroDeNominaExistenEnLaBase()
         {
-            foreach (var sucursal in Common.Utils.Listas.catalogoSucursales(false))
+            foreach (var sucursal in Common.Utils.Listas.catalogoSucursales(false).Where(s => s.idCatalogoGenerico != -1))
                 Assert.NotNull(new SucursalModelo().sucursalPorId(sucursal.idCatalogoGenerico));
         }
 
