@@ -132,7 +132,7 @@ namespace Presentation.Formularios
                                 comentarios = $"REM - {remision.consecutivo} - [REPROGRAMACIÓN] - {fechaAnterior} -> {remision.entrega.ToString("dd/MM/yyyy")}",
                                 usuarioCreacion = UsuarioLoginCache.username,
                                 fechaCreacion = DateTime.Now,
-                                elemento = Elemento.VENTAS,
+                                elemento = Elemento.REMISION,
                                 esCodigoQR = true,
                                 tieneEnvio = true
                             });
@@ -155,7 +155,7 @@ namespace Presentation.Formularios
                             comentarios = $"REM - {remision.consecutivo} - [REPROGRAMACIÓN] - {fechaAnterior} -> {remision.entrega.ToString("dd/MM/yyyy")}",
                             usuarioCreacion = UsuarioLoginCache.username,
                             fechaCreacion = DateTime.Now,
-                            elemento = Elemento.VENTAS,
+                            elemento = Elemento.REMISION,
                             esCodigoQR = false,
                             tieneEnvio = false
                         });
