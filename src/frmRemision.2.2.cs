@@ -632,6 +632,7 @@ namespace Presentation.Formularios
                     idIncidenciaCliente = long.Parse(row.Cells[12].Value.ToString()),
                     precioCompra = double.Parse(row.Cells[18].Value.ToString()),
                     idProductoPromocion = long.Parse (row.Cells["colIdProductoPromocion"].Value.ToString()),
+                    peso = double.Parse(row.Cells["colPeso"].Value.ToString()),
                     descripcionAlternativa = codigo
                 });
             }
