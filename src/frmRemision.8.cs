@@ -1,9 +1,12 @@
 using Common.Cache;
 using Common.Contracts;
+using Common.Entities;
 using Common.Objetos;
 using Common.Utils;
 using Common.ValueObjects;
+using Domain.Models;
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -88,6 +91,145 @@ namespace Presentation.Formularios
         /// </summary>
         private void btnEncuestaServicio_Click(object sender, EventArgs e)
         {
+        }
+
+        private void btnNumeroViajes_Click(object sender, EventArgs e)
+        {
+            new frmNumeroViajes().inicializar(remision, new DatosViajeDTO
+            {
+                tipoRemision = cboTipoRemision.Text, cliente = txtCliente.Text, direccion = txtDireccion.Text, entrecalles = txtEntrecalles.Text,
+                referencias = txtReferencias.Text, leyendaModoEnvio = envioDTO?.leyendaModoEnvio, domicilio = domicilio, envio = envio
+            }, this);
+        }
+
+        private void btnFolioRojo_Click(object sender, EventArgs e)
+        {
+            new frmFolioRojo().inicializar(remision.idRemision, Elemento.REMISION, "VEN_REM_F_ROJO", this);
+        }
+
+        private void btnImpresionAlternativa_Click(object sender, EventArgs e)
+        {
+            remision = new frmImpresionAlternativa().inicializar(remision, txtCliente.Text, txtDireccion.Text, txtEntrecalles.Text, txtReferencias.Text,
+                envio, vieneDeEnvio, envioDTO, this);
+            Utils.pintarEstatus(remision.estatus, lblEstatus, remision.impreso);
+        }
+
+        /// <summary>
+        /// The follow-up comments of the remisión (of the shipment, when the screen comes from one), as cargarComentarios shows them.
+        /// </summary>
+        private void btnComentarios_Click(object sender, EventArgs e)
+        {
+            int.TryParse(cboNumeroViajes.Text, out int viaje);
+            new frmComentarioRemision().inicializar(remision.idRemision, vieneDeEnvio ? Elemento.ENVIO : Elemento.REMISION, this,
+                vieneDeEnvio ? cboNumeroViajes.Items.Count : remision.numeroDeViajes, viaje, remision.consecutivo,
+                vieneDeEnvio ? envio.sucursalOrigen.idSucursal : remision.sucursal.idSucursal, false);
+        }
+
+        private void btnIncidencias_Click(object sender, EventArgs e)
+        {
+            new frmIncidenciaCliente().inicializar(cliente.idCliente, txtCliente.Text, false, this, this);
+        }
+
+        private void btnSaldoFavor_Click(object sender, EventArgs e)
+        {
+            new frmSaldoFavor().inicializar(cliente.idCliente, txtCliente.Text, false, this);
+        }
+
+        /// <summary>
+        /// The remisión's PDF (as btnPdf makes it, without counting a print) goes to the customer's e-mail.
+        /// </summary>
+        private void btnEnviarPorCorreo_Click(object sender, EventArgs e)
+        {
+            string correo = remision.cliente?.correo ?? cliente?.correo ?? "";
+            ConfiguracionCorreo configuracionCorreo = new ConfiguracionModelo().configuracionCorreo("001");
+            if (correo.Trim().Length == 0 || configuracionCorreo == null)
+            {
+                Mensajes.alert(correo.Trim().Length == 0 ? "El cliente no tiene un correo registrado." : "No se ha cargado la configuración del correo favor de validar el codigo '001'.", Text);
+                return;
+            }
+            string rutaPDF = imprimir(true, chkMontosCeros.Checked, false, true);
+            if (rutaPDF.Length > 0)
+            {
+                Utils.enviarCorreo(Text, ElementoMail.COBRO_ELEMENTO, correo, new List<string> { rutaPDF }, configuracionCorreo, true, true, true, txtCliente.Text);
+            }
+        }
+
+        /// <summary>
+        /// A cancellation request, with its reason and the person who signs it as told, goes to the main window's side panel.
+        /// </summary>
+        private void btnSolicitudCancelacion_Click(object sender, EventArgs e)
+        {
+            CancelacionDTO solicitud = autorizar("VEN_REM_SOL_CANC", true);
+            if (!solicitud.autorizado)
+            {
+                return;
+            }
+            notificacionModelo.registrarSolicitudCancelacion(new SolicitudCancelacion
+            {
+                elemento = Elemento.REMISION, idElemento = remision.idRemision, consecutivo = remision.consecutivo, motivo = solicitud.motivo,
+                personaAvisada = solicitud.usuario, usuarioCreacion = UsuarioLoginCache.username
+            });
+            auditoriaModelo.guardar(solicitud, $"Solicitud de cancelación de Remisión:{remision.consecutivo}", "");
+            btnSolicitudCancelacion.Visible = false;
+            Mensajes.alert("La solicitud de cancelación fue registrada.", Text);
+        }
+
+        /// <summary>
+        /// A saved quotation is opened for changes; "Act. Cotización" then stores them.
+        /// </summary>
+        private void btnModificar_Click(object sender, EventArgs e)
+        {
+            modificandoCotizacion = true;
+            btnModificar.Visible = false;
+            btnGenerarRemision.Visible = false;
+            btnCotizar.Visible = UsuarioLoginCache.permisos.Contains("VEN_REM_COTIZA");
+            txtCodigo.Enabled = true;
+            dgvProductos.ReadOnly = false;
+            cboTipoRemision.Enabled = cboCanal.Enabled = txtFechaEntrega.Enabled = true;
+            txtComentarios.ReadOnly = txtRecibe.ReadOnly = false;
+        }
+
+        /// <summary>
+        /// The first click opens the delivery date and the Sunday flag; the second stores them (RemisionModelo.cambiarDatos).
+        /// </summary>
+        private void btnCambiarDatos_Click(object sender, EventArgs e)
+        {
+            if (!txtFechaEntrega.Enabled)
+            {
+                txtFechaEntrega.Enabled = chkEnvioDomingo.Enabled = true;
+                txtFechaEntrega.Focus();
+                return;
+            }
+            if (MessageBox.Show("¿Confirma que desea cambiar los datos de la Remisión?.", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.No)
+            {
+                return;
+            }
+            new RemisionModelo().cambiarDatos(remision.idRemision, chkEnvioDomingo.Checked, txtFechaEntrega.Value);
+            auditoriaModelo.guardar((CancelacionDTO)null, $"Cambio de datos de Remisión:{remision.consecutivo}, entrega {txtFechaEntrega.Value:dd/MM/yyyy HH:mm}", "");
+            txtFechaEntrega.Enabled = chkEnvioDomingo.Enabled = false;
+        }
+
+        private void btnImprimeCeros_Click(object sender, EventArgs e)
+        {
+            imprimir(false, true, false, false);
+        }
+
+        /// <summary>
+        /// A new remisión for the same customer, address and type with the same products at today's prices (the rows that
+        /// promotions, incidents and the delivery fee add come back by themselves).
+        /// </summary>
+        private void btnCopiar_Click(object sender, EventArgs e)
+        {
+            Remision original = remision;
+            List<string> productos = dgvProductos.Rows.Cast<DataGridViewRow>()
+                .Where(f => !Listas.productosEnvio().Contains(f.Cells[1].Value.ToString()) && f.Cells[12].Value.ToString() == "0" && f.Cells[17].Value.ToString() == "0")
+                .Select(f => f.Cells[2].Value + "x" + f.Cells[1].Value).ToList();
+            cargarCliente(original.cliente.idCliente, original.domicilio.idDomicilio);
+            cboTipoRemision.SelectedValue = original.tipo.idTipo;
+            foreach (string producto in productos)
+            {
+                buscarProducto(producto, false, true);
+            }
         }
 
         /// <summary>

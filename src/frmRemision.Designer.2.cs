@@ -668,6 +668,7 @@ namespace Presentation.Formularios
             // btnModificar
             // 
             this.btnModificar.Name = "btnModificar";
+            this.btnModificar.Click += new System.EventHandler(this.btnModificar_Click);
             this.btnModificar.TabIndex = 55;
             this.btnModificar.Text = "Modificar";
             this.btnModificar.AutoSize = true;
@@ -685,6 +686,7 @@ namespace Presentation.Formularios
             // btnImprimeCeros
             // 
             this.btnImprimeCeros.Name = "btnImprimeCeros";
+            this.btnImprimeCeros.Click += new System.EventHandler(this.btnImprimeCeros_Click);
             this.btnImprimeCeros.TabIndex = 57;
             this.btnImprimeCeros.Text = "Imprimir ceros";
             this.btnImprimeCeros.AutoSize = true;
@@ -720,6 +722,7 @@ namespace Presentation.Formularios
             // btnNumeroViajes
             // 
             this.btnNumeroViajes.Name = "btnNumeroViajes";
+            this.btnNumeroViajes.Click += new System.EventHandler(this.btnNumeroViajes_Click);
             this.btnNumeroViajes.TabIndex = 61;
             this.btnNumeroViajes.Text = "Viajes";
             this.btnNumeroViajes.AutoSize = true;
@@ -737,6 +740,7 @@ namespace Presentation.Formularios
             // btnSolicitudCancelacion
             // 
             this.btnSolicitudCancelacion.Name = "btnSolicitudCancelacion";
+            this.btnSolicitudCancelacion.Click += new System.EventHandler(this.btnSolicitudCancelacion_Click);
             this.btnSolicitudCancelacion.TabIndex = 63;
             this.btnSolicitudCancelacion.Text = "Solicitar canc.";
             this.btnSolicitudCancelacion.AutoSize = true;
@@ -762,6 +766,7 @@ namespace Presentation.Formularios
             // btnEnviarPorCorreo
             // 
             this.btnEnviarPorCorreo.Name = "btnEnviarPorCorreo";
+            this.btnEnviarPorCorreo.Click += new System.EventHandler(this.btnEnviarPorCorreo_Click);
             this.btnEnviarPorCorreo.TabIndex = 66;
             this.btnEnviarPorCorreo.Text = "Correo";
             this.btnEnviarPorCorreo.AutoSize = true;
@@ -769,6 +774,7 @@ namespace Presentation.Formularios
             // btnCopiar
             // 
             this.btnCopiar.Name = "btnCopiar";
+            this.btnCopiar.Click += new System.EventHandler(this.btnCopiar_Click);
             this.btnCopiar.TabIndex = 67;
             this.btnCopiar.Text = "Copiar";
             this.btnCopiar.AutoSize = true;
@@ -777,6 +783,7 @@ namespace Presentation.Formularios
             // btnFolioRojo
             // 
             this.btnFolioRojo.Name = "btnFolioRojo";
+            this.btnFolioRojo.Click += new System.EventHandler(this.btnFolioRojo_Click);
             this.btnFolioRojo.TabIndex = 68;
             this.btnFolioRojo.Text = "Folio rojo";
             this.btnFolioRojo.AutoSize = true;
@@ -785,6 +792,7 @@ namespace Presentation.Formularios
             // btnImpresionAlternativa
             // 
             this.btnImpresionAlternativa.Name = "btnImpresionAlternativa";
+            this.btnImpresionAlternativa.Click += new System.EventHandler(this.btnImpresionAlternativa_Click);
             this.btnImpresionAlternativa.TabIndex = 69;
             this.btnImpresionAlternativa.Text = "Imp. alternativa";
             this.btnImpresionAlternativa.AutoSize = true;
@@ -793,6 +801,7 @@ namespace Presentation.Formularios
             // btnCambiarDatos
             // 
             this.btnCambiarDatos.Name = "btnCambiarDatos";
+            this.btnCambiarDatos.Click += new System.EventHandler(this.btnCambiarDatos_Click);
             this.btnCambiarDatos.TabIndex = 70;
             this.btnCambiarDatos.Text = "Cambiar datos";
             this.btnCambiarDatos.AutoSize = true;
@@ -809,6 +818,7 @@ namespace Presentation.Formularios
             // btnComentarios
             // 
             this.btnComentarios.Name = "btnComentarios";
+            this.btnComentarios.Click += new System.EventHandler(this.btnComentarios_Click);
             this.btnComentarios.TabIndex = 72;
             this.btnComentarios.Text = "Comentarios";
             this.btnComentarios.AutoSize = true;
@@ -817,6 +827,7 @@ namespace Presentation.Formularios
             // btnIncidencias
             // 
             this.btnIncidencias.Name = "btnIncidencias";
+            this.btnIncidencias.Click += new System.EventHandler(this.btnIncidencias_Click);
             this.btnIncidencias.TabIndex = 73;
             this.btnIncidencias.Text = "Incidencias";
             this.btnIncidencias.AutoSize = true;
@@ -825,6 +836,7 @@ namespace Presentation.Formularios
             // btnSaldoFavor
             // 
             this.btnSaldoFavor.Name = "btnSaldoFavor";
+            this.btnSaldoFavor.Click += new System.EventHandler(this.btnSaldoFavor_Click);
             this.btnSaldoFavor.TabIndex = 74;
             this.btnSaldoFavor.Text = "Saldo a favor";
             this.btnSaldoFavor.AutoSize = true;

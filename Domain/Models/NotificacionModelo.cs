@@ -81,6 +81,24 @@ namespace Domain.Models
         }
 
         /// <summary>
+        /// Stores a new (PENDIENTE) cancellation request of the element, for the session's branch.
+        /// </summary>
+        public void registrarSolicitudCancelacion(SolicitudCancelacion solicitud)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Execute(
+                    @"insert into solicitudcancelacion (elemento, idelemento, consecutivo, idsucursal, motivo, personaavisada, usuariocreacion)
+                      values (@elemento, @idElemento, @consecutivo, @idSucursal, @motivo, @personaAvisada, @usuarioCreacion)",
+                    new
+                    {
+                        elemento = (int)solicitud.elemento, solicitud.idElemento, solicitud.consecutivo, idSucursal = UsuarioLoginCache.sucursalActual?.idSucursal,
+                        motivo = solicitud.motivo ?? "", personaAvisada = solicitud.personaAvisada ?? "", solicitud.usuarioCreacion
+                    });
+            }
+        }
+
+        /// <summary>
         /// Stores the status change of the element's open request (APLICADA when its cancellation was made).
         /// </summary>
         public void guardarSolicitudCancelacion(SolicitudCancelacion solicitud)
