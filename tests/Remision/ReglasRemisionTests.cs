@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Common.Cache;
 using Common.Catalogs;
 using Common.Entities;
+using Common.Utils;
 using Common.ValueObjects;
 using Common.Views;
 using Dapper;
@@ -73,6 +74,14 @@ namespace Tests.Remisiones
             new RemisionModelo().cambiarDatos(idRemision, false, entrega);
             Assert.Equal(50.0, valor<double>("select envio from remision where idremision = @idRemision", new { idRemision }));
             Assert.Equal(0.0, valor<double>("select enviodomingo from remision where idremision = @idRemision", new { idRemision }));
+        }
+
+        [Fact]
+        public void LosTiposDeRemisionSeNombranComoLosUsaLaPantallaTrasSuSeleccione()
+        {
+            // frmRemision selects -1 on a new remisión, lists only credit customers for type 2 and charges no freight for type 3.
+            Assert.Equal(new[] { "-1 SELECCIONE", "1 NORMAL", "2 CRÉDITO", "3 NOTA SIN ENVÍO", "4 CLIENTE SE LO LLEVA" },
+                Listas.catalogoTipoRemision().Select(t => t.idTipo + " " + t.descripcion));
         }
 
         [Fact]

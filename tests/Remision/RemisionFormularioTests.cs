@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Common.Cache;
+using Common.Catalogs;
 using Common.Entities;
 using Common.ValueObjects;
 using Dapper;
@@ -17,7 +18,8 @@ namespace Tests.Remisiones
 {
     /// <summary>
     /// The sales-order job through frmRemision itself: a customer and a product are filled through the callbacks the
-    /// customer and product screens use, and the generate button is pressed twice (store, then number) with every confirmation answered yes.
+    /// customer and product screens use (the product search hands back "cantidad x código"), and the generate button is pressed
+    /// once with every confirmation answered yes; then the boards' way of opening a remisión by its number.
     /// </summary>
     public class RemisionFormularioTests
     {
@@ -65,7 +67,8 @@ namespace Tests.Remisiones
             {
                 form.Show();
                 form.regresarCliente(new ClienteModelo().clientePorId(idCliente), new DomicilioModelo().domicilioPorId(idDomicilio), true);
-                form.buscarProducto(codigo, false);
+                form.buscarProducto("3x" + codigo, false);
+                ((ComboBox)campo(form, "cboTipoRemision")).SelectedValue = 1;
                 ((TextBox)campo(form, "txtAtiende")).Text = "PRUEBA";
                 ((ComboBox)campo(form, "cboCanal")).SelectedItem = CanalVenta.MOSTRADOR;
                 DateTime entrega = DateTime.Today.AddDays(1).AddHours(12);
@@ -73,10 +76,8 @@ namespace Tests.Remisiones
                 ((DateTimePicker)campo(form, "txtFechaEntrega")).Value = entrega;
 
                 respuesta.Start();
-                // The first press stores the order; the second one, on the stored order, gives it its consecutivo.
-                MethodInfo generar = form.GetType().GetMethod("btnGenerarRemision_Click", BindingFlags.Instance | BindingFlags.NonPublic);
-                generar.Invoke(form, new object[] { null, EventArgs.Empty });
-                generar.Invoke(form, new object[] { null, EventArgs.Empty });
+                // One press stores the order with its consecutivo.
+                form.GetType().GetMethod("btnGenerarRemision_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
             }
             finally
             {
@@ -87,14 +88,61 @@ namespace Tests.Remisiones
             long idRemision = valor<long>("select coalesce(max(idremision), 0) from remision where idcliente = @idCliente", new { idCliente });
             Assert.True(idRemision > 0);
             Assert.Equal(idDomicilio, valor<long>("select iddomicilio from remision where idremision = @idRemision", new { idRemision }));
-            Assert.Equal(116.0, valor<double>("select total from remision where idremision = @idRemision", new { idRemision }));
+            Assert.Equal(348.0, valor<double>("select total from remision where idremision = @idRemision", new { idRemision }));
             Assert.Equal("PRUEBA", valor<string>("select atiende from remision where idremision = @idRemision", new { idRemision }));
             Assert.True(valor<int>("select consecutivo from remision where idremision = @idRemision", new { idRemision }) > 0);
-            Assert.Equal((int)EstatusVentas.Pendiente, valor<int>("select estatus from remision where idremision = @idRemision", new { idRemision }));
-            Assert.Equal(1.0, valor<double>("select cantidad from productoremision where idremision = @idRemision and idproducto = @idProducto", new { idRemision, idProducto }));
+            Assert.Equal((int)EstatusVentas.NORMAL, valor<int>("select estatus from remision where idremision = @idRemision", new { idRemision }));
+            Assert.Equal(3.0, valor<double>("select cantidad from productoremision where idremision = @idRemision and idproducto = @idProducto", new { idRemision, idProducto }));
             // Its first trip is stored with it, so the boards and the print see the remisión.
             Assert.Equal(1L, valor<long>("select count(*) from flujoremision where idremision = @idRemision and tipoelemento = @tipo and numeroviaje = 1 and estatus = @creado",
                 new { idRemision, tipo = (int)TipoElemento.REMISION, creado = (int)FlujoPedido.CREADO }));
+        }
+
+        [Fact]
+        public void UnaRemisionSeAbrePorSuNumeroComoLaAbrenLosTablerosYLasListas()
+        {
+            long idPersona = valor<long>("insert into persona (nombre) values ('TABLERO') returning idpersona");
+            long idCliente = valor<long>("insert into cliente (idpersona) values (@idPersona) returning idcliente", new { idPersona });
+            long idDomicilio = valor<long>(@"insert into domicilio (idpersona, calle, numero, idestado, idmunicipio, idcolonia)
+                values (@idPersona, 'AV. TABLERO', '1', 14, 1, (select min(idcolonia) from colonia)) returning iddomicilio", new { idPersona });
+            var remision = new Remision
+            {
+                accion = AccionesRemision.Guardar, estatus = EstatusVentas.NORMAL, usuarioCreacion = "PRUEBA", fechaEntrega = DateTime.Today, entrega = DateTime.Today,
+                cliente = new Cliente { idCliente = idCliente }, domicilio = new Domicilio { idDomicilio = idDomicilio }, sucursal = new Sucursal { idSucursal = 1 },
+                tipo = new CatalogoTipoRemision { idTipo = 1 }, total = 116, flujo = new FlujoRemision { numeroViaje = 1 },
+                productosRemision = new List<ProductoRemision> { new ProductoRemision { idProducto = 1, codigoInterno = "A1", descripcion = "ANDAMIO", cantidad = 1, precio = 116, importe = 116, total = 116 } }
+            };
+            int consecutivo = new RemisionModelo().guardar(remision).consecutivo;
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1, abreviatura = "MAT", descripcion = "MATRIZ" };
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+            UsuarioLoginCache.permisos = new List<string>();
+
+            var form = new frmRemision { vieneDePresupuestos = true };
+            form.txtConsecutivo.Text = consecutivo.ToString();
+            // A message on the way (such as "numero de Cotización válido") is noted and closed.
+            var mensajes = new List<string>();
+            var respuesta = new Timer { Interval = 100 };
+            respuesta.Tick += (s, e) =>
+            {
+                foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
+                {
+                    mensajes.Add(abierta.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(abierta) as string ?? abierta.Text);
+                    abierta.DialogResult = DialogResult.OK;
+                }
+            };
+            respuesta.Start();
+            try
+            {
+                form.Show();
+                Assert.Empty(mensajes);
+                Assert.Equal("A1", ((DataGridView)campo(form, "dgvProductos")).Rows[0].Cells["colCodigo"].Value);
+                Assert.Equal(remision.idRemision, ((Remision)campo(form, "remision")).idRemision);
+            }
+            finally
+            {
+                respuesta.Stop();
+                form.Close();
+            }
         }
     }
 }
