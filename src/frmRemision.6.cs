@@ -393,7 +393,7 @@ namespace Presentation.Formularios
         }
         /// <summary>
         /// Checked only for credit sales of type 2. A customer with creditoMaximo of zero has no
-        /// limit. A missing balance record also lets the sale through.
+        /// limit. A customer with no account yet is checked as an empty account (CreditoModelo).
         /// </summary>
         private bool validarCredito()
         {
