@@ -487,6 +487,13 @@ namespace Presentation.Formularios
                     , "", "0.00", 0,0,0 });
             }
 
+            // Until every section is stamped, F7 and the button choose the datos fiscales, as in the other screens.
+            if (controlFactura == null || controlFactura.secciones.Any(x => x.timbrado != 1))
+            {
+                KeyPreview = true;
+                KeyDown += FrmFacturacionContpaqi_KeyDown;
+                btnDatosFiscales.Visible = true;
+            }
             cargarConceptosProductos(false, true);
             calcularTotales(false);
             calcularTotalSecciones();
@@ -645,7 +652,15 @@ namespace Presentation.Formularios
                 // the concepts straight from the remision.
                 this.dgvSecciones.Rows.Add(new object[] { 0, dgvSecciones.Rows.Count + 1, this.configuracion.serie
                     , "", "0.00", 0,0,0 });
+                cargarComboDatosFiscales(null, false, this.remision.cliente.idCliente);
                 cargarConceptos(remision, true, false);
+            }
+            // Until every section is stamped, F7 and the button choose the datos fiscales, as in the other screens.
+            if (controlFactura == null || controlFactura.secciones.Any(x => x.timbrado != 1))
+            {
+                KeyPreview = true;
+                KeyDown += FrmFacturacionContpaqi_KeyDown;
+                btnDatosFiscales.Visible = true;
             }
 
             calcularTotales(false);
