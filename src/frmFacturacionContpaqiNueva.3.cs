@@ -409,7 +409,7 @@ namespace Presentation.Formularios
             // Errors from a previous run are cleared so only this run's are shown.
             listaErrores.Clear();
 
-            if ((!chkSeccionar.Checked && !chkAgregarSeccion.Checked  && tipoElemento != TipoElemento.LIBRE) || ((tipoElemento == TipoElemento.UNDEFINED || dgvElementos.Rows.Count > 1) 
+            if (!(!chkSeccionar.Checked && !chkAgregarSeccion.Checked  && tipoElemento != TipoElemento.LIBRE) || ((tipoElemento == TipoElemento.UNDEFINED || dgvElementos.Rows.Count > 1) 
                 && dgvSecciones.Rows.Count > 1))
             {
                 // Several sales or delivery notes need one consolidated id. An id already
