@@ -1,5 +1,5 @@
 // Stand-in for the outside HTTP servers the program talks to, which can't be had here: the
-// CONTPAQi invoicing web service (/factura/..., /facturaproducto/...) with its SignalR hub
+// CONTPAQi invoicing web service (/factura/..., /facturaproducto/..., /facturacliente/...) with its SignalR hub
 // (/facturahub, /Factura/...), the CFDI stamping provider (/timbrar, /cancelar2) and the web
 // server that publishes the QR images (/releases/pv/qr/{name}.png). It answers from what it
 // receives; address, folders and the SMTP server it mails through come from appsettings.json.
@@ -29,6 +29,9 @@ static async Task<JsonObject> Leer(HttpRequest request) => (await JsonNode.Parse
 app.MapPost("/factura/generar/{sistema}/{idSucursal}", async (string sistema, string idSucursal, HttpRequest request) =>
 {
     var documento = await Leer(request);
+    // A document that names no serie or concept takes those of the service's setup.
+    if (string.IsNullOrEmpty(documento["serie"]?.ToString())) documento["serie"] = config["Contpaqi:Serie"];
+    if (string.IsNullOrEmpty(documento["codigoConcepto"]?.ToString())) documento["codigoConcepto"] = config["Contpaqi:Concepto"];
     var (xml, _, error) = comprobantes.Timbrar(sistema, idSucursal, documento, documento["productos"], null);
     return Json(Respuesta(xml != null, error ?? $"Documento {documento["serie"]}{documento["folio"]} timbrado correctamente.", documento));
 });
@@ -73,6 +76,17 @@ app.MapPost("/facturaproducto/guardar/{sistema}/{idSucursal}", async (string sis
     string carpeta = Directory.CreateDirectory(Path.Combine(config["Rutas:Datos"]!, sistema, idSucursal, "productos")).FullName;
     File.WriteAllText(Path.Combine(carpeta, codigo + ".json"), producto.ToJsonString());
     return Json(Respuesta(true, $"Producto {codigo} guardado.", producto));
+});
+
+app.MapPost("/facturacliente/guardar/{sistema}/{idSucursal}", async (string sistema, string idSucursal, HttpRequest request) =>
+{
+    var cliente = await Leer(request);
+    string rfc = cliente["datosFiscales"]?["rfc"]?.ToString().Trim() ?? "";
+    if (rfc.Length is < 12 or > 13 || rfc.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+        return Json(Respuesta(false, $"RFC no válido: '{rfc}'.", null));
+    string carpeta = Directory.CreateDirectory(Path.Combine(config["Rutas:Datos"]!, sistema, idSucursal, "clientes")).FullName;
+    File.WriteAllText(Path.Combine(carpeta, rfc + ".json"), cliente.ToJsonString());
+    return Json(Respuesta(true, $"Cliente {rfc} guardado.", null));
 });
 
 // The client posts here and listens on the hub; the answers go to every client on the hub.
