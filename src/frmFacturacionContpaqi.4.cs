@@ -126,7 +126,7 @@ namespace Presentation.Formularios
         {
             frmCatalogoDatosFiscales frm = new frmCatalogoDatosFiscales();
             var result = frm.inicializar(this);
-            cargarDatosFiscales(result.idDatosFiscales, result.idCliente, true);
+            cargarDatosFiscales(result.idCliente, result.idDatosFiscales, true);
         }
 
         /// <summary>
