@@ -226,10 +226,11 @@ namespace Presentation.Formularios{
                 return;
             }
 
-            // When no saved setup exists, a minimal object carrying the executables path is
-            // created here; guardar later reuses it and overwrites every field.
+            // When no saved setup exists, a minimal object is created here; guardar later reuses
+            // it and overwrites every field. A loaded setup takes the entered executables path too.
             if(configuracion == null)
-                configuracion = new ConfiguracionContpaqi() { SdkRutaEjecutables = this.txtRutaEjecutables.Text.Trim(), SdkSistema = "CONTPAQ I COMERCIAL" };
+                configuracion = new ConfiguracionContpaqi() { SdkSistema = "CONTPAQ I COMERCIAL" };
+            configuracion.SdkRutaEjecutables = this.txtRutaEjecutables.Text.Trim();
             configuracion.SdkUsuario = txtSdkUsuario.Text.Trim();
             configuracion.SdkClave = txtSdkClave.Text.Trim();
             respuestaSdk = facturaModelo.abrirSDK(configuracion);
