@@ -272,7 +272,7 @@ namespace Domain.Models
                       where case when @porIdDatosFiscales then d.iddatosfiscales = @idDatosFiscales
                                  when @porRfc then d.rfc = @rfc else d.idcliente = @idCliente end
                       order by d.iddatosfiscales limit 1",
-                    (d, p, e, m, c) => { d.pais = p; d.estado = e; d.municipio = m; d.ciudad = c; return d; },
+                    (d, p, e, m, c) => { d.pais = p; d.estado = e; d.municipio = m; d.ciudad = c ?? new Ciudad(); return d; },
                     new { idCliente, idDatosFiscales, porIdDatosFiscales, rfc = rfc ?? "", porRfc },
                     splitOn: "idpais,idestado,idmunicipio,idciudad").FirstOrDefault();
                 if (datosFiscales != null)
