@@ -447,6 +447,7 @@ namespace Presentation.Formularios
                 if (!chkSeccionar.Checked)
                 {
                     dFacturas.modificarControles(4, txtFolio, true, documento.folio.ToString(), Color.Transparent, dgvSecciones.Rows[0]);
+                    dFacturas.modificarControles(6, txtFolio, true, documento.timbrado ? "1" : "0", Color.Transparent, dgvSecciones.Rows[0]);
                 }
                 dFacturas.modificarControles(0, btnDatosFiscales, false, "", Color.Transparent, dgvSecciones.CurrentRow);
 

@@ -27,7 +27,7 @@ namespace Common.Catalogs
         public bool seccionada { get; set; }
         public string serie { get; set; }
         public string sucursal { get; set; }
-        public bool timbrado { get; set; }
+        public string timbrado { get; set; }
         public string usuarioCreacion { get; set; }
     }
 }

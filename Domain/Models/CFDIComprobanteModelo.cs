@@ -626,7 +626,7 @@ namespace Domain.Models
         private const string consultaComprobantesContpaq = @"select d.idelemento as ""idElemento"",
             coalesce(nullif(d.razonsocialgenerica, ''), f.nombrerazonsocial, '') as ""nombre"", d.elemento as ""elemento"",
             d.consecutivoelemento as ""consecutivoElemento"", d.serie as ""serie"", d.folio as ""folio"", d.fechacreacion as ""fechaCreacion"",
-            d.monto as ""monto"", coalesce(nullif(d.correogenerico, ''), f.correo, '') as ""correo"", d.timbrado as ""timbrado"",
+            d.monto as ""monto"", coalesce(nullif(d.correogenerico, ''), f.correo, '') as ""correo"", case when d.timbrado then 'Si' else 'No' end as ""timbrado"",
             d.iddocumentocontpaqi as ""idDocumento"", coalesce(f.idcliente, 0) as ""idCliente"", d.fechaelemento as ""fechaElemento"",
             d.mensaje as ""mensaje"", d.sucursalelemento::text as ""sucursal"", d.iddocumentocontpaqi as ""idDocumentoContpaqi"",
             d.idsucursal as ""idSucursalOrigen"", d.seccionada as ""seccionada"", d.formapago as ""formaPago"", d.usuariocreacion as ""usuarioCreacion"",
