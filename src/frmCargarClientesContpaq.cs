@@ -337,7 +337,7 @@ namespace Presentation.Formularios
             Common.Entities.Cliente cliente = new Common.Entities.Cliente();
             cliente.datosFiscales = datosFiscales;
             Common.Response.Respuesta respuesta = facturaModelo.GuardarCliente(cliente);
-            if (respuesta == null)
+            if (respuesta.Exito == 0)
             {
                 fila.Cells["colMensaje"].Value = respuesta.Mensage;
                 fila.DefaultCellStyle.BackColor = System.Drawing.Color.IndianRed;

@@ -214,6 +214,8 @@ namespace Domain.Models
             ConfiguracionContpaqi configuracion = this.configuracion();
             if (configuracion == null)
                 return error("No se encontró la configuración de CONTPAQi de este equipo.");
+            if (configuracion.tipo == "WS")
+                return enviar(configuracion, "facturacliente/guardar", cliente);
             DatosFiscales datos = cliente.datosFiscales;
             return enSdk(configuracion, () => Sdk.GuardarCliente(datos.rfc, datos.nombreRazonSocial, datos.rfc, datos.codigoPostal, datos.regimenFiscal, datos.correo),
                 $"Cliente {datos.rfc} guardado.");
