@@ -107,6 +107,80 @@ namespace Tests.FacturacionPantallas
             Assert.True(File.Exists(configuracion.SdkRutaComprobantes + "P" + guardado.folio + ".xml"));
         }
 
+        /// <summary>
+        /// Factura Libre on the classic screen, as the main window opens it, through the web service: a product from the
+        /// picker, the datos fiscales chosen in their catalogue with the Datos fiscales button, Facturar.
+        /// </summary>
+        [Fact]
+        public void UnaFacturaLibreSeTimbraEnElServicioConLosDatosFiscalesDelCatalogo()
+        {
+            long idSucursal = DatosVentas.sucursal(), idCliente = DatosVentas.cliente("LIBRE"), idDatosFiscales;
+            string codigo = "LIB-" + DatosVentas.unico(), rfc;
+            DatosVentas.ejecutar("insert into producto (codigointerno, descripcion, precioventa) values (@codigo, 'ANDAMIO', 50)", new { codigo });
+            comprobantes.guardarConfiguracionContpaq(new ConfiguracionContpaqi
+            {
+                sistema = "PV", maquina = Environment.MachineName, idSucursal = idSucursal, tipo = "WS", url = "http://127.0.0.1:8071/", serie = "L", codigoConcepto = "4", estatus = true
+            });
+            do // the button's ids must differ for the test to tell them apart
+            {
+                rfc = "LIB" + DatosVentas.unico().ToString().Substring(0, 6) + "AB1";
+                idDatosFiscales = new ClienteModelo().guardarDatosFiscales(new DatosFiscales
+                {
+                    idCliente = idCliente, rfc = rfc, nombreRazonSocial = "LIBRE SA", regimenFiscal = "601", usoCfdi = "G03", codigoPostal = "44100",
+                    pais = new Pais { idPais = 1 }, correo = "libre@prueba.mx", usuarioCreacion = "prueba", fechaCreacion = DateTime.Now
+                });
+            } while (idDatosFiscales == idCliente);
+            UsuarioLoginCache.sistema = "PV";
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = idSucursal, abreviatura = "PR" };
+            UsuarioLoginCache.username = "prueba";
+            UsuarioLoginCache.permisos = new List<string> { "VEN_CFDI_GENERAR", "VEN_CFDI_VER_DOC", "VEN_CFDI_ENVI_DOC" };
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+
+            var pantalla = new frmFacturacionContpaqi { esLibre = true };
+            var antes = Application.OpenForms.Cast<Form>().ToList();
+            var paso = new Timer { Interval = 300 };
+            int etapa = 0;
+            DateTime limite = DateTime.Now.AddSeconds(60);
+            paso.Tick += (s, e) =>
+            {
+                var dialogos = Application.OpenForms.Cast<Form>().Where(f => f != pantalla && !antes.Contains(f)).ToList();
+                var catalogo = dialogos.OfType<frmCatalogoDatosFiscales>().FirstOrDefault();
+                if (catalogo != null)
+                {
+                    catalogo.Controls.Find("txtFiltro", true).Single().Text = rfc;
+                    ((Button)catalogo.Controls.Find("btnRegresar", true).Single()).PerformClick();
+                    return;
+                }
+                foreach (Form abierta in dialogos)
+                    abierta.DialogResult = DialogResult.Yes;
+                if (etapa == 0)
+                {
+                    pantalla.buscarProducto(codigo, true);
+                    pantalla.BeginInvoke((Action)campo<Button>(pantalla, "btnDatosFiscales").PerformClick);
+                }
+                else if (etapa == 1)
+                    pantalla.BeginInvoke((Action)campo<Button>(pantalla, "btnFacturar").PerformClick);
+                else
+                {
+                    var proceso = campo<Common.Delegados.DFacturas>(pantalla, "dFacturas").asyncrona;
+                    if ((proceso != null && proceso.IsCompleted && dialogos.Count == 0) || DateTime.Now > limite)
+                    {
+                        paso.Stop();
+                        pantalla.Close();
+                    }
+                }
+                etapa++;
+            };
+            paso.Start();
+            pantalla.ShowDialog();
+            paso.Dispose();
+
+            string serieFolio = pantalla.Controls.Find("txtSerie", true).Single().Text + pantalla.Controls.Find("txtFolio", true).Single().Text;
+            Assert.Equal(rfc, pantalla.Controls.Find("txtRfcReceptor", true).Single().Text);
+            Assert.True(File.Exists("/tmp/ventas/cfdi/" + serieFolio + ".xml"), serieFolio);
+            Assert.Contains(rfc, File.ReadAllText("/tmp/ventas/cfdi/" + serieFolio + ".xml"));
+        }
+
         private static T campo<T>(object objeto, string nombre)
         {
             return (T)objeto.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);
