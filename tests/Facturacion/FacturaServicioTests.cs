@@ -38,5 +38,23 @@ namespace Tests.Facturacion
                 Assert.True(generado.timbrado);
             }
         }
+
+        [Fact]
+        public void UnClienteSeGuardaEnElServicio()
+        {
+            long idSucursal = Datos.id();
+            string rfc = "SRV" + Datos.texto(6) + "AB1";
+            new CFDIComprobanteModelo().guardarConfiguracionContpaq(new ConfiguracionContpaqi
+            {
+                sistema = "PV", maquina = Environment.MachineName, idSucursal = idSucursal, tipo = "WS", url = "http://127.0.0.1:8071/", serie = "W", estatus = true
+            });
+            using (var factura = new FacturaModelo("PV", idSucursal, null))
+            {
+                Respuesta respuesta = factura.GuardarCliente(new Cliente { datosFiscales = new DatosFiscales { rfc = rfc, nombreRazonSocial = "SERVICIO SA" } });
+
+                Assert.Equal(1, respuesta.Exito);
+                Assert.True(System.IO.File.Exists($"/tmp/ventas/servidor-datos/PV/{idSucursal}/clientes/{rfc}.json"), respuesta.Mensage);
+            }
+        }
     }
 }
