@@ -435,8 +435,8 @@ namespace Presentation.Formularios
                 return;
             }
 
-            // On success the serie and folio go to the current row, and the folio also goes to the
-            // first section row when the invoice is not sectioned.
+            // On success the serie and folio go to the current row, and the folio and stamp mark
+            // also go to the first section row when the invoice is not sectioned.
             if (respuesta.Exito == 1)
             {
                 procesarTiempo();
