@@ -2,7 +2,8 @@
 // CONTPAQi invoicing web service (/factura/..., /facturaproducto/..., /facturacliente/...) with its SignalR hub
 // (/facturahub, /Factura/...), the CFDI stamping provider (/timbrar, /cancelar2) and the web
 // server that publishes the QR images (/releases/pv/qr/{name}.png). It answers from what it
-// receives; address, folders and the SMTP server it mails through come from appsettings.json.
+// receives; address, folders, the SMTP server it mails through and the database where it keeps the
+// documents it generates come from appsettings.json.
 using System.Net.Mail;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.SignalR;
@@ -14,6 +15,7 @@ builder.Services.AddSignalR();
 var app = builder.Build();
 var config = app.Configuration;
 var comprobantes = new Comprobantes(config["Rutas:Comprobantes"]!, config["Rutas:Datos"]!);
+var documentos = new Documentos(config.GetConnectionString("Ventas"));
 
 // The QR images are the files the SFTP uploads leave under this folder.
 string releases = Directory.CreateDirectory(config["Rutas:Releases"]!).FullName;
@@ -32,8 +34,11 @@ app.MapPost("/factura/generar/{sistema}/{idSucursal}", async (string sistema, st
     // A document that names no serie or concept takes those of the service's setup.
     if (string.IsNullOrEmpty(documento["serie"]?.ToString())) documento["serie"] = config["Contpaqi:Serie"];
     if (string.IsNullOrEmpty(documento["codigoConcepto"]?.ToString())) documento["codigoConcepto"] = config["Contpaqi:Concepto"];
+    documentos.Guardar(documento);
     var (xml, _, error) = comprobantes.Timbrar(sistema, idSucursal, documento, documento["productos"], null);
-    return Json(Respuesta(xml != null, error ?? $"Documento {documento["serie"]}{documento["folio"]} timbrado correctamente.", documento));
+    documento["mensaje"] = error ?? $"Documento {documento["serie"]}{documento["folio"]} timbrado correctamente.";
+    documentos.Guardar(documento);
+    return Json(Respuesta(xml != null, documento["mensaje"]!.ToString(), documento));
 });
 
 app.MapPost("/factura/generarformatos/{sistema}/{idSucursal}", async (string sistema, string idSucursal, HttpRequest request) =>
