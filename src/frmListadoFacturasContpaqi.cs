@@ -192,7 +192,8 @@ namespace Presentation.Formularios
 
         private void filtrarCatalogo(string tmpFiltro)
         {
-            if (cboUsuario.Text.Trim().Equals("TODOS"))
+            // TODOS is the first user; none chosen yet (the combo rebinding its list) shows every user too.
+            if (cboUsuario.SelectedIndex <= 0)
             {
                 // ToArray binds the grid to a fixed snapshot, so the filter is not re-evaluated
                 // lazily while the grid reads it.
