@@ -435,8 +435,8 @@ namespace Presentation.Formularios
                 return;
             }
 
-            // On success the serie and folio go to the current row, and the folio also goes to the
-            // first section row when the invoice is not sectioned.
+            // On success the serie and folio go to the current row, and the folio and stamp mark
+            // also go to the first section row when the invoice is not sectioned.
             if (respuesta.Exito == 1)
             {
                 procesarTiempo();
@@ -447,6 +447,7 @@ namespace Presentation.Formularios
                 if (!chkSeccionar.Checked)
                 {
                     dFacturas.modificarControles(4, txtFolio, true, documento.folio.ToString(), Color.Transparent, dgvSecciones.Rows[0]);
+                    dFacturas.modificarControles(6, txtFolio, true, documento.timbrado ? "1" : "0", Color.Transparent, dgvSecciones.Rows[0]);
                 }
                 dFacturas.modificarControles(0, btnDatosFiscales, false, "", Color.Transparent, dgvSecciones.CurrentRow);
 
