@@ -210,10 +210,10 @@ namespace Domain.Models
                     (a, e, se, s) => { e.sucursal = se; a.empleado = e; a.sucursal = s; return a; }, valores, splitOn: "idEmpleado,idSucursal,idSucursal").ToList();
         }
 
-        /// <summary>The employee's savings plans, newest first.</summary>
+        /// <summary>The employee's savings plans (every employee's for 0) of the branch, newest first.</summary>
         public List<Ahorro> buscarAhorros(long idEmpleado, long idSucursal)
         {
-            return consultarAhorros(" where a.idEmpleado = @idEmpleado and a.idSucursal = @idSucursal order by a.idAhorro desc", new { idEmpleado, idSucursal });
+            return consultarAhorros(" where (@idEmpleado = 0 or a.idEmpleado = @idEmpleado) and a.idSucursal = @idSucursal order by a.idAhorro desc", new { idEmpleado, idSucursal });
         }
 
         public Ahorro obtenerAhorro(long idAhorro)

@@ -97,6 +97,8 @@ namespace Tests.Personal
             Assert.Equal(2150, ahorro.empleado.sueldo + ahorro.empleado.ajuste);
             Assert.Equal(idSucursal, ahorro.empleado.sucursal.idSucursal);
             Assert.Equal("07/06/2026 - 13/06/2026: 50.00", ahorro.detalles);
+            // Opening the screen and Refrescar list every plan of the branch (employee 0).
+            Assert.Equal(ahorro.idAhorro, modelo.buscarAhorros(0, idSucursal).Single().idAhorro);
         }
 
         [Fact]
