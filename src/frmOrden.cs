@@ -37,6 +37,8 @@ namespace Presentation.Formularios
             }
             else if (listaProductos != null)
             {
+                // Lines handed over from a sale (a converted ticket) carry sale prices: the order takes the catalogue's purchase price.
+                listaProductos.ForEach(p => p.precioCompra = new ProductoModelo().productoVenta(p.codigoInterno)?.precioCompra ?? p.precioCompra);
                 listaProductos.ForEach(agregar);
                 calcularTotal();
             }
