@@ -229,6 +229,8 @@ namespace Presentation.Formularios
         {
             InitializeComponent();
             formatoDefault();
+            Utils.mostrarNombresEnum(cboElemento);
+            Utils.mostrarNombresEnum(cboElementoFacturar);
             // The processing image takes the grid background so it blends in when shown over the
             // elements grid.
             pbProcesando.BackColor = dgvElementos.BackgroundColor;

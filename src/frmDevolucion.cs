@@ -469,6 +469,7 @@ namespace Presentation.Formularios
         private void frmDevolucion_Load(object sender, EventArgs e)
         {
             // The element combo is bound to every ElementoDevolucion value, including NONE.
+            Utils.mostrarNombresEnum(cboElemento);
             this.cboElemento.DataSource = Enum.GetValues(typeof(ElementoDevolucion)).Cast<ElementoDevolucion>().Distinct().ToList();
 
             cargarSucursales();

@@ -184,6 +184,7 @@ namespace Presentation.Formularios
         private void cargarCombo()
         {
             // Only TICKET, REMISION and LIBRE are offered, ordered by descending enum value.
+            Common.Utils.Utils.mostrarNombresEnum(cboElemento);
             cboElemento.DataSource = Enum.GetValues(typeof(TipoElemento)).OfType<TipoElemento>().Distinct().OrderByDescending(x => (int)x).Where(x => x == TipoElemento.TICKET || x == TipoElemento.REMISION || x == TipoElemento.LIBRE).ToList();
         }
 

@@ -302,6 +302,8 @@ namespace Presentation.Formularios
         {
             InitializeComponent();
             formatoDefault();
+            Common.Utils.Utils.mostrarNombresEnum(cboElemento);
+            Common.Utils.Utils.mostrarNombresEnum(cboElementoFacturar);
             // This matches the spinner's background to the grid so it blends in while work runs.
             pbProcesando.BackColor = dgvElementos.BackgroundColor;
         }

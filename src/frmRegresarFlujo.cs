@@ -51,6 +51,7 @@ namespace Presentation.Formularios
 
         private void frmRegresarFlujo_Load(object sender, EventArgs e)
         {
+            Utils.mostrarNombresEnum(cboEstatus);
             // Only users with VEN_FLU_ENTREGADO may set EnRuta, Entregado or NoEntregado. Everyone
             // else is limited to Impreso, EnPreparacion and EnCarga. The -1 entry is a "no
             // selection" placeholder that keeps Procesar disabled.

@@ -354,6 +354,7 @@ namespace Presentation.Formularios
                 .Where(x => (int)x != -2)
                 .ToList();
 
+            Utils.mostrarNombresEnum(cboEstatus);
             cboEstatus.DataSource = Enum.GetValues(typeof(EstatusRequisicion))
                 .OfType<EstatusRequisicion>().Distinct()
                 .OrderBy(x => (int)x)

@@ -86,7 +86,7 @@ namespace Presentation.Formularios
             productos = traspaso.productosTraspaso;
             txtConsecutivo.Text = traspaso.consecutivo.ToString();
             lblEstatus.Text = $"Destino: {new SucursalModelo().sucursalPorId(traspaso.idSucursalDestino)?.descripcion}   " +
-                (traspaso.flujo != null ? $"Viaje {traspaso.flujo.numeroViaje}: {traspaso.flujo.estatus}" : "");
+                (traspaso.flujo != null ? $"Viaje {traspaso.flujo.numeroViaje}: {Utils.nombreEnum(traspaso.flujo.estatus)}" : "");
             mostrarProductos(productos);
             txtCodigo.Enabled = cboSucursalDestino.Enabled = btnGuardar.Enabled = false;
             dgvProductos.ReadOnly = btnImprimir.Enabled = true;

@@ -45,6 +45,21 @@ namespace Common.Utils
             return list.Contains(value);
         }
 
+        // Un valor de un enum con alias se muestra con su primer nombre en mayúsculas (REMISION, no remision ni REMISIONES).
+        public static string nombreEnum(object valor)
+        {
+            var nombres = valor.GetType().GetFields(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Static)
+                .Where(f => f.GetValue(null).Equals(valor)).Select(f => f.Name).ToList();
+            return nombres.FirstOrDefault(n => n == n.ToUpperInvariant()) ?? nombres.FirstOrDefault() ?? valor.ToString();
+        }
+
+        // Un combo llenado con los valores de un enum con alias los muestra con nombreEnum.
+        public static void mostrarNombresEnum(ComboBox combo)
+        {
+            combo.FormattingEnabled = true;
+            combo.Format += (s, e) => e.Value = nombreEnum(e.ListItem);
+        }
+
         public static void soloNumeros(object sender, KeyPressEventArgs e)
         {
             e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);

@@ -39,14 +39,13 @@ namespace Domain.Models
             return reporteDTO;
         }
 
-        /// <summary>The enum's names indexed by value, for (@nombres)[valor + 1] in SQL; a value shows under its first name, not an alias.</summary>
+        /// <summary>The enum's names indexed by value, for (@nombres)[valor + 1] in SQL; a value shows under Utils.nombreEnum's name, not any alias.</summary>
         private static string[] nombres<T>() where T : struct
         {
             var valores = Enum.GetValues(typeof(T)).Cast<object>().Select(Convert.ToInt32).Where(v => v >= 0).Distinct().ToList();
             var nombres = new string[valores.Max() + 1];
-            foreach (var campo in typeof(T).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
-                if (Convert.ToInt32(campo.GetValue(null)) >= 0 && nombres[Convert.ToInt32(campo.GetValue(null))] == null)
-                    nombres[Convert.ToInt32(campo.GetValue(null))] = campo.Name;
+            foreach (int valor in valores)
+                nombres[valor] = Common.Utils.Utils.nombreEnum(Enum.ToObject(typeof(T), valor));
             return nombres;
         }
 

@@ -105,7 +105,7 @@ namespace Tests.ReportesPantallas
             Assert.Equal(new object[] { 1, nombre, 9 }, new[] { encuesta["remision"], encuesta["cliente"], encuesta["calificacion"] });
             DataTable traspasos = modelo.reporteTraspasos(filtro(idSucursal)).reporte;
             Assert.Equal(new[] { "1" }, columna(traspasos, "consecutivo"));
-            Assert.Equal(new object[] { nameof(FlujoPedido.EnCamino), 75d }, new[] { traspasos.Rows[0]["estatus"], traspasos.Rows[0]["total"] });
+            Assert.Equal(new object[] { nameof(FlujoPedido.EN_RUTA), 75d }, new[] { traspasos.Rows[0]["estatus"], traspasos.Rows[0]["total"] });
             Assert.Equal(new[] { "1", "3" }, columna(modelo.reporteTraspasos(filtro(otra)).reporte, "consecutivo"));
         }
 

@@ -65,6 +65,13 @@ namespace Tests.Tableros
                 Assert.Equal(new[] { "FRENTE", "PEDIDO" }, textos("cboElemento"));
                 Assert.Equal(new[] { "TODOS", "TRASPASO", "FRENTE", "PEDIDOS_FRENTES" }, textos("cboElementoReporte"));
             }
+            // ElementoDevolucion.REMISION también se llama remision: se muestra con su nombre en mayúsculas.
+            using (var devolucion = new frmDevolucion())
+            {
+                devolucion.Show();
+                var combo = (ComboBox)devolucion.Controls.Find("cboElemento", true)[0];
+                Assert.Equal(new[] { "PRODUCTO_EXTERNO", "TICKET", "FRENTE", "REMISION", "NONE" }, combo.Items.Cast<object>().Select(combo.GetItemText).ToArray());
+            }
         }
     }
 }
