@@ -21,15 +21,15 @@ namespace Domain.Models
     {
         public TipoConexion tipoConexion { get; set; }
 
-        /// <summary>Counts one more print of a remisión (not of a quotation) and marks its trip, or all its trips when numeroViaje is below 1, as printed.</summary>
-        public void actualizarNumeroImpresion(long idRemision, string nombreImpresora, EstatusVentas estatus, int numeroViaje)
+        /// <summary>Counts one more print of a remisión (not of a quotation) and marks its trips as printed; frmRemision sends its tipo, the other screens -1.</summary>
+        public void actualizarNumeroImpresion(long idRemision, string nombreImpresora, EstatusVentas estatus, int tipoRemision)
         {
             using (var conexion = Conexion.abrir())
             {
                 if (conexion.Execute("update remision set numeroImpresion = numeroImpresion + 1, impreso = true where idRemision = @idRemision and consecutivo > 0",
                     new { idRemision }) > 0)
                 {
-                    marcarImpreso(conexion, TipoElemento.REMISION, idRemision, nombreImpresora, numeroViaje);
+                    marcarImpreso(conexion, TipoElemento.REMISION, idRemision, nombreImpresora, -1);
                 }
             }
         }

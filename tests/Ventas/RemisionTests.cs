@@ -117,7 +117,8 @@ namespace Tests.Ventas
             modelo.registrarFlujo(remision, false);
 
             modelo.actualizarNumeroImpresion(cotizacion.idRemision, "PDF", cotizacion.estatus, -1);
-            modelo.actualizarNumeroImpresion(remision.idRemision, "PDF", remision.estatus, -1);
+            // frmRemision sends the remisión's tipo (here CLIENTE SE LO LLEVA), not a trip.
+            modelo.actualizarNumeroImpresion(remision.idRemision, "PDF", remision.estatus, TipoRemision.CLIENTE_SE_LO_LLEVA);
 
             Assert.False(modelo.remisionImpresa(cotizacion.idRemision));
             Assert.True(modelo.remisionImpresa(remision.idRemision));
