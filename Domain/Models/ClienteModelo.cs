@@ -68,6 +68,9 @@ namespace Domain.Models
                     cliente.segmentoCliente = new SegmentoCliente { idSegmentoCliente = idSegmentoCliente };
                     cliente.tieneIncidencia = conexion.ExecuteScalar<bool>(
                         "select exists (select 1 from incidenciacliente where idcliente = @idCliente and estatus = 0)", new { idCliente });
+                    // What is left of the client's credits in favour (frmRemision shows its Saldo a favor button when it is not 0).
+                    cliente.saldoFavor = conexion.ExecuteScalar<double>(@"select coalesce(sum(s.monto - coalesce((select sum(m.monto) from movimientosSaldoFavor m
+                        where m.idSaldoFavor = s.idSaldoFavor), 0)), 0) from saldoFavor s where s.idCliente = @idCliente", new { idCliente });
                 }
                 return cliente;
             }
