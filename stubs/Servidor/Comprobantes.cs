@@ -29,7 +29,8 @@ public class Comprobantes(string rutaComprobantes, string rutaDatos)
         {
             ["codigo"] = Texto(p["codigoInterno"]),
             ["descripcion"] = Texto(p["descripcion"] ?? p["codigoInterno"]),
-            ["cantidad"] = Numero(p["cantidadVenta"] ?? p["cantidad"]),
+            // A document's products carry their quantity in cantidadVenta beside precioVenta; a section's, in cantidad beside precio.
+            ["cantidad"] = Numero(p["precioVenta"] != null ? p["cantidadVenta"] : p["cantidad"]),
             ["precio"] = Numero(p["precioVenta"] ?? p["precio"]),
         }).ToArray();
         if (serie == "") return (null, null, "El documento no tiene serie.");
