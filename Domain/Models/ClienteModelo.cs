@@ -281,8 +281,12 @@ namespace Domain.Models
                     splitOn: "idpais,idestado,idmunicipio,idciudad").FirstOrDefault();
                 if (datosFiscales != null)
                 {
+                    // The record's own addresses come first, so the mail dialog has one to send to before any is added.
                     datosFiscales.correos = conexion.Query<CorreoDatosFiscales>(
-                        @"select idcorreodatosfiscales, iddatosfiscales, correo, true as existente from correodatosfiscales
+                        @"select 0 as idcorreodatosfiscales, iddatosfiscales, c as correo, true as existente
+                          from datosfiscales, unnest(array[correo, correo2, correo3]) c where iddatosfiscales = @idDatosFiscales and coalesce(c, '') <> ''
+                          and c not in (select correo from correodatosfiscales where iddatosfiscales = @idDatosFiscales)
+                          union all select idcorreodatosfiscales, iddatosfiscales, correo, true as existente from correodatosfiscales
                           where iddatosfiscales = @idDatosFiscales order by idcorreodatosfiscales",
                         new { datosFiscales.idDatosFiscales }).ToList();
                 }
