@@ -593,8 +593,8 @@ namespace Presentation.Formularios
         {
             var client = new RestClient(configuracion.url);
             // The send route uses serie plus folio as one segment and the customer id from the
-            // remission.
-            var request = new RestRequest($"/factura/enviar/{configuracion.sistema}/{txtSerie.Text}{txtFolio.Text}/{remision.cliente.idCliente}/{UsuarioLoginCache.sucursalActual.idSucursal}", Method.Get);
+            // datos fiscales, which a free invoice or a ticket has too.
+            var request = new RestRequest($"/factura/enviar/{configuracion.sistema}/{txtSerie.Text}{txtFolio.Text}/{datosFiscales.idCliente}/{UsuarioLoginCache.sucursalActual.idSucursal}", Method.Get);
 
             RestResponse response = client.Execute(request);
             if (response.Content != null)

@@ -38,7 +38,7 @@ namespace Presentation.Formularios
             var clientREst = new RestClient(configuracion.url);
             // The route joins serie and folio with no separator, followed by the client and branch
             // ids.
-            var request = new RestRequest(String.Format("/factura/enviar/{0}/{1}{2}/{3}/{4}", configuracion.sistema, txtSerie.Text, txtFolio.Text, remision.cliente.idCliente, UsuarioLoginCache.sucursalActual.idSucursal), Method.Get);
+            var request = new RestRequest(String.Format("/factura/enviar/{0}/{1}{2}/{3}/{4}", configuracion.sistema, txtSerie.Text, txtFolio.Text, datosFiscales.idCliente, UsuarioLoginCache.sucursalActual.idSucursal), Method.Get);
             RestResponse response = clientREst.Execute(request);
             if (response.Content != null)
             {
