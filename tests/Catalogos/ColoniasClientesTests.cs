@@ -70,7 +70,7 @@ namespace Tests.Catalogos
             long idCliente = Datos.idUnico();
             long id = modelo.guardarDatosFiscales(new DatosFiscales
             {
-                idCliente = (int)(idCliente % int.MaxValue), rfc = rfc, nombreRazonSocial = "EMPRESA", estado = new Estado { idEstado = 14 }
+                idCliente = (int)(idCliente % int.MaxValue), rfc = rfc, nombreRazonSocial = "EMPRESA", estado = new Estado { idEstado = 14 }, correo = "c@d.mx"
             });
             modelo.obtenerGuardarCorreosDatosFiscales(new System.Collections.Generic.List<CorreoDatosFiscales> { new CorreoDatosFiscales { correo = "a@b.mx" } },
                 id, AccionesEntidad.Guardar);
@@ -78,7 +78,9 @@ namespace Tests.Catalogos
             DatosFiscales porId = modelo.obtenerDatosFiscales(0, id, true);
             Assert.Equal(rfc, porId.rfc);
             Assert.Equal("JALISCO", porId.estado.descripcion);
-            Assert.True(porId.correos.Single().existente);
+            // The record's own address heads the mail list, so a new client's invoice can be mailed.
+            Assert.Equal(new[] { "c@d.mx", "a@b.mx" }, porId.correos.Select(c => c.correo));
+            Assert.All(porId.correos, c => Assert.True(c.existente));
             Assert.Equal(id, modelo.obtenerDatosFiscales(0, 0, false, rfc, true).idDatosFiscales);
             Assert.Equal(id, modelo.obtenerDatosFiscales(idCliente % int.MaxValue, 0, false).idDatosFiscales);
             Assert.Null(modelo.obtenerDatosFiscales(0, 0, false, Datos.unico("R"), true));
