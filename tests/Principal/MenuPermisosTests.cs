@@ -21,10 +21,10 @@ namespace Tests.Principal
 
         private static void ejecutar(object objeto, string metodo) => objeto.GetType().GetMethod(metodo, privado, null, Type.EmptyTypes, null).Invoke(objeto, null);
 
-        [Fact]
-        public void AlIniciarSesionSoloSeActivanLosMenusYAccesosDeSusPermisos()
+        // A new user holding MNU_VENT and MNU_VENT_PEDIDO, with password "clave".
+        internal static string usuarioVentas(string prefijo)
         {
-            string username = Catalogos.Datos.unico("M");
+            string username = Catalogos.Datos.unico(prefijo);
             new UsuarioModelo().guardar(new Usuario
             {
                 username = username, password = "clave", estatus = EstatusEntidad.ACTIVO, empleado = new Empleado { idEmpleado = 1 },
@@ -37,8 +37,12 @@ namespace Tests.Principal
                 comando.Parameters.AddWithValue("u", username);
                 comando.ExecuteNonQuery();
             }
+            return username;
+        }
 
-            // The sign-in dialog is answered as the user would; any other dialog the start opens is closed.
+        // Answers frmLogin as that user; every other modal dialog goes to responder, which closes it unless told otherwise.
+        internal static Timer responderInicio(string username, Action<Form> responder = null)
+        {
             var respuesta = new Timer { Interval = 200 };
             respuesta.Tick += (s, e) =>
             {
@@ -51,9 +55,18 @@ namespace Tests.Principal
                         campo<Button>(login, "btnAceptar").PerformClick();
                     }
                     else
-                        abierta.Close();
+                        (responder ?? (f => f.Close()))(abierta);
                 }
             };
+            return respuesta;
+        }
+
+        [Fact]
+        public void AlIniciarSesionSoloSeActivanLosMenusYAccesosDeSusPermisos()
+        {
+            string username = usuarioVentas("M");
+            // The sign-in dialog is answered as the user would; any other dialog the start opens is closed.
+            Timer respuesta = responderInicio(username);
             UsuarioLoginCache.logged = false;
             using (var principal = new frmPrincipal())
             {

@@ -57,37 +57,15 @@ namespace Tests.Principal
         public void ElTicketConvertidoEnPedidoAbreUnaPestaniaDePedidoConSusProductos()
         {
             int consecutivo = ticket();
-            string username = Catalogos.Datos.unico("T");
-            new UsuarioModelo().guardar(new Usuario
-            {
-                username = username, password = "clave", estatus = EstatusEntidad.ACTIVO, empleado = new Empleado { idEmpleado = 1 },
-                usuarioCreacion = "TEST", fechaCreacion = DateTime.Now, usuarioModificacion = "TEST", fechaModificacion = DateTime.Now
-            });
-            using (var conexion = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["conexion"].ConnectionString))
-            using (var comando = new NpgsqlCommand("insert into permisousuario (username, permiso) values (@u, 'MNU_VENT'), (@u, 'MNU_VENT_PEDIDO')", conexion))
-            {
-                conexion.Open();
-                comando.Parameters.AddWithValue("u", username);
-                comando.ExecuteNonQuery();
-            }
+            string username = MenuPermisosTests.usuarioVentas("T");
             // The user signs in and, in frmConvertir, picks Pedido; any other dialog is closed.
-            var respuesta = new Timer { Interval = 200 };
-            respuesta.Tick += (s, e) =>
+            Timer respuesta = MenuPermisosTests.responderInicio(username, f =>
             {
-                foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    if (abierta is frmLogin login)
-                    {
-                        control<TextBox>(login, "txtUsuario").Text = username;
-                        control<TextBox>(login, "txtPassword").Text = "clave";
-                        control<Button>(login, "btnAceptar").PerformClick();
-                    }
-                    else if (abierta is frmConvertir)
-                        control<Button>(abierta, "btnPedidos").PerformClick();
-                    else
-                        abierta.Close();
-                }
-            };
+                if (f is frmConvertir)
+                    control<Button>(f, "btnPedidos").PerformClick();
+                else
+                    f.Close();
+            });
             UsuarioLoginCache.logged = false;
             using (var principal = new frmPrincipal())
             {
