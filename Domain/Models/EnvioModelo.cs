@@ -280,7 +280,7 @@ namespace Domain.Models
             var ids = conexion.QueryFirst<(long? idRemision, long? idSucursalOrigen, long? idSucursalDestino, int? idModoEnvio, long? idChofer, long? idChecador, long? idCamion)>(
                 "select idRemision, idSucursalOrigen, idSucursalDestino, idModoEnvio, idChofer, idChecador, idCamion from envio where idEnvio = @idEnvio", new { idEnvio });
             envio.remision = ids.idRemision == null ? null : new RemisionModelo().buscar(new RemisionDTO { idRemision = ids.idRemision.Value, numeroViaje = envio.numeroViaje });
-            // The screens opened from a shipment use the note's address as it comes (with its colony), not reloaded by id.
+            // The screens opened from a shipment use the note's address as it comes, so it is loaded whole (with its colony).
             if (envio.remision?.domicilio != null)
                 envio.remision.domicilio = new DomicilioModelo().domicilioPorId(envio.remision.domicilio.idDomicilio) ?? envio.remision.domicilio;
             List<ProductoRemision> enviados = conexion.Query<ProductoRemision>(@"select * from productoEnvio where tipoElemento = @tipo
