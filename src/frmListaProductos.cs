@@ -81,9 +81,9 @@ namespace Presentation.Formularios
         {
             CalendarioClasificacionModelo model = new CalendarioClasificacionModelo();
             IEnumerable<CalendarioClasificacion> lstCalendario = model.listaEjecuciones();
-            // The combo is bound only when the list has more than one entry; otherwise it keeps
-            // its designer state.
-            if (lstCalendario != null && lstCalendario.Count() > 1)
+            // The list always starts with its "SELECCIONAR" entry (-1), so with no period the combo
+            // shows only that entry and the buttons ask for a period.
+            if (lstCalendario != null && lstCalendario.Count() > 0)
             {
                 cboProcesos.DisplayMember = "textoClasificacion";
                 cboProcesos.ValueMember = "idCalendarioClasificacion";

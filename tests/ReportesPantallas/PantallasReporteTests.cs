@@ -59,5 +59,57 @@ namespace Tests.ReportesPantallas
                 UsuarioLoginCache.sucursalActual = sesion;
             }
         }
+
+        [Fact]
+        public void ElListadoDeProductosPidePeriodoSinClasificacionYExportaElElegido()
+        {
+            DatosVentas.ejecutar("delete from clasificacionProducto; delete from calendarioClasificacion");
+            long idSucursal = DatosVentas.sucursal();
+            Sucursal sesion = UsuarioLoginCache.sucursalActual;
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = idSucursal };
+            // Each message is noted and closed.
+            var mensajes = new List<string>();
+            var respuesta = new Timer { Interval = 100 };
+            respuesta.Tick += (s, e) =>
+            {
+                foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    mensajes.Add(abierta.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(abierta) as string ?? abierta.Text);
+                    abierta.DialogResult = DialogResult.OK;
+                }
+            };
+            void botones(Form pantalla)
+            {
+                foreach (string boton in new[] { "btnProductosAyB_Click", "btnMaximosMinimos_Click", "btnCalculadorCompras_Click" })
+                    pantalla.GetType().GetMethod(boton, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pantalla, new object[] { null, EventArgs.Empty });
+            }
+            respuesta.Start();
+            try
+            {
+                using (var pantalla = new frmListaProductos())
+                {
+                    pantalla.Show();
+                    botones(pantalla);
+                    Assert.Equal(3, mensajes.Count(m => m.StartsWith("Favor de seleccionar un periodo")));
+                }
+
+                int idEjecucion = DatosVentas.escalar<int>("insert into calendarioClasificacion (fechaInicio, fechaFin) values (now() - interval '30 days', now()) returning idCalendarioClasificacion");
+                DatosVentas.ejecutar(@"insert into clasificacionProducto (idCalendarioClasificacion, idSucursal, idProducto, codigoInterno, clasificacion, cantidadVendida, existencia)
+                    values (@idEjecucion, @idSucursal, 1, 'P1', 'A', 30, 4)", new { idEjecucion, idSucursal });
+                mensajes.Clear();
+                using (var pantalla = new frmListaProductos())
+                {
+                    pantalla.Show();
+                    ((ComboBox)campo(pantalla, "cboProcesos")).SelectedValue = idEjecucion;
+                    botones(pantalla);
+                    Assert.Empty(mensajes);
+                }
+            }
+            finally
+            {
+                respuesta.Stop();
+                UsuarioLoginCache.sucursalActual = sesion;
+            }
+        }
     }
 }
