@@ -334,7 +334,7 @@ namespace Domain.Models
                 new { inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), elementos = nombres<Elemento>(), remision = (int)Elemento.REMISION, ticket = (int)Elemento.TICKET });
         }
 
-        /// <summary>The branch's vouchers (folio "identificador-consecutivo") of the range, of one origin element when idElemento is set, or the one with the folio given.</summary>
+        /// <summary>The branch's vouchers (folio "identificador-consecutivo") of the range, of one origin element when idElemento is set, or those with the folio given (the consecutivo, or the folio as shown).</summary>
         public ReporteDTO reporteVales(ReporteDTO reporteDTO)
         {
             int.TryParse(reporteDTO.folio, out int folio);
@@ -342,7 +342,7 @@ namespace Domain.Models
                     coalesce(v.concepto, '') as concepto, v.montoVale as monto, (@estatus::text[])[v.estatus + 1] as estatus, coalesce(v.comentarioEstatus, '') as ""comentarioEstatus"",
                     coalesce(s.descripcion, '') as ""sucursalEstatus"", v.fechaCreacion as ""fechaCreacion"", v.fechaModificacion as ""fechaModificacion""
                 from vale v left join sucursal s on s.idSucursal = v.idSucursalEstatus
-                where v.idSucursal = @idSucursal and case when @folio > 0 then v.consecutivo = @folio or v.identificador = @texto
+                where v.idSucursal = @idSucursal and case when @texto <> '' then v.consecutivo = @folio or upper(coalesce(v.identificador, '') || '-' || v.consecutivo) = upper(@texto)
                       else v.fechaCreacion >= @inicio and v.fechaCreacion < @fin and (@idElemento = 0 or v.idOrigen = @idElemento) end
                 order by v.consecutivo",
                 new { folio, texto = reporteDTO.folio ?? "", idSucursal = sucursal(reporteDTO), reporteDTO.idElemento, inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), origenes = nombres<OrigenMovimientoFinanciero>(), estatus = nombres<EstatusMovimientoFinanciero>() });

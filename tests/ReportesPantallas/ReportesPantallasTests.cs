@@ -133,6 +133,11 @@ namespace Tests.ReportesPantallas
                 new { identificador, idSucursal, otra });
 
             Assert.Equal(new[] { identificador + "-7" }, columna(modelo.reporteVales(filtro(idSucursal)).reporte, "consecutivo"));
+            // The folio box finds it by the folio as the report shows it, whatever the dates.
+            ReporteDTO porFolio = filtro(idSucursal);
+            porFolio.fechaInicio = porFolio.fechaFin = antes;
+            porFolio.folio = identificador + "-7";
+            Assert.Equal(new[] { identificador + "-7" }, columna(modelo.reporteVales(porFolio).reporte, "consecutivo"));
         }
 
         [Fact]
