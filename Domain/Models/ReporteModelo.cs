@@ -848,12 +848,12 @@ namespace Domain.Models
         {
             bool[] deTaller = (reporteDTO.usuariosPermisos ?? new List<string>()).Where(p => p == "0" || p == "1").Select(p => p == "1").ToArray();
             return reporte(reporteDTO, @"select u.idUsoInterno as ""idUsoInterno"", u.idSucursal as ""idSucursal"", u.consecutivo, (@tipos::text[])[u.tipo + 1] as tipo,
-                    u.solicita, u.entrega, u.autoriza, coalesce(u.comentarios, '') as comentarios, u.estatus, u.fechaCreacion as ""fechaCreacion"", u.total" +
+                    u.solicita, u.entrega, u.autoriza, coalesce(u.comentarios, '') as comentarios, (@estatus::text[])[u.estatus + 1] as estatus, u.fechaCreacion as ""fechaCreacion"", u.total" +
                 (reporteDTO.verProductos ? @", pu.codigoInterno as ""codigoInterno"", pu.descripcion as ""producto"", pu.cantidad, pu.precio
                 from usoInterno u join productoUsoInterno pu on pu.idUsoInterno = u.idUsoInterno" : " from usoInterno u") + @"
                 where u.idSucursal = @idSucursal and u.fechaCreacion >= @inicio and u.fechaCreacion < @fin and (u.tipo = @produccion) = any(@deTaller)
                 order by u.consecutivo",
-                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), deTaller, produccion = (int)TipoUsoInterno.Produccion, tipos = nombres<TipoUsoInterno>() });
+                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), deTaller, produccion = (int)TipoUsoInterno.Produccion, tipos = nombres<TipoUsoInterno>(), estatus = nombres<EstatusEntidad>() });
         }
 
         #endregion

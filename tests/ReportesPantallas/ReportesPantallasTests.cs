@@ -147,14 +147,15 @@ namespace Tests.ReportesPantallas
             foreach (var tipo in new[] { TipoUsoInterno.USO_INTERNO, TipoUsoInterno.Produccion })
                 new UsoInternoModelo().guardar(new UsoInterno { tipo = tipo, productosUsoInterno = new List<ProductoUsoInterno>() }, idSucursal, "ADMIN");
 
+            // Tipo and estatus show by name.
             string[] tipos(params string[] permisos)
             {
                 ReporteDTO reporteDTO = filtro(idSucursal);
                 reporteDTO.usuariosPermisos = permisos.ToList();
-                return columna(modelo.reporteUsoInterno(reporteDTO).reporte, "tipo");
+                return modelo.reporteUsoInterno(reporteDTO).reporte.Rows.Cast<DataRow>().Select(r => r["tipo"] + " " + r["estatus"]).ToArray();
             }
-            Assert.Equal(new[] { "USO_INTERNO" }, tipos("0"));
-            Assert.Equal(new[] { "Produccion" }, tipos("1"));
+            Assert.Equal(new[] { "USO_INTERNO ACTIVO" }, tipos("0"));
+            Assert.Equal(new[] { "Produccion ACTIVO" }, tipos("1"));
             Assert.Equal(2, tipos("0", "1").Length);
         }
 
