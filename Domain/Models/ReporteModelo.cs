@@ -334,7 +334,7 @@ namespace Domain.Models
                 new { inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), elementos = nombres<Elemento>(), remision = (int)Elemento.REMISION, ticket = (int)Elemento.TICKET });
         }
 
-        /// <summary>The branch's vouchers (folio "identificador-consecutivo") of the range, of one origin element when idElemento is set, or the one with the folio given.</summary>
+        /// <summary>The branch's vouchers (folio "identificador-consecutivo") of the range, of one origin element when idElemento is set, or those with the folio given (the consecutivo, or the folio as shown).</summary>
         public ReporteDTO reporteVales(ReporteDTO reporteDTO)
         {
             int.TryParse(reporteDTO.folio, out int folio);
@@ -342,7 +342,7 @@ namespace Domain.Models
                     coalesce(v.concepto, '') as concepto, v.montoVale as monto, (@estatus::text[])[v.estatus + 1] as estatus, coalesce(v.comentarioEstatus, '') as ""comentarioEstatus"",
                     coalesce(s.descripcion, '') as ""sucursalEstatus"", v.fechaCreacion as ""fechaCreacion"", v.fechaModificacion as ""fechaModificacion""
                 from vale v left join sucursal s on s.idSucursal = v.idSucursalEstatus
-                where v.idSucursal = @idSucursal and case when @folio > 0 then v.consecutivo = @folio or v.identificador = @texto
+                where v.idSucursal = @idSucursal and case when @texto <> '' then v.consecutivo = @folio or upper(coalesce(v.identificador, '') || '-' || v.consecutivo) = upper(@texto)
                       else v.fechaCreacion >= @inicio and v.fechaCreacion < @fin and (@idElemento = 0 or v.idOrigen = @idElemento) end
                 order by v.consecutivo",
                 new { folio, texto = reporteDTO.folio ?? "", idSucursal = sucursal(reporteDTO), reporteDTO.idElemento, inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), origenes = nombres<OrigenMovimientoFinanciero>(), estatus = nombres<EstatusMovimientoFinanciero>() });
@@ -848,12 +848,12 @@ namespace Domain.Models
         {
             bool[] deTaller = (reporteDTO.usuariosPermisos ?? new List<string>()).Where(p => p == "0" || p == "1").Select(p => p == "1").ToArray();
             return reporte(reporteDTO, @"select u.idUsoInterno as ""idUsoInterno"", u.idSucursal as ""idSucursal"", u.consecutivo, (@tipos::text[])[u.tipo + 1] as tipo,
-                    u.solicita, u.entrega, u.autoriza, coalesce(u.comentarios, '') as comentarios, u.estatus, u.fechaCreacion as ""fechaCreacion"", u.total" +
+                    u.solicita, u.entrega, u.autoriza, coalesce(u.comentarios, '') as comentarios, (@estatus::text[])[u.estatus + 1] as estatus, u.fechaCreacion as ""fechaCreacion"", u.total" +
                 (reporteDTO.verProductos ? @", pu.codigoInterno as ""codigoInterno"", pu.descripcion as ""producto"", pu.cantidad, pu.precio
                 from usoInterno u join productoUsoInterno pu on pu.idUsoInterno = u.idUsoInterno" : " from usoInterno u") + @"
                 where u.idSucursal = @idSucursal and u.fechaCreacion >= @inicio and u.fechaCreacion < @fin and (u.tipo = @produccion) = any(@deTaller)
                 order by u.consecutivo",
-                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), deTaller, produccion = (int)TipoUsoInterno.Produccion, tipos = nombres<TipoUsoInterno>() });
+                new { idSucursal = sucursal(reporteDTO), inicio = reporteDTO.fechaInicio.Date, fin = fin(reporteDTO), deTaller, produccion = (int)TipoUsoInterno.Produccion, tipos = nombres<TipoUsoInterno>(), estatus = nombres<EstatusEntidad>() });
         }
 
         #endregion
