@@ -466,17 +466,22 @@ namespace Presentation.Formularios
         }
 
         /// <summary>
-        /// A ticket converted in frmConvertir: a transfer (4) opens frmTraspaso, the two transfer
-        /// orders (5 and 6) open frmOrden, and every other type a new order tab.
+        /// A ticket converted in frmConvertir: a transfer (4) opens frmTraspaso, O. Compra (5) and
+        /// O. Traspaso (6) open frmOrden as a purchase and a transfer order, and every other type a
+        /// new order tab; "Cliente se lo lleva" (7) is the tipo CLIENTE SE LO LLEVA of the order.
         /// </summary>
         public void convertir(List<Common.Views.ProductoVenta> listaProductos, Common.Catalogs.CatalogoTipoRemision catalogoTipoRemision)
         {
             if (catalogoTipoRemision.idTipo == 4)
                 abrirFormulario<frmTraspaso>(true, listaProductos, catalogoTipoRemision);
-            else if (catalogoTipoRemision.idTipo == (int)TipoRemisiones.Traspaso_recibido || catalogoTipoRemision.idTipo == (int)TipoRemisiones.Traspaso_enviado)
-                abrirFormulario<frmOrden>(true, listaProductos, catalogoTipoRemision);
+            else if (catalogoTipoRemision.idTipo == 5 || catalogoTipoRemision.idTipo == 6)
+                abrirFormulario<frmOrden>(true, listaProductos, catalogoTipoRemision, catalogoTipoRemision.idTipo == 5 ? TipoOrden.Compra : TipoOrden.Traspaso);
             else
+            {
+                if (catalogoTipoRemision.idTipo == 7)
+                    catalogoTipoRemision.idTipo = TipoRemision.CLIENTE_SE_LO_LLEVA;
                 abrirPestaniaPedidos(listaProductos, catalogoTipoRemision);
+            }
         }
 
         private void btnTraspasos_Click(object sender, EventArgs e)
