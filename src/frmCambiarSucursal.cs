@@ -34,7 +34,7 @@ namespace Presentation.Formularios
 
         private void btnGuardar_Click(object sender, System.EventArgs e)
         {
-            if (!(cboSucursal.SelectedItem is Sucursal sucursal))
+            if (!(cboSucursal.SelectedItem is Sucursal sucursal) || sucursal.idSucursal < 0)
             {
                 Mensajes.alert("Seleccione la sucursal.", Text);
                 return;

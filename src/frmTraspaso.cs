@@ -162,7 +162,7 @@ namespace Presentation.Formularios
 
         private void btnGuardar_Click(object sender, EventArgs e)
         {
-            if (productos.Count == 0 || cboSucursalDestino.SelectedValue == null)
+            if (productos.Count == 0 || !(cboSucursalDestino.SelectedValue is long idSucursalDestino) || idSucursalDestino < 0)
             {
                 Mensajes.alert("Favor de agregar al menos un producto y elegir la sucursal destino.", Text);
                 return;
@@ -174,7 +174,7 @@ namespace Presentation.Formularios
             mostrarTraspaso(traspasoModelo.guardar(new Traspaso
             {
                 idSucursalOrigen = UsuarioLoginCache.sucursalActual.idSucursal,
-                idSucursalDestino = (long)cboSucursalDestino.SelectedValue,
+                idSucursalDestino = idSucursalDestino,
                 productosTraspaso = productos
             }));
             new AuditoriaModelo().guardar(null, $"Traspaso {tipo} {traspaso.consecutivo}", "");
