@@ -20,13 +20,13 @@ namespace Domain.Models
             return nomina;
         }
 
-        /// <summary>The periods of a branch for a year; estatus -1 (or todas) gives every status.</summary>
+        /// <summary>The periods of a branch for a year; idSucursal -1 (SELECCIONE) gives every branch, estatus -1 (or todas) every status.</summary>
         public List<Nomina> listaNomina(long idSucursal, bool todas, int estatus, int anio)
         {
             using (var conexion = Conexion.abrir())
                 return conexion.Query<Nomina, Sucursal, Nomina>(@"select n.*, s.descripcion as sucursalStr, n.idSucursal, s.descripcion
                     from nomina n left join sucursal s on s.idSucursal = n.idSucursal
-                    where n.idSucursal = @idSucursal and n.identificador / 100 = @anio and (@todas or @estatus = -1 or n.estatus = @estatus)
+                    where (@idSucursal = -1 or n.idSucursal = @idSucursal) and n.identificador / 100 = @anio and (@todas or @estatus = -1 or n.estatus = @estatus)
                     order by n.identificador desc, n.idNomina desc", conSucursal, new { idSucursal, todas, estatus, anio }, splitOn: "idSucursal").ToList();
         }
 
