@@ -166,7 +166,8 @@ do $$ begin perform setval('persona_idpersona_seq', 1); end $$;
 insert into usuario (idusuario, username, password, idempleado, estatus, clavepersonal, tipopermiso, usuariocreacion) values
     (1, 'ADMIN', '8c6976e5b5410415bde908bd4dee15dfb167a9c873fc4bb8a81f6f2ab448a918', 1, 0, '0000', 'ADMINISTRADOR', 'ADMIN');
 do $$ begin perform setval('usuario_idusuario_seq', 1); end $$;
-insert into empleadoarea (idempleado, idarea) values (1, 1), (1, 2), (1, 3), (1, 4), (1, 5), (1, 6);
+-- Every area but ALMACEN, which stays for the administrator's requisiciones to be sent to.
+insert into empleadoarea (idempleado, idarea) values (1, 1), (1, 2), (1, 3), (1, 4), (1, 5);
 insert into permisousuario (username, permiso) select 'ADMIN', p from unnest(array[
     'MNU_ACT_PERMISO', 'MNU_ADMON', 'MNU_ADMON_AUDIT', 'MNU_ADMON_FESTIVO', 'MNU_ADMON_FLUJO',
     'MNU_ADMON_PERSO', 'MNU_ANDAM', 'MNU_ANDAM_RENTAR', 'MNU_ARCH', 'MNU_ARCH_ACTUALIZA',
