@@ -38,6 +38,8 @@ namespace Presentation.Formularios
         private void frmExtras_Load(object sender, EventArgs e)
         {
             cargarCombos();
+            // A new record starts as SOLICITUD, as after Nueva; the status list begins with CORTE.
+            limpiar(false);
             cargarInformacion();
         }
 
