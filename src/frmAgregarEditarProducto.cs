@@ -64,7 +64,7 @@ namespace Presentation.Formularios
             producto.precioCompra = double.Parse(txtPrecioCompra.Text);
             producto.precioVenta = double.Parse(txtPrecioVenta.Text);
             producto.cantidadVenta = double.Parse(txtCantidadVenta.Text);
-            producto.peso = int.TryParse(txtPeso.Text, out int peso) ? peso : 0;
+            producto.peso = double.TryParse(txtPeso.Text, out double peso) ? peso : 0;
             producto.estatus = chkActivo.Checked ? EstatusEntidad.Activo : EstatusEntidad.Inactivo;
             producto.movimientoSucursal = new MovimientoSucursal { usuarioModificacion = UsuarioLoginCache.username };
             long idGuardado = productoModelo.guardar(producto);
@@ -85,7 +85,7 @@ namespace Presentation.Formularios
 
         private void txtPeso_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Utils.soloNumeros(sender, e);
+            Utils.soloNumerosDecimal(sender, e);
         }
 
         /// <summary>

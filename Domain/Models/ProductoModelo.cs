@@ -48,7 +48,7 @@ namespace Domain.Models
             {
                 Producto producto = conexion.QueryFirstOrDefault<Producto>(
                     @"select p.idproducto, p.codigointerno, p.descripcion, p.descripcion2, p.cantidadventa, p.preciocompra, p.precioventa,
-                      round(p.peso)::int as peso, coalesce(s.existencia, 0) as existencia, coalesce(s.reorden, 0) as reorden,
+                      p.peso, coalesce(s.existencia, 0) as existencia, coalesce(s.reorden, 0) as reorden,
                       coalesce(s.estatus, p.estatus) as estatus, coalesce(s.promedioventadiario, 0) as promedioventadiario
                       from producto p left join productosucursal s on s.idproducto = p.idproducto and s.idsucursal = @idSucursal
                       where p.idproducto = @idProducto", new { idProducto, idSucursal });
