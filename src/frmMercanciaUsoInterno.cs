@@ -93,12 +93,12 @@ namespace Presentation.Formularios
             DataGridViewRow existente = dgvProductos.Rows.Cast<DataGridViewRow>().FirstOrDefault(f => f.Cells[0].Value.ToString() == producto.codigoInterno);
             if (existente != null)
             {
-                existente.Cells[2].Value = (double.Parse(existente.Cells[2].Value.ToString()) + 1).ToString("N2");
+                existente.Cells[2].Value = (double.Parse(existente.Cells[2].Value.ToString()) + producto.cantidad).ToString("N2");
                 importe(existente);
             }
             else
             {
-                dgvProductos.Rows.Add(producto.codigoInterno, producto.descripcion, 1.ToString("N2"), producto.precioCompra.ToString("N2"), producto.precioCompra.ToString("N2"));
+                dgvProductos.Rows.Add(producto.codigoInterno, producto.descripcion, producto.cantidad.ToString("N2"), producto.precioCompra.ToString("N2"), (producto.cantidad * producto.precioCompra).ToString("N2"));
             }
             txtCodigo.Text = "";
             calcularTotal();
