@@ -54,15 +54,18 @@ namespace Tests.Principal
         }
 
         [Fact]
-        public void ElTicketConvertidoEnPedidoAbreUnaPestaniaDePedidoConSusProductos()
+        public void CadaOpcionDeConvertirAbreConLosProductosDelTicketLoQueDiceSuEtiqueta()
         {
             int consecutivo = ticket();
             string username = MenuPermisosTests.usuarioVentas("T");
-            // The user signs in and, in frmConvertir, picks Pedido; any other dialog is closed.
+            Catalogos.Datos.valor<int>("insert into permisousuario (username, permiso) values (@username, 'MNU_INVE_ORDENCOMPRA'), (@username, 'MNU_INVE_ORDENTRASPA')",
+                new { username });
+            string boton = null;
+            // The user signs in and, in frmConvertir, picks the button named in boton; any other dialog is closed.
             Timer respuesta = MenuPermisosTests.responderInicio(username, f =>
             {
                 if (f is frmConvertir)
-                    control<Button>(f, "btnPedidos").PerformClick();
+                    control<Button>(f, boton).PerformClick();
                 else
                     f.Close();
             });
@@ -78,13 +81,31 @@ namespace Tests.Principal
                         Application.DoEvents();
                     TabControl pestanias = control<TabControl>(principal, "tabPrincipal");
                     var tickets = (frmTickets)pestanias.TabPages["tabPageTickets"].Controls[0];
-                    tickets.buscarProducto(consecutivo.ToString(), false);
-                    tickets.GetType().GetMethod("btnConvertir_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tickets, new object[] { null, EventArgs.Empty });
+                    Action<string> convertir = opcion =>
+                    {
+                        boton = opcion;
+                        tickets.buscarProducto(consecutivo.ToString(), false);
+                        tickets.GetType().GetMethod("btnConvertir_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tickets, new object[] { null, EventArgs.Empty });
+                    };
 
+                    convertir("btnPedidos");
                     frmRemision remision = Assert.IsType<frmRemision>(pestanias.TabPages["tabPagePedidos_1"].Controls[0]);
                     DataGridViewRow producto = Assert.Single(control<DataGridView>(remision, "dgvProductos").Rows.Cast<DataGridViewRow>());
                     Assert.Equal("ANDAMIO", producto.Cells[1].Value);
                     Assert.Equal(3.0, producto.Cells[2].Value);
+
+                    convertir("btnClienteSeLoLleva");
+                    remision = Assert.IsType<frmRemision>(pestanias.TabPages["tabPagePedidos_2"].Controls[0]);
+                    Assert.Equal(TipoRemision.CLIENTE_SE_LO_LLEVA, control<ComboBox>(remision, "cboTipoRemision").SelectedValue);
+
+                    foreach (var (opcion, tipoOrden) in new[] { ("btnOrdenCompra", TipoOrden.Compra), ("btnOrdenTraspaso", TipoOrden.Traspaso) })
+                    {
+                        convertir(opcion);
+                        frmOrden orden = Application.OpenForms.OfType<frmOrden>().Single();
+                        Assert.Equal(tipoOrden, orden.tipoOrden);
+                        Assert.Equal("ANDAMIO", Assert.Single(control<DataGridView>(orden, "dgvProductos").Rows.Cast<DataGridViewRow>()).Cells[1].Value);
+                        orden.Close();
+                    }
                 }
                 finally
                 {
