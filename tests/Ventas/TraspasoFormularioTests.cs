@@ -74,5 +74,43 @@ namespace Tests.Ventas
                 respuesta.Stop();
             }
         }
+
+        [Fact]
+        public void SeleccioneNoSeGuardaComoSucursalNiDelTraspasoNiDeLaConfiguracion()
+        {
+            long origen = DatosVentas.sucursal();
+            string tubo = "TS" + DatosVentas.unico();
+            DatosVentas.ejecutar("insert into producto (codigoInterno, descripcion, precioVenta, peso) values (@tubo, 'TUBO', 10, 2)", new { tubo });
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = origen };
+            // Each screen's message is answered as soon as it shows.
+            var respuesta = new Timer { Interval = 100 };
+            respuesta.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+            respuesta.Start();
+            try
+            {
+                using (var envio = new frmTraspaso { tipo = TipoTraspaso.TraspasoEnviado })
+                {
+                    envio.Show();
+                    campo<TextBox>(envio, "txtCodigo").Text = tubo;
+                    invocar(envio, "txtCodigo_KeyDown", new KeyEventArgs(Keys.Enter));
+                    Assert.Equal(-1L, campo<ComboBox>(envio, "cboSucursalDestino").SelectedValue);
+                    invocar(envio, "btnGuardar_Click", EventArgs.Empty);
+                }
+                Assert.Equal(0L, DatosVentas.escalar<long>("select count(*) from traspaso where idSucursalOrigen = @origen", new { origen }));
+
+                using (var configurar = new frmCambiarSucursal())
+                {
+                    configurar.Show();
+                    campo<ComboBox>(configurar, "cboSucursal").SelectedIndex = 0;
+                    invocar(configurar, "btnGuardar_Click", EventArgs.Empty);
+                    Assert.NotEqual(DialogResult.OK, configurar.DialogResult);
+                }
+                Assert.Equal(origen, UsuarioLoginCache.sucursalActual.idSucursal);
+            }
+            finally
+            {
+                respuesta.Stop();
+            }
+        }
     }
 }
