@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using Common.Cache;
 using Common.Entities;
 using Common.ValueObjects;
 using Domain.Models;
@@ -38,6 +40,23 @@ namespace Tests.Personal
             nomina.estatus = EstatusNomina.NOMINA_CERRADA;
             Assert.Equal(nomina.idNomina, modelo.guardar(nomina));
             Assert.Equal(EstatusNomina.NOMINA_CERRADA, modelo.nominaPorId(nomina.idNomina).estatus);
+        }
+
+        [Fact]
+        public void RegistrarNominaConSeleccioneElegidaListaLosPeriodosAlAbrirYAlRefrescar()
+        {
+            var nomina = nuevaNomina(1, DateTime.Today);
+            UsuarioLoginCache.permisos = new List<string> { "VEN_NOMI_VER_SUCURSA" };
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+            using (var registro = new Presentation.Formularios.frmRegistrarNomina())
+            {
+                var listado = typeof(Presentation.Formularios.frmRegistrarNomina).GetField("listadoNominas", BindingFlags.NonPublic | BindingFlags.Instance);
+                registro.Show();
+                Assert.Contains((List<Nomina>)listado.GetValue(registro), n => n.idNomina == nomina.idNomina);
+
+                typeof(Presentation.Formularios.frmRegistrarNomina).GetMethod("btnRefrescar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(registro, new object[] { null, EventArgs.Empty });
+                Assert.Contains((List<Nomina>)listado.GetValue(registro), n => n.idNomina == nomina.idNomina);
+            }
         }
 
         [Fact]
