@@ -57,6 +57,35 @@ namespace Tests.CatalogosPantallas
         }
 
         [Fact]
+        public void ElDialogoDeProductoMuestraYGuardaElPesoConSusDecimales()
+        {
+            long id = new ProductoModelo().guardar(new Producto { codigoInterno = DatosPantallas.unico("P"), descripcion = "TUBO", peso = 4.75, estatus = EstatusEntidad.Activo });
+            string mostrado = null;
+            var punto = new KeyPressEventArgs('.');
+            // The dialog shows the stored weight; 1.5 is typed over it (its point let through) and saved.
+            var respuesta = new Timer { Interval = 100 };
+            respuesta.Tick += (s, e) =>
+            {
+                var dialogo = Application.OpenForms.OfType<frmAgregarEditarProducto>().FirstOrDefault(f => f.Modal);
+                if (dialogo == null)
+                    return;
+                respuesta.Stop();
+                var peso = dialogo.Controls.Find("txtPeso", true).OfType<TextBox>().Single();
+                mostrado = peso.Text;
+                peso.Text = "1";
+                dialogo.GetType().GetMethod("txtPeso_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialogo, new object[] { peso, punto });
+                peso.Text = "1.5";
+                dialogo.Controls.Find("btnGuardar", true).OfType<Button>().Single().PerformClick();
+            };
+            respuesta.Start();
+
+            Assert.True(new frmAgregarEditarProducto().inicializar(id, "TUBO", null));
+            Assert.Equal("4.75", mostrado);
+            Assert.False(punto.Handled);
+            Assert.Equal(1.5, new ProductoModelo().productoPorId(id, 1).peso);
+        }
+
+        [Fact]
         public void UnPrecioCambiadoEnLaRejillaDeProductosSeGuardaConSuFechaYSuAuditoria()
         {
             string codigo = DatosPantallas.unico("P");
