@@ -665,22 +665,20 @@ namespace Presentation.Formularios
                     }
                 }
 
-                // With quantity 1 and a typed code, editing starts on the selected cell. In every
-                // other case, totals and fees are recalculated right away.
+                // With quantity 1 and a typed code, editing starts on the selected cell. Totals
+                // and fees are recalculated right away either way, since the edit may never end.
                 if (producto.cantidad == 1 && !vieneDeRegreso)
                 {
                     dgvProductos.BeginEdit(true);
                 }
-                else
-                {
-                    Utils.calcularTotales(dgvProductos, 6, txtIva, txtSubtotal, txtTotal, txtDescuento, 13, lblPeso);
 
-                    // Once a delivery product is present, the automatic fee is not recalculated
-                    // here.
-                    if (!contieneEnvio)
-                    {
-                        validarEnvios(false);
-                    }
+                Utils.calcularTotales(dgvProductos, 6, txtIva, txtSubtotal, txtTotal, txtDescuento, 13, lblPeso);
+
+                // Once a delivery product is present, the automatic fee is not recalculated
+                // here.
+                if (!contieneEnvio)
+                {
+                    validarEnvios(false);
                 }
 
                 if (codigoInterno.Equals("987654"))

@@ -43,6 +43,9 @@ namespace Tests.Remisiones
                 values (@idPersona, 'AV. PRUEBA', '10', 14, 1, @idColonia, 1, 'ANA') returning iddomicilio", new { idPersona, idColonia });
             long idProducto = valor<long>("insert into producto (codigointerno, descripcion, precioventa, iva) values (@codigo, 'ANDAMIO DE PRUEBA', 116, 0.16) returning idproducto", new { codigo });
             valor<int>("insert into productosucursal (idproducto, idsucursal, existencia) values (@idProducto, 1, 10)", new { idProducto });
+            // A second product, typed last with quantity 1: its quantity edit starts and never ends, and the total still counts it.
+            long idTabla = valor<long>("insert into producto (codigointerno, descripcion, precioventa, iva) values (@codigo, 'TABLA DE PRUEBA', 58, 0.16) returning idproducto", new { codigo = codigo + "B" });
+            valor<int>("insert into productosucursal (idproducto, idsucursal, existencia) values (@idTabla, 1, 10)", new { idTabla });
 
             UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1, abreviatura = "MAT", descripcion = "MATRIZ" };
             UsuarioLoginCache.username = "PRUEBA";
@@ -74,6 +77,7 @@ namespace Tests.Remisiones
                 DateTime entrega = DateTime.Today.AddDays(1).AddHours(12);
                 if (entrega.DayOfWeek == DayOfWeek.Sunday) entrega = entrega.AddDays(1);
                 ((DateTimePicker)campo(form, "txtFechaEntrega")).Value = entrega;
+                form.buscarProducto(codigo + "B", true, false);
 
                 respuesta.Start();
                 // One press stores the order with its consecutivo.
@@ -88,7 +92,7 @@ namespace Tests.Remisiones
             long idRemision = valor<long>("select coalesce(max(idremision), 0) from remision where idcliente = @idCliente", new { idCliente });
             Assert.True(idRemision > 0);
             Assert.Equal(idDomicilio, valor<long>("select iddomicilio from remision where idremision = @idRemision", new { idRemision }));
-            Assert.Equal(348.0, valor<double>("select total from remision where idremision = @idRemision", new { idRemision }));
+            Assert.Equal(406.0, valor<double>("select total from remision where idremision = @idRemision", new { idRemision }));
             Assert.Equal("PRUEBA", valor<string>("select atiende from remision where idremision = @idRemision", new { idRemision }));
             Assert.True(valor<int>("select consecutivo from remision where idremision = @idRemision", new { idRemision }) > 0);
             Assert.Equal((int)EstatusVentas.NORMAL, valor<int>("select estatus from remision where idremision = @idRemision", new { idRemision }));
