@@ -198,6 +198,7 @@ namespace Presentation.Formularios
                 // The save button turns on with the first row and is turned off again by
                 // eliminarFila when the grid empties.
                 if (dgvProductos.Rows.Count == 1) btnGuardar.Enabled = true;
+                Utils.calcularTotales(dgvProductos, 6, null, null, txtTotal, null, -1, null);
                 // An item returned from the lookup window does not open the quantity editor, so
                 // focus stays where that window left it.
                 if (productoVenta.cantidad == 1 && !vieneDeRegreso)
@@ -324,6 +325,7 @@ namespace Presentation.Formularios
                 
                 Utils.cambiarImporte(dgvProductos.CurrentRow, 
                     2, 4, 5, 6, false, null, null);
+                Utils.calcularTotales(dgvProductos, 6, null, null, txtTotal, null, -1, null);
             }
             if (e.KeyData == Keys.OemMinus || e.KeyData == Keys.Subtract) {
                 double cantidad = double.Parse(dgvProductos[2, dgvProductos.CurrentCell.RowIndex].Value.ToString());
@@ -333,6 +335,7 @@ namespace Presentation.Formularios
                     dgvProductos[2, dgvProductos.CurrentCell.RowIndex].Value = cantidad - 1;
                     Utils.cambiarImporte(dgvProductos.CurrentRow, 
                             2, 4, 5, 6, false, null, null);
+                    Utils.calcularTotales(dgvProductos, 6, null, null, txtTotal, null, -1, null);
                 }
             }
             if (e.KeyData == Keys.Delete) {
