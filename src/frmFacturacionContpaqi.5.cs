@@ -374,17 +374,15 @@ namespace Presentation.Formularios
                 dgvProductos.Rows[dgvProductos.Rows.Count - 1].Cells[2].Selected = true;
                 
                 // A product with quantity 1 that was typed in directly opens quantity editing
-                // right away. A returned product is saved straight into the section instead.
+                // right away. Every product is saved straight into the section either way, since
+                // the edit may never end.
                 if(producto.cantidad == 1 && !vieneDeRegreso)
                 {
                     dgvProductos.BeginEdit(true);
                 }
 
-                if(vieneDeRegreso)
-                {
-                    agregarProductosSeccion();
-                    Utils.calcularTotales(dgvProductos, 6, null, null, txtTotal, null, 13);
-                }
+                agregarProductosSeccion();
+                Utils.calcularTotales(dgvProductos, 6, null, null, txtTotal, null, 13);
                 
             }
             else

@@ -62,13 +62,15 @@ namespace Presentation.Formularios
                     dgvProductos.BeginEdit(true);
                 }
 
-                // Rows from a return are added to the section and totals are recalculated right
-                // away, since no quantity edit will trigger it.
-                if (vieneDeRegreso)
+                // Every row is added to the section and totals are recalculated right away, as an
+                // ended quantity edit does, since that edit may never follow or end.
+                agregarProductosSeccion();
+                // Totals use column 6, the line total, and column 13.
+                Utils.calcularTotales(dgvProductos, 6, null, null, txtTotal, null, 13, null);
+                if (tipoElemento == TipoElemento.FACTURALIBRE)
                 {
-                    agregarProductosSeccion();
-                    // Totals use column 6, the line total, and column 13.
-                    Utils.calcularTotales(dgvProductos, 6, null, null, txtTotal, null, 13, null);
+                    procesarProductosLibre();
+                    cargarSecciones(documento, double.Parse(txtTotal.Text), true);
                 }
             }
             else

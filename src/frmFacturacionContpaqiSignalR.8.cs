@@ -457,12 +457,14 @@ namespace Presentation.Formularios
                 if (producto.cantidad == 1 && !vieneDeRegreso)
                     dgvProductos.BeginEdit(true);
 
-                // Products returned from the lookup form are committed to the section and totals
-                // at once, because no cell edit will follow to do it.
-                if (vieneDeRegreso)
+                // Every product is committed to the section and totals at once, as an ended cell
+                // edit does, because that edit may never follow or end.
+                agregarProductosSeccion();
+                Utils.calcularTotales(dgvProductos, 6, null, null, txtTotal, null, 13, null);
+                if (tipoElemento == TipoElemento.FACTURALIBRE)
                 {
-                    agregarProductosSeccion();
-                    Utils.calcularTotales(dgvProductos, 6, null, null, txtTotal, null, 13, null);
+                    procesarProductosLibre();
+                    cargarSecciones(documento, double.Parse(txtTotal.Text), true);
                 }
             }
             else
