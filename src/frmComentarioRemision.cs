@@ -523,7 +523,7 @@ namespace Presentation.Formularios
                 {
                     // Fallback si no se encuentra navegador
                     string blobLikeUrl = "file:///" + tempFile.Replace("\\", "/");
-                    Process.Start(new ProcessStartInfo(blobLikeUrl) { UseShellExecute = true });
+                    Common.Utils.Utils.abrirArchivo(blobLikeUrl);
                 }
             }
             catch (Exception ex)

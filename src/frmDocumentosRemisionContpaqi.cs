@@ -73,7 +73,7 @@ namespace Presentation.Formularios
                 Mensajes.alert("No existe el archivo " + archivo, Text);
                 return;
             }
-            Process.Start(archivo);
+            Utils.abrirArchivo(archivo);
         }
 
         private void btnEnviar_Click(object sender, EventArgs e)

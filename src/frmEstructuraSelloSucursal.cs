@@ -377,7 +377,7 @@ namespace Presentation.Formularios
                     if (seDescargo)
                     {
                         // This opens the containing folder, not the file itself.
-                        Process.Start(rutaInicial);
+                        Utils.abrirArchivo(rutaInicial);
                     }
                 }
             }

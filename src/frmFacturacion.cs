@@ -589,7 +589,7 @@ namespace Presentation.Formularios
                     // from the names returned by comprobanteElemento.
                     File.Move(rutaXml, emisorComprobante.rutaComprobantes + comprobanteTimbrado.TimbreFiscalDigital.UUID + ".xml");
                     File.Move(rutaBase + nombrePdf, emisorComprobante.rutaComprobantes + nombrePdf);
-                    Process.Start(emisorComprobante.rutaComprobantes + nombrePdf);
+                    Utils.abrirArchivo(emisorComprobante.rutaComprobantes + nombrePdf);
 
                     btnFacturar.Visible = false;
                     btnComprobantes.Visible = true;
@@ -808,7 +808,7 @@ namespace Presentation.Formularios
                         p.WaitForExit();
                     }
 
-                    Process.Start(basePath + filename);
+                    Utils.abrirArchivo(basePath + filename);
 
                 }
             }
@@ -934,7 +934,7 @@ namespace Presentation.Formularios
                     }
 
                     File.Delete(path);
-                    Process.Start(basePath + filename);
+                    Utils.abrirArchivo(basePath + filename);
                 }
             }
             catch (Exception e)
@@ -1228,7 +1228,7 @@ namespace Presentation.Formularios
                 File.Delete(pathHtmlCFDI);
                 File.Move(pathXml, pathFile + comprobante.TimbreFiscalDigital.UUID + ".xml");
                 File.Move(rutaBase + filename, pathFile + filename);
-                Process.Start(pathFile + filename);
+                Utils.abrirArchivo(pathFile + filename);
             }
             catch (Exception e)
             {

@@ -237,7 +237,7 @@ namespace Presentation.Formularios
                         }
                         if (abrirDirectorio)
                         {
-                            System.Diagnostics.Process.Start(directorioRemisiones);
+                            Utils.abrirArchivo(directorioRemisiones);
                         }
                         auditoriaModelo.guardar(autorizacion, string.Format("Generación de PDF de Remisión:{0}, Cotización:{1}",
                             remision.consecutivo, remision.numeroCotizacion), "");

@@ -351,7 +351,7 @@ namespace Presentation.Formularios {
                     if (!error) {
                         documentoReporte.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, rutaPDF);
                         if (abrirDirectorio) {
-                            Process.Start(ruta);
+                            Utils.abrirArchivo(ruta);
                         }
                     }
                     auditoriaModelo.guardar(autorizacion, string.Format("Generación de PDF de Remisión:{0}, Cotización:{1}{2}", remision.consecutivo, remision.numeroCotizacion, mensajeCopiaPdf), "");

@@ -309,6 +309,17 @@ namespace Common.Utils
             return Convert.ToBase64String(File.ReadAllBytes(ruta));
         }
 
+        // Abre un archivo, carpeta o dirección con el programa del escritorio. El shell de Mono no arranca el de Linux,
+        // así que ahí se llama a xdg-open, como frmClientes abre sus direcciones, con la ruta en separadores "/" (MONO_IOMAP
+        // traduce las "\" solo dentro de Mono).
+        public static void abrirArchivo(string ruta)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + ruta.Replace('\\', '/') + "\"");
+            else
+                Process.Start(ruta);
+        }
+
         // Lectura y escritura para todos los usuarios.
         public static void GrantAccess(string rutaArchivo)
         {
