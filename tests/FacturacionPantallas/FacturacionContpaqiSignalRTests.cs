@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Common.Cache;
 using Common.Contpaqi;
@@ -20,10 +21,9 @@ namespace Tests.FacturacionPantallas
     /// </summary>
     public class FacturacionContpaqiSignalRTests
     {
-        [Fact]
-        public void LaSeccionUnicaDeUnaRemisionNuevaLlevaSuTotal()
+        private static long configurar()
         {
-            long idSucursal = DatosVentas.sucursal(), idCliente = DatosVentas.cliente("SECCION");
+            long idSucursal = DatosVentas.sucursal();
             new CFDIComprobanteModelo().guardarConfiguracionContpaq(new ConfiguracionContpaqi
             {
                 sistema = "PV", maquina = Environment.MachineName, idSucursal = idSucursal, tipo = "WS", url = "http://127.0.0.1:8071/", serie = "S", codigoConcepto = "4", estatus = true
@@ -32,6 +32,13 @@ namespace Tests.FacturacionPantallas
             UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = idSucursal, abreviatura = "PR" };
             UsuarioLoginCache.permisos = new List<string> { "VEN_CFDI_GENERAR" };
             UsuarioLoginCache.parametrosActivos = new List<string>();
+            return idSucursal;
+        }
+
+        [Fact]
+        public void LaSeccionUnicaDeUnaRemisionNuevaLlevaSuTotal()
+        {
+            long idSucursal = configurar(), idCliente = DatosVentas.cliente("SECCION");
             var remisiones = new RemisionModelo();
             Remision nueva = RemisionTests.nueva(idSucursal, idCliente, AccionesRemision.Guardar);
             nueva.total = nueva.monto = 100;
@@ -57,6 +64,37 @@ namespace Tests.FacturacionPantallas
 
             Assert.Equal(100, double.Parse(monto));
             Assert.Equal("100.00", totalSecciones);
+        }
+
+        /// <summary>
+        /// A Factura Libre made of typed codes, the last with quantity 1 and its quantity edit never ended: the total and the
+        /// section count every row.
+        /// </summary>
+        [Fact]
+        public void UnaFacturaLibreCuentaLosCodigosTecleados()
+        {
+            configurar();
+            string codigo = "FL" + DatosVentas.unico();
+            DatosVentas.ejecutar("insert into producto (codigointerno, descripcion, precioventa, iva) values (@codigo, 'TABLA', 58, 0.16)", new { codigo });
+            string total = null, monto = null;
+            var teclear = new Timer { Interval = 500 };
+            teclear.Tick += (s, e) =>
+            {
+                teclear.Stop();
+                var pantalla = Application.OpenForms.OfType<frmFacturacionContpaqiSignalR>().Single();
+                MethodInfo buscar = pantalla.GetType().GetMethod("buscarProducto", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string), typeof(bool), typeof(bool) }, null);
+                buscar.Invoke(pantalla, new object[] { "3x" + codigo, true, false });
+                buscar.Invoke(pantalla, new object[] { codigo, true, false });
+                total = pantalla.Controls.Find("txtTotal", true).Single().Text;
+                monto = ((DataGridView)pantalla.Controls.Find("dgvSecciones", true).Single()).Rows[0].Cells["colMonto"].Value.ToString();
+                pantalla.Close();
+            };
+            teclear.Start();
+            new frmFacturacionContpaqiSignalR(0, 0, null);
+            teclear.Dispose();
+
+            Assert.Equal("232.00", total);
+            Assert.Equal(232, double.Parse(monto));
         }
     }
 }
