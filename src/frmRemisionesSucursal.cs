@@ -278,9 +278,10 @@ namespace Presentation.Formularios
                 {
                     return;
                 }
-                // Only a shipment of type Pedido is opened; any other results are ignored, and the
-                // method simply returns if none is found.
-                InformacionEnvioDTO envioRemision = envios.Where(x => x.tipo == TipoEnvio.Pedido).FirstOrDefault();
+                // The shipment as the origin saved it (Normal) or as the destination advanced it
+                // (Pedido) is opened; any other results are ignored, and the method simply returns
+                // if none is found.
+                InformacionEnvioDTO envioRemision = envios.Where(x => x.tipo == TipoEnvio.Pedido || x.tipo == TipoEnvio.Normal).FirstOrDefault();
 
                 if (envioRemision == null)
                 {

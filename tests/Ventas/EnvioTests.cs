@@ -2,11 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Common.Cache;
 using Common.Catalogs;
 using Common.Entities;
 using Common.Objetos;
 using Common.ValueObjects;
 using Domain.Models;
+using Presentation.Formularios;
 using Xunit;
 
 namespace Tests.Ventas
@@ -45,6 +49,41 @@ namespace Tests.Ventas
             Assert.True(existentes.Single().existe);
             Assert.Equal(nuevo.idEnvio, modelo.obtenerEnvioPorConsecutivo(new EnvioDTO { consecutivo = nuevo.remision.consecutivo, idSucursalDestino = idDestino, idSucursalOrigen = idOrigen }).idEnvio);
             Assert.Null(modelo.obtenerEnvioPorConsecutivo(new EnvioDTO { consecutivo = nuevo.remision.consecutivo, idSucursalDestino = idOrigen }));
+        }
+
+        [Fact]
+        public void ElDestinoAbreDesdeRemisionesSucursalElEnvioQueGuardoElOrigenYPuedeAvanzarlo()
+        {
+            long idOrigen = DatosVentas.sucursal(), idDestino = DatosVentas.sucursal();
+            Envio nuevo = envio(idOrigen, idDestino, TipoEnvio.Normal, FlujoPedido.NoAsignado);
+            modelo.guardar(nuevo);
+            new MovimientoSucursalModelo().registrarRemisionSucursal(DateTime.Today, idOrigen);
+            UsuarioLoginCache.sucursalActual = new SucursalModelo().sucursalPorId(idDestino);
+            // The shipment window opens as a dialog: its next step is noted and it is closed.
+            string siguiente = null;
+            var respuesta = new Timer { Interval = 100 };
+            respuesta.Tick += (s, e) =>
+            {
+                foreach (frmEnvios abierta in Application.OpenForms.OfType<frmEnvios>().ToList())
+                {
+                    var guardar = (Button)abierta.Controls.Find("btnGuardar", true)[0];
+                    siguiente = guardar.Enabled ? guardar.Text : "";
+                    abierta.Close();
+                }
+            };
+            using (var forma = new frmRemisionesSucursal())
+            {
+                forma.Show();
+                var grid = (DataGridView)forma.Controls.Find("dgvPedidos", true)[0];
+                DataGridViewRow fila = null;
+                for (DateTime limite = DateTime.Now.AddSeconds(30); fila == null && DateTime.Now < limite; Application.DoEvents())
+                    fila = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(f => Convert.ToInt64(f.Cells["colIdRemision"].Value) == nuevo.remision.idRemision);
+                grid.CurrentCell = fila.Cells["colConsecutivo"];
+                respuesta.Start();
+                forma.GetType().GetMethod("cargarInformacionRemision", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(forma, null);
+                respuesta.Stop();
+            }
+            Assert.Equal("&Impreso", siguiente);
         }
 
         [Fact]
