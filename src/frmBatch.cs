@@ -414,10 +414,10 @@ namespace Presentation.Formularios
                 if (documento.timbrado)
                 {
                     programacionFactura.estatus = EstatusCfdi.TIMBRADO;
-                    if (documento.documentosGenerados)
+                    // Only the SDK (LOCAL) leaves files to move; the web service (WS) keeps its own.
+                    if (documento.documentosGenerados && configuracion.tipo.Equals("LOCAL"))
                     {
                         //PROCESAR ARCHIVOS DEL COONPAQ A DIRECTORIO DE RESPOSITORIO
-                        if (!configuracion.tipo.Equals("LOCAL")) { return; }
                         auditoriaModelo.guardar(null, string.Format("FACTURAS {0} - antes de mover archivos", programacionFactura.consecutivo));
                         if (!moverArchivosaRepositorio(documento)) { return; }
                         auditoriaModelo.guardar(null, string.Format("FACTURAS {0} - antes de enviar correo", programacionFactura.consecutivo));

@@ -726,18 +726,28 @@ namespace Domain.Models
             fechaModificacion = programacion.fechaModificacion == default(DateTime) ? (DateTime?)null : programacion.fechaModificacion
         };
 
-        /// <summary>Stores a schedule. On failure it comes back in PendienteMasDatos, the status the screens read as "not stored".</summary>
+        /// <summary>
+        /// Stores a schedule. One tied to its remisión or ticket without that element's consecutivo and date (the batch's copy of
+        /// a customer's request carries only the element's id) takes them from the element. On failure it comes back in
+        /// PendienteMasDatos, the status the screens read as "not stored".
+        /// </summary>
         public ProgramacionFactura registrarProgramacionFactura(ProgramacionFactura programacion)
         {
             try
             {
+                var parametros = new DynamicParameters(parametrosProgramacion(programacion));
+                parametros.AddDynamicParams(new { remision = (int)TipoElemento.REMISION, ticket = (int)TipoElemento.TICKET });
                 using (IDbConnection conexion = Conexion.abrir())
                     conexion.Execute(@"insert into programacionfactura (codigofacturacion, elemento, idelemento, consecutivo, fechaelemento, iddatosfiscales,
                         idsucursal, estatus, intentos, enviarcorreo, correo, regimenfiscal, usocfdi, metodopago, formapago, codigopostal, moneda,
                         programacioncliente, iddocumentocontpaq, mensaje, usuariocreacion, fechacreacion) values (@codigoFacturacion, @elemento, @idElemento,
-                        @consecutivo, @fechaElemento, @idDatosFiscales, @idSucursal, @estatus, @intentos, @enviarCorreo, @correo, @regimenFiscal, @usoCfdi,
+                        coalesce(nullif(@consecutivo, 0), (select consecutivo from remision where @elemento = @remision and idremision = @idElemento),
+                            (select consecutivo from ticket where @elemento = @ticket and idticket = @idElemento), 0),
+                        coalesce(@fechaElemento, (select fechacreacion from remision where @elemento = @remision and idremision = @idElemento),
+                            (select fechacreacion from ticket where @elemento = @ticket and idticket = @idElemento)),
+                        @idDatosFiscales, @idSucursal, @estatus, @intentos, @enviarCorreo, @correo, @regimenFiscal, @usoCfdi,
                         @metodoPago, @formaPago, @codigoPostal, @moneda, @programacionCliente, @idDocumentoContpaq, @mensaje, @usuarioCreacion, @fechaCreacion)",
-                        parametrosProgramacion(programacion));
+                        parametros);
             }
             catch
             {

@@ -1,9 +1,15 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using Common.Cache;
+using Common.Contpaqi;
 using Common.Entities;
 using Common.Objetos;
+using Common.Response;
 using Common.ValueObjects;
 using Domain.Models;
+using Newtonsoft.Json;
+using Presentation.Formularios;
 using Xunit;
 
 namespace Tests.Facturacion
@@ -23,7 +29,8 @@ namespace Tests.Facturacion
         public void LaSolicitudDelClienteRecibeSuElementoYSeProgramaUnaSolaVez()
         {
             string codigo = "R" + Datos.texto(8);
-            long idSucursal = Datos.id(), idElemento = Datos.id();
+            long idSucursal = Datos.id();
+            long idElemento = Ventas.DatosVentas.escalar<long>("insert into remision (consecutivo, idSucursal, total) values (42, @idSucursal, 116) returning idRemision", new { idSucursal });
             modelo.registrarProgramacionFactura(programacion(codigo, idSucursal, true));
             var filtro = new ReporteDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Now, programacionCliente = true, sucursal = new Sucursal { idSucursal = idSucursal } };
 
@@ -36,6 +43,30 @@ namespace Tests.Facturacion
 
             Assert.Equal(idElemento, modelo.listadoProgramacion(filtro).Single().idElemento);
             Assert.Equal(idElemento, modelo.buscarProgramacionCodigoFactura(codigo).idElemento);
+            // The batch's copy carries only the element's id: the schedule takes the remisión's consecutivo, by which it is invoiced.
+            Assert.Equal(42, modelo.buscarProgramacionCodigoFactura(codigo).consecutivo);
+        }
+
+        [Fact]
+        public void ElLoteGuardaComoTimbradaLaFacturaQueTimbraElServicioWeb()
+        {
+            long idSucursal = Datos.id(), idElemento = Datos.id();
+            ProgramacionFactura propia = programacion("R" + Datos.texto(8), idSucursal, false);
+            propia.idElemento = idElemento;
+            modelo.registrarProgramacionFactura(propia);
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = idSucursal };
+            var lote = new frmBatch();
+            var privado = BindingFlags.Instance | BindingFlags.NonPublic;
+            typeof(frmBatch).GetField("configuracion", privado).SetValue(lote, new ConfiguracionContpaqi { tipo = "WS" });
+            // The web service answers with the stamped document as JSON.
+            var respuesta = new Respuesta { Exito = 1, Mensage = "Documento A1 timbrado correctamente.",
+                Data = JsonConvert.SerializeObject(new Documento { idDocumentoContpaqi = 9, timbrado = true, documentosGenerados = true }) };
+            typeof(frmBatch).GetMethod("procesarRespuesta", privado).Invoke(lote,
+                new object[] { respuesta, modelo.validarElementoProgramacionFactura(TipoElemento.REMISION, idElemento), TipoElemento.REMISION, 1, "" });
+
+            ProgramacionFactura timbrada = modelo.validarElementoProgramacionFactura(TipoElemento.REMISION, idElemento);
+            Assert.Equal(EstatusCfdi.TIMBRADO, timbrada.estatus);
+            Assert.Equal(9, timbrada.idDocumentoContpaq);
         }
 
         [Fact]
