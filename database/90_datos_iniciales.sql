@@ -62,6 +62,8 @@ insert into cfdimotivocancelacion (clavemotivo, descripcion) values
     ('01', '01 - Comprobante emitido con errores con relación'), ('02', '02 - Comprobante emitido con errores sin relación'),
     ('03', '03 - No se llevó a cabo la operación'), ('04', '04 - Operación nominativa relacionada en una factura global');
 insert into cfdiunidad (unidad, descripcion) values ('H87', 'Pieza'), ('KGM', 'Kilogramo'), ('MTR', 'Metro'), ('E48', 'Unidad de servicio');
+-- The colonias of the branch's postal code, from which a receiver's address (datos fiscales) is chosen.
+insert into cfdicodigopostal (codigopostal, descripcion, clavecolonia) values ('44100', 'CENTRO', '0001');
 
 -- CONTPAQi through the invoicing web service (the stand-in server on this machine) for the
 -- branch of App.config; the empty machine name lets every machine of the branch use it.
