@@ -298,13 +298,16 @@ namespace Domain.Models
             return envio;
         }
 
-        /// <summary>Stores the shipment's new status with who and when (and the fields that status records).</summary>
+        /// <summary>
+        /// Stores the shipment's new status with who (the signed-in user: the shipment still carries its sender as
+        /// usuarioModificacion) and when, and the fields that status records.
+        /// </summary>
         private int cambiarEstatus(Envio envio, string campos, DateTime fecha, string condicion = "", FlujoPedido? estatus = null)
         {
             using (var conexion = Conexion.abrir())
             {
                 return conexion.Execute("update envio set estatus = @estatus, tipo = @tipo, " + campos + " where idEnvio = @idEnvio " + condicion,
-                    new { estatus = (int)(estatus ?? envio.estatus), tipo = (int)envio.tipo, envio.idEnvio, fecha, usuario = envio.usuarioModificacion ?? envio.usuarioClienteLleva,
+                    new { estatus = (int)(estatus ?? envio.estatus), tipo = (int)envio.tipo, envio.idEnvio, fecha, usuario = UsuarioLoginCache.username ?? envio.usuarioModificacion ?? envio.usuarioClienteLleva,
                         idChofer = envio.chofer?.idEmpleado, idChecador = envio.checador?.idEmpleado, idCamion = envio.camion?.idCamion, envio.observacionesSalida,
                         envio.observacionesEntrega, envio.kmInicial, envio.kmFinal, envio.llegadaCliente, envio.salidaCliente });
             }

@@ -94,8 +94,11 @@ namespace Tests.Ventas
 
             Assert.Equal(0, modelo.cambiarEstatusImpreso(nuevo));
             Assert.Equal(1, modelo.actualizarNumeroImpresionEnvioRemision(nuevo.idEnvio, nuevo.remision.idRemision));
+            // The destination's user marks it printed, not the sender that the shipment carries.
+            UsuarioLoginCache.username = "DESTINO";
             Assert.Equal(1, modelo.cambiarEstatusImpreso(nuevo));
             Assert.Equal(FlujoPedido.Impreso, modelo.obtenerInformacionEnvio(nuevo.idEnvio, false).estatus);
+            Assert.Equal("DESTINO", modelo.obtenerInformacionEnvio(nuevo.idEnvio, false).usuarioImpreso);
 
             nuevo.estatus = FlujoPedido.Entregado;
             nuevo.kmFinal = 42;
