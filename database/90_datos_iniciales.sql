@@ -106,6 +106,8 @@ insert into formapago (idformapago, descripcion, requierereferencia) values
 insert into area (idarea, descripcion) values (1, 'ADMINISTRACION'), (2, 'VENTAS'), (3, 'LOGISTICA'), (4, 'TRANSFERENCIAS'), (5, 'TALLER'), (6, 'ALMACEN');
 do $$ begin perform setval('area_idarea_seq', 6); end $$;
 insert into ubicacion (claveubicacion, descripcion) values ('A1', 'ALMACÉN PASILLO 1'), ('A2', 'ALMACÉN PASILLO 2'), ('PATIO', 'PATIO');
+-- The product with which a client's incident or saldo a favor enters a remisión (frmRemision.regresarIncidencia).
+insert into producto (codigointerno, descripcion) values ('INCIDENCIA', 'INCIDENCIA DEL CLIENTE');
 
 -- The branch (App.config idSucursal) with its configuration values and print header.
 insert into sucursal (idsucursal, descripcion, abreviatura, idestado) values (1, 'MATRIZ', 'MAT', 14);

@@ -92,6 +92,7 @@ namespace Presentation.Formularios
             this.dgvIncidencias.Name = "dgvIncidencias";
             this.dgvIncidencias.Size = new System.Drawing.Size(410, 283);
             this.dgvIncidencias.TabIndex = 5;
+            this.dgvIncidencias.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvIncidencias_CellDoubleClick);
             // 
             // colIdIncidenciaCliente
             // 

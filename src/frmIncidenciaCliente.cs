@@ -13,6 +13,7 @@ namespace Presentation.Formularios
     {
         ClienteModelo clienteModelo = new ClienteModelo();
         long idCliente;
+        IOpenerRegreso opener;
 
         public frmIncidenciaCliente()
         {
@@ -20,12 +21,13 @@ namespace Presentation.Formularios
         }
 
         /// <summary>
-        /// Lists the client's incidents and registers new ones. With soloConsulta nothing can be
-        /// added. The opener is the screen that receives an incident (frmClientes passes none).
+        /// Lists the client's pending incidents and registers new ones. With soloConsulta nothing can be
+        /// added. The opener is the screen that receives the incident double-clicked (frmClientes passes none).
         /// </summary>
         public void inicializar(long idCliente, string nombreCliente, bool soloConsulta, IOpenerRegreso opener, IWin32Window owner)
         {
             this.idCliente = idCliente;
+            this.opener = opener;
             Text = "Incidencias del Cliente [" + nombreCliente + "]";
             cboTipo.DataSource = Enum.GetValues(typeof(TipoIncidenciaCliente));
             cboTipo.Enabled = txtMonto.Enabled = btnGuardar.Enabled = !soloConsulta;
@@ -50,6 +52,15 @@ namespace Presentation.Formularios
             new AuditoriaModelo().guardar(null, "Registro de incidencia " + cboTipo.Text + " por " + monto.ToString("N2") + " al cliente " + idCliente + ".", "");
             txtMonto.Text = "0.00";
             cargarIncidencias();
+        }
+
+        private void dgvIncidencias_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (opener != null && e.RowIndex >= 0)
+            {
+                opener.regresarIncidencia((IncidenciaCliente)dgvIncidencias.Rows[e.RowIndex].DataBoundItem);
+                Close();
+            }
         }
 
         private void txtMonto_KeyPress(object sender, KeyPressEventArgs e)

@@ -136,6 +136,15 @@ namespace Presentation.Formularios
         }
 
         /// <summary>
+        /// The incident (or saldo a favor) chosen in frmIncidenciaCliente or frmSaldoFavor enters as a read-only row of the
+        /// product INCIDENCIA of the first-start data, at its amount; the remisión's save stores the incident as applied.
+        /// </summary>
+        public void regresarIncidencia(IncidenciaCliente incidenciaCliente)
+        {
+            buscarProducto("INCIDENCIA", false, true, incidenciaCliente);
+        }
+
+        /// <summary>
         /// The remisión's PDF (as btnPdf makes it, without counting a print) goes to the customer's e-mail.
         /// </summary>
         private void btnEnviarPorCorreo_Click(object sender, EventArgs e)

@@ -87,6 +87,7 @@ namespace Presentation.Formularios
             this.dgvSaldos.Name = "dgvSaldos";
             this.dgvSaldos.Size = new System.Drawing.Size(510, 303);
             this.dgvSaldos.TabIndex = 4;
+            this.dgvSaldos.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSaldos_CellDoubleClick);
             // 
             // colIdSaldoFavor
             // 

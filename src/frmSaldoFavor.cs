@@ -1,5 +1,8 @@
 using Common.Cache;
+using Common.Contracts;
+using Common.Entities;
 using Common.Utils;
+using Common.ValueObjects;
 using Domain.Models;
 using System;
 using System.Data;
@@ -12,6 +15,7 @@ namespace Presentation.Formularios
     {
         SaldoFavorModelo saldoFavorModelo = new SaldoFavorModelo();
         long idCliente;
+        IOpenerRegreso opener;
 
         public frmSaldoFavor()
         {
@@ -20,11 +24,13 @@ namespace Presentation.Formularios
 
         /// <summary>
         /// Shows the client's credits in favour, what is used and what is left, and registers new
-        /// ones unless soloConsulta.
+        /// ones unless soloConsulta. An owner that receives incidents (frmRemision) gets what is left
+        /// of the credit double-clicked.
         /// </summary>
         public void inicializar(long idCliente, string nombreCliente, bool soloConsulta, IWin32Window owner)
         {
             this.idCliente = idCliente;
+            opener = owner as IOpenerRegreso;
             Text = "Saldo a Favor [" + nombreCliente + "]";
             txtMonto.Enabled = btnGuardar.Enabled = !soloConsulta;
             cargarSaldos();
@@ -50,6 +56,24 @@ namespace Presentation.Formularios
             new AuditoriaModelo().guardar(null, "Registro de saldo a favor por " + monto.ToString("N2") + " al cliente " + idCliente + ".", "");
             txtMonto.Text = "0.00";
             cargarSaldos();
+        }
+
+        private void dgvSaldos_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (opener == null || e.RowIndex < 0)
+            {
+                return;
+            }
+            DataRow fila = ((DataRowView)dgvSaldos.Rows[e.RowIndex].DataBoundItem).Row;
+            double disponible = Convert.ToDouble(fila["disponible"]);
+            if (disponible > 0)
+            {
+                // What is left is used up and becomes an incident in favour of the client, which the remisión applies.
+                IncidenciaCliente incidencia = new IncidenciaCliente { tipo = TipoIncidenciaCliente.FAVOR, monto = disponible };
+                incidencia.idIncidenciaCliente = saldoFavorModelo.aplicarSaldoFavor(idCliente, Convert.ToInt64(fila["idSaldoFavor"]), incidencia);
+                opener.regresarIncidencia(incidencia);
+                Close();
+            }
         }
 
         private void txtMonto_KeyPress(object sender, KeyPressEventArgs e)

@@ -188,13 +188,13 @@ namespace Domain.Models
         }
 
         /// <summary>
-        /// The client's incidents, newest first.
+        /// The client's generated incidents (estatus 0: not yet applied in a remisión), newest first.
         /// </summary>
         public List<IncidenciaCliente> incidenciasCliente(long idCliente)
         {
             using (var conexion = Conexion.abrir())
             {
-                return conexion.Query<IncidenciaCliente>("select * from incidenciacliente where idcliente = @idCliente order by idincidenciacliente desc",
+                return conexion.Query<IncidenciaCliente>("select * from incidenciacliente where idcliente = @idCliente and estatus = 0 order by idincidenciacliente desc",
                     new { idCliente }).ToList();
             }
         }

@@ -148,6 +148,7 @@ namespace Domain.Models
                         comentarios = @comentarios where idRemision = @idRemision and consecutivo = 0",
                         new { consecutivo, estatus = (int)EstatusVentas.Pendiente, remision.fechaCreacion, remision.comentarios, remision.idRemision }, transaccion);
                     if (filas > 0) guardarFlujo(conexion, remision, transaccion);
+                    if (filas > 0) aplicarIncidencias(conexion, remision.idRemision, transaccion);
                     transaccion.Commit();
                     if (filas == 0) return 0;
                     remision.consecutivo = consecutivo;
@@ -221,6 +222,7 @@ namespace Domain.Models
                                 producto.peso }, transaccion);
                     }
                     if (remision.consecutivo > 0) guardarFlujo(conexion, remision, transaccion);
+                    if (remision.consecutivo > 0) aplicarIncidencias(conexion, remision.idRemision, transaccion);
                     transaccion.Commit();
                     return new RemisionDTO
                     {
@@ -238,6 +240,13 @@ namespace Domain.Models
             conexion.Execute(@"insert into flujoRemision (tipoElemento, idRemision, numeroViaje, estatus) values (@tipo, @idRemision, @numeroViaje, @estatus)
                 on conflict do nothing", new { tipo = (int)TipoElemento.REMISION, remision.idRemision, numeroViaje = Math.Max(remision.flujo.numeroViaje, 1),
                 estatus = (int)remision.flujo.estatus }, transaccion);
+        }
+
+        /// <summary>The client's incidents that the numbered remisión's rows carry are applied (estatus 1): they no longer block nor are offered.</summary>
+        private static void aplicarIncidencias(IDbConnection conexion, long idRemision, IDbTransaction transaccion)
+        {
+            conexion.Execute(@"update incidenciacliente set estatus = 1 where idincidenciacliente in
+                (select idIncidenciaCliente from productoRemision where idRemision = @idRemision)", new { idRemision }, transaccion);
         }
 
         /// <summary>

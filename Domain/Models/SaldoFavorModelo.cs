@@ -35,6 +35,27 @@ namespace Domain.Models
                 return conexion.ExecuteScalar<long>("insert into saldoFavor (idCliente, monto) values (@idCliente, @monto) returning idSaldoFavor", new { idCliente, monto });
         }
 
+        /// <summary>
+        /// Uses the amount of the incident from the credit (a movement) and registers the incident, generated, for the
+        /// client; returns its id.
+        /// </summary>
+        public long aplicarSaldoFavor(long idCliente, long idSaldoFavor, IncidenciaCliente incidencia)
+        {
+            using (var conexion = Conexion.abrir())
+            {
+                conexion.Open();
+                using (var transaccion = conexion.BeginTransaction())
+                {
+                    conexion.Execute("insert into movimientosSaldoFavor (idSaldoFavor, monto) values (@idSaldoFavor, @monto)",
+                        new { idSaldoFavor, incidencia.monto }, transaccion);
+                    long idIncidenciaCliente = conexion.ExecuteScalar<long>(@"insert into incidenciacliente (idcliente, tipo, monto, estatus)
+                        values (@idCliente, @tipo, @monto, 0) returning idincidenciacliente", new { idCliente, tipo = (int)incidencia.tipo, incidencia.monto }, transaccion);
+                    transaccion.Commit();
+                    return idIncidenciaCliente;
+                }
+            }
+        }
+
         /// <summary>Records the movement that replicated the credit movement (idEntidad names it).</summary>
         public void guardaMigradoDescargadoMovimientoSaldo(MovimientosSaldoFavor movimientosSaldoFavor, TipoMovimiento tipoMovimiento)
         {
