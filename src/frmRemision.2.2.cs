@@ -633,7 +633,9 @@ namespace Presentation.Formularios
                     precioCompra = double.Parse(row.Cells[18].Value.ToString()),
                     idProductoPromocion = long.Parse (row.Cells["colIdProductoPromocion"].Value.ToString()),
                     peso = double.Parse(row.Cells["colPeso"].Value.ToString()),
-                    descripcionAlternativa = codigo
+                    descripcionAlternativa = codigo,
+                    // Each page of the slip holds numeroFilasPorPagina - 1 lines, as in frmTraspaso.
+                    agrupadorPagina = productos.Count / (Mensajes.numeroFilasPorPagina - 1) + 1
                 });
             }
             remision.productosRemision = productos;

@@ -209,17 +209,17 @@ namespace Domain.Models
                     {
                         producto.idProductoRemision = conexion.ExecuteScalar<int>(@"insert into productoRemision (idRemision, idProducto, codigoInterno,
                             descripcion, descripcionAlternativa, cantidad, precio, iva, importe, subtotal, descuento, total, idSucursal, productoReferencia,
-                            cantidadVenta, atipica, consecutivoPromocion, idIncidenciaCliente, precioCompra, idProductoPromocion, peso)
+                            cantidadVenta, atipica, consecutivoPromocion, idIncidenciaCliente, precioCompra, idProductoPromocion, peso, agrupadorPagina)
                             values (@idRemision, @idProducto, @codigoInterno, @descripcion, @descripcionAlternativa, @cantidad, @precio, @iva, @importe,
                             @subtotal, @descuento, @total, @idSucursal, @productoReferencia, @cantidadVenta, @atipica, @consecutivoPromocion,
-                            @idIncidenciaCliente, @precioCompra, @idProductoPromocion, @peso) returning idProductoRemision",
+                            @idIncidenciaCliente, @precioCompra, @idProductoPromocion, @peso, greatest(@agrupadorPagina, 1)) returning idProductoRemision",
                             new { remision.idRemision, producto.idProducto, producto.codigoInterno, producto.descripcion, producto.descripcionAlternativa,
                                 producto.cantidad, producto.precio, producto.iva, producto.importe, producto.subtotal, producto.descuento,
                                 producto.total, producto.idSucursal, producto.productoReferencia,
                                 producto.cantidadVenta, producto.atipica,
                                 producto.consecutivoPromocion,
                                 producto.idIncidenciaCliente, producto.precioCompra, producto.idProductoPromocion,
-                                producto.peso }, transaccion);
+                                producto.peso, producto.agrupadorPagina }, transaccion);
                     }
                     if (remision.consecutivo > 0) guardarFlujo(conexion, remision, transaccion);
                     if (remision.consecutivo > 0) aplicarIncidencias(conexion, remision.idRemision, transaccion);
