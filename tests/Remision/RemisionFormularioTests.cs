@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Common.Cache;
 using Common.Catalogs;
 using Common.Entities;
+using Common.Objetos;
 using Common.ValueObjects;
 using Dapper;
 using Domain.Models;
@@ -96,6 +97,107 @@ namespace Tests.Remisiones
             // Its first trip is stored with it, so the boards and the print see the remisión.
             Assert.Equal(1L, valor<long>("select count(*) from flujoremision where idremision = @idRemision and tipoelemento = @tipo and numeroviaje = 1 and estatus = @creado",
                 new { idRemision, tipo = (int)TipoElemento.REMISION, creado = (int)FlujoPedido.CREADO }));
+        }
+
+        private static void invocar(object form, string metodo, params object[] argumentos) =>
+            form.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, argumentos);
+
+        /// <summary>
+        /// A new client's remisión of one product at 116: datos gets the client before it is chosen, antes works on the screen, Generar
+        /// stores the note and despues follows. Every question is answered yes; in the incident and saldo a favor screens that the
+        /// remisión opens the first row is double-clicked. Returns the client.
+        /// </summary>
+        private static long remisionGenerada(Action<long> datos, Action<frmRemision> antes, Action<frmRemision> despues)
+        {
+            string codigo = "RI" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            long idPersona = valor<long>("insert into persona (nombre, idtipopersona) values (@codigo, 1) returning idpersona", new { codigo });
+            long idCliente = valor<long>("insert into cliente (idpersona) values (@idPersona) returning idcliente", new { idPersona });
+            long idDomicilio = valor<long>(@"insert into domicilio (idpersona, calle, numero, idestado, idmunicipio, idcolonia, esprincipal)
+                values (@idPersona, 'AV. PRUEBA', '1', 14, 1, (select min(idcolonia) from colonia), 1) returning iddomicilio", new { idPersona });
+            valor<long>("insert into producto (codigointerno, descripcion, precioventa) values (@codigo, 'ANDAMIO', 116) returning idproducto", new { codigo });
+            datos?.Invoke(idCliente);
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1, abreviatura = "MAT", descripcion = "MATRIZ" };
+            UsuarioLoginCache.username = UsuarioLoginCache.atiende = "PRUEBA";
+            UsuarioLoginCache.permisos = new List<string> { "VEN_REM_GEN_REM", "VEN_REM_IMPRIMIR" };
+
+            var form = new frmRemision();
+            var atendidas = new HashSet<Form>();
+            var respuesta = new Timer { Interval = 100 };
+            respuesta.Tick += (s, e) =>
+            {
+                foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
+                {
+                    if (abierta is frmIncidenciaCliente || abierta is frmSaldoFavor)
+                    {
+                        // Posted, so that the question its row may raise is answered by a later tick; the screen closes either way.
+                        if (atendidas.Add(abierta))
+                            abierta.BeginInvoke((Action)(() =>
+                            {
+                                try { invocar(abierta, abierta is frmSaldoFavor ? "dgvSaldos_CellDoubleClick" : "dgvIncidencias_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0)); }
+                                finally { abierta.DialogResult = DialogResult.Cancel; }
+                            }));
+                    }
+                    else
+                        abierta.DialogResult = DialogResult.Yes;
+                }
+            };
+            respuesta.Start();
+            try
+            {
+                form.Show();
+                form.regresarCliente(new ClienteModelo().clientePorId(idCliente), new DomicilioModelo().domicilioPorId(idDomicilio), true);
+                form.buscarProducto(codigo, false, true);
+                antes?.Invoke(form);
+                ((ComboBox)campo(form, "cboTipoRemision")).SelectedValue = 1;
+                ((TextBox)campo(form, "txtAtiende")).Text = "PRUEBA";
+                ((ComboBox)campo(form, "cboCanal")).SelectedItem = CanalVenta.MOSTRADOR;
+                ((DateTimePicker)campo(form, "txtFechaEntrega")).Value = DateTime.Today.AddDays(DateTime.Today.DayOfWeek == DayOfWeek.Saturday ? 2 : 1).AddHours(12);
+                invocar(form, "btnGenerarRemision_Click", null, EventArgs.Empty);
+                despues?.Invoke(form);
+            }
+            finally
+            {
+                respuesta.Stop();
+                form.Close();
+            }
+            return idCliente;
+        }
+
+        [Fact]
+        public void UnaIncidenciaDeCargoYUnSaldoAFavorEntranALaRemisionYQuedanAplicados()
+        {
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+            long idCliente = remisionGenerada(cliente =>
+            {
+                new ClienteModelo().guardarIncidencia(cliente, new IncidenciaCliente { tipo = TipoIncidenciaCliente.CARGO, monto = 50 });
+                new SaldoFavorModelo().guardarSaldoFavor(cliente, 30);
+            }, form =>
+            {
+                invocar(form, "btnIncidencias_Click", null, EventArgs.Empty);
+                invocar(form, "btnSaldoFavor_Click", null, EventArgs.Empty);
+            }, null);
+
+            Assert.Equal(136.0, valor<double>("select total from remision where idcliente = @idCliente and consecutivo > 0", new { idCliente }));
+            Assert.Equal(2L, valor<long>("select count(*) from incidenciacliente where idcliente = @idCliente and estatus = 1", new { idCliente }));
+            // Nothing is left pending, so the next remisión shows neither button and is not blocked.
+            Cliente siguiente = new ClienteModelo().clientePorId(idCliente);
+            Assert.False(siguiente.tieneIncidencia);
+            Assert.Equal(0.0, siguiente.saldoFavor);
+        }
+
+        [Fact]
+        public void LaPrimeraImpresionDeUnaRemisionRegistraSuHojaDeFolioRojo()
+        {
+            UsuarioLoginCache.parametrosActivos = new List<string> { Parametros.FOLIO_ROJO_REMISIONES };
+            UsuarioLoginCache.impresionSucursal = new ImpresionSucursal { abreviatura = "MAT" };
+            UsuarioLoginCache.impresoras = new List<ConfiguracionImpresoras>
+            {
+                new ConfiguracionImpresoras { elementoImpresion = "impresoraRemision", nombreImpresora = "PDF", numeroCopias = (NumeroCopias)1 }
+            };
+            long idCliente = remisionGenerada(null, null, form => invocar(form, "btnImprimir_Click", null, EventArgs.Empty));
+
+            Assert.Equal(1L, valor<long>(@"select count(*) from folioRojo f join remision r on r.idRemision = f.idElemento
+                where r.idCliente = @idCliente and f.elemento = @elemento", new { idCliente, elemento = (int)Elemento.REMISIONES }));
         }
 
         [Fact]
