@@ -20,12 +20,12 @@ namespace Presentation.Formularios
     /// <summary>
     /// The stamped documents of an element: each comprobante starts with its {serie}{folio}, the
     /// name of its .pdf and .xml in the receipts folder of the CONTPAQi setup. A double click opens
-    /// a file; Enviar mails them (WS setup: the service sends them to the client's address).
+    /// a file; Enviar mails them to the address typed in the box, in either setup (the service's send route
+    /// takes no address, and the files are here).
     /// </summary>
     public partial class frmDocumentosRemisionContpaqi : Form
     {
         private ConfiguracionContpaqi configuracion;
-        private string nombreDocumento = "";
         private string asunto = "";
         private long idCliente = 0;
         private long idDatosFiscales = 0;
@@ -41,7 +41,6 @@ namespace Presentation.Formularios
             long idCliente, TipoElemento tipoElemento, IWin32Window owner, long idDatosFiscales = 0, string asunto = "", string nombreArchivo = "")
         {
             this.configuracion = configuracion;
-            this.nombreDocumento = nombreDocumento;
             this.idCliente = idCliente;
             this.idDatosFiscales = idDatosFiscales;
             this.tipoElemento = tipoElemento;
@@ -78,20 +77,6 @@ namespace Presentation.Formularios
 
         private void btnEnviar_Click(object sender, EventArgs e)
         {
-            if (configuracion.tipo == TiposConfiguracion.WS.ToString())
-            {
-                RestResponse response = new RestClient(configuracion.url).Execute(new RestRequest(
-                    $"/factura/enviar/{configuracion.sistema}/{nombreDocumento}/{idCliente}/{UsuarioLoginCache.sucursalActual.idSucursal}", Method.Get));
-                if (response.StatusCode != HttpStatusCode.OK || response.Content == null)
-                {
-                    Mensajes.alert("No se pudo procesar la solicitud.\nURL: " + configuracion.url + $" - {response.StatusCode}", Text);
-                    return;
-                }
-                Respuesta respuesta = JsonConvert.DeserializeObject<Respuesta>(response.Content);
-                Mensajes.alert(respuesta.Exito == 1 ? "Archivo(s) enviado(s) correctamente." : "Los documentos no se pudieron enviar. Favor de validar: " + respuesta.Mensage, Text);
-                return;
-            }
-
             if (txtCorreo.Text.Trim().Length == 0)
             {
                 Mensajes.alert("Favor de especificar un correo válido para el cliente.", Text);

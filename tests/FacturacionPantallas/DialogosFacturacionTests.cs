@@ -62,13 +62,25 @@ namespace Tests.FacturacionPantallas
             var dialogo = new frmDocumentosRemisionContpaqi();
             var filas = new List<string>();
 
+            string correo = "tecleado" + Guid.NewGuid().ToString("N") + "@b.mx";
+
+            // Enviar mails both files to the address typed in the box, in the web-service setup too (as the list opens it).
             mostrar(dialogo,
-                () => dialogo.inicializar(7, new List<string> { "P7#" + carpeta }, "a@b.mx", new ConfiguracionContpaqi { tipo = "LOCAL", SdkRutaComprobantes = carpeta },
-                    "P7", 1, TipoElemento.REMISION, null),
-                () => filas.AddRange(control<DataGridView>(dialogo, "dgvDocumentos").Rows.Cast<DataGridViewRow>()
-                    .Select(r => r.Cells["colDocumento"].Value + " " + r.Cells["colExiste"].Value + " " + r.Cells["colRuta"].Value)));
+                () => dialogo.inicializar(7, new List<string> { "P7#" + carpeta }, "a@b.mx", new ConfiguracionContpaqi { tipo = "WS", SdkRutaComprobantes = carpeta },
+                    "7P", 1, TipoElemento.REMISION, null),
+                () =>
+                {
+                    filas.AddRange(control<DataGridView>(dialogo, "dgvDocumentos").Rows.Cast<DataGridViewRow>()
+                        .Select(r => r.Cells["colDocumento"].Value + " " + r.Cells["colExiste"].Value + " " + r.Cells["colRuta"].Value));
+                    File.WriteAllText(carpeta + "P7.xml", "<cfdi/>");
+                    control<TextBox>(dialogo, "txtCorreo").Text = correo;
+                    control<Button>(dialogo, "btnEnviar").PerformClick();
+                });
 
             Assert.Equal(new[] { "P7.pdf Sí " + carpeta + "P7.pdf", "P7.xml No " + carpeta + "P7.xml" }, filas);
+            string enviado = Directory.GetFiles("/tmp/ventas/correo/new").Select(File.ReadAllText).Single(m => m.Contains("To: " + correo));
+            Assert.Contains("P7.pdf", enviado);
+            Assert.Contains("P7.xml", enviado);
         }
 
         [Fact]
