@@ -197,12 +197,12 @@ namespace Presentation.Formularios
                     row.Cells["colFolio"].Style.BackColor = Color.SeaGreen;
                 }
             }
-            // When every row is stamped, only sending stays enabled. An empty grid also satisfies
-            // this equality (0 == 0).
+            // When every row is stamped, only viewing and sending the receipts stay, as on the classic screen. An
+            // empty grid also satisfies this equality (0 == 0).
             if (numTimbradas == dgvSecciones.Rows.Count)
             {
                 dFacturas.modificarControles(0, btnFacturar, false);
-                dFacturas.modificarControles(0, btnComprobantes, false);
+                dFacturas.modificarControles(0, btnComprobantes, true);
                 dFacturas.modificarControles(0, btnEnviar, true);
                 dFacturas.modificarControles(0, btnDatosFiscales, false);
                 dFacturas.modificarControles(1, chkOmitirMensajesError, false);

@@ -576,12 +576,19 @@ namespace Presentation.Formularios
                 Mensajes.alert(respuesta.Mensage, this.encabezadoEmpresa);
                 this.dFacturas.modificarControles(2, this.txtSerie, true, this.documento.serie, Color.Transparent, this.dgvSecciones.CurrentRow);
                 this.dFacturas.modificarControles(2, this.txtFolio, true, "" + this.documento.folio, Color.Transparent, this.dgvSecciones.CurrentRow);
+                // The document's section row keeps its folio and stamp, as procesarRespuestaSeccion stores them.
+                if (this.documento.idSeccionFactura > 0)
+                {
+                    this.cFDIComprobanteModelo.actualizarDatosSeccionFactura(new Common.Entities.SeccionFactura { idSeccionFactura = this.documento.idSeccionFactura,
+                        idDocumentoContpaq = this.documento.idDocumentoContpaqi, folio = this.documento.folio.ToString(), timbrado = this.documento.timbrado ? 1 : 0 });
+                }
                 if (this.chkSeccionar.Checked)
                 {
                 }
                 else
                 {
                     this.dFacturas.modificarControles(4, this.txtFolio, true, "" + this.documento.folio, Color.Transparent, this.dgvSecciones.Rows[0]);
+                    this.dFacturas.modificarControles(6, this.txtFolio, true, this.documento.timbrado ? "1" : "0", Color.Transparent, this.dgvSecciones.Rows[0]);
                 }
                 this.dFacturas.modificarControles(0, this.btnDatosFiscales, false, "", Color.Transparent, this.dgvSecciones.CurrentRow);
                 if (this.documento.timbrado)

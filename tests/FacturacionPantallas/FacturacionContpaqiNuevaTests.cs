@@ -17,16 +17,16 @@ using Xunit;
 namespace Tests.FacturacionPantallas
 {
     /// <summary>
-    /// The Nueva invoicing screen for a stored, paid remisión with no sections, as frmRemision opens it, through the
-    /// web service: Facturar stamps it as one document, every question answered yes.
+    /// The Nueva invoicing screen through the web service, every question answered yes: a stored, paid remisión with no
+    /// sections, as frmRemision opens it, is stamped as one document; a Factura Libre, as the main window opens it.
     /// </summary>
     public class FacturacionContpaqiNuevaTests
     {
-        [Fact]
-        public void FacturarUnaRemisionSinSeccionesLaTimbraEnElServicio()
+        private readonly long idSucursal = DatosVentas.sucursal(), idCliente = DatosVentas.cliente("NUEVA");
+        private readonly string codigo = "NUE-" + DatosVentas.unico(), rfc = "NUE" + DatosVentas.unico().ToString().Substring(0, 6) + "AB1";
+
+        public FacturacionContpaqiNuevaTests()
         {
-            long idSucursal = DatosVentas.sucursal(), idCliente = DatosVentas.cliente("NUEVA");
-            string codigo = "NUE-" + DatosVentas.unico(), rfc = "NUE" + DatosVentas.unico().ToString().Substring(0, 6) + "AB1";
             DatosVentas.ejecutar("insert into producto (codigointerno, descripcion, precioventa) values (@codigo, 'ANDAMIO', 50)", new { codigo });
             new CFDIComprobanteModelo().guardarConfiguracionContpaq(new ConfiguracionContpaqi
             {
@@ -42,6 +42,11 @@ namespace Tests.FacturacionPantallas
             UsuarioLoginCache.username = "prueba";
             UsuarioLoginCache.permisos = new List<string> { "VEN_CFDI_GENERAR", "VEN_CFDI_VER_DOC", "VEN_CFDI_ENVI_DOC" };
             UsuarioLoginCache.parametrosActivos = new List<string> { Parametros.NUEVA_FACTURACION };
+        }
+
+        [Fact]
+        public void FacturarUnaRemisionSinSeccionesLaTimbraEnElServicio()
+        {
             var remisiones = new RemisionModelo();
             Remision nueva = RemisionTests.nueva(idSucursal, idCliente, AccionesRemision.Guardar);
             nueva.total = nueva.monto = 100;
@@ -53,8 +58,31 @@ namespace Tests.FacturacionPantallas
             };
             Remision remision = remisiones.buscar(new RemisionDTO { idRemision = remisiones.guardar(nueva).idRemision });
 
+            string serieFolio = facturar(() => new frmFacturacionContpaqiNueva(remision, false, true, null, null, null), null).Split(' ')[0];
+
+            Assert.True(File.Exists("/tmp/ventas/cfdi/" + serieFolio + ".xml"), serieFolio);
+            Assert.Contains(rfc, File.ReadAllText("/tmp/ventas/cfdi/" + serieFolio + ".xml"));
+        }
+
+        [Fact]
+        public void UnaFacturaLibreTimbradaOfreceSusComprobantesYNoSeTimbraOtraVez()
+        {
+            var pantalla = new frmFacturacionContpaqiNueva();
+            string estado = facturar(() => pantalla.inicializar(true, null), () =>
+            {
+                pantalla.buscarProducto(codigo, true);
+                pantalla.GetType().GetMethod("cargarDatosFiscales", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pantalla, new object[] { idCliente, 0L, false });
+            });
+
+            Assert.EndsWith(" Facturar:False Enviar:True Comprobantes:True", estado);
+            Assert.Equal(1, DatosVentas.escalar<int>("select timbrado from seccionfactura where serie || folio = @serieFolio order by idseccionfactura desc limit 1", new { serieFolio = estado.Split(' ')[0] }));
+        }
+
+        /// <summary>Opens the screen, runs preparar on it, presses Facturar; gives back its serie+folio and buttons once it is done.</summary>
+        private static string facturar(Action abrir, Action preparar)
+        {
             frmFacturacionContpaqiNueva pantalla = null;
-            string serieFolio = null;
+            string estado = null;
             var antes = Application.OpenForms.Cast<Form>().ToList();
             var paso = new Timer { Interval = 300 };
             bool facturado = false;
@@ -70,6 +98,7 @@ namespace Tests.FacturacionPantallas
                 if (!facturado)
                 {
                     facturado = true;
+                    preparar?.Invoke();
                     pantalla.BeginInvoke((Action)campo<Button>(pantalla, "btnFacturar").PerformClick);
                     return;
                 }
@@ -77,16 +106,15 @@ namespace Tests.FacturacionPantallas
                 if ((proceso != null && proceso.IsCompleted && dialogos.Count == 0) || DateTime.Now > limite)
                 {
                     paso.Stop();
-                    serieFolio = pantalla.Controls.Find("txtSerie", true).Single().Text + pantalla.Controls.Find("txtFolio", true).Single().Text;
+                    estado = pantalla.Controls.Find("txtSerie", true).Single().Text + pantalla.Controls.Find("txtFolio", true).Single().Text
+                        + string.Concat(new[] { "btnFacturar", "btnEnviar", "btnComprobantes" }.Select(b => " " + b.Substring(3) + ":" + campo<Button>(pantalla, b).Visible));
                     pantalla.Close();
                 }
             };
             paso.Start();
-            new frmFacturacionContpaqiNueva(remision, false, true, null, null, null);
+            abrir();
             paso.Dispose();
-
-            Assert.True(File.Exists("/tmp/ventas/cfdi/" + serieFolio + ".xml"), serieFolio);
-            Assert.Contains(rfc, File.ReadAllText("/tmp/ventas/cfdi/" + serieFolio + ".xml"));
+            return estado;
         }
 
         private static T campo<T>(object objeto, string nombre)
