@@ -149,6 +149,7 @@ namespace Presentation.Formularios
             this.dgvFacturas.TabStop = false;
             this.dgvFacturas.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvFacturas_CellMouseDoubleClick);
             this.dgvFacturas.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvFacturas_DataBindingComplete);
+            this.dgvFacturas.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvFacturas_CellFormatting);
             this.dgvFacturas.SelectionChanged += new System.EventHandler(this.dgvFacturas_SelectionChanged);
             // 
             // layoutBotones

@@ -711,6 +711,15 @@ namespace Presentation.Formularios
             }
         }
 
+        // The element shows under the name its combos give it (LIBRE, REMISION), not any alias of its value.
+        private void dgvFacturas_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.Value is TipoElemento)
+            {
+                e.Value = Utils.nombreEnum(e.Value);
+            }
+        }
+
         private void dgvFacturas_SelectionChanged(object sender, EventArgs e)
         {
             btnError.Enabled = false;
