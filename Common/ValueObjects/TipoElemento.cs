@@ -22,6 +22,8 @@ namespace Common.ValueObjects
         ENVIADO_FACTURACION = 19,
         FACTURA_ELABORADA = 20,
         REMISION_POLIZA = 21,
+        // An element already invoiced, which the SignalR screen opens without Guardar; not the Factura Libre (Factura).
+        FACTURA = 22,
         MULTIPLE = UNDEFINED,
         PREFACTURACION = UNDEFINED,
         NONE = UNDEFINED,
@@ -46,7 +48,6 @@ namespace Common.ValueObjects
         FACTURALIBRE = LIBRE,
         Factura = LIBRE,
         PROCESO_CONTPAQI = LIBRE,
-        FACTURA = Factura,
         Traspaso = TRASPASO,
         RENTAS = ANDAMIO,
     }
