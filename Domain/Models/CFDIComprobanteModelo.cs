@@ -570,11 +570,22 @@ namespace Domain.Models
                             new { idControlFactura, idElemento = Convert.ToInt64(elemento.idElemento), tipoElemento = Convert.ToInt32(elemento.tipoElemento),
                                 elemento.folio, elemento.fechaElemento, elemento.codigoFacturacion, esPrincipal = Convert.ToInt32(elemento.esPrincipal),
                                 monto = Convert.ToDouble(elemento.monto) });
+                    // A section or document that names no element is the control's: its one element, else (a Factura Libre, or several
+                    // elements, listed on each document) an id of the control's own, kept from its first save, as the Nueva screen numbers them.
+                    List<ControlFacturaElemento> elementos = control.elementos ?? new List<ControlFacturaElemento>();
+                    long idElemento = elementos.Count == 1 ? elementos[0].idElemento
+                        : conexion.ExecuteScalar<long?>("select max(idelemento) from seccionfactura where idcontrolfactura = @idControlFactura and idelemento <> 0",
+                            new { idControlFactura }) ?? obtenerIdFacturaLibre(true);
                     foreach (SeccionFactura seccion in control.secciones ?? new List<SeccionFactura>())
                     {
+                        seccion.idElemento = seccion.idElemento == 0 ? idElemento : seccion.idElemento;
                         guardarSeccion(conexion, seccion, idControlFactura);
                         if (seccion.documento != null)
                         {
+                            seccion.documento.idElemento = seccion.documento.idElemento == 0 ? seccion.idElemento : seccion.documento.idElemento;
+                            if (elementos.Count > 1)
+                                seccion.documento.elementos = elementos.Select(e => new ElementoFactura { idElemento = e.idElemento, tipoElemento = e.tipoElemento,
+                                    esPrincipal = e.esPrincipal, fechaElemento = e.fechaElemento }).ToList();
                             // A section saved without a folio gets the next one of its serie, which it is stamped with.
                             if (seccion.documento.folio == 0)
                                 seccion.documento.folio = conexion.ExecuteScalar<int>("select coalesce(max(folio), 0) + 1 from documento where serie = @serie",

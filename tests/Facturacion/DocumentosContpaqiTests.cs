@@ -100,8 +100,9 @@ namespace Tests.Facturacion
         public void ElControlDeFacturaGuardadoSeRecuperaPorSuElemento()
         {
             long idElemento = Datos.id();
-            SeccionFactura primera = seccion(idElemento, 1, 80);
-            primera.documento = documento(TipoElemento.REMISION, idElemento, 0, false);
+            // As the SignalR screen sends them: the section and its document name no element, the control does.
+            SeccionFactura primera = seccion(0, 1, 80);
+            primera.documento = documento(TipoElemento.REMISION, 0, 0, false);
             var control = new ControlFactura
             {
                 codigoFacturacion = Guid.NewGuid().ToString("D"), tipoElemento = TipoElemento.REMISION, usuarioCreacion = "admin", fechaCreacion = DateTime.Now,
@@ -118,6 +119,7 @@ namespace Tests.Facturacion
             Assert.Equal(idElemento, Convert.ToInt64(leido.elementos.Single().idElemento));
             Assert.Equal(80.0, leido.secciones.Single().productos.Single().total);
             Assert.Equal(guardado.secciones.Single().folio, leido.secciones.Single().folio);
+            Assert.Equal(guardado.secciones[0].idDocumentoContpaq, modelo.obtenerDocumentoContpaqi(new Documento { elemento = TipoElemento.REMISION, idElemento = idElemento }).idDocumentoContpaqi);
             Assert.Equal(TipoElemento.REMISION, modelo.obtenerDocumentoPrincipal(guardado.secciones[0].idDocumentoContpaq, idElemento, TipoElemento.REMISION).elementoFacturado);
             Assert.Null(modelo.obtenerControlFactura(Datos.id(), false));
         }
