@@ -35,9 +35,10 @@ namespace Common.Utils
 
         #region Validaciones
 
+        // Sin importar mayúsculas, salvo un nombre exacto (FACTURA y Factura son valores distintos).
         public static T ParseEnum<T>(string value) where T : struct
         {
-            return (T)global::System.Enum.Parse(typeof(T), value, true);
+            return (T)global::System.Enum.Parse(typeof(T), value, !global::System.Enum.IsDefined(typeof(T), value));
         }
 
         public static bool inList<T>(this T value, params T[] list)
