@@ -23,7 +23,7 @@ namespace Tests.FacturacionPantallas
     public class FacturacionContpaqiNuevaTests
     {
         private readonly long idSucursal = DatosVentas.sucursal(), idCliente = DatosVentas.cliente("NUEVA");
-        private readonly string codigo = "NUE-" + DatosVentas.unico(), rfc = "NUE" + DatosVentas.unico().ToString().Substring(0, 6) + "AB1";
+        private readonly string codigo = "NUE-" + DatosVentas.unico(), rfc = "NUE" + (DatosVentas.unico() % 1000000).ToString("D6") + "AB1";
 
         public FacturacionContpaqiNuevaTests()
         {
