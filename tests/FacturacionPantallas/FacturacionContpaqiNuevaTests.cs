@@ -71,7 +71,9 @@ namespace Tests.FacturacionPantallas
             string estado = facturar(() => pantalla.inicializar(true, null), () =>
             {
                 pantalla.buscarProducto(codigo, true);
-                pantalla.GetType().GetMethod("cargarDatosFiscales", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pantalla, new object[] { idCliente, 0L, false });
+                // The receptor chosen as Datos fiscales hands it in: by the record's id.
+                pantalla.GetType().GetMethod("cargarDatosFiscales", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pantalla,
+                    new object[] { idCliente, DatosVentas.escalar<long>("select iddatosfiscales from datosfiscales where rfc = @rfc", new { rfc }), true });
             });
 
             Assert.EndsWith(" Facturar:False Enviar:True Comprobantes:True", estado);
