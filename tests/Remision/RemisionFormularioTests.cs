@@ -133,11 +133,12 @@ namespace Tests.Remisiones
                 {
                     if (abierta is frmIncidenciaCliente || abierta is frmSaldoFavor)
                     {
-                        // Posted, so that the question its row may raise is answered by a later tick; the screen closes either way.
-                        if (atendidas.Add(abierta))
+                        // Once its rows are bound; posted, so that the question its row may raise is answered by a later tick; the screen closes either way.
+                        string grid = abierta is frmSaldoFavor ? "dgvSaldos" : "dgvIncidencias";
+                        if (((DataGridView)campo(abierta, grid)).Rows.Count > 0 && atendidas.Add(abierta))
                             abierta.BeginInvoke((Action)(() =>
                             {
-                                try { invocar(abierta, abierta is frmSaldoFavor ? "dgvSaldos_CellDoubleClick" : "dgvIncidencias_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0)); }
+                                try { invocar(abierta, grid + "_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0)); }
                                 finally { abierta.DialogResult = DialogResult.Cancel; }
                             }));
                     }
