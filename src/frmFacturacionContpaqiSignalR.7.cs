@@ -119,6 +119,7 @@ namespace Presentation.Formularios
                         dgvSecciones.Rows[0].Cells["colMonto"].Value = txtTotal.Text;
                     }
                 }
+                calcularTotalSecciones();
             }
             else if (tipoElemento != TipoElemento.LIBRE && dgvSecciones.Rows.Count == 1)
             {
