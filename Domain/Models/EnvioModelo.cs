@@ -113,15 +113,18 @@ namespace Domain.Models
             return cambiarEstatus(envio, "usuarioImpreso = @usuario, fechaImpreso = @fecha", DateTime.Now, "and numeroImpresion > 0", FlujoPedido.Impreso);
         }
 
-        /// <summary>Stores the shipment's status, who paid it, when and in the signed-in branch, and whether its trip alone is paid (viajePagado).</summary>
+        /// <summary>
+        /// Stores who paid the shipment, when and in the signed-in branch, and whether its trip alone is paid (viajePagado); the
+        /// status only for a trip to be charged (VIAJE): any other shipment keeps its step, so the destination can still deliver it.
+        /// </summary>
         public bool cambiarEstatusPago(Envio envio)
         {
             using (var conexion = Conexion.abrir())
             {
-                return conexion.Execute(@"update envio set estatus = @estatus, usuarioPago = @usuarioPago, fechaPago = @fechaPago, viajePagado = @viajePagado,
+                return conexion.Execute(@"update envio set estatus = case when @viaje then @estatus else estatus end, usuarioPago = @usuarioPago, fechaPago = @fechaPago, viajePagado = @viajePagado,
                     pagado = @pagado, idSucursalPago = @idSucursalPago where idEnvio = @idEnvio",
                     new { estatus = (int)envio.estatus, envio.usuarioPago, envio.fechaPago, envio.viajePagado, envio.idEnvio,
-                        pagado = envio.estatus == FlujoPedido.PAGADO,
+                        pagado = envio.estatus == FlujoPedido.PAGADO, viaje = envio.tipo == TipoEnvio.VIAJE,
                         idSucursalPago = UsuarioLoginCache.sucursalActual?.idSucursal }) > 0;
             }
         }

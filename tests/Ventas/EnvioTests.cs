@@ -155,6 +155,13 @@ namespace Tests.Ventas
             InformacionEnvioDTO pagado = modelo.buscarEnvioExistente(new EnvioDTO { idRemision = nuevo.remision.idRemision }).Single();
             Assert.True(pagado.pagado);
             Assert.Equal(FlujoPedido.PAGADO, pagado.estatus);
+
+            // Any other shipment, paid at the destination on its way (frmPagar marks it PAGADO), keeps its step to be delivered.
+            Envio enCamino = envio(idOrigen, DatosVentas.sucursal(), TipoEnvio.Pedido, FlujoPedido.EnCamino);
+            enCamino.idEnvio = modelo.guardar(enCamino);
+            enCamino.estatus = FlujoPedido.PAGADO;
+            Assert.True(modelo.cambiarEstatusPago(enCamino));
+            Assert.Equal(FlujoPedido.EnCamino, modelo.obtenerInformacionEnvio(enCamino.idEnvio, false).estatus);
         }
     }
 }
