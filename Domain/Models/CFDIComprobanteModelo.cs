@@ -573,12 +573,13 @@ namespace Domain.Models
                     // A section or document that names no element is the control's: its one element, else (a Factura Libre, or several
                     // elements, listed on each document) an id of the control's own, kept from its first save, as the Nueva screen numbers them.
                     List<ControlFacturaElemento> elementos = control.elementos ?? new List<ControlFacturaElemento>();
-                    long idElemento = elementos.Count == 1 ? elementos[0].idElemento
+                    // Looked up only when a section needs it, so a save whose sections all name theirs draws no number.
+                    var idElemento = new Lazy<long>(() => elementos.Count == 1 ? elementos[0].idElemento
                         : conexion.ExecuteScalar<long?>("select max(idelemento) from seccionfactura where idcontrolfactura = @idControlFactura and idelemento <> 0",
-                            new { idControlFactura }) ?? obtenerIdFacturaLibre(true);
+                            new { idControlFactura }) ?? obtenerIdFacturaLibre(true));
                     foreach (SeccionFactura seccion in control.secciones ?? new List<SeccionFactura>())
                     {
-                        seccion.idElemento = seccion.idElemento == 0 ? idElemento : seccion.idElemento;
+                        seccion.idElemento = seccion.idElemento == 0 ? idElemento.Value : seccion.idElemento;
                         guardarSeccion(conexion, seccion, idControlFactura);
                         if (seccion.documento != null)
                         {
