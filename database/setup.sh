@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts a local PostgreSQL if none answers on 127.0.0.1, creates the role and database that
-# src/App.config names, and loads database/*.sql in name order into a fresh database.
+# src/App.config names, and loads database/*.sql in name order into it when it doesn't exist yet; an
+# existing database is kept, unless --nueva asks for a fresh one (dropped and loaded again).
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 cs=$(grep -o 'connectionString="[^"]*"' "$here/../src/App.config" | head -n 1 | sed 's/connectionString="//; s/"$//')
@@ -16,7 +17,12 @@ fi
 
 psql_admin() { su postgres -c "psql -v ON_ERROR_STOP=1 -q -p $port $*"; }
 psql_admin "-c \"DO \\\$\\\$ BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = '$user') THEN CREATE ROLE $user LOGIN PASSWORD '$pass'; END IF; END \\\$\\\$;\""
-psql_admin "-c 'DROP DATABASE IF EXISTS $db WITH (FORCE)'"
+if [ "${1:-}" = --nueva ]; then
+  psql_admin "-c 'DROP DATABASE IF EXISTS $db WITH (FORCE)'"
+elif [ -n "$(psql_admin "-tAc \"SELECT 1 FROM pg_database WHERE datname = '$db'\"")" ]; then
+  echo "database $db kept on $host:$port"
+  exit 0
+fi
 psql_admin "-c 'CREATE DATABASE $db OWNER $user'"
 for f in "$here"/*.sql; do
   [ -e "$f" ] || continue

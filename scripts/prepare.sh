@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Installs the Debian packages the program and its tests need (only those missing), then prepares the database.
+# Installs the Debian packages the program and its tests need (only those missing), then prepares the database
+# (database/setup.sh, given this script's arguments).
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 need=()
@@ -10,4 +11,4 @@ if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
-bash "$here/../database/setup.sh"
+bash "$here/../database/setup.sh" "$@"

@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
-# Builds everything and runs all tests (under Mono, on a virtual display).
+# Builds everything and runs all tests (under Mono, on a virtual display), on a fresh database.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-bash scripts/prepare.sh
+bash scripts/prepare.sh --nueva
 bash scripts/servicios.sh
 dotnet build src/Presentation.csproj
 set +e
