@@ -694,7 +694,7 @@ namespace Presentation.Formularios
                     btnCambiarDatos.Visible = estatusVentas == EstatusVentas.Pendiente && !remision.impreso && UsuarioLoginCache.permisos.Contains("VEN_REM_MODIF_DATOS");
                     // domicilio is dereferenced here without a null check, although guardar checks
                     // it for null earlier.
-                    if (domicilio.colonia.tipo == TipoColonia.Tradicional)
+                    if (domicilio.colonia.tipo == TipoColonia.PRIVADA)
                     {
                         accesoQrModelo.guardar(remision);
                     }

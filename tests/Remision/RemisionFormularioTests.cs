@@ -191,6 +191,22 @@ namespace Tests.Remisiones
         }
 
         [Fact]
+        public void UnaRemisionGeneradaParaUnaColoniaPrivadaGuardaSuAccesoQrYUnaTradicionalNo()
+        {
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+            foreach (var (tipo, accesos) in new[] { (TipoColonia.PRIVADA, 1L), (TipoColonia.Tradicional, 0L) })
+            {
+                long idCliente = remisionGenerada(cliente => valor<int>(@"with c as (insert into colonia (descripcion, idestado, idmunicipio, tipo)
+                    values ('COLONIA QR', 14, 1, @tipo) returning idcolonia)
+                    update domicilio set idcolonia = (select idcolonia from c) where idpersona = (select idpersona from cliente where idcliente = @cliente)",
+                    new { tipo = (int)tipo, cliente }), null, null);
+
+                Assert.Equal(accesos, valor<long>("select count(*) from accesoqr a join remision r on r.idremision = a.idremision where r.idcliente = @idCliente",
+                    new { idCliente }));
+            }
+        }
+
+        [Fact]
         public void LaPrimeraImpresionDeUnaRemisionRegistraSuHojaDeFolioRojo()
         {
             UsuarioLoginCache.parametrosActivos = new List<string> { Parametros.FOLIO_ROJO_REMISIONES };
