@@ -22,6 +22,7 @@ namespace Presentation.Formularios
         public IOpenerConversion iOpenerCoversion { get; set; }
 
         private TicketModelo ticketModelo = new TicketModelo();
+        private ProductoModelo productoModelo = new ProductoModelo();
         private Ticket ticket;
         private Label lblMensaje;
 
@@ -124,7 +125,7 @@ namespace Presentation.Formularios
             {
                 idProducto = p.idProducto, codigoInterno = p.codigoInterno, descripcion = p.descripcion, cantidad = p.cantidad, cantidadVenta = p.cantidadVenta,
                 precioVenta = p.precio, precioVentaBase = p.precio, iva = p.iva, importe = p.total, productoReferencia = p.productoReferencia,
-                consecutivoPromocion = p.consecutivoPromocion
+                consecutivoPromocion = p.consecutivoPromocion, peso = productoModelo.productoPorId(p.idProducto, ticket.idSucursal)?.peso ?? 0
             }).ToList(), catalogoTipoRemision);
         }
     }

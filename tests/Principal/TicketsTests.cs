@@ -23,8 +23,9 @@ namespace Tests.Principal
             int consecutivo = new Random().Next(100000, 999999);
             using (var conexion = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["conexion"].ConnectionString))
             using (var comando = new NpgsqlCommand(@"with t as (insert into ticket (consecutivo, identificador, idSucursal, monto, estatus)
-                values (@consecutivo, @identificador, 1, 150, 0) returning idTicket)
-                insert into productoTicket (idTicket, codigoInterno, descripcion, cantidad, precio, total) select idTicket, 'ANDAMIO', 'ANDAMIO', 3, 50, 150 from t", conexion))
+                values (@consecutivo, @identificador, 1, 150, 0) returning idTicket),
+                p as (insert into producto (codigoInterno, descripcion, peso) values ('TICKET' || @consecutivo, 'ANDAMIO', 12.5) returning idProducto)
+                insert into productoTicket (idTicket, idProducto, codigoInterno, descripcion, cantidad, precio, total) select idTicket, idProducto, 'ANDAMIO', 'ANDAMIO', 3, 50, 150 from t, p", conexion))
             {
                 conexion.Open();
                 comando.Parameters.AddWithValue("consecutivo", consecutivo);
@@ -93,6 +94,9 @@ namespace Tests.Principal
                     DataGridViewRow producto = Assert.Single(control<DataGridView>(remision, "dgvProductos").Rows.Cast<DataGridViewRow>());
                     Assert.Equal("ANDAMIO", producto.Cells[1].Value);
                     Assert.Equal(3.0, producto.Cells[2].Value);
+                    // Each line carries its product's weight, so the remisión weighs what it carries.
+                    Assert.Equal(12.5.ToString("N"), producto.Cells["colPeso"].Value);
+                    Assert.Equal(37.5.ToString("N"), producto.Cells["colPesoTotal"].Value);
 
                     convertir("btnClienteSeLoLleva");
                     remision = Assert.IsType<frmRemision>(pestanias.TabPages["tabPagePedidos_2"].Controls[0]);
