@@ -355,6 +355,7 @@ namespace Presentation.Formularios
                 documento.elemento = programacionExistente.elemento;
                 documento.idElemento = programacionExistente.idElemento;
                 documento.consecutivoElemento = programacionExistente.consecutivo;
+                documento.fechaElemento = programacionExistente.fechaElemento;
                 documento.usuarioCreacion = UsuarioLoginCache.username;
                 documento.usuarioModificacion = UsuarioLoginCache.username;
                 documento.usuarioTimbrado = UsuarioLoginCache.username;

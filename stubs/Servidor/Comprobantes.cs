@@ -35,6 +35,8 @@ public class Comprobantes(string rutaComprobantes, string rutaDatos)
         }).ToArray();
         if (serie == "") return (null, null, "El documento no tiene serie.");
         if (conceptos.Length == 0) return (null, null, $"El documento {serie}{documento["folio"]} no tiene productos.");
+        // A request that carries no amount (the batch's) is stored with the total it is stamped for.
+        if (Numero(documento["monto"]) == 0) documento["monto"] = conceptos.Sum(c => Numero(c["cantidad"]) * Numero(c["precio"]));
         lock (candado)
         {
             string carpeta = Carpeta(sistema, idSucursal);
