@@ -322,7 +322,7 @@ namespace Presentation.Formularios
                     if (ticket == null) { return; }
                     foreach (ProductoTicket producto in ticket.productosTicket)
                     {
-                        productos.Add(new ProductoVenta { codigoInterno = producto.codigoInterno, cantidadVenta = producto.cantidadVenta, precioVenta = producto.precio });
+                        productos.Add(new ProductoVenta { codigoInterno = producto.codigoInterno, cantidadVenta = producto.cantidad, precioVenta = producto.precio });
                     }
                 }
                 else if (elemento == TipoElemento.REMISION)
@@ -336,7 +336,7 @@ namespace Presentation.Formularios
                     if (remision == null) { return; }
                     foreach (ProductoRemision producto in remision.productosRemision)
                     {
-                        productos.Add(new ProductoVenta { codigoInterno = producto.codigoInterno, cantidadVenta = producto.cantidadVenta, precioVenta = producto.precio });
+                        productos.Add(new ProductoVenta { codigoInterno = producto.codigoInterno, cantidadVenta = producto.cantidad, precioVenta = producto.precio });
                     }
                 }
                 auditoriaModelo.guardar(null, string.Format("FACTURAS {0} - productos {1}", programacionFactura.consecutivo, productos.Count()));

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using Common.Cache;
+using Common.Catalogs;
 using Common.Contpaqi;
 using Common.Entities;
 using Common.Objetos;
@@ -67,6 +70,56 @@ namespace Tests.Facturacion
             ProgramacionFactura timbrada = modelo.validarElementoProgramacionFactura(TipoElemento.REMISION, idElemento);
             Assert.Equal(EstatusCfdi.TIMBRADO, timbrada.estatus);
             Assert.Equal(9, timbrada.idDocumentoContpaq);
+        }
+
+        [Fact]
+        public void ElLoteTimbraLaRemisionYElTicketProgramadosPorSuTotalYLosListaConMontoYFecha()
+        {
+            long idSucursal = Ventas.DatosVentas.sucursal(), idCliente = Ventas.DatosVentas.cliente("LOTE");
+            string carpeta = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "lote-" + Guid.NewGuid().ToString("N"))).FullName + "/";
+            modelo.guardarConfiguracionContpaq(new ConfiguracionContpaqi { sistema = "PV", maquina = Environment.MachineName, idSucursal = idSucursal, tipo = "WS",
+                url = "http://127.0.0.1:8071/", serie = "B", codigoConcepto = "4", SdkRutaComprobantes = carpeta, estatus = true });
+            long idDatosFiscales = new ClienteModelo().guardarDatosFiscales(new DatosFiscales { idCliente = idCliente, rfc = "LOT" + Datos.texto(6) + "AB1",
+                nombreRazonSocial = "LOTE SA", regimenFiscal = "601", usoCfdi = "G03", codigoPostal = "44100", pais = new Pais { idPais = 1 }, usuarioCreacion = "prueba" });
+            // The rows as frmRemision stores them: the quantity sold in cantidad, the product's sale unit in cantidadVenta.
+            Remision remision = Ventas.RemisionTests.nueva(idSucursal, idCliente, AccionesRemision.Guardar);
+            remision.productosRemision = new List<ProductoRemision>
+            {
+                new ProductoRemision { codigoInterno = "RJ01", descripcion = "ANDAMIO", cantidad = 3, cantidadVenta = 1, precio = 100, importe = 300, total = 300 },
+                new ProductoRemision { codigoInterno = "RJ02", descripcion = "TABLA", cantidad = 1, cantidadVenta = 1, precio = 50, importe = 50, total = 50 }
+            };
+            long idRemision = new RemisionModelo().guardar(remision).idRemision;
+            long idTicket = Ventas.DatosVentas.escalar<long>(@"insert into ticket (consecutivo, identificador, idSucursal, monto) values (7, @identificador, @idSucursal, 350)
+                returning idTicket", new { identificador = int.Parse(DateTime.Today.ToString("yyMMdd")), idSucursal });
+            Ventas.DatosVentas.ejecutar(@"insert into productoTicket (idTicket, codigoInterno, cantidad, cantidadVenta, precio, total)
+                values (@idTicket, 'RJ01', 3, 1, 100, 300), (@idTicket, 'RJ02', 1, 1, 50, 50)", new { idTicket });
+            UsuarioLoginCache.sistema = "PV";
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = idSucursal };
+            UsuarioLoginCache.username = "prueba";
+            var lote = new frmBatch();
+            var privado = BindingFlags.Instance | BindingFlags.NonPublic;
+            typeof(frmBatch).GetMethod("inicializar", privado).Invoke(lote, null);
+            var fechas = new List<DateTime>();
+            foreach (var (elemento, idElemento) in new[] { (TipoElemento.REMISION, idRemision), (TipoElemento.TICKET, idTicket) })
+            {
+                ProgramacionFactura propia = programacion("R" + Datos.texto(8), idSucursal, false);
+                propia.elemento = elemento;
+                propia.idElemento = idElemento;
+                propia.idDatosFiscales = idDatosFiscales;
+                modelo.registrarProgramacionFactura(propia);
+                ProgramacionFactura programada = modelo.validarElementoProgramacionFactura(elemento, idElemento);
+                fechas.Add(programada.fechaElemento);
+                typeof(frmBatch).GetMethod("procesarProgramacion", privado).Invoke(lote, new object[] { programada });
+            }
+
+            var listadas = modelo.obtenerComprobantesContpaq(new ReporteDTO { fechaInicio = DateTime.Today, fechaFin = DateTime.Today, idDatosFiscales = idDatosFiscales }).ToList();
+            Assert.Equal(2, listadas.Count);
+            foreach (CatalogoComprobantes listada in listadas)
+            {
+                Assert.Equal(350, listada.monto);
+                Assert.Contains(listada.fechaElemento, fechas);
+                Assert.Contains("Total=\"350.00\"", File.ReadAllText($"{carpeta}{listada.serie}{listada.folio}.xml"));
+            }
         }
 
         [Fact]
