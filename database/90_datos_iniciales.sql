@@ -110,6 +110,9 @@ do $$ begin perform setval('area_idarea_seq', 6); end $$;
 insert into ubicacion (claveubicacion, descripcion) values ('A1', 'ALMACÉN PASILLO 1'), ('A2', 'ALMACÉN PASILLO 2'), ('PATIO', 'PATIO');
 -- The product with which a client's incident or saldo a favor enters a remisión (frmRemision.regresarIncidencia).
 insert into producto (codigointerno, descripcion) values ('INCIDENCIA', 'INCIDENCIA DEL CLIENTE');
+-- The freight products that Generar adds when a remisión is under its colony's threshold (frmRemision.validarCobroEnvio);
+-- their price is the envío shown on the screen.
+insert into producto (codigointerno, descripcion) values ('999999', 'ENVÍO'), ('9999999', 'ENVÍO DOMINGO O FESTIVO'), ('99999999', 'ENVÍO EXPRESS');
 
 -- The branch (App.config idSucursal) with its configuration values and print header.
 insert into sucursal (idsucursal, descripcion, abreviatura, idestado) values (1, 'MATRIZ', 'MAT', 14);

@@ -10,10 +10,10 @@ namespace Common.Utils
     // Catálogos fijos del sistema.
     public static class Listas
     {
-        // Códigos internos de los productos que cobran el envío.
+        // Códigos internos de los productos que cobran el envío: normal, domingo o festivo y express (frmRemision.validarCobroEnvio).
         public static List<string> productosEnvio()
         {
-            return new List<string> { "ENVIO", "ENVIO-EXPRESS" };
+            return new List<string> { "999999", "9999999", "99999999" };
         }
 
         // RFC genéricos del SAT: público en general y extranjeros.
