@@ -247,12 +247,15 @@ namespace Common.Utils
             return fecha.Hour >= (dia == 5 ? 11 : 14) ? " la tarde" : "";
         }
 
-        // Nota del día de entrega al inicio de los comentarios; reemplaza la anterior (diaEntregaRemision).
+        // Nota del día de entrega al inicio de los comentarios; reemplaza la anterior (diaEntregaRemision). Al limpiar la pantalla deja los comentarios vacíos.
         public static void diaSemanaString(DateTime fechaEntrega, bool envioExpress, bool transferencia, bool mejoravit, TextBox txtComentarios,
             ref string diaEntregaRemision, bool limpiandoDatos, bool clienteSeLoLleva)
         {
             if (limpiandoDatos)
+            {
+                txtComentarios.Text = "";
                 return;
+            }
             string nota = clienteSeLoLleva ? "CLIENTE SE LO LLEVA"
                 : "ENTREGA " + fechaEntrega.ToString("dddd dd/MM/yyyy", new CultureInfo("es-MX")).ToUpper();
             if (envioExpress) nota += " - EXPRESS";
