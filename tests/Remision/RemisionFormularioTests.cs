@@ -191,6 +191,39 @@ namespace Tests.Remisiones
         }
 
         [Fact]
+        public void UnaRemisionBajoElParametroDeSuColoniaSeGeneraConElProductoDeEnvioDeLosDatosIniciales()
+        {
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+            // The client's address moves to a colony whose threshold (1000) the 116 of the note doesn't reach.
+            long idCliente = remisionGenerada(cliente => valor<int>(@"with c as (insert into colonia (descripcion, idestado, idmunicipio, parametro, flete) values ('FLETE', 14, 1, 1000, 150) returning idcolonia)
+                update domicilio set idcolonia = (select idcolonia from c) where idpersona = (select idpersona from cliente where idcliente = @cliente)", new { cliente }), null, null);
+
+            Assert.Equal(266.0, valor<double>("select total from remision where idcliente = @idCliente and consecutivo > 0", new { idCliente }));
+            Assert.Equal(150.0, valor<double>(@"select pr.precio from productoremision pr join remision r using (idremision) join producto p on p.idproducto = pr.idproducto
+                where r.idcliente = @idCliente and p.codigointerno = '999999'", new { idCliente }));
+        }
+
+        [Fact]
+        public void NuevaDejaLosComentariosVaciosYLaSiguienteRemisionLlevaUnaSolaNotaDeEntrega()
+        {
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+            string trasNueva = null, siguiente = null;
+            long idCliente = remisionGenerada(null, null, form =>
+            {
+                invocar(form, "btnNueva_Click", null, EventArgs.Empty);
+                trasNueva = ((TextBox)campo(form, "txtComentarios")).Text;
+                ((ComboBox)campo(form, "cboTipoRemision")).SelectedValue = 1;
+                siguiente = ((TextBox)campo(form, "txtComentarios")).Text;
+            });
+
+            string guardados = valor<string>("select comentarios from remision where idcliente = @idCliente and consecutivo > 0", new { idCliente });
+            Assert.StartsWith("ENTREGA ", guardados);
+            Assert.Equal(1, guardados.Split(new[] { "ENTREGA" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal("", trasNueva);
+            Assert.Equal(1, siguiente.Split(new[] { "ENTREGA" }, StringSplitOptions.None).Length - 1);
+        }
+
+        [Fact]
         public void LaPrimeraImpresionDeUnaRemisionRegistraSuHojaDeFolioRojo()
         {
             UsuarioLoginCache.parametrosActivos = new List<string> { Parametros.FOLIO_ROJO_REMISIONES };
