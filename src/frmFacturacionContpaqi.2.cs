@@ -286,6 +286,12 @@ namespace Presentation.Formularios
                 //agregar seccion si se permite del documento
                 if (documento == null)
                 {
+                    // A new free invoice gets its own element id, as on the other invoicing
+                    // screens, so its documents are told apart from other free invoices'.
+                    if (idElementoFacturar == 0)
+                    {
+                        idElementoFacturar = cFDIComprobanteModelo.obtenerIdFacturaLibre(true);
+                    }
                     // A new free invoice starts with one empty section numbered 1, using the
                     // configured serie and an amount of 0.00.
                     dgvSecciones.Rows.Add(new object[]{

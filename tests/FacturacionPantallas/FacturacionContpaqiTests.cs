@@ -179,6 +179,10 @@ namespace Tests.FacturacionPantallas
             Assert.Equal(rfc, pantalla.Controls.Find("txtRfcReceptor", true).Single().Text);
             Assert.True(File.Exists("/tmp/ventas/cfdi/" + serieFolio + ".xml"), serieFolio);
             Assert.Contains(rfc, File.ReadAllText("/tmp/ventas/cfdi/" + serieFolio + ".xml"));
+            // Its documents are its own: the free invoice has an element id of its own, under which only it is stamped.
+            long idElemento = campo<long>(pantalla, "idElementoFacturar");
+            Assert.NotEqual(0, idElemento);
+            Assert.Equal(new[] { serieFolio }, comprobantes.comprobanteElemento(idElemento, TipoElemento.LIBRE).Select(c => c.Split('#')[0]));
         }
 
         private static T campo<T>(object objeto, string nombre)
