@@ -270,7 +270,7 @@ namespace Domain.Models
             documento.formaPago, documento.regimenFiscal, documento.usoCfdi, documento.parcialidades, documento.observaciones, documento.monto,
             documento.razonSocialGenerica, documento.correoGenerico, documento.seccionada, documento.seccionadaLibre, documento.idSeccionFactura,
             documento.numeroSeccion, documento.timbrado, documento.documentosGenerados, documento.elementoPagado, documento.elementoCancelado,
-            documento.rutaDocumentos, documento.mensaje, documento.usuarioCreacion, documento.usuarioModificacion, documento.usuarioTimbrado
+            documento.rutaDocumentos, mensaje = documento.mensaje ?? "", documento.usuarioCreacion, documento.usuarioModificacion, documento.usuarioTimbrado
         };
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Common.Catalogs;
 using Common.Contpaqi;
 using Common.Entities;
 using Common.Objetos;
@@ -94,6 +95,16 @@ namespace Tests.Facturacion
             Assert.Empty(modelo.comprobanteElemento(idElemento, TipoElemento.TICKET));
             Assert.Null(modelo.obtenerDocumentoContpaqi(new Documento { elemento = TipoElemento.TICKET, idElemento = idElemento }));
             Assert.False(modelo.desligarFacturaElemento(idElemento, TipoElemento.TICKET));
+        }
+
+        [Fact]
+        public void UnDocumentoSoloGuardadoSeListaConMensajeVacio()
+        {
+            // As the SignalR screen's Guardar stores it: not stamped, with no message; the list reads its message as text.
+            Documento guardado = guardar(documento(TipoElemento.LIBRE, modelo.obtenerIdFacturaLibre(true), 0, false));
+            CatalogoComprobantes listado = modelo.obtenerComprobantesContpaq(new ReporteDTO { desdeInicio = true, fechaFin = DateTime.Today })
+                .Single(c => c.idDocumentoContpaqi == guardado.idDocumentoContpaqi);
+            Assert.Equal("", listado.mensaje);
         }
 
         [Fact]
