@@ -11,7 +11,7 @@ using System.Xml.Linq;
 
 namespace Servidor;
 
-public class Comprobantes(string rutaComprobantes, string rutaDatos)
+public class Comprobantes(string rutaComprobantes, string rutaDatos, Func<string, int> ultimoFolio)
 {
     static readonly XNamespace cfdi = "http://www.sat.gob.mx/cfd/4", tfd = "http://www.sat.gob.mx/TimbreFiscalDigital";
     readonly Lock candado = new();
@@ -21,7 +21,8 @@ public class Comprobantes(string rutaComprobantes, string rutaDatos)
     static decimal Numero(JsonNode? n) => decimal.TryParse(n?.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? d : 0;
     static string Texto(JsonNode? n) => n?.ToString() ?? "";
 
-    // Stamps the document: the next folio of its serie when it has none, a new UUID, XML and PDF.
+    // Stamps the document: the next folio of its serie when it has none (after those stamped here and those the
+    // program stored, so a folio taken when a document was saved goes to no other), a new UUID, XML and PDF.
     public (string? xml, string? pdf, string? error) Timbrar(string sistema, string idSucursal, JsonObject documento, JsonNode? productos, string? ruta)
     {
         string serie = Texto(documento["serie"]);
@@ -40,7 +41,7 @@ public class Comprobantes(string rutaComprobantes, string rutaDatos)
             string carpeta = Carpeta(sistema, idSucursal);
             var guardados = Directory.GetFiles(carpeta, "*.json").Select(f => JsonNode.Parse(File.ReadAllText(f))!["documento"]!).ToList();
             if (Numero(documento["folio"]) == 0)
-                documento["folio"] = guardados.Where(d => Texto(d["serie"]) == serie).Select(d => (int)Numero(d["folio"])).DefaultIfEmpty(0).Max() + 1;
+                documento["folio"] = Math.Max(guardados.Where(d => Texto(d["serie"]) == serie).Select(d => (int)Numero(d["folio"])).DefaultIfEmpty(0).Max(), ultimoFolio(serie)) + 1;
             if (Numero(documento["idDocumentoContpaqi"]) == 0)
                 documento["idDocumentoContpaqi"] = guardados.Count + 1;
             documento["timbrado"] = true;

@@ -1,7 +1,8 @@
 // Stand-in for the record the invoicing service keeps of what it generates: like the service, it
 // stores each document in the program's database (documento, with its elementofactura rows), so the
-// invoice list shows it and the screens can store a message on its id. Without a connection string
-// (or a database that answers) it stores nothing and the document keeps the id it came with.
+// invoice list shows it and the screens can store a message on its id; its folios, those the program
+// took when it saved a document too, are the service's numbering. Without a connection string (or a
+// database that answers) it stores nothing, the document keeps the id it came with and no folio counts.
 using System.Globalization;
 using System.Text.Json.Nodes;
 using Npgsql;
@@ -81,6 +82,24 @@ public class Documentos(string? conexion)
         catch (Exception ex) when (ex is NpgsqlException or InvalidOperationException)
         {
             Console.Error.WriteLine($"No se guardó el documento {documento["serie"]}{documento["folio"]}: {ex.Message}");
+        }
+    }
+
+    // The highest folio of the serie among the stored documents, stamped or only saved; 0 when none.
+    public int UltimoFolio(string serie)
+    {
+        if (string.IsNullOrEmpty(conexion)) return 0;
+        try
+        {
+            using var db = new NpgsqlConnection(conexion);
+            db.Open();
+            using var orden = new NpgsqlCommand("select coalesce(max(folio), 0) from documento where serie = @serie", db);
+            orden.Parameters.AddWithValue("serie", serie);
+            return (int)orden.ExecuteScalar()!;
+        }
+        catch (Exception ex) when (ex is NpgsqlException or InvalidOperationException)
+        {
+            return 0;
         }
     }
 }

@@ -14,8 +14,8 @@ var builder = WebApplication.CreateBuilder(args);
 builder.Services.AddSignalR();
 var app = builder.Build();
 var config = app.Configuration;
-var comprobantes = new Comprobantes(config["Rutas:Comprobantes"]!, config["Rutas:Datos"]!);
 var documentos = new Documentos(config.GetConnectionString("Ventas"));
+var comprobantes = new Comprobantes(config["Rutas:Comprobantes"]!, config["Rutas:Datos"]!, documentos.UltimoFolio);
 
 // The QR images are the files the SFTP uploads leave under this folder.
 string releases = Directory.CreateDirectory(config["Rutas:Releases"]!).FullName;

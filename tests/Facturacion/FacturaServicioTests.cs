@@ -39,6 +39,42 @@ namespace Tests.Facturacion
             }
         }
 
+        /// <summary>
+        /// One numbering for saved documents and stamps: the folio a Factura Libre took at Guardar goes to no stamp made in
+        /// between, and is the one that document is stamped with later.
+        /// </summary>
+        [Fact]
+        public void UnFolioTomadoAlGuardarSeConservaAlTimbrarYNoSeDaAOtro()
+        {
+            long idSucursal = Datos.id();
+            string serie = "G" + Datos.texto(8);
+            new CFDIComprobanteModelo().guardarConfiguracionContpaq(new ConfiguracionContpaqi
+            {
+                sistema = "PV", maquina = Environment.MachineName, idSucursal = idSucursal, tipo = "WS", url = "http://127.0.0.1:8071/",
+                serie = serie, codigoConcepto = "4", SdkRutaComprobantes = "/tmp/ventas/cfdi/", estatus = true
+            });
+            Func<Documento> libre = () => new Documento
+            {
+                elemento = TipoElemento.LIBRE, serie = serie, metodoPago = "PUE", formaPago = "01", usuarioCreacion = "admin",
+                datosFiscales = new DatosFiscales { rfc = "XAXX010101000", nombreRazonSocial = "PUBLICO" },
+                productos = new List<ProductoVenta> { new ProductoVenta { codigoInterno = "AND-01", cantidadVenta = 1.0, precioVenta = 100 } }
+            };
+            Documento guardado = new CFDIComprobanteModelo().guardarDocumentoFactura(new ControlFactura
+            {
+                codigoFacturacion = Guid.NewGuid().ToString("D"), tipoElemento = TipoElemento.LIBRE, soloGuardar = true, usuarioCreacion = "admin",
+                fechaCreacion = DateTime.Now, elementos = new List<ControlFacturaElemento>(),
+                secciones = new List<SeccionFactura> { new SeccionFactura { elemento = TipoElemento.LIBRE, numeroSeccion = 1, serie = serie, folio = "", monto = 100,
+                    usuarioCreacion = "admin", productos = new List<ProductoSeccionFactura>(), documento = libre() } }
+            }).secciones[0].documento;
+            using (var factura = new FacturaModelo("PV", idSucursal, null))
+            {
+                Func<Documento, int> folio = d => JsonConvert.DeserializeObject<Documento>(factura.GenerarDocumento(d).Data.ToString()).folio;
+
+                Assert.Equal(guardado.folio + 1, folio(libre()));
+                Assert.Equal(guardado.folio, folio(guardado));
+            }
+        }
+
         [Fact]
         public void UnClienteSeGuardaEnElServicio()
         {
