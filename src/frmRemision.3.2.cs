@@ -263,6 +263,8 @@ namespace Presentation.Formularios
             if (nuevaRemision && !modificandoCotizacion)
             {
                 nueva("", "", true, remision != null, false);
+                // The reset empties Comentarios; a type it keeps writes its delivery note again.
+                cboTipoRemision_SelectedIndexChanged(null, null);
 
                 if (dgvProductos.Rows.Count > 0)
                 {

@@ -226,9 +226,12 @@ namespace Tests.Remisiones
             string trasNueva = null, siguiente = null;
             long idCliente = remisionGenerada(null, null, form =>
             {
+                var (cliente, domicilio) = ((Cliente)campo(form, "cliente"), (Domicilio)campo(form, "domicilio"));
                 invocar(form, "btnNueva_Click", null, EventArgs.Empty);
                 trasNueva = ((TextBox)campo(form, "txtComentarios")).Text;
+                // The next one chooses its type before its client, whose reset keeps the type.
                 ((ComboBox)campo(form, "cboTipoRemision")).SelectedValue = 1;
+                form.regresarCliente(cliente, domicilio, true);
                 siguiente = ((TextBox)campo(form, "txtComentarios")).Text;
             });
 
