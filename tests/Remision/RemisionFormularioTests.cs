@@ -103,6 +103,13 @@ namespace Tests.Remisiones
                 new { idRemision, tipo = (int)TipoElemento.REMISION, creado = (int)FlujoPedido.CREADO }));
         }
 
+        /// <summary>Moves the client's address (remisionGenerada's datos) to a new colony of this type, threshold and freight.</summary>
+        private static Action<long> enColonia(TipoColonia tipo, double parametro, double flete) =>
+            cliente => valor<int>(@"with c as (insert into colonia (descripcion, idestado, idmunicipio, tipo, parametro, flete)
+                values ('COLONIA', 14, 1, @tipo, @parametro, @flete) returning idcolonia)
+                update domicilio set idcolonia = (select idcolonia from c) where idpersona = (select idpersona from cliente where idcliente = @cliente)",
+                new { tipo = (int)tipo, parametro, flete, cliente });
+
         private static void invocar(object form, string metodo, params object[] argumentos) =>
             form.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, argumentos);
 
@@ -196,10 +203,7 @@ namespace Tests.Remisiones
             UsuarioLoginCache.parametrosActivos = new List<string>();
             foreach (var (tipo, accesos) in new[] { (TipoColonia.PRIVADA, 1L), (TipoColonia.Tradicional, 0L) })
             {
-                long idCliente = remisionGenerada(cliente => valor<int>(@"with c as (insert into colonia (descripcion, idestado, idmunicipio, tipo)
-                    values ('COLONIA QR', 14, 1, @tipo) returning idcolonia)
-                    update domicilio set idcolonia = (select idcolonia from c) where idpersona = (select idpersona from cliente where idcliente = @cliente)",
-                    new { tipo = (int)tipo, cliente }), null, null);
+                long idCliente = remisionGenerada(enColonia(tipo, 0, 0), null, null);
 
                 Assert.Equal(accesos, valor<long>("select count(*) from accesoqr a join remision r on r.idremision = a.idremision where r.idcliente = @idCliente",
                     new { idCliente }));
@@ -211,8 +215,7 @@ namespace Tests.Remisiones
         {
             UsuarioLoginCache.parametrosActivos = new List<string>();
             // The client's address moves to a colony whose threshold (1000) the 116 of the note doesn't reach.
-            long idCliente = remisionGenerada(cliente => valor<int>(@"with c as (insert into colonia (descripcion, idestado, idmunicipio, parametro, flete) values ('FLETE', 14, 1, 1000, 150) returning idcolonia)
-                update domicilio set idcolonia = (select idcolonia from c) where idpersona = (select idpersona from cliente where idcliente = @cliente)", new { cliente }), null, null);
+            long idCliente = remisionGenerada(enColonia(TipoColonia.Residencial, 1000, 150), null, null);
 
             Assert.Equal(266.0, valor<double>("select total from remision where idcliente = @idCliente and consecutivo > 0", new { idCliente }));
             Assert.Equal(150.0, valor<double>(@"select pr.precio from productoremision pr join remision r using (idremision) join producto p on p.idproducto = pr.idproducto
