@@ -27,6 +27,7 @@ namespace Presentation.Formularios
         private TextBox txtClaveColonia;
         private Label lblClaveColonia;
         private Button btnNueva;
+        private Button btnCancelar;
         CatalogosFacturacionModelo catalogosFacturacionModelo = new CatalogosFacturacionModelo();
         IEnumerable<CfdiCodigoPostal> listaColonias = null;
         int validacionInt = 0;
@@ -215,6 +216,7 @@ namespace Presentation.Formularios
             layoutBotones = new FlowLayoutPanel();
             btnNueva = new Button();
             btnGuardar = new Button();
+            btnCancelar = new Button();
             lblDescripcionColonia = new Label();
             txtCodigoPostal = new TextBox();
             lblCodigoPostal = new Label();
@@ -230,6 +232,7 @@ namespace Presentation.Formularios
             // 
             layoutBotones.Controls.Add(btnNueva);
             layoutBotones.Controls.Add(btnGuardar);
+            layoutBotones.Controls.Add(btnCancelar);
             layoutBotones.Dock = DockStyle.Top;
             layoutBotones.Location = new Point(0, 0);
             layoutBotones.Name = "layoutBotones";
@@ -268,6 +271,23 @@ namespace Presentation.Formularios
             btnGuardar.TextImageRelation = TextImageRelation.ImageBeforeText;
             btnGuardar.UseVisualStyleBackColor = true;
             btnGuardar.Click += btnGuardar_Click;
+            // 
+            // btnCancelar
+            // 
+            btnCancelar.Cursor = Cursors.Hand;
+            btnCancelar.Font = new Font("Arial Black", 10F, FontStyle.Bold);
+            btnCancelar.Image = (Image)resources.GetObject("btnCancelar.Image");
+            btnCancelar.ImageAlign = ContentAlignment.MiddleLeft;
+            btnCancelar.Location = new Point(172, 3);
+            btnCancelar.Name = "btnCancelar";
+            btnCancelar.Size = new Size(120, 39);
+            btnCancelar.TabIndex = 3;
+            btnCancelar.TabStop = false;
+            btnCancelar.Text = "Cancela&r";
+            btnCancelar.TextAlign = ContentAlignment.MiddleLeft;
+            btnCancelar.TextImageRelation = TextImageRelation.ImageBeforeText;
+            btnCancelar.UseVisualStyleBackColor = true;
+            btnCancelar.Click += btnCancelar_Click;
             // 
             // lblDescripcionColonia
             // 

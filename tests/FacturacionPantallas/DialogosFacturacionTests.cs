@@ -106,6 +106,19 @@ namespace Tests.FacturacionPantallas
         }
 
         [Fact]
+        public void AgregarColoniaSeCierraConSuBotonCancelar()
+        {
+            // Embedded as frmPrincipal.abrirFormulario opens it (no control box): Cancelar closes it and leaves the panel.
+            var panel = new Panel();
+            var pantalla = new frmColoniaContpaqi { TopLevel = false, Dock = DockStyle.Fill };
+            panel.Controls.Add(pantalla);
+            pantalla.Show();
+            control<Button>(pantalla, "btnCancelar").PerformClick();
+            Assert.True(pantalla.IsDisposed);
+            Assert.Empty(panel.Controls);
+        }
+
+        [Fact]
         public void LosDatosFiscalesDelClienteSeGuardanConSuLugarYUnRfcAjenoSeRechaza()
         {
             UsuarioLoginCache.username = "prueba";
