@@ -59,7 +59,7 @@ namespace Presentation.Formularios
             this.flowFiltros.Controls.Add(this.btnGuardar);
             this.flowFiltros.Dock = System.Windows.Forms.DockStyle.Top;
             this.flowFiltros.Name = "flowFiltros";
-            this.flowFiltros.Size = new System.Drawing.Size(1000, 40);
+            this.flowFiltros.Size = new System.Drawing.Size(1000, 80);
             this.flowFiltros.TabIndex = 0;
             // 
             // lblTipo

@@ -55,7 +55,7 @@ namespace Presentation.Formularios
             this.layoutBotones.Dock = System.Windows.Forms.DockStyle.Top;
             this.layoutBotones.Location = new System.Drawing.Point(0, 0);
             this.layoutBotones.Name = "layoutBotones";
-            this.layoutBotones.Size = new System.Drawing.Size(1100, 45);
+            this.layoutBotones.Size = new System.Drawing.Size(1140, 45);
             this.layoutBotones.TabIndex = 0;
             // 
             // panelParametro
@@ -200,7 +200,7 @@ namespace Presentation.Formularios
             estiloFilas.SelectionForeColor = System.Drawing.Color.White;
             this.dgvReporte.RowsDefaultCellStyle = estiloFilas;
             this.dgvReporte.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvReporte.Size = new System.Drawing.Size(1094, 417);
+            this.dgvReporte.Size = new System.Drawing.Size(1134, 417);
             this.dgvReporte.TabIndex = 13;
             this.dgvReporte.TabStop = false;
             // 
@@ -208,7 +208,7 @@ namespace Presentation.Formularios
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1100, 480);
+            this.ClientSize = new System.Drawing.Size(1140, 480);
             this.Controls.Add(this.dgvReporte);
             this.Controls.Add(this.layoutBotones);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;

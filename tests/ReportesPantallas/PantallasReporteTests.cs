@@ -111,5 +111,27 @@ namespace Tests.ReportesPantallas
                 UsuarioLoginCache.sucursalActual = sesion;
             }
         }
+
+        [Fact]
+        public void LasFilasDeArribaDeAjustesYDeVentasBerelMuestranTodosSusControlesAlAbrir()
+        {
+            Sucursal sesion = UsuarioLoginCache.sucursalActual;
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = DatosVentas.sucursal() };
+            try
+            {
+                foreach (var (pantalla, fila) in new (Form, string)[] { (new frmAjusteAlmacen(), "flowFiltros"), (new frmReporteBerelVentas(), "layoutBotones") })
+                    using (pantalla)
+                    {
+                        pantalla.Show();
+                        var panel = (Control)campo(pantalla, fila);
+                        foreach (Control control in panel.Controls)
+                            Assert.True(control.Bottom <= panel.ClientSize.Height, pantalla.Name + "." + control.Name + " cae fuera de " + fila);
+                    }
+            }
+            finally
+            {
+                UsuarioLoginCache.sucursalActual = sesion;
+            }
+        }
     }
 }
