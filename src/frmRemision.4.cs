@@ -172,14 +172,7 @@ namespace Presentation.Formularios {
             txtTotal.Text = "0.00";
             dgvProductos.ReadOnly = false;
             remisionDTO = null;
-            // These checkboxes are enabled above and disabled again here. The net result after a
-            // reset is disabled.
-            chkEnvioExpress.Enabled = false;
-            chkTransferencia.Enabled = false;
-            chkEquipoDeSeguridad.Enabled = false;
-            chkMejoravit.Enabled = false;
             chkEnvioCredito.Enabled = false;
-            chkMontosCeros.Enabled = false;
             cargarFlujo(FlujoPedido.CREADO);
             imgEstatus.Enabled = false;
             lblCintaVacia.Visible = false;

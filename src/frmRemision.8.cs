@@ -262,6 +262,17 @@ namespace Presentation.Formularios
         }
 
         /// <summary>
+        /// Express charges the colony's fee tripled, above its threshold too: ticking or unticking it works the envío and the
+        /// total out again at once, with vieneDeCheckExpress telling validarEnvios that the change came from the box.
+        /// </summary>
+        private void chkEnvioExpress_CheckedChanged(object sender, EventArgs e)
+        {
+            vieneDeCheckExpress = true;
+            procesarTiposRemision();
+            vieneDeCheckExpress = false;
+        }
+
+        /// <summary>
         /// Shows (or, with limpiar, takes away) a notice chip in flpAnuncios, one per key.
         /// </summary>
         private void procesarAvisos(bool limpiar, string clave, string texto = "", bool estrellita = false)

@@ -559,7 +559,7 @@ namespace Presentation.Formularios
             this.chkEnvioExpress.Name = "chkEnvioExpress";
             this.chkEnvioExpress.TabIndex = 42;
             this.chkEnvioExpress.Text = "Express";
-            this.chkEnvioExpress.Enabled = false;
+            this.chkEnvioExpress.CheckedChanged += new System.EventHandler(this.chkEnvioExpress_CheckedChanged);
             // 
             // chkEnvioDomingo
             // 
@@ -585,7 +585,6 @@ namespace Presentation.Formularios
             this.chkMejoravit.Name = "chkMejoravit";
             this.chkMejoravit.TabIndex = 45;
             this.chkMejoravit.Text = "Mejoravit";
-            this.chkMejoravit.Enabled = false;
             // 
             // chkTransferencia
             // 
@@ -594,7 +593,6 @@ namespace Presentation.Formularios
             this.chkTransferencia.Name = "chkTransferencia";
             this.chkTransferencia.TabIndex = 46;
             this.chkTransferencia.Text = "Transferencia";
-            this.chkTransferencia.Enabled = false;
             // 
             // chkEquipoDeSeguridad
             // 
@@ -603,7 +601,6 @@ namespace Presentation.Formularios
             this.chkEquipoDeSeguridad.Name = "chkEquipoDeSeguridad";
             this.chkEquipoDeSeguridad.TabIndex = 47;
             this.chkEquipoDeSeguridad.Text = "Eq. Seg.";
-            this.chkEquipoDeSeguridad.Enabled = false;
             // 
             // chkAplicaCredito
             // 
@@ -620,7 +617,6 @@ namespace Presentation.Formularios
             this.chkMontosCeros.Name = "chkMontosCeros";
             this.chkMontosCeros.TabIndex = 49;
             this.chkMontosCeros.Text = "Montos en ceros";
-            this.chkMontosCeros.Enabled = false;
             // 
             // lblParametro
             // 

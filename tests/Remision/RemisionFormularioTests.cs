@@ -114,7 +114,7 @@ namespace Tests.Remisiones
             form.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, argumentos);
 
         /// <summary>
-        /// A new client's remisión of one product at 116: datos gets the client before it is chosen, antes works on the screen, Generar
+        /// A new client's remisión of one product at 116: datos gets the client before it is chosen, antes works on the filled screen, Generar
         /// stores the note and despues follows. Every question is answered yes; in the incident and saldo a favor screens that the
         /// remisión opens the first row is double-clicked. Returns the client.
         /// </summary>
@@ -159,11 +159,11 @@ namespace Tests.Remisiones
                 form.Show();
                 form.regresarCliente(new ClienteModelo().clientePorId(idCliente), new DomicilioModelo().domicilioPorId(idDomicilio), true);
                 form.buscarProducto(codigo, false, true);
-                antes?.Invoke(form);
                 ((ComboBox)campo(form, "cboTipoRemision")).SelectedValue = 1;
                 ((TextBox)campo(form, "txtAtiende")).Text = "PRUEBA";
                 ((ComboBox)campo(form, "cboCanal")).SelectedItem = CanalVenta.MOSTRADOR;
                 ((DateTimePicker)campo(form, "txtFechaEntrega")).Value = DateTime.Today.AddDays(DateTime.Today.DayOfWeek == DayOfWeek.Saturday ? 2 : 1).AddHours(12);
+                antes?.Invoke(form);
                 invocar(form, "btnGenerarRemision_Click", null, EventArgs.Empty);
                 despues?.Invoke(form);
             }
@@ -220,6 +220,30 @@ namespace Tests.Remisiones
             Assert.Equal(266.0, valor<double>("select total from remision where idcliente = @idCliente and consecutivo > 0", new { idCliente }));
             Assert.Equal(150.0, valor<double>(@"select pr.precio from productoremision pr join remision r using (idremision) join producto p on p.idproducto = pr.idproducto
                 where r.idcliente = @idCliente and p.codigointerno = '999999'", new { idCliente }));
+        }
+
+        [Fact]
+        public void ExpressSeMarcaEnUnaRemisionNuevaYCobraElTripleDelFleteAunSobreElParametro()
+        {
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+            var mostrados = new List<string>();
+            // The 116 of the note is above the colony's threshold (100); Express charges 3 x 150 at once, and unticked takes it off.
+            long idCliente = remisionGenerada(enColonia(TipoColonia.Residencial, 100, 150), form =>
+            {
+                Assert.All(new[] { "chkEnvioExpress", "chkTransferencia", "chkEquipoDeSeguridad", "chkMejoravit", "chkMontosCeros" },
+                    caja => Assert.True(((CheckBox)campo(form, caja)).Enabled, caja));
+                var express = (CheckBox)campo(form, "chkEnvioExpress");
+                foreach (bool marcado in new[] { true, false, true })
+                {
+                    express.Checked = marcado;
+                    mostrados.Add(((TextBox)campo(form, "txtEnvio")).Text + " " + ((TextBox)campo(form, "txtTotal")).Text);
+                }
+            }, null);
+
+            Assert.Equal(new[] { "450.00 566.00", "150.00 116.00", "450.00 566.00" }, mostrados);
+            Assert.True(valor<bool>("select envioexpress from remision where idcliente = @idCliente and consecutivo > 0", new { idCliente }));
+            Assert.Equal(450.0, valor<double>(@"select pr.precio from productoremision pr join remision r using (idremision) join producto p on p.idproducto = pr.idproducto
+                where r.idcliente = @idCliente and p.codigointerno = '99999999'", new { idCliente }));
         }
 
         [Fact]
