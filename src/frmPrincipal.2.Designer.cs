@@ -174,6 +174,8 @@ namespace Presentation.Formularios
             // flpSubMenuNominas
             // 
             this.flpSubMenuNominas.AutoSize = true;
+            this.flpSubMenuNominas.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuNominas.WrapContents = false;
             this.flpSubMenuNominas.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuNominas.Controls.Add(this.btnRegistroNomina);
             this.flpSubMenuNominas.Controls.Add(this.btnNominaPrestamo);
@@ -378,6 +380,8 @@ namespace Presentation.Formularios
             // flpSubMenuAdministracion
             // 
             this.flpSubMenuAdministracion.AutoSize = true;
+            this.flpSubMenuAdministracion.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuAdministracion.WrapContents = false;
             this.flpSubMenuAdministracion.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuAdministracion.Controls.Add(this.btnAdministracionPersonal);
             this.flpSubMenuAdministracion.Controls.Add(this.btnCamiones);
@@ -562,6 +566,8 @@ namespace Presentation.Formularios
             // flpSubMenuFacturas
             // 
             this.flpSubMenuFacturas.AutoSize = true;
+            this.flpSubMenuFacturas.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuFacturas.WrapContents = false;
             this.flpSubMenuFacturas.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuFacturas.Controls.Add(this.btnFacturasConfiguracion);
             this.flpSubMenuFacturas.Controls.Add(this.btnFacturas);
@@ -746,6 +752,8 @@ namespace Presentation.Formularios
             // flpSubMenuReportes
             // 
             this.flpSubMenuReportes.AutoSize = true;
+            this.flpSubMenuReportes.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuReportes.WrapContents = false;
             this.flpSubMenuReportes.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuReportes.Controls.Add(this.btnListadoProductos);
             this.flpSubMenuReportes.Controls.Add(this.btnReporteVentas);

@@ -499,6 +499,8 @@ namespace Presentation.Formularios
             // flpSubMenuUniformes
             //
             this.flpSubMenuUniformes.AutoSize = true;
+            this.flpSubMenuUniformes.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuUniformes.WrapContents = false;
             this.flpSubMenuUniformes.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuUniformes.Controls.Add(this.btnUniformes);
             this.flpSubMenuUniformes.Controls.Add(this.btnOrdenTraspasoUniforme);
@@ -603,6 +605,8 @@ namespace Presentation.Formularios
             // flpSubMenuInventario
             //
             this.flpSubMenuInventario.AutoSize = true;
+            this.flpSubMenuInventario.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuInventario.WrapContents = false;
             this.flpSubMenuInventario.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuInventario.Controls.Add(this.btnMovimientos);
             this.flpSubMenuInventario.Controls.Add(this.btnRecalculo);
@@ -927,6 +931,8 @@ namespace Presentation.Formularios
             // flpSubMenuFinanciero
             //
             this.flpSubMenuFinanciero.AutoSize = true;
+            this.flpSubMenuFinanciero.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuFinanciero.WrapContents = false;
             this.flpSubMenuFinanciero.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuFinanciero.Controls.Add(this.btnFinancieroCreditos);
             this.flpSubMenuFinanciero.Controls.Add(this.btnRetiros);

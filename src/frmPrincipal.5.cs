@@ -251,6 +251,8 @@ namespace Presentation.Formularios
             // flpSubMenuCatalogos
             // 
             this.flpSubMenuCatalogos.AutoSize = true;
+            this.flpSubMenuCatalogos.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuCatalogos.WrapContents = false;
             this.flpSubMenuCatalogos.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuCatalogos.Controls.Add(this.btnProductos);
             this.flpSubMenuCatalogos.Controls.Add(this.btnClientes);
@@ -593,6 +595,8 @@ namespace Presentation.Formularios
             // flpSubMenuVentas
             // 
             this.flpSubMenuVentas.AutoSize = true;
+            this.flpSubMenuVentas.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuVentas.WrapContents = false;
             this.flpSubMenuVentas.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuVentas.Controls.Add(this.btnPedidos);
             this.flpSubMenuVentas.Controls.Add(this.btnPresupuestos);
@@ -757,6 +761,8 @@ namespace Presentation.Formularios
             // flpSubMenuAyuda
             // 
             this.flpSubMenuAyuda.AutoSize = true;
+            this.flpSubMenuAyuda.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuAyuda.WrapContents = false;
             this.flpSubMenuAyuda.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuAyuda.Controls.Add(this.btnAcercaDe);
             this.flpSubMenuAyuda.Controls.Add(this.btnManualUsuario);
@@ -840,6 +846,8 @@ namespace Presentation.Formularios
             // flpSubMenuArchivo
             // 
             this.flpSubMenuArchivo.AutoSize = true;
+            this.flpSubMenuArchivo.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuArchivo.WrapContents = false;
             this.flpSubMenuArchivo.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuArchivo.Controls.Add(this.btnConfigurarEquipo);
             this.flpSubMenuArchivo.Controls.Add(this.btnImpresoras);

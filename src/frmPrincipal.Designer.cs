@@ -733,6 +733,8 @@ namespace Presentation.Formularios
             // flpSubMenuReportesBerel
             // 
             this.flpSubMenuReportesBerel.AutoSize = true;
+            this.flpSubMenuReportesBerel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuReportesBerel.WrapContents = false;
             this.flpSubMenuReportesBerel.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuReportesBerel.Controls.Add(this.button6);
             this.flpSubMenuReportesBerel.Dock = System.Windows.Forms.DockStyle.Top;
@@ -797,6 +799,8 @@ namespace Presentation.Formularios
             // flpSubMenuAndamio
             // 
             this.flpSubMenuAndamio.AutoSize = true;
+            this.flpSubMenuAndamio.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuAndamio.WrapContents = false;
             this.flpSubMenuAndamio.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuAndamio.Controls.Add(this.btnRentaAndamios);
             this.flpSubMenuAndamio.Dock = System.Windows.Forms.DockStyle.Top;
@@ -861,6 +865,8 @@ namespace Presentation.Formularios
             // flpSubMenuSello
             // 
             this.flpSubMenuSello.AutoSize = true;
+            this.flpSubMenuSello.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuSello.WrapContents = false;
             this.flpSubMenuSello.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuSello.Controls.Add(this.btnSelloEstructura);
             this.flpSubMenuSello.Controls.Add(this.button2);
@@ -945,6 +951,8 @@ namespace Presentation.Formularios
             // flpSubMenuTaller
             // 
             this.flpSubMenuTaller.AutoSize = true;
+            this.flpSubMenuTaller.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.flpSubMenuTaller.WrapContents = false;
             this.flpSubMenuTaller.BackColor = System.Drawing.Color.Gainsboro;
             this.flpSubMenuTaller.Controls.Add(this.btnTallerCamiones);
             this.flpSubMenuTaller.Controls.Add(this.btnTallerRefacciones);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -92,6 +93,24 @@ namespace Tests.Principal
                 Assert.False(campo<Button>(principal, "btnVentas").Enabled);
                 Assert.True(campo<Button>(principal, "btnArchivo").Enabled);
                 Assert.False(campo<Label>(principal, "lblPedidos").Visible);
+            }
+        }
+
+        [Fact]
+        public void CadaSubmenuDelMenuLateralCabeEnSuEncabezado()
+        {
+            using (var principal = new frmPrincipal())
+            {
+                List<FlowLayoutPanel> submenus = typeof(frmPrincipal).GetFields(privado).Where(f => f.Name.StartsWith("flpSubMenu"))
+                    .Select(f => (FlowLayoutPanel)f.GetValue(principal)).ToList();
+                Assert.Equal(15, submenus.Count);
+                // Each entry, placed in its heading's panel, lies within that panel: none is clipped off to the right.
+                foreach (FlowLayoutPanel submenu in submenus)
+                    foreach (Control opcion in submenu.Controls)
+                    {
+                        var enEncabezado = new Rectangle(submenu.Left + opcion.Left, submenu.Top + opcion.Top, opcion.Width, opcion.Height);
+                        Assert.True(submenu.Parent.ClientRectangle.Contains(enEncabezado), $"{submenu.Name}.{opcion.Name} {enEncabezado}");
+                    }
             }
         }
     }
