@@ -134,6 +134,7 @@ namespace Presentation.Formularios {
 
             chkEnvioExpress.Checked = false;
             chkTransferencia.Checked = false;
+            chkEquipoDeSeguridad.Checked = false;
             chkMejoravit.Checked = false;
             chkMontosCeros.Checked = false;
             chkEnvioCredito.Checked = false;

@@ -247,15 +247,19 @@ namespace Tests.Remisiones
         }
 
         [Fact]
-        public void NuevaDejaLosComentariosVaciosYLaSiguienteRemisionLlevaUnaSolaNotaDeEntrega()
+        public void NuevaDejaLosComentariosVaciosYLasOpcionesSinMarcarYLaSiguienteRemisionLlevaUnaSolaNotaDeEntrega()
         {
             UsuarioLoginCache.parametrosActivos = new List<string>();
             string trasNueva = null, siguiente = null;
-            long idCliente = remisionGenerada(null, null, form =>
+            CheckBox equipo = null;
+            long idCliente = remisionGenerada(null, form => (equipo = (CheckBox)campo(form, "chkEquipoDeSeguridad")).Checked = true, form =>
             {
                 var (cliente, domicilio) = ((Cliente)campo(form, "cliente"), (Domicilio)campo(form, "domicilio"));
                 invocar(form, "btnNueva_Click", null, EventArgs.Empty);
                 trasNueva = ((TextBox)campo(form, "txtComentarios")).Text;
+                // The stored remisión's Eq. Seg. doesn't pass on to the next one.
+                Assert.False(equipo.Checked);
+                Assert.True(equipo.Enabled);
                 // The next one chooses its type before its client, whose reset keeps the type.
                 ((ComboBox)campo(form, "cboTipoRemision")).SelectedValue = 1;
                 form.regresarCliente(cliente, domicilio, true);
