@@ -786,7 +786,7 @@ namespace Presentation.Formularios
                     txtEnvio.Text = remision.envioDomingo.ToString("N");
                 }
             }
-            else if ((double.Parse(txtTotal.Text) < double.Parse(txtParametro.Text) || esDomingoFestivo || chkEnvioCredito.Checked || vieneDeCheckExpress) && domicilio != null)
+            else if ((double.Parse(txtTotal.Text) < double.Parse(txtParametro.Text) || esDomingoFestivo || chkEnvioCredito.Checked || vieneDeCheckExpress || chkEnvioExpress.Checked) && domicilio != null)
             {
                 if (esDomingoFestivo)
                 {

@@ -114,11 +114,11 @@ namespace Tests.Remisiones
             form.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, argumentos);
 
         /// <summary>
-        /// A new client's remisión of one product at 116: datos gets the client before it is chosen, antes works on the filled screen, Generar
-        /// stores the note and despues follows. Every question is answered yes; in the incident and saldo a favor screens that the
+        /// A new client's remisión of one product at 116: datos gets the client before it is chosen, sinLineas works on the screen with
+        /// the client and no line yet, antes on the filled screen, Generar stores the note and despues follows. Every question is answered yes; in the incident and saldo a favor screens that the
         /// remisión opens the first row is double-clicked. Returns the client.
         /// </summary>
-        private static long remisionGenerada(Action<long> datos, Action<frmRemision> antes, Action<frmRemision> despues)
+        private static long remisionGenerada(Action<long> datos, Action<frmRemision> antes, Action<frmRemision> despues, Action<frmRemision> sinLineas = null)
         {
             string codigo = "RI" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             long idPersona = valor<long>("insert into persona (nombre, idtipopersona) values (@codigo, 1) returning idpersona", new { codigo });
@@ -158,6 +158,7 @@ namespace Tests.Remisiones
             {
                 form.Show();
                 form.regresarCliente(new ClienteModelo().clientePorId(idCliente), new DomicilioModelo().domicilioPorId(idDomicilio), true);
+                sinLineas?.Invoke(form);
                 form.buscarProducto(codigo, false, true);
                 ((ComboBox)campo(form, "cboTipoRemision")).SelectedValue = 1;
                 ((TextBox)campo(form, "txtAtiende")).Text = "PRUEBA";
@@ -227,7 +228,8 @@ namespace Tests.Remisiones
         {
             UsuarioLoginCache.parametrosActivos = new List<string>();
             var mostrados = new List<string>();
-            // The 116 of the note is above the colony's threshold (100); Express charges 3 x 150 at once, and unticked takes it off.
+            // The 116 of the note is above the colony's threshold (100); Express, ticked before the line, keeps 3 x 150 in the total
+            // through the line, the type and the date; unticked takes it off, ticked again puts it back at once.
             long idCliente = remisionGenerada(enColonia(TipoColonia.Residencial, 100, 150), form =>
             {
                 Assert.All(new[] { "chkEnvioExpress", "chkTransferencia", "chkEquipoDeSeguridad", "chkMejoravit", "chkMontosCeros" },
@@ -238,7 +240,7 @@ namespace Tests.Remisiones
                     express.Checked = marcado;
                     mostrados.Add(((TextBox)campo(form, "txtEnvio")).Text + " " + ((TextBox)campo(form, "txtTotal")).Text);
                 }
-            }, null);
+            }, null, form => ((CheckBox)campo(form, "chkEnvioExpress")).Checked = true);
 
             Assert.Equal(new[] { "450.00 566.00", "150.00 116.00", "450.00 566.00" }, mostrados);
             Assert.True(valor<bool>("select envioexpress from remision where idcliente = @idCliente and consecutivo > 0", new { idCliente }));
