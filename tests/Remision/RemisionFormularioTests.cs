@@ -115,8 +115,8 @@ namespace Tests.Remisiones
 
         /// <summary>
         /// A new client's remisión of one product at 116: datos gets the client before it is chosen, sinLineas works on the screen with
-        /// the client and no line yet, antes on the filled screen, Generar stores the note and despues follows. Every question is answered yes; in the incident and saldo a favor screens that the
-        /// remisión opens the first row is double-clicked. Returns the client.
+        /// the client and no line yet, antes on the filled screen, Generar stores the note and despues follows. Every question is
+        /// answered yes; in the incident and saldo a favor screens that the remisión opens the first row is double-clicked. Returns the client.
         /// </summary>
         private static long remisionGenerada(Action<long> datos, Action<frmRemision> antes, Action<frmRemision> despues, Action<frmRemision> sinLineas = null)
         {
