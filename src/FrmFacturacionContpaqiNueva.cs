@@ -660,8 +660,13 @@ namespace Presentation.Formularios
             }
             else
             {
-                // Here remision is a field that this overload never assigns, so this path depends
-                // on it having been set earlier.
+                // Here remision is a field that this overload never assigns; without a stored
+                // document there is nothing to show.
+                if (remision == null)
+                {
+                    Mensajes.alert("No se encontró información del documento.\nFavor de validar.", encabezadoEmpresa);
+                    return false;
+                }
                 cargarComboDatosFiscales(null, false, remision.cliente.idCliente);
             }
 
