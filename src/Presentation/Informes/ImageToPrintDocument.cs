@@ -43,12 +43,12 @@ namespace Presentation.Informes
 
         private void PrintFullWidthRequisicion(Requisicion requisicion, string estatus, string printerName = null)
         {
-            // The image path returned here is a temporary file that is printed and then left on
-            // disk.
+            // The image path returned here is a temporary file that is printed and then deleted.
             string imagePath = ImprimirRequisicion(requisicion, estatus, true);
 
             // 3. Configurar impresión SIN márgenes
             PrintFullWidthImage(imagePath, printerName);
+            File.Delete(imagePath);
         }
 
         private void PrintFullWidthTicket(Ticket ticket, string estatus, string printerName = null)
@@ -57,6 +57,7 @@ namespace Presentation.Informes
 
             // 3. Configurar impresión SIN márgenes
             PrintFullWidthImage(imagePath, printerName);
+            File.Delete(imagePath);
         }
 
         /// <summary>
@@ -187,9 +188,8 @@ namespace Presentation.Informes
                     yInicial += espacioVertical;
 
                 }
-                // GetTempFileName creates an empty file; appending ".bmp" writes to a second path,
-                // so the first file stays behind as well.
-                string tempPath = Path.GetTempFileName() + ".bmp";
+                // A unique name in the temp folder; the caller deletes the file after printing.
+                string tempPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".bmp");
                 bmp.Save(tempPath, ImageFormat.Bmp);
                 bmp.Dispose();
                 fuenteTotales.Dispose();
@@ -357,7 +357,7 @@ namespace Presentation.Informes
                     yInicial += espacioVertical;
 
                 }
-                string tempPath = Path.GetTempFileName() + ".bmp";
+                string tempPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".bmp");
                 bmp.Save(tempPath, ImageFormat.Bmp);
                 bmp.Dispose();
                 fuenteTotales.Dispose();
