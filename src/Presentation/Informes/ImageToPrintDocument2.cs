@@ -60,18 +60,18 @@ namespace Presentation.Informes
 
         public void ImprimirRequisiciones(ConfiguracionImpresoras configuracionImpresoras, Requisicion requisicion, string textoEstatus,bool reimpresion)
         {
-            PrintFullWidthRequisicion(requisicion,  textoEstatus,configuracionImpresoras.nombreImpresora);
+            PrintFullWidthRequisicion(requisicion,  textoEstatus, reimpresion, configuracionImpresoras.nombreImpresora);
         }
 
        
 
 
-        private void PrintFullWidthRequisicion(Requisicion requisicion, string estatus, string printerName = null)
+        private void PrintFullWidthRequisicion(Requisicion requisicion, string estatus, bool reimpresion, string printerName = null)
         {
-            // This call always passes true as reimpresion, so the requisition line always carries
-            // the print-number suffix. The ImprimirRequisiciones flag is not forwarded.
-            string rutaImagen = ImprimirRequisicion(requisicion, estatus, true);
-            PrintFullWidthImage(rutaImagen, printerName);
+            // The temp image is deleted even when printing throws, as in ImprimirTickets.
+            string rutaImagen = ImprimirRequisicion(requisicion, estatus, reimpresion);
+            try { PrintFullWidthImage(rutaImagen, printerName); }
+            finally { try { if (File.Exists(rutaImagen)) File.Delete(rutaImagen); } catch { } }
         }
 
         private string ImprimirRequisicion(Requisicion requisicion, string textoEstatus, bool reimpresion)
@@ -229,7 +229,7 @@ namespace Presentation.Informes
             }
 
             //Devolver un path temporal
-            string tempPath = Path.GetTempFileName()+".png";
+            string tempPath = Path.Combine(Path.GetTempPath(), $"{Guid.NewGuid()}.png");
             bmp.Save(tempPath, ImageFormat.Png);
             bmp.Dispose();
             font_Encabezado.Dispose();
