@@ -24,7 +24,7 @@ namespace Presentation.Informes
             }
 
             // Configurar papel continuo
-            pd.DefaultPageSettings.PaperSize = GetContinuousPaperSize();
+            pd.DefaultPageSettings.PaperSize = GetContinuousPaperSize(pd.PrinterSettings);
 
             // Preparar texto línea por línea
             string[] allLines = ticketCompleto.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
@@ -73,10 +73,9 @@ namespace Presentation.Informes
         /// Returns the first installed paper whose name suggests a roll or custom size, or whose
         /// height exceeds 5000; otherwise makes a 283 by 20000 size in hundredths of an inch.
         /// </summary>
-        private PaperSize GetContinuousPaperSize()
+        private PaperSize GetContinuousPaperSize(PrinterSettings settings)
         {
             // Buscar tamaño personalizado que tenga mucha altura
-            PrinterSettings settings = new PrinterSettings();
             foreach (PaperSize ps in settings.PaperSizes)
             {
                 string nombre = ps.PaperName.ToUpper();
