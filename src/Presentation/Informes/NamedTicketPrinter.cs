@@ -1,3 +1,4 @@
+using Common.Utils;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -190,24 +191,14 @@ namespace Presentation.Informes
         
         private void PrintRawFile(string filePath, string printerName)
         {
-            // Imprimir el contenido como texto mediante PrintDocument
+            // Enviar el contenido en crudo a la cola de impresión
             try
             {
-                // The bytes are rendered as text through GDI, so the printer driver does not
-                // receive the ESC/POS control bytes as commands.
+                // The bytes go to the print queue as they are, so the printer receives the
+                // ESC/POS control bytes as commands.
                 byte[] fileBytes = File.ReadAllBytes(filePath);
                 
-                PrintDocument pd = new PrintDocument();
-                pd.PrinterSettings.PrinterName = printerName;
-                
-                pd.PrintPage += (sender, e) =>
-                {
-                    // Convertir bytes a string para impresión
-                    string content = Encoding.ASCII.GetString(fileBytes);
-                    e.Graphics.DrawString(content, new Font("Courier New", 8), Brushes.Black, 10, 10);
-                };
-                
-                pd.Print();
+                RawPrinterHelper.SendStringToPrinter(printerName, Encoding.ASCII.GetString(fileBytes));
             }
             catch (Exception ex)
             {
