@@ -31,10 +31,9 @@ namespace Presentation.Informes
             
             foreach (var linea in listado)
             {
-                // linea is a string, so ",3" and ",8" only right-align it within at least 3 and 8
-                // characters. The ":C" format is ignored because string does not implement
-                // IFormattable.
-                ticketContent.AppendLine($"Linea {numero++} {linea,3} {linea,8:C}");
+                // linea is a string, so ",3" only right-aligns it within at least 3 characters. The
+                // amount is the same 10 added to the total, shown as currency in 8 characters.
+                ticketContent.AppendLine($"Linea {numero++} {linea,3} {10m,8:C}");
                 total += 10;
             }
             
@@ -45,8 +44,8 @@ namespace Presentation.Informes
             ticketContent.AppendLine();
             ticketContent.AppendLine("     ¡Gracias por su compra!     ");
 
-            // The text already starts with the header block, and PrintText draws GetHeaderLines
-            // again above it on the first page.
+            // The text already starts with the header block; PrintText draws GetHeaderLines in its
+            // place on the first page.
             PrintText(ticketContent.ToString(), printerName);
         }
 
@@ -83,6 +82,7 @@ namespace Presentation.Informes
                             Brushes.Black, e.MarginBounds.Left, y);
                         y += lineHeight;
                     }
+                    remainingText = string.Join("\n", remainingText.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None).Skip(headerLines.Length));
                 }
                 else
                 {
