@@ -211,7 +211,7 @@ namespace Presentation.MensajesToast
             // Añadir evento de clic al título
             lblTitle.Click += (s, e) => {
                 // Ejecutar la acción de click si existe
-                messageClickAction?.Invoke(Name, message, type);
+                messageClickAction?.Invoke(Name, CurrentMessage, CurrentType);
                 // Closing starts only after the action returns, so an action that throws leaves
                 // the toast open.
                 CloseToast(); // Cerrar después de ejecutar la acción
@@ -232,7 +232,7 @@ namespace Presentation.MensajesToast
             // También añadir evento de clic al mensaje
             lblMessage.Click += (s, e) => {
                 // Ejecutar la acción de click si existe
-                messageClickAction?.Invoke(Name, message, type);
+                messageClickAction?.Invoke(Name, CurrentMessage, CurrentType);
                 CloseToast(); // Cerrar después de ejecutar la acción
             };
 
