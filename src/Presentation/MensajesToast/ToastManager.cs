@@ -24,8 +24,8 @@ namespace Presentation.MensajesToast
         private static Queue<ToastRequest> pendingToasts = new Queue<ToastRequest>();
 
         /// <summary>
-        /// These are shared by every toast and are changed for good by the first mini request, so
-        /// later normal toasts are stacked with the mini size and spacing.
+        /// These are shared by every toast and are set by each request to the mini or normal
+        /// size and spacing.
         /// </summary>
         private static int TOAST_SPACING = 10;
         private static int TOAST_WIDTH = 350;
@@ -65,6 +65,8 @@ namespace Presentation.MensajesToast
         {
             // The first explicit form, then the registered default, then whichever form is active.
             Form destination = targetForm ?? defaultTargetForm ?? Form.ActiveForm;
+            if (destination == null)
+                return;
 
             if (string.IsNullOrEmpty(toastName))
             {
@@ -92,6 +94,12 @@ namespace Presentation.MensajesToast
                 TOAST_SPACING = 2;
                 TOAST_WIDTH = 250;
                 TOAST_HEIGHT = 60;
+            }
+            else
+            {
+                TOAST_SPACING = 10;
+                TOAST_WIDTH = 350;
+                TOAST_HEIGHT = 100;
             }
 
             ProcessToastRequest(request);
