@@ -157,8 +157,8 @@ namespace Presentation.Formularios
             // product code.
             txtCodigoProducto.Tag = "0";
 
-            // Only codes longer than 3 characters are rejected, so empty or shorter codes pass.
-            if (txtCodigo.Text.Trim().Length > 3)
+            // A new uniform's code must be exactly 3 characters long.
+            if (uniforme == null && txtCodigo.Text.Trim().Length != 3)
                 validaciones.Append("==>El código debe tener 3 dígitos\n");
 
             if (txtDescripcion.Text.Trim().Length == 0)
