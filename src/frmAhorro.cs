@@ -207,6 +207,10 @@ namespace Presentation.Formularios
                 // The saved-so-far amount is editable for a freshly chosen employee. Loading an
                 // existing plan locks it unless its status is AHORRO.
                 txtMontoAhorrado.ReadOnly = false;
+                ahorro = null;
+                btnAprovarPrestamo.Enabled = false;
+                btnCancelarPrestamo.Enabled = false;
+                btnDetalles.Enabled = false;
                 txtCodigoInterno.Text = empleado.codigo;
                 txtEmpleado.Text = empleado.persona.nombre + " " + empleado.persona.apellidoPaterno + " " + empleado.persona.apellidoMaterno;
                 txtCodigoInterno.Focus();
@@ -285,6 +289,9 @@ namespace Presentation.Formularios
                     // Approve is offered only for AHORRO plans. Cancel is offered for anything not
                     // already CANCELADO or FINALIZADO. Movements are shown only once the plan has
                     // left AHORRO.
+                    btnAprovarPrestamo.Enabled = false;
+                    btnCancelarPrestamo.Enabled = false;
+                    btnDetalles.Enabled = false;
                     if (ahorro.estatus == EstatusAhorro.AHORRO) { btnAprovarPrestamo.Enabled = true; txtMontoAhorrado.ReadOnly= false;}
                     if (ahorro.estatus != EstatusAhorro.CANCELADO && ahorro.estatus != EstatusAhorro.FINALIZADO) { btnCancelarPrestamo.Enabled = true; }
                     if (ahorro.estatus != EstatusAhorro.AHORRO) { btnDetalles.Enabled = true; }
