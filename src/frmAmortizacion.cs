@@ -645,6 +645,10 @@ namespace Presentation.Formularios
             int periodo = 1;
             int periodosTranscurridosConsumo = 0;
             double montoDescontar = chkAplicarTodos.Checked ? montoNuevo : montoDescontarPar;
+            if (montoDescontar <= 0)
+            {
+                return movimientosConsumoCalc;
+            }
             double montoConsumo = montoConsumoPar;
             double modMovimiento = 0;
             // The new schedule starts the day after the edited row's final date. Each period
