@@ -386,7 +386,7 @@ namespace Presentation.Formularios
             foreach (DataGridViewRow row in dgvCalendario.Rows)
             {
                 calendarioConteo = new Common.Entities.CalendarioConteo();
-                calendarioConteo.clave = row.HeaderCell.Tag.ToString();
+                calendarioConteo.clave = Convert.ToString(row.HeaderCell.Tag);
                 calendarioConteo.sucursal = Common.Cache.UsuarioLoginCache.sucursalActual;
                 calendarioConteo = calendarioConteoModelo.listadoCalendario(calendarioConteo);
                 if (calendarioConteo != null)
