@@ -219,7 +219,12 @@ namespace Presentation.Formularios
 
             // If the reply body does not deserialize to an object, nothing is shown to the user
             // and nothing is stored.
-            ResponseCancelar resp = JsonConvert.DeserializeObject<ResponseCancelar>(response.Content);
+            ResponseCancelar resp = null;
+            try
+            {
+                resp = JsonConvert.DeserializeObject<ResponseCancelar>(response.Content ?? "");
+            }
+            catch (JsonException) { }
 
             if (resp != null)
             {
