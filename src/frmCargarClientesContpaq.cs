@@ -285,6 +285,7 @@ namespace Presentation.Formularios
                             {
                                 fila.Cells["colMensaje"].Value = "Guardado en Contpaq OK";
                                 fila.DefaultCellStyle.BackColor = System.Drawing.Color.SeaGreen;
+                                correctos++;
                             }
                             else
                             {
@@ -306,7 +307,6 @@ namespace Presentation.Formularios
                         fila.DefaultCellStyle.BackColor = System.Drawing.Color.IndianRed;
                         errores++;
                     }
-                    correctos++;
                 }
 
                 tiempoTranscurrido = calculaMinutos();
@@ -430,7 +430,10 @@ namespace Presentation.Formularios
                 dgvProductos.DataSource = null;
                 if (libroDeTrabajo != null)
                 {
+                    var aplicacionExcel = libroDeTrabajo.Application;
                     libroDeTrabajo.Close(false, Type.Missing, Type.Missing);
+                    aplicacionExcel.Quit();
+                    libroDeTrabajo = null;
                 }
             }
             catch

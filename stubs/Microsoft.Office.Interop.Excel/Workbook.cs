@@ -22,6 +22,8 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
+        /// <summary>The application that opened the workbook.</summary>
+        public Application Application { get; internal set; }
         public IEnumerable<Worksheet> Sheets => sheets;
 
         /// <summary>The file was read whole when opened: there is nothing left to save or release.</summary>
