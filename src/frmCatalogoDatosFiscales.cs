@@ -31,7 +31,8 @@ namespace Presentation.Formularios
         {
             InitializeComponent();
             // This constructor loads the data straight away and Load loads it again. Load also
-            // resets the button from the permiteRegreso field, which this parameter does not set.
+            // sets the button from the permiteRegreso field, which this parameter sets.
+            this.permiteRegreso = permiteRegreso;
             cargarDatosFiscales();
             btnRegresar.Visible = permiteRegreso;
         }
@@ -208,7 +209,7 @@ namespace Presentation.Formularios
         {
             // A double click on the code column does nothing; any other column opens the selected
             // record for editing.
-            if (dgvDatosFiscales.CurrentCell.ColumnIndex == 0)
+            if (dgvDatosFiscales.CurrentCell == null || dgvDatosFiscales.CurrentCell.ColumnIndex == 0)
             {
 
             }
@@ -342,6 +343,11 @@ namespace Presentation.Formularios
 
         private void btnDesligarCliente_Click(object sender, EventArgs e)
         {
+            if (dgvDatosFiscales.CurrentRow == null)
+            {
+                return;
+            }
+
             if (MessageBox.Show($"¿Confirma que desea desasignar el cliente {dgvDatosFiscales.CurrentRow.Cells["colCliente"].Value} de la razón social {dgvDatosFiscales.CurrentRow.Cells["colNombreRazonSocial"].Value.ToString()}?.",
                             Text, MessageBoxButtons.YesNo, MessageBoxIcon.Warning)
                             == DialogResult.No)
