@@ -217,8 +217,8 @@ namespace Presentation.Formularios
 
 
         /// <summary>
-        /// The argument is the value from client column 6 (idPersona). The grid is rebound only
-        /// when at least one address exists, and the address button follows that count.
+        /// The argument is the value from client column 6 (idPersona). The grid is rebound when at
+        /// least one address exists and cleared otherwise, and the address button follows that count.
         /// </summary>
         private void cargarDomicilios(long idDomicilio)
         {
@@ -232,6 +232,7 @@ namespace Presentation.Formularios
             }
             else
             {
+                dgvDomicilios.DataSource = null;
                 this.btnDireccion.Enabled = false;
             }
             if (vieneDeReportes)
@@ -473,7 +474,7 @@ namespace Presentation.Formularios
                 if (cliente != null)
                 {
                     DomicilioModelo domModelo = new DomicilioModelo();
-                    Domicilio dom = domModelo.domicilioPorId(long.Parse(dgvDomicilios.CurrentRow.Cells[0].Value.ToString()));
+                    Domicilio dom = dgvDomicilios.CurrentRow != null ? domModelo.domicilioPorId(long.Parse(dgvDomicilios.CurrentRow.Cells[0].Value.ToString())) : null;
 
                     // The opener is notified before any alert is shown. The third argument is
                     // false while a quotation is being edited.
