@@ -467,9 +467,10 @@ namespace Presentation.Formularios
                 {
                     byte[] imageData = webClient.DownloadData(string.Format(urlImagen, nombre));
                     using (var memoryStream = new System.IO.MemoryStream(imageData))
+                    using (var imagenTmp = Image.FromStream(memoryStream))
                     {
-                        // The image is created from a stream that is disposed on return.
-                        return Image.FromStream(memoryStream);
+                        // A copy is returned so the image does not depend on the stream disposed on return.
+                        return new Bitmap(imagenTmp);
                     }
                 }
                 catch (Exception)
