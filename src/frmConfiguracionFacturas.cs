@@ -153,7 +153,7 @@ namespace Presentation.Formularios
             }
 
             // A regime value of "00" counts as no selection.
-            if (cboRegimenFiscalEmisor.SelectedValue.ToString().Equals("00"))
+            if (cboRegimenFiscalEmisor.SelectedValue == null || cboRegimenFiscalEmisor.SelectedValue.ToString().Equals("00"))
             {
                 errores.Append("Un Régimen Fiscal.\n");
             }
