@@ -181,11 +181,10 @@ namespace Presentation.Formularios
                 if (resultado)
                 {
                     UsuarioLoginCache.impresoras = configuracionImpresorasModelo.impresorasEquipo(MachineName);
-                    // The audit text is built from the combo boxes, not the deleted row, so it
-                    // records whatever the editors show when Delete is clicked, before
-                    // deshabilitarControles clears them.
+                    // The audit text is built from the deleted row's cells, read by the same
+                    // positions as the double-click handler, before the grid is reloaded.
                     new AuditoriaModelo().guardar(null, $"Eliminación impresoras maquina:{txtNombreEquipo.Text}" +
-                         $", elemento:{cboElementos.Text}, copias:{cboNumeroCopias.Text}, impresora:{cboImpresoras.Text}, térmica:{chkEsTermica.Checked}.", "");
+                         $", elemento:{dgvImpresoras.CurrentRow.Cells[1].Value}, copias:{dgvImpresoras.CurrentRow.Cells[4].Value}, impresora:{dgvImpresoras.CurrentRow.Cells[2].Value}, térmica:{dgvImpresoras.CurrentRow.Cells[3].Value.ToString().Equals("SI")}.", "");
                     cargarImpresorasConfiguradas();
                     deshabilitarControles();
                 }
