@@ -113,15 +113,17 @@ namespace Presentation.Formularios
             }
             else
             {
-                if (empleado.sucursal != null && !empleado.sucursal.idSucursal.Equals(UsuarioLoginCache.sucursalActual.idSucursal))
+                if (empleado.sucursal == null || !empleado.sucursal.idSucursal.Equals(UsuarioLoginCache.sucursalActual.idSucursal))
                 {
                     Mensajes.mostrarOcultarMensaje(true, lblEstatus, "La sucursal del empleado no corresponde a la sucursal actual.", System.Drawing.Color.DarkRed);
+                    empleado = null;
                     return;
                 }
 
                 if (!empleado.estatus.Equals(EstatusEmpleado.AC))
                 {
                     Mensajes.mostrarOcultarMensaje(true, lblEstatus, string.Format("El estatus del empleado es {0}", empleado.estatus), System.Drawing.Color.DarkRed);
+                    empleado = null;
                 }
                 else
                 {
@@ -593,6 +595,10 @@ namespace Presentation.Formularios
             {
                 empleado = consumo.empleado;
                 buscarEmpleado(consumo.empleado.idEmpleado, false);
+                if (empleado == null)
+                {
+                    empleado = empleadoModelo.empleadoPorId(consumo.empleado.idEmpleado);
+                }
             }
 
             cboConcepto.SelectedValue = consumo.codigoConcepto;
@@ -610,13 +616,13 @@ namespace Presentation.Formularios
             // must run after the values are filled.
             cambiarEstatus(consumo.estatus);
 
+            chkNominaActual.Enabled = false;
+            chkNominaActual.Checked = false;
+
             // The stored dates are set last because earlier changes to the concept, period and
             // consumption date recompute them.
             dtFechaInicio.Value = consumo.fechaInicio;
             dtFechaFin.Value = consumo.fechaFin;
-
-            chkNominaActual.Enabled = false;
-            chkNominaActual.Checked = false;
 
             if (consumo.productos != null && consumo.productos.Count() > 0)
             {
@@ -1099,6 +1105,12 @@ namespace Presentation.Formularios
                 wfrmRemision.vieneTransformado = true;
                 wfrmRemision.catalogoTipoRemision = new CatalogoTipoRemision() { idTipo = 2 };
 
+                if (empleado == null)
+                {
+                    Mensajes.alert("Favor de seleccionar un empleado.", this.Text);
+                    return;
+                }
+
                 // An employee with no linked client gets one created on the spot before the
                 // remision is opened.
                 if (empleado.empleadoCliente == null)
@@ -1281,7 +1293,7 @@ namespace Presentation.Formularios
                     return;
                 }
 
-                if (!remisionPorId.cliente.idCliente.Equals(empleado.empleadoCliente.idCliente))
+                if (empleado.empleadoCliente == null || !remisionPorId.cliente.idCliente.Equals(empleado.empleadoCliente.idCliente))
                 {
                     Mensajes.alert("El cliente de la remisión no corresponde al empleado.", this.Text);
                     return;
