@@ -46,8 +46,8 @@ namespace Presentation.Formularios
                     // them and Aceptar never registers them again.
                     agregarCorreo(correoDatosFiscales.correo, correoDatosFiscales.existente ? 1 : 0);
                 }
-                // Aceptar starts disabled in the designer and is enabled only here and in the
-                // branch overload.
+                // Aceptar starts disabled in the designer and is enabled here, in the branch
+                // overload and whenever agregarCorreo adds a row.
                 if (dgvCorreos.Rows.Count > 0) btnAceptar.Enabled = true;
             }
             else
@@ -115,6 +115,7 @@ namespace Presentation.Formularios
                         existente,
                         descripcion
                         );
+                    btnAceptar.Enabled = true;
                     txtNuevoCorreo.Text = "";
                     txtNuevoCorreo.Focus();
                 }
