@@ -403,7 +403,7 @@ namespace Presentation.Formularios
             bool result = true;
 
             int consecutivo = 0;
-            // A non-numeric folio does not add a message here; only a numeric zero is rejected.
+            // A non-numeric folio or a numeric zero is rejected.
             bool isNumeric = int.TryParse(txtConsecutivoElemento.Text.Trim(), out consecutivo);
 
             StringBuilder cadena = new StringBuilder("");
@@ -415,7 +415,7 @@ namespace Presentation.Formularios
                 cadena.Append("==>Especificar una Sucursal Origen\n");
             }
 
-            if (isNumeric && consecutivo == 0)
+            if (!isNumeric || consecutivo == 0)
             {
                 cadena.Append("==>Un Folio mayor a cero\n");
             }
@@ -637,6 +637,14 @@ namespace Presentation.Formularios
                     txtMontoDisponible.Text = (credito.creditoActual < 0 ? credito.creditoMaximo - Math.Abs(credito.creditoActual) : credito.creditoMaximo + credito.creditoActual).ToString("N2");
                 }
                
+                else
+                {
+                    txtSaldoActual.Text = "0.00";
+                    txtSaldoActual.Tag = "0";
+                    dgvMovimientos.DataSource = null;
+                    txtCreditoMaximo.Text = "0.00";
+                    txtMontoDisponible.Text = "0.00";
+                }
                 // The Tag is set before the origin changes, so the SelectedIndexChanged handler
                 // sees a chosen customer and does not disable the folio box.
                 txtCliente.Tag = cliente.idCliente.ToString();
