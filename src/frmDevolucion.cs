@@ -541,6 +541,7 @@ namespace Presentation.Formularios
             }
             else
             {
+                this.cboSucursal.Enabled = false;
                 this.remision = envio.remision;
                 this.remision.productosRemision = envio.productosEnvio;
                 this.cargarInformacion(this.remision, ElementoDevolucion.FRENTE);
@@ -550,6 +551,10 @@ namespace Presentation.Formularios
         //Búsqueda para consulta de una remisión
         private void buscarRemision()
         {
+            if (this.txtConsecutivoElemento.Text.Trim().Length == 0)
+            {
+                return;
+            }
             this.limpiar(false);
 
             this.remisionModelo = new RemisionModelo();
@@ -747,7 +752,7 @@ namespace Presentation.Formularios
             this.btnImprimir.Enabled = false;
             this.txtAtendio.Enabled = false;
             this.txtMotivo.Enabled = false;
-            this.cboSucursal.Enabled = false;
+            this.cboSucursal.Enabled = ElementoDevolucion.FRENTE.Equals(this.cboElemento.SelectedValue);
             this.txtReferencia.Text = "";
             this.lblTotalElemento.Visible = false;
             this.txtTotalElemento.Visible = false;
@@ -759,6 +764,10 @@ namespace Presentation.Formularios
         /// </summary>
         private void buscarTicket()
         {
+            if (this.txtConsecutivoElemento.Text.Trim().Length == 0)
+            {
+                return;
+            }
             limpiar(false);
             ticket = new Common.Entities.Ticket();
             ticket.identificador = int.Parse(this.txtFechaElemento.Value.ToString("yyMMdd"));
@@ -853,10 +862,9 @@ namespace Presentation.Formularios
         {
             if (e.KeyData == Keys.Return)
             {
-                // Pressing Enter in the attendant field saves directly. This skips the
-                // confirmation, the required-field checks and the payment check that the Guardar
-                // button runs.
-                this.guardar();
+                // Pressing Enter in the attendant field runs the same steps as the Guardar
+                // button, and only while that button is enabled.
+                this.btnGuardar.PerformClick();
             }
         }
 
