@@ -204,15 +204,16 @@ namespace Presentation.Formularios
             envio.estatus = FlujoPedido.EnviadaParaCobroInicial;
             envio.numeroImpresion = 0;
             envio.accion = AccionesEnvio.Importar;
-            // After the first send, this switches the shared envioModelo to the remote connection
-            // for good. Later refreshes and double-click lookups then also use the remote
-            // connection.
+            // This switches the shared envioModelo to the remote connection for the send only.
+            // It goes back to local afterwards, so later refreshes and double-click lookups use
+            // the local connection.
             envioModelo.tipoConexion = TipoConexion.Remota;
             // This copies the customer's person, colony, address and customer records into the
             // local store when they are missing. The person runs before the customer and the
             // colony before the address, so each record the next one refers to is already present.
             validarDatosNecesarios();
             regreso = envioModelo.enviarParaCobro(envio);
+            envioModelo.tipoConexion = TipoConexion.Local;
 
             if (regreso > 0)
             {
