@@ -262,6 +262,12 @@ namespace Presentation.Formularios
                 return;
             }
 
+            if (string.IsNullOrEmpty(cboAnio.Text))
+            {
+                Mensajes.alert("Favor de seleccionar un año.", this.Text);
+                return;
+            }
+
             generarEstructura(sucursal.abreviatura, cboAnio.Text);
         }
 
