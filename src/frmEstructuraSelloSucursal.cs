@@ -292,16 +292,14 @@ namespace Presentation.Formularios
                 {
                     rutas.Add(actual.nombreArchivoCarpeta);
 
-                    // recalcular only changes inside the branch below. An element whose padre is
-                    // blank on entry keeps recalcular true and never enters that branch, so the
-                    // loop does not end for a top-level codigo. Callers only reach this with a
-                    // non-blank padre.
-                    while (recalcular)
+                    // The loop only runs while the current element has a non-blank padre, so an
+                    // element whose padre is blank or null on entry adds no ancestors.
+                    while (recalcular && !string.IsNullOrWhiteSpace(actual.padre))
                     {
                         // The walk climbs one parent per pass until it reaches an element whose
                         // padre is blank. Each step looks the parent up by codigo in the full list
                         // loaded above. If padre is non-blank but matches no codigo, actual
-                        // becomes null and the next line throws.
+                        // becomes null and the walk stops.
                         if (actual.padre.Trim().Length > 0)
                         {
                             actual = informacion.Where(x => x.codigo == actual.padre).FirstOrDefault();
@@ -312,7 +310,7 @@ namespace Presentation.Formularios
                             }
 
                             //Validamos hasta llegar al elemento que no tiene padre.
-                            recalcular = actual.padre.Trim().Length > 0;
+                            recalcular = actual != null && !string.IsNullOrWhiteSpace(actual.padre);
                         }
                     }
                 }
@@ -677,36 +675,43 @@ namespace Presentation.Formularios
 
                 if (folderReferenceCode != null)
                 {
-                    using (var session = new Session())
+                    try
                     {
-                        // Conectar al servidor SFTP
-                        session.Open(opcionesSesion());
-
-                        //Agregamos la carpeta nueva:
-                        var codigo = Utils.GenerarNumeroUnico18Digitos();
-                        codigo = Utils.ajustarId(codigo);
-
-                        //Crear la carpeta nueva en el servidor:
-                        crearEstructura(session, Utils.RUTA_ARCHIVOS + txtRuta.Text.TrimEnd('/') + "/" + codigo + "/");
-
-                        EstructuraSucursal carpeta = new EstructuraSucursal()
+                        using (var session = new Session())
                         {
-                            codigo = codigo,
-                            nombreArchivoCarpeta = res,
-                            nivel = folderReferenceCode.nivel + 1,
-                            padre = folderReferenceCode.codigo,
-                            rutaFisica = txtRuta.Text.TrimEnd('/') + "/" + codigo + "/",
-                            usuarioCreacion = UsuarioLoginCache.username,
-                            fechaCreacion = DateTime.Now,
-                            usuarioModificacion = UsuarioLoginCache.username,
-                            fechaModificacion = DateTime.Now,
-                            tipoArchivo = TipoArchivo.Carpeta,
-                            permiteAgregar = true,
-                            codigoPrincipal = codigoPrincipal,
-                            permiteModificar = true,
-                        };
+                            // Conectar al servidor SFTP
+                            session.Open(opcionesSesion());
 
-                        guardarCarpeta(carpeta);
+                            //Agregamos la carpeta nueva:
+                            var codigo = Utils.GenerarNumeroUnico18Digitos();
+                            codigo = Utils.ajustarId(codigo);
+
+                            //Crear la carpeta nueva en el servidor:
+                            crearEstructura(session, Utils.RUTA_ARCHIVOS + txtRuta.Text.TrimEnd('/') + "/" + codigo + "/");
+
+                            EstructuraSucursal carpeta = new EstructuraSucursal()
+                            {
+                                codigo = codigo,
+                                nombreArchivoCarpeta = res,
+                                nivel = folderReferenceCode.nivel + 1,
+                                padre = folderReferenceCode.codigo,
+                                rutaFisica = txtRuta.Text.TrimEnd('/') + "/" + codigo + "/",
+                                usuarioCreacion = UsuarioLoginCache.username,
+                                fechaCreacion = DateTime.Now,
+                                usuarioModificacion = UsuarioLoginCache.username,
+                                fechaModificacion = DateTime.Now,
+                                tipoArchivo = TipoArchivo.Carpeta,
+                                permiteAgregar = true,
+                                codigoPrincipal = codigoPrincipal,
+                                permiteModificar = true,
+                            };
+
+                            guardarCarpeta(carpeta);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Mensajes.alert("Error: " + ex.Message, "Error");
                     }
                 }
                 else
@@ -762,7 +767,7 @@ namespace Presentation.Formularios
                 {
                     // A remote error whose message contains "already exists" is treated as
                     // success, so creating the same folder twice is not an error. Any other remote
-                    // failure is wrapped and rethrown out of the folder-creation click handler.
+                    // failure is wrapped and rethrown to the folder-creation click handler.
                     if (!ex.Message.Contains("already exists"))
                         throw new Exception($"Error creando {remotePath}: {ex.Message}", ex);
                 }
