@@ -90,19 +90,20 @@ namespace Presentation.Formularios
 
         private void buscarEmpleado(long idEmpleado, bool buscarPrestamos = true)
         {
-            empleado = empleadoModelo.empleadoPorId(idEmpleado);
-            if (empleado == null)
+            Empleado encontrado = empleadoModelo.empleadoPorId(idEmpleado);
+            if (encontrado == null)
             {
                 //Se envía el mensaje
                 Mensajes.mostrarOcultarMensaje(true, lblEstatus, "No se ha seleccionado ningun empleado", Color.DarkRed);
             }
-            else if (empleado.estatus != EstatusEmpleado.ACTIVO)
+            else if (encontrado.estatus != EstatusEmpleado.ACTIVO)
             {
                 //Se envía el mensaje
-                Mensajes.mostrarOcultarMensaje(true, lblEstatus, $"El estatus del empleado es {empleado.estatus}", Color.DarkRed);
+                Mensajes.mostrarOcultarMensaje(true, lblEstatus, $"El estatus del empleado es {encontrado.estatus}", Color.DarkRed);
             }
             else
             {
+                empleado = encontrado;
                 txtCodigoInterno.Text = empleado.codigo;
                 txtEmpleado.Text = $"{empleado.persona.nombre} {empleado.persona.apellidoPaterno} {empleado.persona.apellidoMaterno}";
                 // While editing, the loaded record is given the newly chosen employee and its
@@ -407,6 +408,7 @@ namespace Presentation.Formularios
                 if (diaExtra != null)
                 {
                     //Se busca el empleado
+                    empleado = diaExtra.empleado;
                     buscarEmpleado(diaExtra.empleado.idEmpleado);
                     txtComentarios.Text = diaExtra.comentarios;
                     txtMonto.Text = diaExtra.monto.ToString("N");
