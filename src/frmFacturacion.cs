@@ -108,7 +108,7 @@ namespace Presentation.Formularios
             }
             // Permissions only enable or disable the buttons. Their visibility is decided by
             // validarExistenciaComprobantes and by facturar.
-            btnFacturar.Enabled = UsuarioLoginCache.permisos.Contains("VEN_CFDI_GENERAR");
+            btnFacturar.Enabled = emisorComprobante != null && UsuarioLoginCache.permisos.Contains("VEN_CFDI_GENERAR");
             btnComprobantes.Enabled = UsuarioLoginCache.permisos.Contains("VEN_CFDI_VER_DOC");
             btnEnviar.Enabled = UsuarioLoginCache.permisos.Contains("VEN_CFDI_ENVI_DOC");
             ShowDialog(owner);
