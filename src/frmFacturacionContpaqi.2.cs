@@ -44,7 +44,7 @@ namespace Presentation.Formularios
                 btnComprobantes.Visible = true;
                 btnEnviar.Visible = true;
                 //obtener informacion del cfditmp si existe
-                comprobanteTmp = cFDIComprobanteModelo.obtenerComprobante(remision.idRemision, EstatusCfdi.cancelado);
+                comprobanteTmp = cFDIComprobanteModelo.obtenerComprobante(tipoElemento == TipoElemento.remision ? remision.idRemision : ticket.idTicket, EstatusCfdi.cancelado);
                 if (comprobanteTmp != null)
                 {                    
                     // The fields are filled from the earlier receipt and locked, so a reissue
@@ -467,6 +467,14 @@ namespace Presentation.Formularios
             // controls and hides the progress bar once the work ends, whether it succeeds or
             // fails.
             dFacturas.asyncrona = dFacturas.llamadaProcesarFacturas.BeginInvoke(soloGuardar, x => {
+                try
+                {
+                    dFacturas.llamadaProcesarFacturas.EndInvoke(x);
+                }
+                catch (Exception ex)
+                {
+                    Mensajes.alert(ex.Message, this.Text);
+                }
                 habilitarDeshabilitar(true);
                 dFacturas.modificarControles(0, pbProcesando, false, "", Color.Transparent, dgvSecciones.CurrentRow);
             }, null);
@@ -494,7 +502,7 @@ namespace Presentation.Formularios
                     //se marca la fila actual para facilitar los procesos
                     foreach (DataGridViewRow filaSeccion in dgvSecciones.Rows)
                     {
-                        filaSeccion.Selected = true;
+                        Invoke((MethodInvoker)(() => filaSeccion.Selected = true));
                         // Sections already stamped are skipped, so running the process again only
                         // retries the ones still pending.
                         if (filaSeccion.Cells["colTimbrado"].Value.ToString().Equals("1"))
@@ -576,7 +584,7 @@ namespace Presentation.Formularios
                     {
                         return seccion;
                     }
-                    seccionFila.Cells["colIdSeccionFactura"].Value = seccion.idSeccionFactura;
+                    Invoke((MethodInvoker)(() => seccionFila.Cells["colIdSeccionFactura"].Value = seccion.idSeccionFactura));
                 }
             }
 
