@@ -37,7 +37,7 @@ namespace Presentation.Formularios
             {
                 consecutivo = consecutivoElementoLibre;
             }
-            else
+            else if (tipoElemento != TipoElemento.General)
             {
                 consecutivo = tipoElemento == TipoElemento.Remision ? remision.consecutivo : ticket.consecutivo;
             }
@@ -45,25 +45,25 @@ namespace Presentation.Formularios
             string nombreArchivo = "";
 
 
+            if (dgvElementos.Rows.Count > 1)
+            {
+                tipoElemento = TipoElemento.General;
+                idElementoFacturar = documento.idElemento;
+                consecutivo = documento.consecutivoElemento;
+                List<string> lstFolios = new List<string>();
+                foreach (DataGridViewRow fila in dgvElementos.Rows)
+                {
+                    lstFolios.Add(fila.Cells["colFolioElemento"].Value.ToString());
+                }
+                nombreArchivo = $"Comprobantes del elemento {lstFolios.FirstOrDefault()}";
+                if (lstFolios.Count() > 1)
+                {
+                    nombreArchivo = $"Comprobantes de los elementos {string.Join(",", lstFolios)}";
+                }
+            }
             // The stamped documents are loaded only once; later clicks reuse comprobantesRemision.
             if (comprobantesRemision == null)
             {
-                if (dgvElementos.Rows.Count > 1)
-                {
-                    tipoElemento = TipoElemento.General;
-                    idElementoFacturar = documento.idElemento;
-                    consecutivo = documento.consecutivoElemento;
-                    List<string> lstFolios = new List<string>();
-                    foreach (DataGridViewRow fila in dgvElementos.Rows)
-                    {
-                        lstFolios.Add(fila.Cells["colFolioElemento"].Value.ToString());
-                    }
-                    nombreArchivo = $"Comprobantes del elemento {lstFolios.FirstOrDefault()}";
-                    if (lstFolios.Count() > 1)
-                    {
-                        nombreArchivo = $"Comprobantes de los elementos {string.Join(",", lstFolios)}";
-                    }
-                }
                 comprobantesRemision = cFDIComprobanteModelo.comprobanteElemento(idElementoFacturar, tipoElemento);
             }
             if (comprobantesRemision != null && comprobantesRemision.Count() > 0)
