@@ -109,8 +109,15 @@ namespace Presentation.Formularios
             cargarConceptosProductos(false);
 
             // The sale can only be split when its total reaches the chosen amount. Both text boxes
-            // must hold numbers, or Parse throws.
-            if (double.Parse(this.txtTotal.Text.Trim()) < double.Parse(this.txtMontoSeccionar.Text.Trim()))
+            // must hold numbers, or a message is shown.
+            double totalVenta, montoSeccionar;
+            if (!double.TryParse(this.txtTotal.Text.Trim(), out totalVenta) || !double.TryParse(this.txtMontoSeccionar.Text.Trim(), out montoSeccionar))
+            {
+                Mensajes.alert("Favor de especificar un monto válido.", this.Text);
+                return;
+            }
+
+            if (totalVenta < montoSeccionar)
             {
                 Mensajes.alert("El monto total debe de ser mayor a $" + this.txtMontoSeccionar.Text + ".\nNo se puede seccionar.", this.Text);
                 return;
@@ -169,6 +176,8 @@ namespace Presentation.Formularios
         {
             // The selected colour of serie and folio follows the colTimbrado back colour, so a
             // section's state stays visible while it is selected.
+            if (dgvSecciones.CurrentRow == null)
+                return;
             dgvSecciones.CurrentRow.Cells["colSerie"].Style.SelectionBackColor = dgvSecciones.CurrentRow.Cells["colTimbrado"].Style.BackColor;
             dgvSecciones.CurrentRow.Cells["colFolio"].Style.SelectionBackColor = dgvSecciones.CurrentRow.Cells["colTimbrado"].Style.BackColor;
         }
@@ -238,11 +247,11 @@ namespace Presentation.Formularios
                 }
                 else
                 {
-                    // Column 2 is the quantity. Setting it to 0 removes the product row, and
-                    // CurrentRow then points at another row for the amount recalculation below.
+                    // Column 2 is the quantity. Setting it to 0 removes the product row once the
+                    // edit has finished, and the amount below is recalculated on that same row.
                     if (e.ColumnIndex == 2 && valor == 0)
                     {
-                        dgvProductos.Rows.Remove(dgvProductos.CurrentRow);
+                        this.BeginInvoke(new Action(() => { if (rProducto.DataGridView != null) dgvProductos.Rows.Remove(rProducto); }));
                     }
 
                     // Column 4 is the price, rewritten in "N" format so it reads the same as the
@@ -254,7 +263,7 @@ namespace Presentation.Formularios
 
                     // Columns 2, 4, 5 and 6 are quantity, price, IVA and amount. The amount has to
                     // be recomputed before agregarProductosSeccion reads colImporte.
-                    Utils.cambiarImporte(dgvProductos.CurrentRow, 2, 4, 5, 6, true);
+                    Utils.cambiarImporte(rProducto, 2, 4, 5, 6, true);
                     agregarProductosSeccion();
                 }
                                 
@@ -371,7 +380,7 @@ namespace Presentation.Formularios
                     producto.precioVenta.ToString("N"), producto.iva, (producto.precioVenta * producto.cantidad).ToString("N"), producto.productoReferencia, producto.cantidadVenta,
                     producto.precioVenta.ToString("N"), (producto.precioVenta * producto.cantidad).ToString("N"), producto.consecutivoPromocion, producto.idIncidenciaCliente, "1", "0");
                 
-                dgvProductos.Rows[dgvProductos.Rows.Count - 1].Cells[2].Selected = true;
+                dgvProductos.CurrentCell = dgvProductos.Rows[dgvProductos.Rows.Count - 1].Cells[2];
                 
                 // A product with quantity 1 that was typed in directly opens quantity editing
                 // right away. Every product is saved straight into the section either way, since
@@ -397,9 +406,10 @@ namespace Presentation.Formularios
             // Deleting rows with the Delete key works only for driver sales.
             if (tipoElemento == TipoElemento.Chofer)
             {
-                if (e.KeyData == Keys.Delete)
+                if (e.KeyData == Keys.Delete && dgvProductos.CurrentRow != null)
                 {
                     dgvProductos.Rows.Remove(dgvProductos.CurrentRow);
+                    agregarProductosSeccion();
                     calcularTotales();
                     calcularTotalSecciones();
                 }
