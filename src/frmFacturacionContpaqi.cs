@@ -190,11 +190,17 @@ namespace Presentation.Formularios
 
         public int inicializar(long idDocumentoContpaqi, long idElemento, IWin32Window owner)
         {
-            // Free-form documents skip the configuration null check, the payment check and
-            // permission loading done for remisions and tickets.
+            // Free-form documents skip the payment check and permission loading done for
+            // remisions and tickets.
             esLibre = true;
             tipoElemento = TipoElemento.LIBRE;
             cargarConfiguracion();
+
+            if (configuracion == null)
+            {
+                Mensajes.alert("No se pudo cargar la configuración del Contpaqi. Favor de validar.", Text);
+                return 0;
+            }
             documento = new Documento
             {
                 elemento = TipoElemento.LIBRE,
