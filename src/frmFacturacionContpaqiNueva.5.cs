@@ -228,7 +228,7 @@ namespace Presentation.Formularios
             if (comprobantesRemision != null && comprobantesRemision.Count() > 0)
             {
                 frmDocumentosRemisionContpaqi frmDocumentosRemisionContpaqi = new frmDocumentosRemisionContpaqi();
-                frmDocumentosRemisionContpaqi.inicializar(identificador, comprobantesRemision, txtCorreo.Text.Trim(), configuracion, txtSerie.Text + txtFolio.Text, documento.datosFiscales.idCliente, tipoElemento, this, datosFiscales.idDatosFiscales, encabezadoCorreo);
+                frmDocumentosRemisionContpaqi.inicializar(identificador, comprobantesRemision, txtCorreo.Text.Trim(), configuracion, txtSerie.Text + txtFolio.Text, documento != null ? documento.datosFiscales.idCliente : default, tipoElemento, this, datosFiscales.idDatosFiscales, encabezadoCorreo);
             }
             else
             {
@@ -253,8 +253,19 @@ namespace Presentation.Formularios
             // visible.
             dFacturas.asyncrona = dFacturas.llamadaProcesarFacturas.BeginInvoke(false, (res) =>
             {
-                habilitarDeshabilitar(true);
-                dFacturas.modificarControles(Constantes.CONSTANTE_CERO, pbProcesando, false, "", Color.Transparent, dgvSecciones.CurrentRow);
+                BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        dFacturas.llamadaProcesarFacturas.EndInvoke(res);
+                    }
+                    catch (Exception ex)
+                    {
+                        Mensajes.alert(ex.Message, encabezadoEmpresa);
+                    }
+                    habilitarDeshabilitar(true);
+                    dFacturas.modificarControles(Constantes.CONSTANTE_CERO, pbProcesando, false, "", Color.Transparent, dgvSecciones.CurrentRow);
+                }));
             }, null);
         }
 
@@ -265,9 +276,9 @@ namespace Presentation.Formularios
             {
                 documento = new Documento();
             }
-            documento.serie = txtSerie.Text;
+            documento.serie = (string)Invoke(new Func<string>(() => txtSerie.Text));
             // txtFolio must hold an integer, or Parse throws before anything is generated.
-            documento.folio = int.Parse(txtFolio.Text);
+            documento.folio = int.Parse((string)Invoke(new Func<string>(() => txtFolio.Text)));
             //Siempre enviar a generar los documentos
             if (configuracion.tipo.Equals("WS"))
             {
