@@ -720,6 +720,10 @@ namespace Presentation.Formularios
         private void dgvSecciones_SelectionChanged(object sender, EventArgs e)
         {
             // The selected row keeps the timbrado cell's color in its serie and folio cells.
+            if (dgvSecciones.CurrentRow == null)
+            {
+                return;
+            }
             dgvSecciones.CurrentRow.Cells["colSerie"].Style.SelectionBackColor = dgvSecciones.CurrentRow.Cells["colTimbrado"].Style.BackColor;
             dgvSecciones.CurrentRow.Cells["colFolio"].Style.SelectionBackColor = dgvSecciones.CurrentRow.Cells["colTimbrado"].Style.BackColor;
         }
@@ -799,12 +803,15 @@ namespace Presentation.Formularios
                     }
                     // The amount is recalculated from quantity and price, and then the current
                     // section's product list is rebuilt from the grid.
-                    Utils.cambiarImporte(dgvProductos.CurrentRow,
-                        2,
-                        4,
-                        5,
-                        6,
-                        true);
+                    if (!(e.ColumnIndex == 2 && cantidad == 0))
+                    {
+                        Utils.cambiarImporte(dgvProductos.CurrentRow,
+                            2,
+                            4,
+                            5,
+                            6,
+                            true);
+                    }
                     agregarProductosSeccion();
                 }
                 Utils.calcularTotales(
