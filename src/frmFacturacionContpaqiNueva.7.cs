@@ -53,6 +53,7 @@ namespace Presentation.Formularios
                 // Only the quantity cell of the new last row is made editable and selected, so
                 // editing starts there.
                 dgvProductos.Rows[dgvProductos.Rows.Count - 1].Cells[2].ReadOnly = false;
+                dgvProductos.CurrentCell = dgvProductos.Rows[dgvProductos.Rows.Count - 1].Cells[2];
                 dgvProductos.Rows[dgvProductos.Rows.Count - 1].Cells[2].Selected = true;
 
                 // Editing opens on the quantity only for a single unit typed in directly; rows
