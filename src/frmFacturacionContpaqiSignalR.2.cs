@@ -163,10 +163,9 @@ namespace Presentation.Formularios
                 btnDatosFiscales.Visible = true;                               
             }
             
-            // This dereferences documento.monto without a null check, so it throws when documento
-            // is null; the earlier branches that handle a null documento must be kept in step with
-            // this call.
-            cargarSecciones(documento, documento.monto, false);
+            // A null documento (new invoice) passes a total of 0; the earlier branches that handle
+            // a null documento must be kept in step with this call.
+            cargarSecciones(documento, documento != null ? documento.monto : 0, false);
 
             // A consolidated document (Ninguno) rebuilds its element rows by searching each
             // element by type and a yyMMdd date number, e.g. 15 Mar 2024 gives 240315; other
@@ -689,8 +688,8 @@ namespace Presentation.Formularios
         }
 
         /// <summary>
-        /// The ticket id is used only when the type is not Remision, but the stamped comprobante is
-        /// always looked up by remision.idRemision; once one exists, the payment, currency, use and
+        /// The ticket id is used when the type is not Remision, for both the element lookup and the
+        /// stamped comprobante; once one exists, the payment, currency, use and
         /// regimen fields are locked to it.
         /// </summary>
         private void validarExistenciaComprobantes()
@@ -703,7 +702,8 @@ namespace Presentation.Formularios
                 btnComprobantes.Visible = true;
                 btnEnviar.Visible = true;
 
-                comprobanteTmp = cFDIComprobanteModelo.obtenerComprobante(remision.idRemision, EstatusCfdi.Timbrado);
+                comprobanteTmp = cFDIComprobanteModelo.obtenerComprobante(
+                    tipoElemento == TipoElemento.Remision ? remision.idRemision : ticket.idTicket, EstatusCfdi.Timbrado);
                 if (comprobanteTmp != null)
                 {
                     cboFormaPago.SelectedValue = comprobanteTmp.FormaPago;
