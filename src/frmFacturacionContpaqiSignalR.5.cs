@@ -339,14 +339,14 @@ namespace Presentation.Formularios
             }
             else
             {
-                // With no data there is no document to read. The stored folio must be numeric
-                // here, or int.Parse throws before the message is saved.
+                // With no data there is no document to read. A blank stored folio becomes 0;
+                // any other non-numeric folio makes int.Parse throw before the message is saved.
                 seccionFactura.mensaje = string.Format("Error al procesar la solicitud, Data null.\nError:{0}", respuesta.Mensage);
                 cFDIComprobanteModelo.actualizarMensajeDocumentoContpaqi(new Documento
                 {
                     idDocumentoContpaqi = seccionFactura.idDocumentoContpaq,
                     serie = seccionFactura.serie,
-                    folio = int.Parse(seccionFactura.folio),
+                    folio = seccionFactura.folio.Trim().Length == 0 ? 0 : int.Parse(seccionFactura.folio),
                     mensaje = seccionFactura.mensaje,
                 });
                 return seccionFactura;
