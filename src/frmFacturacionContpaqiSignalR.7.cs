@@ -353,6 +353,12 @@ namespace Presentation.Formularios
 
         void eliminarFila(DataGridViewRow currentRow)
         {
+            if (dgvSecciones.Rows.Count > 1)
+            {
+                Mensajes.alert("No se pueden eliminar elementos al tener mas de una sección.", encabezadoEmpresa);
+                return;
+            }
+
             // A stamped single section blocks removal, so the stamped totals keep matching the
             // products.
             if (dgvSecciones.Rows.Count == 1 && dgvSecciones.Rows[0].Cells["colTimbrado"].Value.ToString().Equals("1"))
