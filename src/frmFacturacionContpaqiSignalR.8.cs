@@ -306,7 +306,8 @@ namespace Presentation.Formularios
 
                     // Amount (6) is recomputed from quantity (2) and price (4) with column 5. The
                     // section list is then rebuilt from the grid.
-                    Utils.cambiarImporte(dgvProductos.CurrentRow, 2, 4, 5, 6, true, null, null);
+                    if (!(e.ColumnIndex == 2 && cantidad == 0))
+                        Utils.cambiarImporte(dgvProductos.CurrentRow, 2, 4, 5, 6, true, null, null);
                     agregarProductosSeccion();
                 }
                 // Column 13 is the "considerar" flag, passed so calcularTotales can take it into
@@ -453,6 +454,7 @@ namespace Presentation.Formularios
                 // quantity.
                 dgvProductos.Rows[dgvProductos.Rows.Count - 1].Cells[2].ReadOnly = false;
                 dgvProductos.Rows[dgvProductos.Rows.Count - 1].Cells[2].Selected = true;
+                dgvProductos.CurrentCell = dgvProductos.Rows[dgvProductos.Rows.Count - 1].Cells[2];
 
                 if (producto.cantidad == 1 && !vieneDeRegreso)
                     dgvProductos.BeginEdit(true);
