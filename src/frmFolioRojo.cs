@@ -133,7 +133,7 @@ namespace Presentation.Formularios
 
                 if (e.ColumnIndex == 4)
                 {
-                    if (valorActual.ToString() == dgvFoliosRojos.CurrentCell.Tag.ToString())
+                    if (valorActual.ToString() == Convert.ToString(dgvFoliosRojos.CurrentCell.Tag))
                     {
                         actualizarDatos = false;
                     }
@@ -166,7 +166,7 @@ namespace Presentation.Formularios
                 // the list item must stay in step before saving.
                 FolioRojo folio = listaFolios.Where(x => x.idFolioRojo == int.Parse(dgvFoliosRojos.CurrentRow.Cells["colIdFolioRojo"].Value.ToString())).Single();
                 folio.folioRojo = int.Parse(dgvFoliosRojos.CurrentRow.Cells["colFolioRojo"].Value.ToString());
-                folio.comentarios = dgvFoliosRojos.CurrentRow.Cells["colComentarios"].Value.ToString();
+                folio.comentarios = Convert.ToString(dgvFoliosRojos.CurrentRow.Cells["colComentarios"].Value);
                 folio.usuarioCaptura = UsuarioLoginCache.username;
                 int registro = folioRojoModelo.guardar(folio);
                 // Tag still holds the value from before the edit, giving the old and new values
