@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -353,14 +354,14 @@ namespace Presentation.Formularios
                 DataPoint pointCancelados = new DataPoint();
                 // The X value is a string, so points are placed as categories in list order rather
                 // than on a date scale.
-                pointCancelados.SetValueXY(usuarios[i].Fecha, usuarios[i].RegistrosCancelados);
+                pointCancelados.SetValueXY(usuarios[i].Fecha, double.Parse(usuarios[i].RegistrosCancelados, NumberStyles.Currency, CultureInfo.CurrentCulture));
                 // The per-point color overrides the series color set in ConfigurarGrafico.
                 pointCancelados.Color = System.Drawing.Color.Red;
                 pointCancelados.Label = usuarios[i].RegistrosCancelados.ToString();
                 chart1.Series["Ventas Canceladas"].Points.Add(pointCancelados);
 
                 DataPoint pointVigentes = new DataPoint();
-                pointVigentes.SetValueXY(usuarios[i].Fecha, usuarios[i].RegistrosVigentes);
+                pointVigentes.SetValueXY(usuarios[i].Fecha, double.Parse(usuarios[i].RegistrosVigentes, NumberStyles.Currency, CultureInfo.CurrentCulture));
                 pointVigentes.Color = System.Drawing.Color.Green;
                 pointVigentes.Label = usuarios[i].RegistrosVigentes.ToString();
                 chart1.Series["Ventas Vigentes"].Points.Add(pointVigentes);
