@@ -16,6 +16,7 @@ namespace Presentation.Formularios
     public partial class frmGraficaPendientesEntregados : Form
     {
         ReporteModelo reporteModelo = new ReporteModelo();
+        Common.Entities.Sucursal sucursalGraficada;
 
         public frmGraficaPendientesEntregados()
         {
@@ -76,6 +77,7 @@ namespace Presentation.Formularios
                 frentesRecibidos = rFrentesRecibidosRec,
                 graficaLocal = long.Parse(cboSucursal.SelectedValue.ToString()) == Common.Cache.UsuarioLoginCache.sucursalActual.idSucursal
             };
+            sucursalGraficada = (cboSucursal.SelectedItem as Common.Entities.Sucursal) ?? reporteDTO.sucursal;
 
             if (Common.Cache.UsuarioLoginCache.permisos.Contains("MNU_VENT_ESTAD_USUAR"))
             {
@@ -541,7 +543,7 @@ namespace Presentation.Formularios
                 ReporteDTO reporteDTO = new ReporteDTO()
                 {
                     fechaInicio = Convert.ToDateTime($"20{estatus}"),
-                    sucursal = UsuarioLoginCache.sucursalActual,
+                    sucursal = sucursalGraficada ?? UsuarioLoginCache.sucursalActual,
                     esEntregados = nombreSerie.Contains("-P") ? false : true,
                     esTraspaso = nombreSerie.Contains("T-") ? true : false,
                     esCancelados = nombreSerie.Contains("-C") ? true : false,
@@ -571,7 +573,7 @@ namespace Presentation.Formularios
                 ReporteDTO reporteDTO = new ReporteDTO()
                 {
                     fechaInicio = Convert.ToDateTime($"20{estatus.Substring(3, 8)}"),
-                    sucursal = UsuarioLoginCache.sucursalActual,
+                    sucursal = sucursalGraficada ?? UsuarioLoginCache.sucursalActual,
                     esEntregados = nombreSerie.Contains("-P") ? false : true,
                     esFrentes = true,
                     idSucursalOrigen = idSucursalOrigen,
