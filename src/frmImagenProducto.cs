@@ -141,6 +141,7 @@ namespace Presentation.Formularios
             // The previous selection is cleared before the dialog opens, so cancelling here also
             // discards an earlier pick.
             nombreRegreso = null;
+            cambioImagen = false;
             DialogResult result = dlg.ShowDialog();
             if (result != DialogResult.Cancel)
             {
@@ -200,6 +201,7 @@ namespace Presentation.Formularios
             {
                 // This passes the field this.idProducto, which procesarImagen has just set; the
                 // blank texts are replaced by the catalog lookup.
+                cambioImagen = false;
                 this.cargarImagen(true, this.idProducto, "", "", "");
             }
         }
