@@ -198,10 +198,13 @@ namespace Presentation.Formularios
 
         private void frmInspeccionRapida_Load(object sender, EventArgs e)
         {
-            // Load runs after inicializar has filled these labels from a saved order, so they end
-            // up showing the current user and time, not the stored creation data.
-            lblUsuarioCreacion.Text = UsuarioLoginCache.username;
-            lblFechaCreacion.Text = DateTime.Now.ToString();
+            // Load runs after inicializar has filled these labels from a saved order, so they are
+            // set to the current user and time only for a new inspection.
+            if (ordenTaller == null)
+            {
+                lblUsuarioCreacion.Text = UsuarioLoginCache.username;
+                lblFechaCreacion.Text = DateTime.Now.ToString();
+            }
 
             ActualizarBotones();
         }
