@@ -572,6 +572,11 @@ namespace Presentation.Formularios
         private void btnCancelar_Click(object sender, EventArgs e)
         {
 
+            if (dgvFacturas.CurrentRow == null)
+            {
+                return;
+            }
+
             EstatusCfdi estatus = Utils.ParseEnum<EstatusCfdi>(dgvFacturas.CurrentRow.Cells["colEstatus"].Value.ToString());
 
             // SIN_ESTATUS stops the cancellation. INTENTO_TIMBRADO asks for an extra confirmation.
