@@ -381,7 +381,7 @@ namespace Presentation.Formularios
                 dgvProductos.Rows.Add(new object[] { producto.idProducto, producto.codigoInterno,
                             producto.cantidad, producto.descripcion,
                             producto.precio, 0, producto.importe, producto.productoReferencia,
-                            producto.cantidadVenta, producto.codigoProducto});
+                            producto.cantidadVenta, "", producto.codigoProducto});
             }
             Utils.calcularTotales(dgvProductos, 6, null, null, txtTotal, null, -1, null);
             // An existing record, recognised by a positive id on its first line, opens read-only,
