@@ -830,7 +830,7 @@ namespace Presentation.Formularios
 
                         // Prints one page group at a time, so each group starts on its own sheet
                         // with the configured number of copies.
-                        foreach (int pagina in traspaso.productosTraspaso.Select(x => x.agrupadorPagina).Distinct())
+                        foreach (int pagina in traspasoAImprimir.productosTraspaso.Select(x => x.agrupadorPagina).Distinct())
                         {
                             modo.Append($"03-Impresion hoja {pagina} - ");
                             // The arguments are copies, collated, first page and last page. First
@@ -1322,7 +1322,7 @@ namespace Presentation.Formularios
                     rpt.PrintOptions.PrinterName = impresora.nombreImpresora;
 
                     modo.Append("11-Agrupador de pagina");
-                    foreach (int pagina in remision.productosRemision.Select(x => x.agrupadorPagina).Distinct())
+                    foreach (int pagina in remisionAImprimir.productosRemision.Select(x => x.agrupadorPagina).Distinct())
                     {
                         modo.Append($"12-Impresión {pagina} de {impresora.numeroCopias}");
                         rpt.PrintToPrinter((int)impresora.numeroCopias, true, pagina, pagina);
