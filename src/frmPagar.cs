@@ -83,6 +83,7 @@ namespace Presentation.Formularios
                 MessageBox.Show("El monto abonado es menor que el monto Total.", "Pagos");
                 txtAbono.Focus();
                 txtAbono.SelectAll();
+                return;
             }          
 
             // A partial payment must be confirmed before saving.
@@ -489,7 +490,7 @@ namespace Presentation.Formularios
                         if (element.contieneFrente)
                         {
                             RemisionModelo remisionModelo = new RemisionModelo() { tipoConexion = TipoConexion.LOCALHOST };
-                            pagado = remisionModelo.pagar(element.idElemento, UsuarioLoginCache.username, UsuarioLoginCache.sucursalActual.idSucursal, EstatusVentas.PAGADO, element.elemento, element.tipoElemento, false);
+                            pagado = remisionModelo.pagar(element.idElemento, UsuarioLoginCache.username, UsuarioLoginCache.sucursalActual.idSucursal, estatusVentas, element.elemento, element.tipoElemento, false);
                             (bool, bool, bool, long, long) validacionEnvio = validarEnvioExistente(TipoEnvio.ENVIO, element.idElemento, element.consecutivo, element.idSucursalElemento);
                             // Item3 reports a trip. Only then is the trip record (Item5) moved to
                             // PAGADO for this remision.
@@ -584,11 +585,12 @@ namespace Presentation.Formularios
                 else
                 {
                     // Outside a consolidated payment, only TICKET is told apart. Every other
-                    // element type takes its origin data from the remision field.
+                    // element type takes its origin data from the remision field, or from the
+                    // renta field when no remision is loaded.
                     vale.origen = elemento == Elemento.TICKET ? OrigenMovimientoFinanciero.TICKET : OrigenMovimientoFinanciero.REMISION;
-                    vale.fechaOrigen = elemento == Elemento.TICKET ? ticket.fechaCreacion : remision.fechaCreacion;
-                    vale.consecutivoOrigen = elemento == Elemento.TICKET ? ticket.consecutivo : remision.consecutivo;
-                    vale.idOrigen = elemento == Elemento.TICKET ? ticket.idTicket : remision.idRemision;
+                    vale.fechaOrigen = elemento == Elemento.TICKET ? ticket.fechaCreacion : (remision != null ? remision.fechaCreacion : renta.fechaCreacion);
+                    vale.consecutivoOrigen = elemento == Elemento.TICKET ? ticket.consecutivo : (remision != null ? remision.consecutivo : renta.consecutivo);
+                    vale.idOrigen = elemento == Elemento.TICKET ? ticket.idTicket : (remision != null ? remision.idRemision : renta.idRenta);
                     vale.concepto = string.Format("Cambio del pago de [{0}-{1}] {2}", vale.origen.ToString(), vale.consecutivoOrigen, referenciaMensaje);
                 }
                 vale.montoVale = Double.Parse(txtCambio.Text.Trim());
@@ -896,9 +898,9 @@ namespace Presentation.Formularios
             Vale vale;
             foreach (DataGridViewRow row in this.dgvPagos.Rows)
             {
-                // Unlike the remision check, the stored reference is not trimmed here before
+                // Like the remision check, the stored reference is trimmed here before
                 // comparing.
-                if (row.Cells[3].Value.ToString().Equals(this.txtReferencia.Text.Trim().ToUpper()))
+                if (row.Cells[3].Value.ToString().Trim().Equals(this.txtReferencia.Text.Trim().ToUpper()))
                 {
                     yaExistePago = true;
                     break;
