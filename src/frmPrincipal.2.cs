@@ -261,6 +261,7 @@ namespace Presentation.Formularios
                                 await mgr.UpdateApp();
                                 MessageBox.Show("La Aplicación se ha actualizado. Es requerido el reinicio de la aplicación.\n\nLa Aplicación se cerrará, favor de iniciar nuevamente", "Actualizaciones");
                                 Application.Exit();
+                                return;
                             }
                         }
                     }                    
