@@ -170,7 +170,7 @@ namespace Presentation.Formularios
         /// </summary>
         private void abrirFormulario<MyForm>() where MyForm : Form, new()
         {
-            Form formularioOpen = panelFormularios.Controls.OfType<MyForm>().FirstOrDefault();
+            Form formularioOpen = panelFormularios.Controls.OfType<MyForm>().Concat(tabPrincipal.TabPages.Cast<System.Windows.Forms.TabPage>().SelectMany(t => t.Controls.OfType<MyForm>())).FirstOrDefault();
 
             if (formularioOpen == null)
             {
