@@ -69,8 +69,8 @@ namespace Presentation.Formularios
             dgvProductos.Columns["colPrecioVenta"].Visible = !UsuarioLoginCache.permisos.Contains("VEN_PROD_OCUL_PRECIO");
             btnActualizarPrecios.Visible = UsuarioLoginCache.permisos.Contains("VEN_PROD_EDITAR_ARCH");
             // Visibility and editing of the weight column depend on two different permissions.
-            dgvProductos.Columns["colPeso"].Visible = UsuarioLoginCache.permisos.Contains("VEN_PROD_EDITAR_PESO");
-            dgvProductos.Columns["colPeso"].ReadOnly = !UsuarioLoginCache.permisos.Contains("VEN_PROD_VER_PESO");
+            dgvProductos.Columns["colPeso"].Visible = UsuarioLoginCache.permisos.Contains("VEN_PROD_VER_PESO");
+            dgvProductos.Columns["colPeso"].ReadOnly = !UsuarioLoginCache.permisos.Contains("VEN_PROD_EDITAR_PESO");
             agregarTips();
         }
 
@@ -631,6 +631,11 @@ namespace Presentation.Formularios
 
             CatalogosFacturacionModelo modeloFact = new CatalogosFacturacionModelo();
             CfdiUnidad unidad = modeloFact.catalogoUnidad(true).Where(x => x.idUnidad == producto.unidad.idUnidad).FirstOrDefault();
+            if (unidad == null)
+            {
+                Mensajes.alert("No se pudo obtener la unidad del producto. Favor de validar.", this.Text);
+                return;
+            }
 
             // The unit name from the invoicing unit catalogue is copied onto the product before
             // validation. The product itself only carries the unit id.
