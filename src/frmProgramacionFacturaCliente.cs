@@ -62,7 +62,7 @@ namespace Presentation.Formularios
                 datosFiscales.usuarioModificacion = UsuarioLoginCache.username;
                 datosFiscales.fechaModificacion = DateTime.Now;
                 datosFiscales.nombreRazonSocial = txtNombreRazonSocial.Text.Trim().ToUpper();
-                datosFiscales.rfc = txtRfc.Text.ToUpper();
+                datosFiscales.rfc = txtRfc.Text.Trim().ToUpper();
                 datosFiscales.pais = new Pais() { idPais = int.Parse(cboPais.SelectedValue.ToString()), descripcion = cboPais.Text };
                 datosFiscales.estado = new Estado() { idEstado = int.Parse(cboEstado.SelectedValue.ToString()), descripcion = cboEstado.Text };
                 datosFiscales.municipio = new Municipio() { idMunicipio = int.Parse(cboMunicipio.SelectedValue.ToString()), descripcion = cboMunicipio.Text };
