@@ -344,11 +344,16 @@ namespace Presentation.Formularios
 
         private void procesar(EstatusNomina estatusNomina, string accion)
         {
-            if (dgvNominas.CurrentRow != null)
+            if (dgvNominas.CurrentRow != null && nomina != null)
             {
+                if (long.Parse(dgvNominas.CurrentRow.Cells[0].Value.ToString()) != nomina.idNomina)
+                {
+                    Mensajes.alert("Favor de dar doble clic en la Nómina a modificar.", Text);
+                    return;
+                }
                 // Cells 4 and 5 are read by position as branch and status. Reordering the grid
                 // columns changes what this message shows.
-                if (MessageBox.Show(string.Format("¿Confirma que desea {2} la Nómina con periodo {0} - {1} de la sucursal {3} con estatus {4} ?.", dtFechaInicio.Value.ToShortDateString(), dtFechaFin.Value.ToShortDateString(), accion, dgvNominas.CurrentRow.Cells[4].Value.ToString(), dgvNominas.CurrentRow.Cells[5].Value.ToString()), Text, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                if (MessageBox.Show(string.Format("¿Confirma que desea {2} la Nómina con periodo {0} - {1} de la sucursal {3} con estatus {4} ?.", nomina.fechaInicio.ToShortDateString(), nomina.fechaFin.ToShortDateString(), accion, dgvNominas.CurrentRow.Cells[4].Value.ToString(), dgvNominas.CurrentRow.Cells[5].Value.ToString()), Text, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                     return;
 
                 guardar(estatusNomina, accion, dgvNominas.CurrentRow.Cells[3].Value.ToString());
