@@ -64,6 +64,8 @@ namespace Presentation.Formularios
                 cboFallaGeneral.SelectedValue = reporteTaller.fallaGeneral;
                 cboPosiblesFallas.SelectedValue = reporteTaller.posibleFalla;
                 txtComentarios.Text = reporteTaller.comentarios;
+                lblFechaCreacion.Text = reporteTaller.fechaCreacion.ToString();
+                lblUsuarioCreacion.Text = reporteTaller.usuarioCreacion;
 
                 // A loaded report opens read-only; the save button and all three input panels are
                 // disabled.
@@ -232,6 +234,14 @@ namespace Presentation.Formularios
             if (radioRuta.Checked && !(txtUbicacion.Text.Trim().Length > 10)) {
 
                 error.Append("==>Ubicación corrrecta\n");
+            }
+            if (cboFallaGeneral.SelectedValue == null)
+            {
+                error.Append("==>Una falla general\n");
+            }
+            if (cboPosiblesFallas.SelectedValue == null)
+            {
+                error.Append("==>Una posible falla\n");
             }
             if (txtComentarios.Text.Trim().Length == 0)
             {
