@@ -17,7 +17,7 @@ namespace Presentation.Formularios
     public partial class frmRegresarFlujo : Form
     {
         /// <summary>
-        /// Set by the last lookup or by processing. It decides which search and which status change
+        /// Set by the last lookup. It decides which search and which status change
         /// run, and it is not re-read from the combo in between.
         /// </summary>
         private Elemento elemento;
@@ -141,8 +141,8 @@ namespace Presentation.Formularios
         }
 
         /// <summary>
-        /// Uses the element kind selected at search time. btnProcesar_Click reads the combo again,
-        /// so the kind should not be changed between searching and processing.
+        /// Uses the element kind selected at search time. btnProcesar_Click uses this same kind,
+        /// so changing the combo has no effect until the next search.
         /// </summary>
         private void buscarElemento()
         {
@@ -324,7 +324,14 @@ namespace Presentation.Formularios
                     this.cboEstatus.Enabled = true;
                     this.txtNumeroViaje.Enabled = true;
                     this.imgEstatus.Image = Resources.envio;
-                    this.lblCintaVacia.Text = "No entregado - [" + remision.flujo.fechaNoEntregado.ToString() + "]";
+                    if (elemento == Elemento.Traspaso)
+                    {
+                        this.lblCintaVacia.Text = "No entregado - [" + traspaso.flujo.fechaEstatus.ToString() + "]";
+                    }
+                    else
+                    {
+                        this.lblCintaVacia.Text = "No entregado - [" + remision.flujo.fechaNoEntregado.ToString() + "]";
+                    }
                     this.lblCintaVacia.Visible = true;
                     break;
             }
@@ -417,7 +424,6 @@ namespace Presentation.Formularios
                 return;
             }
 
-            elemento = (Elemento)cboElemento.SelectedValue;
             switch (elemento)
             {
                 case Elemento.Remision:
