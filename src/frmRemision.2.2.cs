@@ -108,10 +108,10 @@ namespace Presentation.Formularios
                     else if (tipoEnvio == TipoEnvio.Cobro)
                     {
                         // Unlike the Frente branch, cancelled Cobro shipments are not filtered out
-                        // here. A cancelled Cobro can be selected, but it still produces the
+                        // here. A cancelled Cobro can be selected, but it adds no
                         // message line.
                         envioActual = listaEnvios.Where(x => x.tipo == TipoEnvio.Cobro).FirstOrDefault();
-                        if (envioActual != null)
+                        if (envioActual != null && envioActual.estatus != FlujoPedido.Cancelada)
                         {
 
                             mensaje.Append(string.Format(">Un envio para cobro a {0} con estatus {1}.", obtenerInicialesSucursal(envioActual.idSucursalDestino), envioActual.estatus));
