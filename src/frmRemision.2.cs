@@ -43,7 +43,7 @@ namespace Presentation.Formularios
                     List<ProductoEnvio> productosViaje = null;
                     if (cboNumeroViajes.Items.Count > 1)
                     {
-                        if (int.Parse(cboNumeroViajes.SelectedValue.ToString()) > 0)
+                        if (cboNumeroViajes.SelectedValue != null && int.Parse(cboNumeroViajes.SelectedValue.ToString()) > 0)
                         {
                             productosViaje = remision.flujo.productosViaje;
                         }
