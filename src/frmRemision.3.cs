@@ -47,6 +47,7 @@ namespace Presentation.Formularios
                     {
                         //Eliminar fila
                         eliminarFila(dgvProductos.CurrentRow);
+                        cargarPromociones = false;
                     }
                     else if (!isNumber && cantidad == 0)
                     {
