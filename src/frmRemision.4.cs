@@ -349,6 +349,9 @@ namespace Presentation.Formularios {
                         }
                     }
                     auditoriaModelo.guardar(autorizacion, string.Format("Generación de PDF de Remisión:{0}, Cotización:{1}{2}", remision.consecutivo, remision.numeroCotizacion, mensajeCopiaPdf), "");
+                    if (!enviarCorreo) {
+                        remision.numeroImpresion--;
+                    }
                     return rutaPDF;
                 } else {
 
