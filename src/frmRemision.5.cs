@@ -834,10 +834,10 @@ namespace Presentation.Formularios
                 // A paid note whose voucher equals the full total can be cancelled again. Any
                 // voucher shows the voucher panel.
                 Vale vale = valeModelo.validarValeExistente(this.remision.idRemision, OrigenMovimientoFinanciero.REMISION);
-                if (vale != null && this.remision.total == vale.montoVale)
+                if (vale != null && this.remision.total == vale.montoVale && this.remision.estatus != EstatusVentas.CANCELADO && !vieneDeEnvio)
                 {
-                    btnCancelar.Visible = true;
-                    btnSolicitudCancelacion.Visible = true;
+                    btnCancelar.Visible = UsuarioLoginCache.permisos.Contains(Permisos.VEN_REM_CANCELAR);
+                    btnSolicitudCancelacion.Visible = UsuarioLoginCache.permisos.Contains(Permisos.VEN_REM_SOL_CANC);
                 }
                 if (vale != null)
                 {
