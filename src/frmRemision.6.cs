@@ -56,6 +56,8 @@ namespace Presentation.Formularios
                     if (tieneError && cantidad == 0 && dgvProductos.CurrentCell.ColumnIndex == 2)
                     {
                         eliminarFila(dgvProductos.CurrentRow);
+
+                        seTomoElPrecio = false;
                     }
                     else if (!tieneError && cantidad == 0)
                     {
