@@ -64,28 +64,30 @@ namespace Presentation.Formularios
                 limpiarTotales();
                 // Results are always read over the local connection and start at the picker's
                 // date; remisiones is replaced here and filtrarCatalogo reads this field.
-                remisiones = movimientoSucursalModelo.remisionesSucursal(txtFechaInicio.Value, TipoConexion.LOCAL);
+                DateTime fechaInicio = (DateTime)Invoke(new Func<DateTime>(() => txtFechaInicio.Value));
+                String filtro = (String)Invoke(new Func<String>(() => txtFiltro.Text.Trim().ToUpper()));
+                remisiones = movimientoSucursalModelo.remisionesSucursal(fechaInicio, TipoConexion.LOCAL);
                 // With filter text typed, the grid gets the filtered subset; otherwise it is bound
                 // to the full result.
-                if (txtFiltro.Text.Trim().Length > 0)
+                if (filtro.Length > 0)
                 {
-                    filtrarCatalogo(txtFiltro.Text.Trim().ToUpper());
+                    filtrarCatalogo(filtro);
                 }
                 else
                 {
                     dRemisiones.modificarControles(DRemisionesSucursal.LABELCOUNTER, imgCargar, null, lblCuantosMA, "0", dgvPedidos, remisiones);
+                    // Branch totals count the list the grid shows: filtrarCatalogo counts the
+                    // filtered subset, otherwise the full result is counted here.
+                    calcularTotales(remisiones);
                 }
-                // Branch totals always count the full result, even right after filtrarCatalogo
-                // counted the filtered subset, so with a filter active the labels show unfiltered
-                // counts.
-                calcularTotales(remisiones);
 
                 // The record count is read from the grid rows, so it reflects whichever list the
                 // grid was last given.
                 dRemisiones.modificarControles(DRemisionesSucursal.TEXTLABEL, imgCargar, null, lblNumeroRegistros, dgvPedidos.Rows.Count.ToString(), dgvPedidos, remisiones);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                BeginInvoke(new Action(() => MessageBox.Show(this, ex.Message)));
             }
         }
 
@@ -115,7 +117,7 @@ namespace Presentation.Formularios
         private void filtrarCatalogo(String tmpFiltro)
         {
             limpiarTotales();
-            tmpList                     = remisiones;
+            tmpList                     = remisiones ?? new List<RemisionSucursal>();
             // Each space-separated word narrows the list further, so every word must appear in a
             // row's filtro. Example: "JUAN CENTRO" keeps only rows containing both "JUAN" and
             // "CENTRO". Double spaces produce empty words, which are skipped.
