@@ -96,7 +96,7 @@ namespace Presentation.Formularios
 
             // The same DTO instance is reused across loads. datosReporte overwrites its range,
             // area and mode, and the model's returned object replaces the field.
-            reporteDTO = datosReporte(reporteDTO);
+            reporteDTO = datosReporte(reporteDTO ?? new ReporteDTO());
             reporteDTO = reporteModelo.reporteMetas(reporteDTO);
 
             // With no result or no rows, both charts stay empty after the clear above.
