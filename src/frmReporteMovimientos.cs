@@ -315,7 +315,7 @@ namespace Presentation.Formularios
                     mensaje.Append("==>El Motivo\n");
                 }
 
-                if (chkKardex.Checked && txtCodigoInterno.Tag.ToString() == "0")
+                if (chkKardex.Checked && (txtCodigoInterno.Tag.ToString() == "0" || txtProductoRefrenciado.Tag.ToString() == "0"))
                 {
                     mensaje.Append("==>Para el cardex es necesario especificar un producto\n");
                 }
