@@ -109,10 +109,9 @@ namespace Presentation.Formularios
         private void btnExportar_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
-            // This exports whatever the shared reporteDTO holds in its reporte field. datosReporte
-            // resets that field to null on every call, including the call made by the product
-            // export.
-            exportar(reporteDTO.reporte, TipoReporteSelloFormato.ENCABEZADO);
+            // This exports the table bound to the grid, so a later product export or a new result
+            // object from the model does not change what is exported here.
+            exportar(dgvReporte.DataSource as DataTable, TipoReporteSelloFormato.ENCABEZADO);
             Cursor.Current = Cursors.Default;
         }
 
