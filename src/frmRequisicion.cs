@@ -486,8 +486,8 @@ namespace Presentation.Formularios
             {
                 msj.Append("==>Especificar una Sucursal Origen\n");
             }            
-            // Only a folio that parses to zero is reported here.
-            if (valido && valor == 0)
+            // A folio that is empty, does not parse or parses to zero is reported here.
+            if (!valido || valor == 0)
             {
                 msj.Append("==>Un Folio mayor a cero\n");
             }
@@ -629,7 +629,7 @@ namespace Presentation.Formularios
 
         private void txtConsecutivo_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData != Keys.Enter)
+            if (e.KeyData != Keys.Enter || txtConsecutivo.Text.Trim().Length == 0)
                 return;
 
             procesarBusqueda(txtConsecutivo.Text);
