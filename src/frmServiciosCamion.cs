@@ -41,6 +41,7 @@ namespace Presentation.Formularios
             {
                 Mensajes.alert("No se encontró el camión, no se puede proceder.", Text);
                 this.Close();
+                return;
             }
             // ShowDialog blocks the caller until this window closes.
             this.ShowDialog(owner);
