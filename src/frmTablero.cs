@@ -71,8 +71,12 @@ namespace Presentation.Formularios
         void buscarPedidos()
         {
             int tmpLargoRegistro = largoRegistro();
-            // The old cards are removed from the panel but not disposed.
+            // The old cards are removed from the panel and disposed.
             flpPedidos.Controls.Clear();
+            foreach (ListElement pedidoAnterior in pedidosLocales)
+            {
+                pedidoAnterior.Dispose();
+            }
             pedidosLocales.Clear();
 
             ReporteDTO respuesta = reporteModelo.reportePedidosTablero(new ReporteDTO
