@@ -53,6 +53,10 @@ namespace Presentation.Formularios
             int largoBase = largoRegistro();
 
             flpPedidos.Controls.Clear();
+            foreach (var pedido in pedidosLocales)
+            {
+                pedido.Dispose();
+            }
             pedidosLocales.Clear();
 
             var tmpPedido = reporteModelo.reporteAndamiosTablero(new ReporteDTO { fechaInicio = txtFechaInicio.Value });
