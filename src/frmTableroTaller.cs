@@ -106,6 +106,7 @@ namespace Presentation.Formularios
         private void cargarOrdenes()
         {
             Cursor.Current = Cursors.WaitCursor;
+            foreach (Control tmpControl in flpOrdenes.Controls.Cast<Control>().ToList()) tmpControl.Dispose();
             flpOrdenes.Controls.Clear();
             lblNumeroRegistros.Text = "0";
             //idcliente, fechaOrden inicial, fechaordenFinal, mostrarCerradas, mostrarCanceladas y tipo de orden
@@ -231,6 +232,7 @@ namespace Presentation.Formularios
         {
             
             List<OrdenTaller> tmpLista = this.listaOrdenes;
+            foreach (Control tmpControl in flpOrdenes.Controls.Cast<Control>().ToList()) tmpControl.Dispose();
             flpOrdenes.Controls.Clear();
             if (tmpFiltro.Trim().Length > 0)
             {
