@@ -20,6 +20,9 @@ namespace Presentation.Formularios
         private Label lblTitle;
         private Label txtMessage;
         private Button btnAceptar;
+        private string toastTitle;
+        private string toastMessage;
+        private ToastType toastType;
         /// <summary>
         /// Raised from FormClosing, so listeners hear it on every close path, not only the
         /// fade-out.
@@ -36,11 +39,13 @@ namespace Presentation.Formularios
         }
 
         /// <summary>
-        /// Takes title, message and type, but this body sets the window up with fixed "Titulo",
-        /// "Mensaje" and Success colours.
+        /// Takes title, message and type and sets the window up with them.
         /// </summary>
         public frmToastTryMini(string title, string message, ToastType type)
         {
+            toastTitle = title;
+            toastMessage = message;
+            toastType = type;
             InitializeForm();
             SetupControls();
             SetupEvents();
@@ -69,16 +74,19 @@ namespace Presentation.Formularios
         }
 
         /// <summary>
-        /// The local btnClose, lblTitle and txtMessage shadow the fields of the same names, so the
-        /// fields keep their designer values.
+        /// The local lblTitle and txtMessage shadow the fields of the same names.
         /// </summary>
         private void SetupControls()
         {
             // Panel principal
-            mainPanel.BackColor = GetBackgroundColor(ToastType.Success);
+            mainPanel = new Panel()
+            {
+                Dock = DockStyle.Fill,
+                BackColor = GetBackgroundColor(toastType)
+            };
 
             // Botón cerrar (X)
-            Button btnClose = new Button()
+            btnClose = new Button()
             {
                 Text = "✕",
                 Font = new Font("Arial", 14F, FontStyle.Bold),
@@ -99,9 +107,9 @@ namespace Presentation.Formularios
             // Titulo
             Label lblTitle = new Label()
             {
-                Text = "Titulo",
+                Text = toastTitle,
                 Font = new Font("Segoe UI", 11F, FontStyle.Bold),
-                ForeColor = GetTextColor(ToastType.Success),
+                ForeColor = GetTextColor(toastType),
                 Location = new Point(10, 10),
                 Size = new Size(280, 25),
                 TextAlign = ContentAlignment.MiddleLeft
@@ -110,13 +118,13 @@ namespace Presentation.Formularios
             // Mensaje
             var txtMessage = new TextBox()
             {
-                Text = "Mensaje",
+                Text = toastMessage,
                 Font = new Font("Segoe UI", 9F),
-                ForeColor = GetTextColor(ToastType.Success),
+                ForeColor = GetTextColor(toastType),
                 Location = new Point(10, 40),
                 Size = new Size(280, 45),
                 BorderStyle = BorderStyle.None,
-                BackColor = GetBackgroundColor(ToastType.Success),
+                BackColor = GetBackgroundColor(toastType),
                 Multiline = true,
                 ReadOnly = true,
                 ScrollBars = ScrollBars.Vertical,
