@@ -61,7 +61,7 @@ namespace Presentation.Formularios
                 dRemisiones.modificarControles(0, txtFechaInicio, null, null, "", dgvPedidos, traspasos);
                 dRemisiones.modificarControles(0, txtFiltro, null, null, "", dgvPedidos, traspasos);
                 dRemisiones.modificarControles(1, imgCargar, null, null, "", dgvPedidos, traspasos);
-                dgvPedidos.ClearSelection();
+                dgvPedidos.BeginInvoke(new MethodInvoker(dgvPedidos.ClearSelection));
             }), null);
         }
 
@@ -183,7 +183,7 @@ namespace Presentation.Formularios
             {
                 // The order is editable only when the row belongs to the logged-in branch. Any
                 // other branch gets the read-only view.
-                if (long.Parse(dgvPedidos.CurrentRow.Cells[7].Value.ToString()) == UsuarioLoginCache.sucursalActual.idSucursal)
+                if (long.Parse(dgvPedidos.CurrentRow.Cells["colIdSucursalOrigen"].Value.ToString()) == UsuarioLoginCache.sucursalActual.idSucursal)
                 {
                     int tmpConsecutivo = int.Parse(dgvPedidos.CurrentRow.Cells[0].Value.ToString());
                     // A zero or negative number opens nothing.
