@@ -44,6 +44,8 @@ namespace Presentation.Formularios
             {
                 facturaModelo.cerrarEmpresa();
                 facturaModelo.cerrarSDK();
+                chkSdk.Checked = false;
+                chkEmpresa.Checked = false;
             }
             this.Close();
         }
@@ -243,6 +245,16 @@ namespace Presentation.Formularios
 
         private void frmValidarContpaq_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if(chkSdk.Checked)
+            {
+                if(chkEmpresa.Checked)
+                {
+                    facturaModelo.cerrarEmpresa();
+                }
+                facturaModelo.cerrarSDK();
+                chkSdk.Checked = false;
+                chkEmpresa.Checked = false;
+            }
             Dispose(true);
         }
 
