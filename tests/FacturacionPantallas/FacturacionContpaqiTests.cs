@@ -185,6 +185,46 @@ namespace Tests.FacturacionPantallas
             Assert.Equal(new[] { serieFolio }, comprobantes.comprobanteElemento(idElemento, TipoElemento.LIBRE).Select(c => c.Split('#')[0]));
         }
 
+        /// <summary>
+        /// A typed code of quantity 1 opens its own quantity for editing, and a quantity ended at 0 takes the product
+        /// out of the Factura Libre, with its amount.
+        /// </summary>
+        [Fact]
+        public void UnaCantidadEnCeroQuitaElProductoTecleadoDeLaFacturaLibre()
+        {
+            long idSucursal = DatosVentas.sucursal();
+            string codigo = "CER-" + DatosVentas.unico();
+            DatosVentas.ejecutar("insert into producto (codigointerno, descripcion, precioventa) values (@codigo, 'ANDAMIO', 50)", new { codigo });
+            comprobantes.guardarConfiguracionContpaq(new ConfiguracionContpaqi
+            {
+                sistema = "PV", maquina = Environment.MachineName, idSucursal = idSucursal, tipo = "WS", url = "http://127.0.0.1:8071/", serie = "L", codigoConcepto = "4", estatus = true
+            });
+            UsuarioLoginCache.sistema = "PV";
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = idSucursal, abreviatura = "PR" };
+            UsuarioLoginCache.permisos = new List<string> { "VEN_CFDI_GENERAR" };
+
+            var pantalla = new frmFacturacionContpaqi { esLibre = true };
+            var productos = campo<DataGridView>(pantalla, "dgvProductos");
+            int columnaEditada = -1, filas = -1;
+            string total = null;
+            DialogosFacturacionTests.mostrar(pantalla, () => pantalla.ShowDialog(), () =>
+            {
+                pantalla.buscarProducto(codigo, false);
+                columnaEditada = productos.IsCurrentCellInEditMode ? productos.CurrentCell.ColumnIndex : -1;
+                productos.CurrentCell = productos.Rows[0].Cells[2];
+                productos.BeginEdit(true);
+                productos.EditingControl.Text = "0";
+                productos.EndEdit();
+                Application.DoEvents();
+                filas = productos.Rows.Count;
+                total = campo<TextBox>(pantalla, "txtTotal").Text;
+            });
+
+            Assert.Equal(2, columnaEditada);
+            Assert.Equal(0, filas);
+            Assert.Equal("0.00", total);
+        }
+
         private static T campo<T>(object objeto, string nombre)
         {
             return (T)objeto.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);
