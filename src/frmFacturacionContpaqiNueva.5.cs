@@ -638,6 +638,11 @@ namespace Presentation.Formularios
 
         private void eliminarFila(DataGridViewRow currentRow)
         {
+            if (dgvSecciones.Rows.Count > Constantes.CONSTANTE_UNO)
+            {
+                Mensajes.alert("No se pueden eliminar elementos al tener mas de una sección.", encabezadoEmpresa);
+                return;
+            }
             if (dgvSecciones.Rows.Count == Constantes.CONSTANTE_UNO && dgvSecciones.Rows[Constantes.CONSTANTE_CERO].Cells["colTimbrado"].Value.ToString().Equals("1"))
             {
                 Mensajes.alert("El documento ya esta timbrado, no se pueden eliminar los elementos.", encabezadoEmpresa);
