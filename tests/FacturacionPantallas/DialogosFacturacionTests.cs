@@ -84,6 +84,29 @@ namespace Tests.FacturacionPantallas
         }
 
         [Fact]
+        public void UnCorreoTecleadoSeAceptaYSeGuardaAunqueLosDatosFiscalesNoTenganCorreos()
+        {
+            UsuarioLoginCache.username = "prueba";
+            var clientes = new ClienteModelo();
+            long idDatosFiscales = clientes.guardarDatosFiscales(new DatosFiscales
+            {
+                idCliente = DatosVentas.cliente("CORREO"), rfc = "COR" + (DatosVentas.unico() % 1000000).ToString("D6") + "AB1", nombreRazonSocial = "CORREO SA"
+            });
+            string correo = "tecleado" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@b.mx";
+            var dialogo = new frmCorreoDatosFiscales();
+            List<string> enviar = null;
+            mostrar(dialogo, () => enviar = dialogo.inicializar(idDatosFiscales, null), () =>
+            {
+                control<TextBox>(dialogo, "txtNuevoCorreo").Text = correo;
+                dialogo.GetType().GetMethod("txtNuevoCorreo_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialogo, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                control<DataGridView>(dialogo, "dgvCorreos").Rows[0].Cells["colEnviar"].Value = true;
+                control<Button>(dialogo, "btnAceptar").PerformClick();
+            });
+            Assert.Equal(new[] { correo }, enviar);
+            Assert.Contains(correo, clientes.obtenerDatosFiscales(0, idDatosFiscales, true).correos.Select(c => c.correo));
+        }
+
+        [Fact]
         public void ElProductoParaCONTPAQiVuelveCorregidoAlAceptarYNuloAlCancelar()
         {
             var producto = new Producto { codigoInterno = "AND-9", descripcion = "ANDAMIO", precioVenta = 10, unidad = new Common.FacturacionCommon.CfdiUnidad { unidad = "PIEZA" } };
