@@ -96,5 +96,48 @@ namespace Tests.FacturacionPantallas
             Assert.Equal("232.00", total);
             Assert.Equal(232, double.Parse(monto));
         }
+
+        /// <summary>A quantity edited to 0 takes the product out of the Factura Libre: its last row too, with the total and the section.</summary>
+        [Fact]
+        public void UnaCantidadEnCeroQuitaElProductoDeLaFacturaLibre()
+        {
+            configurar();
+            string codigo = "FL" + DatosVentas.unico();
+            DatosVentas.ejecutar("insert into producto (codigointerno, descripcion, precioventa, iva) values (@codigo, 'TABLA', 58, 0.16)", new { codigo });
+            string total = null, monto = null;
+            int filas = -1;
+            Exception error = null;
+            var teclear = new Timer { Interval = 500 };
+            teclear.Tick += (s, e) =>
+            {
+                teclear.Stop();
+                var pantalla = Application.OpenForms.OfType<frmFacturacionContpaqiSignalR>().Single();
+                try
+                {
+                    pantalla.GetType().GetMethod("buscarProducto", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string), typeof(bool), typeof(bool) }, null)
+                        .Invoke(pantalla, new object[] { codigo, true, false });
+                    var productos = (DataGridView)pantalla.Controls.Find("dgvProductos", true).Single();
+                    productos.EndEdit();
+                    productos.CurrentCell = productos.Rows[0].Cells[2];
+                    productos.CurrentCell.Value = "0";
+                    // What the grid runs when the quantity edit ends.
+                    pantalla.GetType().GetMethod("dgvProductos_CellEndEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(pantalla, new object[] { productos, new DataGridViewCellEventArgs(2, 0) });
+                    filas = productos.Rows.Count;
+                    total = pantalla.Controls.Find("txtTotal", true).Single().Text;
+                    monto = ((DataGridView)pantalla.Controls.Find("dgvSecciones", true).Single()).Rows[0].Cells["colMonto"].Value.ToString();
+                }
+                catch (Exception ex) { error = ex; }
+                pantalla.Close();
+            };
+            teclear.Start();
+            new frmFacturacionContpaqiSignalR(0, 0, null);
+            teclear.Dispose();
+
+            Assert.Null(error);
+            Assert.Equal(0, filas);
+            Assert.Equal("0.00", total);
+            Assert.Equal(0, double.Parse(monto));
+        }
     }
 }
