@@ -522,11 +522,13 @@ namespace Presentation.Formularios
         /// </summary>
         private void buscarFrente()
         {
+            if (this.txtConsecutivoElemento.Text.Trim().Length == 0)
+            {
+                return;
+            }
             limpiar(false);
 
             EnvioModelo envioModelo = new EnvioModelo(TipoConexion.LOCAL);
-            // int.Parse fails on an empty consecutive field; only digits can be typed, but the
-            // field can still be empty.
             Envio envio = envioModelo.obtenerEnvioPorConsecutivo(new EnvioDTO() { consecutivo = int.Parse(this.txtConsecutivoElemento.Text.Trim())
                                                                                     , idSucursalDestino = UsuarioLoginCache.sucursalActual.idSucursal
                                                                                     , idSucursalOrigen = long.Parse(this.cboSucursal.SelectedValue.ToString())});
