@@ -49,7 +49,7 @@ namespace Presentation.Formularios
                 if (this.remision != null && this.remision.idRemision > 0)
                 {
                     List<ProductoEnvio> listaProdEnvios = null;
-                    if (cboNumeroViajes.Items.Count > 1 && int.Parse(cboNumeroViajes.SelectedValue.ToString()) > 0)
+                    if (cboNumeroViajes.Items.Count > 1 && cboNumeroViajes.SelectedValue != null && int.Parse(cboNumeroViajes.SelectedValue.ToString()) > 0)
                     {
                         listaProdEnvios = remision.flujo.productosViaje;
                     }
