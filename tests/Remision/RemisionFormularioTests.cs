@@ -291,6 +291,27 @@ namespace Tests.Remisiones
         }
 
         [Fact]
+        public void UnPdfAntesDeLaPrimeraImpresionNoLaVuelveReimpresion()
+        {
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+            UsuarioLoginCache.impresoras = new List<ConfiguracionImpresoras>
+            {
+                new ConfiguracionImpresoras { elementoImpresion = "impresoraRemision", nombreImpresora = "PDF", numeroCopias = (NumeroCopias)1 }
+            };
+            var estatus = new List<string>();
+            long idCliente = remisionGenerada(null, null, form =>
+            {
+                invocar(form, "btnPdf_Click", null, EventArgs.Empty);
+                invocar(form, "btnImprimir_Click", null, EventArgs.Empty);
+                estatus.Add(((Label)campo(form, "lblEstatus")).Text);
+            });
+
+            // The PDF counts no print: the print that follows is the first, asks no reprint authorization and marks the note printed.
+            Assert.Equal(1, valor<int>("select numeroImpresion from remision where idCliente = @idCliente and consecutivo > 0", new { idCliente }));
+            Assert.Equal("NORMAL - IMPRESO", Assert.Single(estatus));
+        }
+
+        [Fact]
         public void UnaRemisionSeAbrePorSuNumeroComoLaAbrenLosTablerosYLasListas()
         {
             long idPersona = valor<long>("insert into persona (nombre) values ('TABLERO') returning idpersona");
