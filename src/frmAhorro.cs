@@ -198,10 +198,10 @@ namespace Presentation.Formularios
         {
             empleado = empleadoModelo.empleadoPorId(idEmpleado);
 
-            // Employees whose status is Intervalo are loaded into the field but not shown, and
-            // their plans are not listed.
+            // Employees whose status is Intervalo are refused: the field is cleared, and their
+            // plans are not listed.
             if (empleado == null) { Mensajes.mostrarOcultarMensaje(true, lblEstatus, "No se ha seleccionado ningun empleado"); }
-            else if (empleado.estatus == EstatusEmpleado.Intervalo) { Mensajes.mostrarOcultarMensaje(true, lblEstatus, "El estatus del empleado es " + empleado.estatus); }
+            else if (empleado.estatus == EstatusEmpleado.Intervalo) { Mensajes.mostrarOcultarMensaje(true, lblEstatus, "El estatus del empleado es " + empleado.estatus); empleado = null; }
             else
             {
                 // The saved-so-far amount is editable for a freshly chosen employee. Loading an
