@@ -463,7 +463,7 @@ namespace Presentation.Formularios
                 var anterior = traspaso.flujo.estatus.ToString();
                 Mensajes.alert(string.Format("Se regresó flujo al Traspaso {0}", traspaso.consecutivo), this.Text);
                 this.btnProcesar.Enabled = false;
-                new AuditoriaModelo().guardar(null, "Cambio de estatus Elemento:" + cboElemento.Text + ", Consecutivo:" + txtConsecutivoElemento.Text + " Estatus anterior:" + anterior + ", Estatus Nuevo:" + cboEstatus.Text + ".", "");
+                new AuditoriaModelo().guardar(null, "Cambio de estatus Elemento:" + elemento + ", Consecutivo:" + txtConsecutivoElemento.Text + " Estatus anterior:" + anterior + ", Estatus Nuevo:" + cboEstatus.Text + ".", "");
                 traspaso.flujo.estatus = (FlujoPedido)cboEstatus.SelectedItem;
                 cargarFlujo(traspaso.flujo.estatus);
             }
@@ -492,7 +492,7 @@ namespace Presentation.Formularios
                 var anterior = envio.estatus.ToString();
                 Mensajes.alert(string.Format("Se regresó flujo al frente {0}", remision.consecutivo), this.Text);
                 this.btnProcesar.Enabled = false;
-                new AuditoriaModelo().guardar(null, "Cambio de estatus Elemento:" + cboElemento.Text + ", Consecutivo:" + txtConsecutivoElemento.Text + " Estatus anterior:" + anterior + ", Estatus Nuevo:" + cboEstatus.Text + ".", "");
+                new AuditoriaModelo().guardar(null, "Cambio de estatus Elemento:" + elemento + ", Consecutivo:" + txtConsecutivoElemento.Text + " Estatus anterior:" + anterior + ", Estatus Nuevo:" + cboEstatus.Text + ".", "");
                 envio.estatus = (FlujoPedido)cboEstatus.SelectedItem;
                 cargarFlujo(envio.estatus);
             }
@@ -544,7 +544,7 @@ namespace Presentation.Formularios
                 Mensajes.alert(string.Format("Se regresó flujo a la remisión {0}", remision.consecutivo), this.Text);
                 this.btnProcesar.Enabled = false;
                 remision.flujo.estatus = (FlujoPedido)cboEstatus.SelectedItem;
-                new AuditoriaModelo().guardar(autorizacionDTO, "Cambio de estatus Elemento:" + cboElemento.Text + ", Consecutivo:" + txtConsecutivoElemento.Text + " Estatus anterior:" + anterior + ", Estatus Nuevo:" + cboEstatus.Text + ".", "");
+                new AuditoriaModelo().guardar(autorizacionDTO, "Cambio de estatus Elemento:" + elemento + ", Consecutivo:" + txtConsecutivoElemento.Text + " Estatus anterior:" + anterior + ", Estatus Nuevo:" + cboEstatus.Text + ".", "");
                 // Reloading with the new status updates estatusActual, so processing the same
                 // status again is rejected.
                 cargarFlujo(remision.flujo.estatus);
