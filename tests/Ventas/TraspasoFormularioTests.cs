@@ -112,5 +112,47 @@ namespace Tests.Ventas
                 respuesta.Stop();
             }
         }
+
+        [Fact]
+        public void RegresarFlujoLlevaElTraspasoBuscadoANoEntregadoAunqueElComboCambieDespues()
+        {
+            long origen = DatosVentas.sucursal();
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = origen };
+            UsuarioLoginCache.permisos = new List<string> { "VEN_FLU_ENTREGADO" };
+            var traspaso = new Domain.Models.TraspasoModelo().guardar(new Traspaso
+            {
+                idSucursalOrigen = origen, idSucursalDestino = DatosVentas.sucursal(), productosTraspaso = new List<ProductoTraspaso>()
+            });
+            // Every question and message is answered as soon as it shows.
+            var respuesta = new Timer { Interval = 100 };
+            respuesta.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+            respuesta.Start();
+            try
+            {
+                using (var flujo = new frmRegresarFlujo())
+                {
+                    flujo.Show();
+                    campo<ComboBox>(flujo, "cboElemento").SelectedItem = Elemento.Traspaso;
+                    campo<TextBox>(flujo, "txtConsecutivoElemento").Text = traspaso.consecutivo.ToString();
+                    invocar(flujo, "txtConsecutivoElemento_KeyDown", new KeyEventArgs(Keys.Enter));
+                    campo<ComboBox>(flujo, "cboEstatus").SelectedItem = FlujoPedido.NoEntregado;
+                    invocar(flujo, "btnProcesar_Click", EventArgs.Empty);
+                    Assert.StartsWith("No entregado - [", campo<Label>(flujo, "lblCintaVacia").Text);
+
+                    // Switching the combo after the search still changes the traspaso that was searched.
+                    campo<ComboBox>(flujo, "cboElemento").SelectedItem = Elemento.Remision;
+                    campo<ComboBox>(flujo, "cboEstatus").SelectedItem = FlujoPedido.EnCarga;
+                    invocar(flujo, "btnProcesar_Click", EventArgs.Empty);
+                }
+                Assert.Equal((int)FlujoPedido.EnCarga, DatosVentas.escalar<int>("select estatus from flujoRemision where tipoElemento = @tipo and idRemision = @id",
+                    new { tipo = (int)TipoElemento.TRASPASO, id = traspaso.idTraspaso }));
+                Assert.Equal(2, DatosVentas.escalar<int>("select count(*) from auditoria where descripcion like @texto",
+                    new { texto = $"Cambio de estatus Elemento:{Elemento.Traspaso}, Consecutivo:{traspaso.consecutivo} %" }));
+            }
+            finally
+            {
+                respuesta.Stop();
+            }
+        }
     }
 }
