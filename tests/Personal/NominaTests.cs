@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Common.Cache;
 using Common.Entities;
 using Common.ValueObjects;
@@ -57,6 +58,41 @@ namespace Tests.Personal
                 typeof(Presentation.Formularios.frmRegistrarNomina).GetMethod("btnRefrescar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(registro, new object[] { null, EventArgs.Empty });
                 Assert.Contains((List<Nomina>)listado.GetValue(registro), n => n.idNomina == nomina.idNomina);
             }
+        }
+
+        [Fact]
+        public void CancelarTrasElegirOtraFilaNoCancelaElPeriodoDelDobleClic()
+        {
+            long idSucursal = DatosPersonal.escalar<long>("insert into sucursal (descripcion) values ('NOMINAS') returning idSucursal");
+            var cargada = nuevaNomina(idSucursal, new DateTime(DateTime.Today.Year, 1, 4));
+            var elegida = nuevaNomina(idSucursal, new DateTime(DateTime.Today.Year, 1, 11));
+            UsuarioLoginCache.permisos = new List<string> { "VEN_NOMI_VER_SUCURSA" };
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+            var tipo = typeof(Presentation.Formularios.frmRegistrarNomina);
+            // Every question and message is answered yes as soon as it shows.
+            var respuesta = new Timer { Interval = 100 };
+            respuesta.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+            respuesta.Start();
+            try
+            {
+                using (var registro = new Presentation.Formularios.frmRegistrarNomina())
+                {
+                    registro.Show();
+                    ((ComboBox)registro.Controls.Find("cboSemana", true).Single()).SelectedValue = cargada.identificador;
+                    var grid = (DataGridView)registro.Controls.Find("dgvNominas", true).Single();
+                    Func<Nomina, DataGridViewCell> celda = n => grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells[0].Value == n.idNomina).Cells["colSemana"];
+                    grid.CurrentCell = celda(cargada);
+                    tipo.GetMethod("dgvNominas_CellMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(registro, new object[] { null, null });
+                    grid.CurrentCell = celda(elegida);
+                    tipo.GetMethod("btnCancelar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(registro, new object[] { null, EventArgs.Empty });
+                }
+            }
+            finally
+            {
+                respuesta.Stop();
+            }
+            Assert.Equal(EstatusNomina.NOMINA_NUEVA, modelo.nominaPorId(cargada.idNomina).estatus);
+            Assert.Equal(EstatusNomina.NOMINA_NUEVA, modelo.nominaPorId(elegida.idNomina).estatus);
         }
 
         [Fact]
