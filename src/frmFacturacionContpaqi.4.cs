@@ -402,6 +402,11 @@ namespace Presentation.Formularios
         /// </summary>
         private void eliminarFila(DataGridViewRow currentRow)
         {
+            if (dgvSecciones.Rows.Count > 1)
+            {
+                Mensajes.alert("No se pueden eliminar elementos al tener mas de una sección.", this.Text);
+                return;
+            }
             if (dgvSecciones.Rows.Count == 1 && dgvSecciones.Rows[0].Cells["colTimbrado"].Value.ToString().Equals("1"))
             {
                 Mensajes.alert("El documento ya esta timbrado, no se pueden eliminar los elementos.", this.Text);
