@@ -51,6 +51,7 @@ namespace Presentation.Formularios
                     cboHoja.Items.Add(hoja.Name);
                 }
                 libro.Close(false);
+                libro.Application.Quit();
                 Mensajes.mostrarOcultarMensaje(true, lblEstatus, "Archivo cargado correctamente - Favor de seleccionar la hoja", Color.MediumSeaGreen);
             }
             catch (Exception ex)

@@ -250,6 +250,7 @@ namespace Presentation.Formularios
                  if (libroDeTrabajo != null)
                  {
                      libroDeTrabajo.Close(false);
+                     libroDeTrabajo.Application.Quit();
                  }                
             }
             catch
