@@ -33,18 +33,17 @@ namespace Presentation.Informes
         }
 
         /// <summary>
-        /// The reimpresion argument is not passed on: the slip is always built with the reprint
-        /// suffix, as ImprimirRequisicion receives true.
+        /// The reimpresion argument decides whether the slip carries the reprint suffix.
         /// </summary>
         public void ImprimirRequisiciones(ConfiguracionImpresoras configuracionImpresoras, Requisicion requisicion, string textoEstatus, bool reimpresion)
         {
-            PrintFullWidthRequisicion(requisicion, textoEstatus, configuracionImpresoras.nombreImpresora);
+            PrintFullWidthRequisicion(requisicion, textoEstatus, reimpresion, configuracionImpresoras.nombreImpresora);
         }
 
-        private void PrintFullWidthRequisicion(Requisicion requisicion, string estatus, string printerName = null)
+        private void PrintFullWidthRequisicion(Requisicion requisicion, string estatus, bool reimpresion, string printerName = null)
         {
             // The image path returned here is a temporary file that is printed and then deleted.
-            string imagePath = ImprimirRequisicion(requisicion, estatus, true);
+            string imagePath = ImprimirRequisicion(requisicion, estatus, reimpresion);
 
             // 3. Configurar impresión SIN márgenes
             PrintFullWidthImage(imagePath, printerName);
