@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Common.Cache;
 using Common.Entities;
 using Common.ValueObjects;
 using Domain.Models;
+using Presentation.Formularios;
 using Xunit;
 
 namespace Tests.Personal
@@ -83,6 +87,45 @@ namespace Tests.Personal
             Assert.Equal(new[] { 3.0, 1.0 }, origen.productosRequisicion.Select(x => x.cantidadOrigen));
             Assert.Equal(new[] { 1, 2 }, origen.productosRequisicion.Select(x => x.renglon));
             Assert.Null(modelo.buscarOrigen(new Requisicion { consecutivoOrigen = folio, sucursalOrigen = new Sucursal { idSucursal = idSucursal + 1 } }));
+        }
+
+        [Fact]
+        public void EnLaPantallaEnterConFolioVacioNoBuscaYElFolioDeOrigenSePide()
+        {
+            long idSucursal = DatosPersonal.escalar<long>("insert into sucursal (descripcion) values ('REQUISICION') returning idSucursal");
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = idSucursal };
+            // Each message is noted and closed.
+            var mensajes = new List<string>();
+            var respuesta = new Timer { Interval = 100 };
+            respuesta.Tick += (s, e) =>
+            {
+                foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    mensajes.Add(abierta.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(abierta) as string ?? abierta.Text);
+                    abierta.DialogResult = DialogResult.OK;
+                }
+            };
+            void enter(Form pantalla, string manejador) =>
+                pantalla.GetType().GetMethod(manejador, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pantalla, new object[] { null, new KeyEventArgs(Keys.Enter) });
+            respuesta.Start();
+            try
+            {
+                using (var pantalla = new frmRequisicion())
+                {
+                    pantalla.Show();
+                    enter(pantalla, "txtConsecutivo_KeyDown");
+                    Assert.Empty(mensajes);
+
+                    pantalla.Controls.Find("cboOrigen", true).OfType<ComboBox>().Single().SelectedItem = OrigenRequisicion.ALMACEN;
+                    enter(pantalla, "txtConsecutivoOrigen_KeyDown");
+                    Assert.Equal("Favor de especificar lo siguiente:\n\n==>Un Folio mayor a cero\n", mensajes.Single());
+                    pantalla.Close();
+                }
+            }
+            finally
+            {
+                respuesta.Stop();
+            }
         }
     }
 }
