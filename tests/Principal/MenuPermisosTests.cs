@@ -97,6 +97,24 @@ namespace Tests.Principal
         }
 
         [Fact]
+        public void UnaPantallaYaAbiertaDesdeElMenuNoSeAbreOtraVezEnSuPestanaNiSobreEllas()
+        {
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = 1 };
+            UsuarioLoginCache.permisos = new List<string>();
+            using (var principal = new frmPrincipal())
+            {
+                TabPage pestana = new TabPage { Name = "tabPageRemisionesSucursal" };
+                campo<TabControl>(principal, "tabPrincipal").TabPages.Add(pestana);
+                var panel = campo<Panel>(principal, "panelFormularios");
+                foreach (string boton in new[] { "btnPedidosSucursal_Click", "btnPedidosSucursal_Click", "btnUbicaciones_Click", "btnUbicaciones_Click" })
+                    principal.GetType().GetMethod(boton, privado).Invoke(principal, new object[] { null, EventArgs.Empty });
+
+                Assert.Single(pestana.Controls.OfType<frmRemisionesSucursal>());
+                Assert.Single(panel.Controls.OfType<frmUbicacion>());
+            }
+        }
+
+        [Fact]
         public void CadaSubmenuDelMenuLateralCabeEnSuEncabezado()
         {
             using (var principal = new frmPrincipal())
