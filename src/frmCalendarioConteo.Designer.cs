@@ -610,7 +610,7 @@ namespace Presentation.Formularios
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
-            guardarFechaRevision(e.RowIndex, e.ColumnIndex, dgvCalendario.Rows[e.RowIndex].HeaderCell.Tag.ToString(), dgvCalendario.Columns[e.ColumnIndex].Tag.ToString());
+            guardarFechaRevision(e.RowIndex, e.ColumnIndex, Convert.ToString(dgvCalendario.Rows[e.RowIndex].HeaderCell.Tag), dgvCalendario.Columns[e.ColumnIndex].Tag.ToString());
         }
 
         private void guardarFechaRevision(int fila, int columna, string clave, string fecha)
@@ -692,7 +692,7 @@ namespace Presentation.Formularios
                 if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
                     dgvCalendario.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
-                    claveUbicacion = dgvCalendario.Rows[e.RowIndex].HeaderCell.Tag.ToString().Trim();
+                    claveUbicacion = Convert.ToString(dgvCalendario.Rows[e.RowIndex].HeaderCell.Tag).Trim();
                     subMenuConteo.Show(new Point(Cursor.Position.X, Cursor.Position.Y));
                 }
             }
