@@ -111,6 +111,24 @@ namespace Tests.CatalogosPantallas
         }
 
         [Fact]
+        public void ElPesoDeLaRejillaSeVeConElPermisoDeVerYSeEditaSoloConElDeEditar()
+        {
+            UsuarioLoginCache.parametrosActivos = new List<string>();
+            foreach (bool editar in new[] { false, true })
+            {
+                UsuarioLoginCache.permisos = editar ? new List<string> { "VEN_PROD_VER_PESO", "VEN_PROD_EDITAR_PESO" } : new List<string> { "VEN_PROD_VER_PESO" };
+                using (var catalogo = new frmProductos())
+                {
+                    catalogo.Show();
+                    DataGridViewColumn peso = catalogo.Controls.Find("dgvProductos", true).OfType<DataGridView>().Single().Columns["colPeso"];
+                    Assert.True(peso.Visible);
+                    Assert.Equal(!editar, peso.ReadOnly);
+                    catalogo.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void ElClienteSeEditaSobreSuPersonaYSusTelefonosSeHallanEnOtrosClientes()
         {
             var modelo = new ClienteModelo();
