@@ -71,6 +71,10 @@ namespace Presentation.Formularios
         private void cargarElementosSinPagar()
         {
             flpElementosPendientes.Controls.Clear();
+            foreach (ListElementPagar elementoAnterior in elementosPendientes)
+            {
+                elementoAnterior.Dispose();
+            }
             elementosPendientes.Clear();
             ReporteDTO tmpReporte = reporteModelo.reportePedidosTableroPagos(new ReporteDTO());
             int numeroRegistros = 0;
