@@ -717,15 +717,15 @@ namespace Presentation.Formularios
             btnCotizar.Visible = false;
             cboCanal.SelectedItem = remision.canal;
 
-            // When a voucher covers exactly the remission total, both cancellation buttons are
-            // shown, overriding every earlier hide, including the one just above.
+            // When a voucher covers exactly the total of a note that is not cancelled and not opened
+            // from a shipment, the cancellation buttons follow the user's permissions.
             if (this.remision != null && this.remision.consecutivo > 0 && this.remision.pagado)
             {
                 Vale vale = valeModelo.validarValeExistente(this.remision.idRemision, OrigenMovimientoFinanciero.REMISION);
-                if (vale != null && this.remision.total == vale.montoVale)
+                if (vale != null && this.remision.total == vale.montoVale && this.remision.estatus != EstatusVentas.CANCELADO && !vieneDeEnvio)
                 {
-                    btnCancelar.Visible = true;
-                    btnSolicitudCancelacion.Visible = true;
+                    btnCancelar.Visible = UsuarioLoginCache.permisos.Contains("VEN_REM_CANCELAR");
+                    btnSolicitudCancelacion.Visible = UsuarioLoginCache.permisos.Contains("VEN_REM_SOL_CANC");
                 }
 
                 if (vale != null)
