@@ -433,6 +433,10 @@ namespace Presentation.Formularios
                     }
 
                     auditoriaModelo.guardar(cancelacionDTO, string.Format("Generación de PDF de Remisión:{0}, Cotización:{1}{2}", remision.consecutivo, remision.numeroCotizacion, validacion), "");
+                    if (!enviarCorreo)
+                    {
+                        remision.numeroImpresion--;
+                    }
 
                     return nombreArchivo;
                 }
