@@ -1,6 +1,6 @@
 namespace Common.Delegados
 {
-    // Destino de "using static Common.Delegados.DBackgroundWorkerAsyncArgumentMessage" (frmFacturacionContpaqiNueva.5.cs).
+    // Destino de "using static Common.Delegados.DBackgroundWorkerAsyncArgumentMessage" (frmFacturacionContpaqiNueva.CorreoElementos.cs).
     public class DBackgroundWorkerAsyncArgumentMessage
     {
     }
