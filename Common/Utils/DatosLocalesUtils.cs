@@ -1,6 +1,6 @@
 namespace Common.Utils
 {
-    // Destino de "using static Common.Utils.DatosLocalesUtils" (frmPrincipal.7.cs).
+    // Destino de "using static Common.Utils.DatosLocalesUtils" (frmPrincipal.AbrirFormularios.cs).
     public static class DatosLocalesUtils
     {
     }
