@@ -84,7 +84,7 @@ namespace Presentation.Formularios
                 configuracionSucursal.valor = double.Parse(txtValorNuevo.Text).ToString();
                 var retorno = configuracionSucursalModelo.guardar(configuracionSucursal);
 
-                if ((int)retorno > 0)
+                if (retorno > 0)
                 {
                     GuardadoConExito = true;
                 }
@@ -113,7 +113,7 @@ namespace Presentation.Formularios
                 configuracionSucursal.valor = txtRecordatorioNuevo.Text;
                 var retorno = configuracionSucursalModelo.guardar(configuracionSucursal);
 
-                if ((int)retorno > 0)
+                if (retorno > 0)
                 {
                     GuardadoConExito = true;
                 }

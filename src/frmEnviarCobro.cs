@@ -370,7 +370,7 @@ namespace Presentation.Formularios
                     envioDTO.estatus = envioExistente.estatus;
                     envioDTO.existe = envioExistente.existe;
                     envioDTO.pagado = envioExistente.pagado;
-                    envioDTO.idSucursalDestino = (long)envioExistente.idSucursalDestino;
+                    envioDTO.idSucursalDestino = envioExistente.idSucursalDestino;
                     envioDTO.idSucursalPago = envioExistente.idSucursalPago;
                     envioDTO.tipo = envioExistente.tipo;
                 }

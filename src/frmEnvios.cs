@@ -1258,7 +1258,7 @@ namespace Presentation.Formularios
             var r = requisicionModelo.buscarPorIdOrigen(idEnvio);
             if (r != null)
             {
-                Common.Cache.Mensajes.alert(string.Format("La requisición {0:00000} será cancelada.", (object)r.consecutivo), this.Text);
+                Common.Cache.Mensajes.alert(string.Format("La requisición {0:00000} será cancelada.", r.consecutivo), this.Text);
                 r.estatus = EstatusRequisicion.Cancelada;
                 r.comentariosEstatus = string.Format("Cancelacion de frente {0:00000}", envio.remision.consecutivo);
                 r.fechaModificacion = DateTime.Now;

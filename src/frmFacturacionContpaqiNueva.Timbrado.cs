@@ -46,7 +46,7 @@ namespace Presentation.Formularios
                 }
                 else
                 {
-                    this.documento = (Common.Contpaqi.Documento)(object)respuesta.Data;
+                    this.documento = (Common.Contpaqi.Documento)respuesta.Data;
                 }
             }
             else
@@ -559,7 +559,7 @@ namespace Presentation.Formularios
                 }
                 else
                 {
-                    this.documento = (Common.Contpaqi.Documento)(object)respuesta.Data;
+                    this.documento = (Common.Contpaqi.Documento)respuesta.Data;
                 }
             }
             else

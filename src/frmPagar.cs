@@ -346,7 +346,7 @@ namespace Presentation.Formularios
                         fechaElemento = element.fecha,
                         estatus = estatusPago,
                         consecutivoElemento = element.consecutivo,
-                        tipoElemento = (TipoElemento)element.tipoElemento,
+                        tipoElemento = element.tipoElemento,
                         totalConsolidado = Double.Parse(this.txtTotal.Text),
                         usuarioReportar = UsuarioLoginCache.username,
                         usuario = UsuarioLoginCache.username,

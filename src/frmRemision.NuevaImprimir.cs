@@ -225,7 +225,7 @@ namespace Presentation.Formularios {
 
             // 'CLIENTE SE LO LLEVA' notes with a consecutive can be printed before payment only by
             // users with VEN_REM_IMP_C_LLEVA, and they still need confirmation.
-            if (remision != null && remision.consecutivo > 0 && remision.tipo.idTipo == (int)TipoRemision.CLIENTE_SE_LO_LLEVA && remision.estatus != EstatusVentas.PAGADO) {
+            if (remision != null && remision.consecutivo > 0 && remision.tipo.idTipo == TipoRemision.CLIENTE_SE_LO_LLEVA && remision.estatus != EstatusVentas.PAGADO) {
                 if (UsuarioLoginCache.permisos.Contains(Permisos.VEN_REM_IMP_C_LLEVA)) {
                     if (MessageBox.Show("¿Confirma que desea imprimir la remisión tipo 'CLIENTE SE LO LLEVA'?.", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.No) {
                         return;

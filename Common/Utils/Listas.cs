@@ -123,7 +123,7 @@ namespace Common.Utils
         public static IList listaAnioNomina()
         {
             return Enumerable.Range(0, 6).Select(i => DateTime.Now.Year - i)
-                .Select(anio => new CatalogoGenerico { idCatalogoGenerico = (long)anio, descripcion = anio.ToString() }).ToList();
+                .Select(anio => new CatalogoGenerico { idCatalogoGenerico = anio, descripcion = anio.ToString() }).ToList();
         }
 
         // Sucursales de los datos iniciales (database/90_datos_iniciales.sql), tras el -1: "TODAS" o "SELECCIONE".

@@ -314,7 +314,7 @@ namespace Domain.Models
         {
             var valores = new
             {
-                datosFiscales.idDatosFiscales, idCliente = (long)datosFiscales.idCliente, datosFiscales.rfc, datosFiscales.nombreRazonSocial,
+                datosFiscales.idDatosFiscales, idCliente = datosFiscales.idCliente, datosFiscales.rfc, datosFiscales.nombreRazonSocial,
                 regimenFiscal = datosFiscales.regimenFiscal ?? "", usoCfdi = datosFiscales.usoCfdi ?? "",
                 idPais = datosFiscales.pais?.idPais ?? 1, idEstado = datosFiscales.estado?.idEstado, idMunicipio = datosFiscales.municipio?.idMunicipio,
                 idCiudad = datosFiscales.ciudad?.idCiudad, colonia = datosFiscales.colonia ?? "", codigoPostal = datosFiscales.codigoPostal ?? "",

@@ -204,7 +204,7 @@ namespace Domain.Models
                 return error("No se encontró la configuración de CONTPAQi de este equipo.");
             if (configuracion.tipo == "WS")
                 return enviar(configuracion, "facturaproducto/guardar", producto);
-            return enSdk(configuracion, () => Sdk.GuardarProducto(producto.codigoInterno, producto.descripcion, (producto.unidad as Common.FacturacionCommon.CfdiUnidad)?.unidad, producto.precioVenta),
+            return enSdk(configuracion, () => Sdk.GuardarProducto(producto.codigoInterno, producto.descripcion, producto.unidad?.unidad, producto.precioVenta),
                 $"Producto {producto.codigoInterno} guardado.");
         }
 

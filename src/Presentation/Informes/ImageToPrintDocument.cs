@@ -74,7 +74,7 @@ namespace Presentation.Informes
             float ancho = 160;              // Ancho de la imagen (en píxeles)
             float alto = 40;
 
-            int espacioVertical = (int)15;  // margin vertical
+            int espacioVertical = 15;  // margin vertical
             int margenHorizontal = 2;   // margin horizontal
             var txt = "";
     
