@@ -254,7 +254,7 @@ namespace Presentation.Formularios
         /// </summary>
         private void txtComentarios_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
             }

@@ -1424,7 +1424,7 @@ namespace Presentation.Formularios
         private void txtComentarios_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter is swallowed so the multiline comments never contain line breaks.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
             }

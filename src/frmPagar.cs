@@ -1,4 +1,5 @@
 using Common.Catalogs;
+using Common.Enums;
 using Common.Entities;
 using Common.Objetos;
 using Common.ValueObjects;
@@ -62,8 +63,8 @@ namespace Presentation.Formularios
 
         private void btnGuardar_Click(object sender, EventArgs e)
         {
-            // Payments are allowed only from station types 2 and 3.
-            if (UsuarioLoginCache.tipoEquipo.tipoEquipo.idTipo != 2 && UsuarioLoginCache.tipoEquipo.tipoEquipo.idTipo != 3)
+            // Payments are allowed only from CAJA and MOSTRADOR stations.
+            if (UsuarioLoginCache.tipoEquipo.tipoEquipo.idTipo != (int)TiposEquipo.CAJA && UsuarioLoginCache.tipoEquipo.tipoEquipo.idTipo != (int)TiposEquipo.MOSTRADOR)
             {
                 Mensajes.alert("El equipo no está configurado para realizar pagos. Favor de validar.", this.Text);
                 return;

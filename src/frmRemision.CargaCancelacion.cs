@@ -449,7 +449,7 @@ namespace Presentation.Formularios
                 }
             }
 
-            if(catalogoTipoRemision.idTipo == 4)
+            if(catalogoTipoRemision.idTipo == TipoRemision.CLIENTE_SE_LO_LLEVA)
             {
                 cboCanal.SelectedItem = CanalVenta.MOSTRADOR;
             }

@@ -721,7 +721,7 @@ namespace Presentation.Formularios
                 modificandoCotizacion = false;
                 txtRecibe.ReadOnly = true;
 
-                if (remision.accion == AccionesRemision.Guardar && remision.consecutivo > 0 && remision.tipo.idTipo == 4)
+                if (remision.accion == AccionesRemision.Guardar && remision.consecutivo > 0 && remision.tipo.idTipo == TipoRemision.CLIENTE_SE_LO_LLEVA)
                 {
                     btnPagar.Visible = UsuarioLoginCache.permisos.Contains("VEN_REM_PAGAR");
                 }

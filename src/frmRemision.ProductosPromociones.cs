@@ -604,7 +604,7 @@ namespace Presentation.Formularios
                     btnGenerarRemision.Visible = false;
                     btnCambiarDatos.Visible = !remision.impreso && UsuarioLoginCache.permisos.Contains("VEN_REM_MODIF_DATOS");
 
-                    if (remision.accion == AccionesRemision.VENTA && remision.consecutivo > 0 && remision.tipo.idTipo == 4)
+                    if (remision.accion == AccionesRemision.VENTA && remision.consecutivo > 0 && remision.tipo.idTipo == TipoRemision.CLIENTE_SE_LO_LLEVA)
                     {
                         btnPagar.Visible = UsuarioLoginCache.permisos.Contains("VEN_REM_PAGAR");
                     }
