@@ -550,7 +550,7 @@ namespace Presentation.Formularios
                     btnGenerarRemision.Visible = false;
                     btnCambiarDatos.Visible = !remision.impreso && UsuarioLoginCache.permisos.Contains("VEN_REM_MODIF_DATOS");
 
-                    if (remision.accion == AccionesRemision.NINGUNO && remision.consecutivo > 0 && remision.tipo.idTipo == 4)
+                    if (remision.accion == AccionesRemision.NINGUNO && remision.consecutivo > 0 && remision.tipo.idTipo == TipoRemision.CLIENTE_SE_LO_LLEVA)
                     {
                         btnPagar.Visible = UsuarioLoginCache.permisos.Contains("VEN_REM_PAGAR");
                     }

@@ -273,7 +273,7 @@ namespace Presentation.Formularios
 
             // Unpaid type 4 remisiones need VEN_REM_IMP_C_LLEVA plus a confirmation. Users without
             // it are stopped until the remisión is paid.
-            if (remision != null && remision.consecutivo > 0 && remision.tipo.idTipo == 4 &&
+            if (remision != null && remision.consecutivo > 0 && remision.tipo.idTipo == TipoRemision.CLIENTE_SE_LO_LLEVA &&
                 remision.estatus != EstatusVentas.Pagado)
             {
                 if (UsuarioLoginCache.permisos.Contains("VEN_REM_IMP_C_LLEVA"))
