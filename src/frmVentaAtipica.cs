@@ -414,7 +414,7 @@ namespace Presentation.Formularios
 
         private void txtAtendio_KeyDown(object sender, KeyEventArgs e)
         {
-            if(e.KeyData == Keys.Return)
+            if(e.KeyData == Keys.Return && btnGuardar.Enabled)
             {
                 guardar();
             }
