@@ -70,8 +70,8 @@ namespace Presentation.Formularios
                 {
                     this.BeginInvoke((Action)(() =>
                     {
-                        // Any confirmation whose nombreCliente differs disables invoicing,
-                        // including one sent for another client on the shared hub.
+                        // The hub sends every client's confirmation to all clients; another
+                        // client's confirmation leaves this form connected once its own has come.
                         if (respuesta.nombreCliente == conexionClienteSignalRDTO.nombreCliente)
                         {
                             btnFacturar.Enabled = true;
@@ -80,7 +80,7 @@ namespace Presentation.Formularios
 
                             hayConexion = true;
                         }
-                        else
+                        else if (!hayConexion)
                         {
                             btnFacturar.Enabled = false;
 

@@ -139,5 +139,39 @@ namespace Tests.FacturacionPantallas
             Assert.Equal("0.00", total);
             Assert.Equal(0, double.Parse(monto));
         }
+
+        /// <summary>Another client's confirmation on the shared hub leaves this screen connected, its Facturar enabled.</summary>
+        [Fact]
+        public void LaConfirmacionDeOtroClienteNoDesconectaLaPantalla()
+        {
+            configurar();
+            bool? conectado = null, despues = null;
+            DateTime limite = DateTime.Now.AddSeconds(20);
+            var esperar = new Timer { Interval = 300 };
+            esperar.Tick += (s, e) =>
+            {
+                var pantalla = Application.OpenForms.OfType<frmFacturacionContpaqiSignalR>().Single();
+                Control facturar = pantalla.Controls.Find("btnFacturar", true).Single();
+                if (conectado == null && (facturar.Enabled || DateTime.Now > limite))
+                {
+                    conectado = facturar.Enabled;
+                    new System.Net.WebClient { Headers = { [System.Net.HttpRequestHeader.ContentType] = "application/json" } }
+                        .UploadString("http://127.0.0.1:8071/Factura/ConexionClienteSignalR", "{\"nombreCliente\":\"OTRA_CAJA\",\"proceso\":1}");
+                    limite = DateTime.Now.AddSeconds(2);
+                }
+                else if (conectado != null && DateTime.Now > limite)
+                {
+                    esperar.Stop();
+                    despues = facturar.Enabled;
+                    pantalla.Close();
+                }
+            };
+            esperar.Start();
+            new frmFacturacionContpaqiSignalR(0, 0, null);
+            esperar.Dispose();
+
+            Assert.True(conectado);
+            Assert.True(despues);
+        }
     }
 }
