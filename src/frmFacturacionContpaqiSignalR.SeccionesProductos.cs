@@ -479,11 +479,14 @@ namespace Presentation.Formularios
 
         private void dgvProductos_KeyDown(object sender, KeyEventArgs e)
         {
-            // Delete removes rows only for free invoices. The section list is not rebuilt here.
+            // Delete removes rows only for free invoices. The section's products and the original
+            // list are rebuilt from the grid, as when a quantity is ended at 0.
             if (tipoElemento == TipoElemento.FACTURALIBRE)
                 if (e.KeyData == Keys.Delete && dgvProductos.CurrentRow != null)
                 {
                     dgvProductos.Rows.Remove(dgvProductos.CurrentRow);
+                    agregarProductosSeccion();
+                    procesarProductosLibre();
                     calcularTotales(false);
                     calcularTotalSecciones();
                 }

@@ -140,6 +140,38 @@ namespace Tests.FacturacionPantallas
             Assert.Equal(0, double.Parse(monto));
         }
 
+        /// <summary>A product deleted with the Delete key leaves the Factura Libre: Deshacer brings back only what stays.</summary>
+        [Fact]
+        public void UnProductoBorradoNoVuelveAlDeshacerLaSeccion()
+        {
+            configurar();
+            string codigo = "FL" + DatosVentas.unico();
+            DatosVentas.ejecutar("insert into producto (codigointerno, descripcion, precioventa, iva) values (@codigo, 'TABLA', 1500, 0.16), (@codigo || 'B', 'POLIN', 1000, 0.16)", new { codigo });
+            string total = null;
+            var teclear = new Timer { Interval = 500 };
+            teclear.Tick += (s, e) =>
+            {
+                teclear.Stop();
+                var pantalla = Application.OpenForms.OfType<frmFacturacionContpaqiSignalR>().Single();
+                MethodInfo buscar = pantalla.GetType().GetMethod("buscarProducto", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string), typeof(bool), typeof(bool) }, null);
+                buscar.Invoke(pantalla, new object[] { codigo, true, false });
+                buscar.Invoke(pantalla, new object[] { codigo + "B", true, false });
+                var productos = (DataGridView)pantalla.Controls.Find("dgvProductos", true).Single();
+                productos.EndEdit();
+                pantalla.GetType().GetMethod("dgvProductos_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { productos, new KeyEventArgs(Keys.Delete) });
+                var seccionar = (CheckBox)pantalla.Controls.Find("chkSeccionar", true).Single();
+                seccionar.Checked = true;
+                seccionar.Checked = false;
+                total = pantalla.Controls.Find("txtTotal", true).Single().Text;
+                pantalla.Close();
+            };
+            teclear.Start();
+            new frmFacturacionContpaqiSignalR(0, 0, null);
+            teclear.Dispose();
+
+            Assert.Equal("1,500.00", total);
+        }
+
         /// <summary>Another client's confirmation on the shared hub leaves this screen connected, its Facturar enabled.</summary>
         [Fact]
         public void LaConfirmacionDeOtroClienteNoDesconectaLaPantalla()
