@@ -529,9 +529,9 @@ namespace Presentation.Formularios
                 }
             }
 
-            // When every section is stamped (also when the grid is empty, as 0 equals 0) the form
-            // switches to view/send mode and hides invoicing.
-            if (contador == dgvSecciones.Rows.Count)
+            // When every section is stamped the form switches to view/send mode and hides
+            // invoicing; an empty grid, as while Deshacer reloads the sections, has nothing stamped.
+            if (contador > 0 && contador == dgvSecciones.Rows.Count)
             {
                 btnFacturar.Visible = false;
                 btnComprobantes.Visible = true;

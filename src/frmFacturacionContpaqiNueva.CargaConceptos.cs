@@ -198,8 +198,8 @@ namespace Presentation.Formularios
                 }
             }
             // When every row is stamped, only viewing and sending the receipts stay, as on the classic screen. An
-            // empty grid also satisfies this equality (0 == 0).
-            if (numTimbradas == dgvSecciones.Rows.Count)
+            // empty grid, as while Deshacer reloads the sections, has nothing stamped.
+            if (numTimbradas > 0 && numTimbradas == dgvSecciones.Rows.Count)
             {
                 dFacturas.modificarControles(0, btnFacturar, false);
                 dFacturas.modificarControles(0, btnComprobantes, true);

@@ -331,7 +331,7 @@ namespace Presentation.Formularios
         /// <summary>
         /// Stamped rows are marked green. When every row is stamped, only Send stays enabled and
         /// products become read-only; otherwise Facturar is enabled and Comprobantes and Send are
-        /// disabled. An empty grid counts as all stamped.
+        /// disabled. An empty grid has nothing stamped.
         /// </summary>
         private void validarSeccionesTimbradas()
         {
@@ -347,7 +347,7 @@ namespace Presentation.Formularios
                 }
             }
 
-            if (cantidadTimbradas == dgvSecciones.Rows.Count)
+            if (cantidadTimbradas > 0 && cantidadTimbradas == dgvSecciones.Rows.Count)
             {
                 dFacturas.modificarControles(0, btnFacturar, false);
                 dFacturas.modificarControles(0, btnComprobantes, false);

@@ -172,6 +172,36 @@ namespace Tests.FacturacionPantallas
             Assert.Equal("1,500.00", total);
         }
 
+        /// <summary>Deshacer on a Factura Libre leaves it to be invoiced: Facturar stays, Enviar stays hidden.</summary>
+        [Fact]
+        public void DeshacerLaSeccionDeUnaFacturaLibreDejaFacturar()
+        {
+            configurar();
+            string codigo = "FL" + DatosVentas.unico();
+            DatosVentas.ejecutar("insert into producto (codigointerno, descripcion, precioventa, iva) values (@codigo, 'TABLA', 2500, 0.16)", new { codigo });
+            bool facturar = false, enviar = true;
+            var teclear = new Timer { Interval = 500 };
+            teclear.Tick += (s, e) =>
+            {
+                teclear.Stop();
+                var pantalla = Application.OpenForms.OfType<frmFacturacionContpaqiSignalR>().Single();
+                pantalla.GetType().GetMethod("buscarProducto", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string), typeof(bool), typeof(bool) }, null)
+                    .Invoke(pantalla, new object[] { codigo, true, false });
+                var seccionar = (CheckBox)pantalla.Controls.Find("chkSeccionar", true).Single();
+                seccionar.Checked = true;
+                seccionar.Checked = false;
+                facturar = pantalla.Controls.Find("btnFacturar", true).Single().Visible;
+                enviar = pantalla.Controls.Find("btnEnviar", true).Single().Visible;
+                pantalla.Close();
+            };
+            teclear.Start();
+            new frmFacturacionContpaqiSignalR(0, 0, null);
+            teclear.Dispose();
+
+            Assert.True(facturar);
+            Assert.False(enviar);
+        }
+
         /// <summary>Another client's confirmation on the shared hub leaves this screen connected, its Facturar enabled.</summary>
         [Fact]
         public void LaConfirmacionDeOtroClienteNoDesconectaLaPantalla()
