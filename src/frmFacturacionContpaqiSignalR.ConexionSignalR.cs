@@ -191,8 +191,8 @@ namespace Presentation.Formularios
 
             // Both hubs broadcast on the same "facturahub" endpoint, so a response is applied only
             // when its codigoFacturacion matches this form's controlFactura. Responses for other
-            // invoices are ignored, and a null controlFactura throws here.
-            if (respuestaJSON != null && respuestaJSON.codigoFacturacion == controlFactura.codigoFacturacion)
+            // invoices are ignored, also while this form has no controlFactura yet.
+            if (respuestaJSON != null && controlFactura != null && respuestaJSON.codigoFacturacion == controlFactura.codigoFacturacion)
             {
                 List<Common.Entities.SeccionFactura> listaSecciones = respuestaJSON.secciones;
 
