@@ -197,7 +197,7 @@ namespace Presentation.Formularios
                 DataTable dt = new DataTable();
                 foreach (DataRow row in filtroAlumnos.Rows)
                 {
-                    view2 = filtros.reporte.DefaultView;
+                    view2 = new DataView(filtros.reporte);
                     // Single quotes in the user name are doubled so the name stays one string
                     // literal in the RowFilter expression; a name like O'Neil becomes O''Neil.
                     view2.RowFilter = string.Format("usuario='{0}'", row["usuario"].ToString().Replace("'", "''"));

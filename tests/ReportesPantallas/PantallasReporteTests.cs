@@ -113,6 +113,28 @@ namespace Tests.ReportesPantallas
         }
 
         [Fact]
+        public void AlExportarLosCobrosLaPantallaSigueMostrandoLosDeTodosLosUsuarios()
+        {
+            long idSucursal = DatosVentas.sucursal();
+            DatosVentas.ejecutar("insert into pago (idElemento, consecutivoElemento, idSucursal, monto, usuario) values (1, 5, @idSucursal, 10, 'ANA'), (2, 6, @idSucursal, 7, 'BETO')", new { idSucursal });
+            Sucursal sesion = UsuarioLoginCache.sucursalActual;
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = idSucursal };
+            try
+            {
+                using (var pantalla = new frmReporteCobros())
+                {
+                    pantalla.Show();
+                    pantalla.GetType().GetMethod("btnExportar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pantalla, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(2, ((DataGridView)campo(pantalla, "dgvReporte")).Rows.Count);
+                }
+            }
+            finally
+            {
+                UsuarioLoginCache.sucursalActual = sesion;
+            }
+        }
+
+        [Fact]
         public void LasFilasDeArribaDeAjustesYDeVentasBerelMuestranTodosSusControlesAlAbrir()
         {
             Sucursal sesion = UsuarioLoginCache.sucursalActual;
