@@ -33,7 +33,7 @@ namespace Presentation.Formularios
         /// <summary>
         /// This runs before Load. Setting SelectedValue raises SelectedIndexChanged, which clears
         /// the totals. The first search runs without any "no data" alert. ShowDialog blocks until
-        /// the window closes, and Load then runs inside it and reloads the combo.
+        /// the window closes, and Load then runs inside it and keeps the combo loaded here.
         /// </summary>
         public void inicializar(ReporteDTO reporteDTO, IWin32Window owner)
         {
@@ -227,7 +227,10 @@ namespace Presentation.Formularios
         private void frmReporteVentas_Load(object sender, EventArgs e)
         {
             btnExportarPorUsuario.Visible = UsuarioLoginCache.permisos.Contains("MNU_VENT_GRAFICA");
-            cargarCombos();
+            if (cboElemento.DataSource == null)
+            {
+                cargarCombos();
+            }
             long idSucursalActual = UsuarioLoginCache.sucursalActual.idSucursal;
 
             // Each listed branch id hides exactly one frente panel. Id 100040L also forces type 2

@@ -215,7 +215,10 @@ namespace Presentation.Formularios
 
 		private void frmReporteVentas_Load(object sender, EventArgs e)
 		{
-			cargarCombos();
+			if (cboElemento.DataSource == null)
+			{
+				cargarCombos();
+			}
 			long idSucursalActual = UsuarioLoginCache.sucursalActual.idSucursal;
 			// Each known branch id hides one site panel. Branch 100040 also switches the type to 2
 			// and searches right away.

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Common.Cache;
+using Common.Catalogs;
 using Common.Entities;
 using Common.Objetos;
 using Common.ValueObjects;
@@ -132,6 +133,40 @@ namespace Tests.ReportesPantallas
             {
                 UsuarioLoginCache.sucursalActual = sesion;
             }
+        }
+
+        [Fact]
+        public void LosReportesDeVentasAbiertosConFiltrosMuestranElTipoYElResultadoDeQuienLosAbre()
+        {
+            long idSucursal = DatosVentas.sucursal();
+            DatosVentas.ejecutar("insert into remision (consecutivo, idSucursal, atiende, total) values (1, @idSucursal, 'ANA', 30)", new { idSucursal });
+            Sucursal sesion = UsuarioLoginCache.sucursalActual;
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = idSucursal };
+            // As frmReporteMetas sends it: remisiones of the range by one user.
+            ReporteDTO filtro() => new ReporteDTO { elemento = new CatalogoElementoReporte { idDocumento = 2 }, fechaInicio = DateTime.Today, fechaFin = DateTime.Today, atiende = "ANA" };
+            // While each screen is open its type and rows are noted, then it is closed.
+            var vistos = new List<string>();
+            var cerrar = new Timer { Interval = 100 };
+            cerrar.Tick += (s, e) =>
+            {
+                foreach (Form abierta in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    vistos.Add(((ComboBox)campo(abierta, "cboElemento")).Text + " " + ((DataGridView)campo(abierta, "dgvReporte")).Rows.Count);
+                    abierta.Close();
+                }
+            };
+            cerrar.Start();
+            try
+            {
+                new frmReporteVentas().inicializar(filtro(), null);
+                new frmReporteVentasEstatus().inicializar(filtro(), null);
+            }
+            finally
+            {
+                cerrar.Stop();
+                UsuarioLoginCache.sucursalActual = sesion;
+            }
+            Assert.Equal(new[] { "REMISIONES 1", "REMISIONES 1" }, vistos);
         }
 
         [Fact]
