@@ -90,6 +90,7 @@ namespace Presentation.Formularios
 
                         //Nivel 1 año
                         path = sucursal + "/" + anio +"/";
+                        bool anioExistente = session.FileExists(Utils.RUTA_ARCHIVOS + path);
 
                         estructuras.Add(new EstructuraSucursal
                         {
@@ -185,13 +186,15 @@ namespace Presentation.Formularios
                         //Crear y guardar carpetas
                         if (estructuras.Count() > 0)
                         {
-                            // Each folder is created on the server and then saved right away. If a
+                            // Each folder is created on the server and then saved right away, unless
+                            // the year was generated before, whose records are already saved. If a
                             // creation throws, the loop stops: folders already handled stay
                             // created and saved, and the rest are neither.
                             foreach (EstructuraSucursal carpeta in estructuras)
                             {
                                 crearEstructura(session, Utils.RUTA_ARCHIVOS + carpeta.rutaFisica);
-                                guardarCarpeta(carpeta);
+                                if (!anioExistente)
+                                    guardarCarpeta(carpeta);
                             }
 
                         }

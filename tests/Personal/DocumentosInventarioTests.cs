@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Common.Entities;
 using Common.Objetos;
 using Common.ValueObjects;
 using Domain.Models;
+using Presentation.Formularios;
 using Xunit;
 
 namespace Tests.Personal
@@ -32,6 +34,23 @@ namespace Tests.Personal
             Assert.True(modelo.actualizarEstructuraEliminar(new EstructuraSucursal { codigo = anio }));
             Assert.Null(modelo.obtenerEstructuraSucursal(anio));
             Assert.Empty(modelo.obtenerEstructuraSucursal("", raiz, false));
+        }
+
+        [Fact]
+        public void GenerarOtraVezLaEstructuraDeUnaSucursalYAnioNoRepiteSusRegistros()
+        {
+            string abreviatura = "G" + DatosPersonal.unico();
+            long registros() => DatosPersonal.escalar<long>("select count(*) from estructuraSucursal where rutaFisica like @ruta", new { ruta = abreviatura + "/%" });
+            using (var pantalla = new frmEstructuraSello())
+            {
+                MethodInfo generar = typeof(frmEstructuraSello).GetMethod("generarEstructura", BindingFlags.NonPublic | BindingFlags.Instance);
+                generar.Invoke(pantalla, new object[] { abreviatura, "2026" });
+                long primera = registros();
+                generar.Invoke(pantalla, new object[] { abreviatura, "2026" });
+
+                Assert.True(primera > 2);
+                Assert.Equal(primera, registros());
+            }
         }
 
         [Fact]
