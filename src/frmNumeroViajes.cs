@@ -513,7 +513,7 @@ namespace Presentation.Formularios
                         subtotal = double.Parse(row.Cells[7].Value.ToString()) - double.Parse(row.Cells[6].Value.ToString()),
                         descuento = double.Parse(row.Cells[12].Value.ToString()),
                         total = double.Parse(row.Cells[6].Value.ToString()) + (double.Parse(row.Cells[7].Value.ToString()) - double.Parse(row.Cells[6].Value.ToString())) - 0,
-                        idSucursal = tipoElemento.Equals(TipoElemento.Remision) ? remision.sucursal.idSucursal : traspaso.idTraspaso,
+                        idSucursal = tipoElemento.Equals(TipoElemento.Remision) ? remision.sucursal.idSucursal : traspaso.idSucursalOrigen,
                         productoReferencia = long.Parse(row.Cells[8].Value.ToString()),
                         cantidadVenta = double.Parse(row.Cells[9].Value.ToString()),
                         precioCompra = double.Parse(row.Cells[15].Value.ToString()),
