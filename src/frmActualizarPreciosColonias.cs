@@ -124,13 +124,18 @@ namespace Presentation.Formularios
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread via BeginInvoke, so every status update goes through
-        /// dActualizaciones.modificarControles with mode 0 rather than touching lblEstatus
-        /// directly. Rows whose prices or id fail to parse are painted IndianRed and counted as
-        /// errors; a failed save is also counted as an error but still adds to totalProcesados.
+        /// Started on a thread-pool thread via BeginInvoke, it hands itself to the UI thread, as it
+        /// reads and paints the grid's rows. Rows whose prices or id fail to parse are painted
+        /// IndianRed and counted as errors; a failed save is also counted as an error but still
+        /// adds to totalProcesados.
         /// </summary>
         private void procesar()
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action(procesar));
+                return;
+            }
             string codigoActual="";
             string tiempo = "";
             try

@@ -94,9 +94,10 @@ namespace Presentation.Formularios
             // another sheet or start a second run while rows are being written.
             dActualizaciones.modificarControles(1, panelControles, "", false, System.Drawing.Color.MediumSeaGreen);
             dActualizaciones.llamadaActualizaciones = new Common.Delegados.DActualizaciones.LlamadaActualizaciones(procesar);
-            // Runs procesar on a thread-pool thread through the delegate's BeginInvoke. The
-            // callback re-enables the control panel when processing ends, whether it succeeded or
-            // hit the catch block.
+            // Starts procesar on a thread-pool thread through the delegate's BeginInvoke; procesar
+            // hands itself to the UI thread, as it reads and writes the grid. The callback
+            // re-enables the control panel when processing ends, whether it succeeded or hit the
+            // catch block.
             dActualizaciones.asyncrona = dActualizaciones.llamadaActualizaciones.BeginInvoke((res) =>
             {
                 dActualizaciones.modificarControles(1, panelControles, "", true, System.Drawing.Color.MediumSeaGreen);
@@ -105,6 +106,11 @@ namespace Presentation.Formularios
 
         private void procesar()
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action(procesar));
+                return;
+            }
             string razonSocial = "";
             string tiempoTranscurrido = "";
             try

@@ -219,5 +219,32 @@ namespace Tests.CatalogosPantallas
             modelo.eliminar(id);
             Assert.Empty(modelo.proveedoresProducto(idProducto).Rows.Cast<DataRow>());
         }
+
+        [Fact]
+        public void LaHojaDeClientesGuardaSusDatosFiscalesYLosRegistraEnContpaq()
+        {
+            UsuarioLoginCache.sistema = "PV";
+            string rfc = DatosPantallas.unico("HI");
+            var hoja = new DataTable();
+            foreach (string columna in "mensaje,razonsocial,crfc,idEstado,idCiudad,idMunicipio,codigopostal,idColonia,calle,numexterior,numinterior,ctelefono1,correo1,correo2,correo3,usocfdi,regimenfiscal".Split(','))
+                hoja.Columns.Add(columna);
+            long idColonia = new CatalogosFacturacionModelo().catalogoColoniasCodigoPostal(false, "44100").First().idCodigoPostal;
+            hoja.Rows.Add("", "CLIENTE HOJA SA", rfc, "14", "1", "1", "44100", idColonia, "JUAREZ", "10", "", "3312345678", "a@b.mx", "", "", "G03", "601");
+            // The rows are processed in the background; under a debugger WinForms refuses a control touched off its own thread.
+            bool verificar = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true;
+            using (var carga = new frmCargarClientesContpaq())
+            {
+                carga.Show();
+                carga.Controls.Find("dgvProductos", true).OfType<DataGridView>().Single().DataSource = hoja;
+                Control panel = carga.Controls.Find("panelControles", true).Single();
+                carga.GetType().GetMethod("btnProcesar_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(carga, new object[] { null, EventArgs.Empty });
+                for (DateTime limite = DateTime.Now.AddSeconds(30); !panel.Enabled && DateTime.Now < limite; Application.DoEvents()) { }
+                Control.CheckForIllegalCrossThreadCalls = verificar;
+                Assert.StartsWith("1 registro(s) correcto(s), 0", carga.Controls.Find("lblEstatus", true).Single().Text);
+                carga.Close();
+            }
+            Assert.True(new ClienteModelo().validarRfcExistente(rfc, 0));
+        }
     }
 }
