@@ -55,7 +55,7 @@ namespace Presentation.Formularios
 
         /// <summary>
         /// Loads the SDK and mail settings at form load. Any exception leaves configuracion null
-        /// and shows an alert, and the invoice steps later read it without a check.
+        /// and shows an alert, and the invoice steps then leave every schedule for a later cycle.
         /// </summary>
         private void inicializar()
         {
@@ -295,8 +295,8 @@ namespace Presentation.Formularios
 
         /// <summary>
         /// Rebuilds the sale lines from the ticket or remission and asks the accounting SDK for the
-        /// document. It does nothing when no stored schedule matches the element, or when the sale
-        /// is not found.
+        /// document. It does nothing when no stored schedule matches the element, when the sale is
+        /// not found, or when the CONTPAQi setup did not load.
         /// </summary>
         private void procesarProgramacion(ProgramacionFactura programacionFactura)
         {
@@ -361,8 +361,9 @@ namespace Presentation.Formularios
                 documento.usuarioTimbrado = UsuarioLoginCache.username;
                 documento.datosFiscales = clienteModeloFacturas.obtenerDatosFiscales(0, programacionExistente.idDatosFiscales, true, "", false);
                 documento.productos = productos;
-                // configuracion comes from inicializar. When that load failed it is null, and this
-                // line cannot run.
+                // configuracion comes from inicializar. When that load failed it is null: there is no
+                // setup to invoice with, and the schedule waits for a later cycle.
+                if (configuracion == null) { return; }
                 documento.idEmpresaContpaq = configuracion.idEmpresaContpaq;
                 documento.rutaDocumentos = configuracion.SdkRutaComprobantes;
                 auditoriaModelo.guardar(null, string.Format("FACTURAS {0} - antes de facturar", programacionFactura.consecutivo));

@@ -151,5 +151,21 @@ namespace Tests.Facturacion
             ProgramacionFactura invalida = programacion(new string('R', 60), Datos.id(), true);
             Assert.Equal(EstatusCfdi.PendienteMasDatos, modelo.registrarProgramacionFactura(invalida).estatus);
         }
+
+        [Fact]
+        public void SinLaConfiguracionDeContpaqiElLoteDejaLaProgramacionParaOtroCiclo()
+        {
+            long idSucursal = Ventas.DatosVentas.sucursal();
+            UsuarioLoginCache.sucursalActual = new Sucursal { idSucursal = idSucursal };
+            long idRemision = Ventas.DatosVentas.escalar<long>("insert into remision (consecutivo, idSucursal, total) values (43, @idSucursal, 116) returning idRemision", new { idSucursal });
+            ProgramacionFactura propia = programacion("R" + Datos.texto(8), idSucursal, false);
+            propia.idElemento = idRemision;
+            modelo.registrarProgramacionFactura(propia);
+            // As after a form load that found no setup for the branch: configuracion stays null.
+            typeof(frmBatch).GetMethod("procesarProgramacion", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(new frmBatch(), new object[] { modelo.validarElementoProgramacionFactura(TipoElemento.REMISION, idRemision) });
+
+            Assert.Equal(0, modelo.validarElementoProgramacionFactura(TipoElemento.REMISION, idRemision).intentos);
+        }
     }
 }
