@@ -280,7 +280,7 @@ namespace Presentation.Formularios
             };
             auditoriaModelo.guardar(null, string.Format("FACTURAS - fechaInicio={0}, fechaFin={1},excluirTimbradas={2},excluirIntentos={3}", reporteDto.fechaInicio, reporteDto.fechaFin, reporteDto.excluirTimbradas, reporteDto.excluirIntentos));
             IEnumerable<ProgramacionFactura> facturas = cFDIComprobanteModelo.listadoProgramacion(reporteDto);
-            auditoriaModelo.guardar(null, string.Format("FACTURAS - total de facturas = {0}", facturas.Count()));
+            auditoriaModelo.guardar(null, string.Format("FACTURAS - total de facturas = {0}", facturas?.Count()));
             if (facturas != null && facturas.Count() > 0)
             {
                 foreach (ProgramacionFactura factura in facturas)
