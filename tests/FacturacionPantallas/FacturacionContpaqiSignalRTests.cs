@@ -35,6 +35,13 @@ namespace Tests.FacturacionPantallas
             return idSucursal;
         }
 
+        /// <summary>Types a code (or "NxCODE") into the screen as its product search does.</summary>
+        private static void buscarProducto(frmFacturacionContpaqiSignalR pantalla, string codigo)
+        {
+            pantalla.GetType().GetMethod("buscarProducto", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string), typeof(bool), typeof(bool) }, null)
+                .Invoke(pantalla, new object[] { codigo, true, false });
+        }
+
         [Fact]
         public void LaSeccionUnicaDeUnaRemisionNuevaLlevaSuTotal()
         {
@@ -82,9 +89,8 @@ namespace Tests.FacturacionPantallas
             {
                 teclear.Stop();
                 var pantalla = Application.OpenForms.OfType<frmFacturacionContpaqiSignalR>().Single();
-                MethodInfo buscar = pantalla.GetType().GetMethod("buscarProducto", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string), typeof(bool), typeof(bool) }, null);
-                buscar.Invoke(pantalla, new object[] { "3x" + codigo, true, false });
-                buscar.Invoke(pantalla, new object[] { codigo, true, false });
+                buscarProducto(pantalla, "3x" + codigo);
+                buscarProducto(pantalla, codigo);
                 total = pantalla.Controls.Find("txtTotal", true).Single().Text;
                 monto = ((DataGridView)pantalla.Controls.Find("dgvSecciones", true).Single()).Rows[0].Cells["colMonto"].Value.ToString();
                 pantalla.Close();
@@ -114,8 +120,7 @@ namespace Tests.FacturacionPantallas
                 var pantalla = Application.OpenForms.OfType<frmFacturacionContpaqiSignalR>().Single();
                 try
                 {
-                    pantalla.GetType().GetMethod("buscarProducto", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string), typeof(bool), typeof(bool) }, null)
-                        .Invoke(pantalla, new object[] { codigo, true, false });
+                    buscarProducto(pantalla, codigo);
                     var productos = (DataGridView)pantalla.Controls.Find("dgvProductos", true).Single();
                     productos.EndEdit();
                     productos.CurrentCell = productos.Rows[0].Cells[2];
@@ -153,9 +158,8 @@ namespace Tests.FacturacionPantallas
             {
                 teclear.Stop();
                 var pantalla = Application.OpenForms.OfType<frmFacturacionContpaqiSignalR>().Single();
-                MethodInfo buscar = pantalla.GetType().GetMethod("buscarProducto", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string), typeof(bool), typeof(bool) }, null);
-                buscar.Invoke(pantalla, new object[] { codigo, true, false });
-                buscar.Invoke(pantalla, new object[] { codigo + "B", true, false });
+                buscarProducto(pantalla, codigo);
+                buscarProducto(pantalla, codigo + "B");
                 var productos = (DataGridView)pantalla.Controls.Find("dgvProductos", true).Single();
                 productos.EndEdit();
                 pantalla.GetType().GetMethod("dgvProductos_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pantalla, new object[] { productos, new KeyEventArgs(Keys.Delete) });
@@ -185,8 +189,7 @@ namespace Tests.FacturacionPantallas
             {
                 teclear.Stop();
                 var pantalla = Application.OpenForms.OfType<frmFacturacionContpaqiSignalR>().Single();
-                pantalla.GetType().GetMethod("buscarProducto", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string), typeof(bool), typeof(bool) }, null)
-                    .Invoke(pantalla, new object[] { codigo, true, false });
+                buscarProducto(pantalla, codigo);
                 var seccionar = (CheckBox)pantalla.Controls.Find("chkSeccionar", true).Single();
                 seccionar.Checked = true;
                 seccionar.Checked = false;
