@@ -25,7 +25,7 @@ namespace Tests.Facturacion
         private static Documento documento(TipoElemento elemento, long idElemento, int folio, bool timbrado) => new Documento
         {
             elemento = elemento, idElemento = idElemento, serie = "A", folio = folio, timbrado = timbrado, codigoConcepto = "4",
-            datosFiscales = new DatosFiscales { idDatosFiscales = 5 }, usuarioCreacion = "admin"
+            datosFiscales = new DatosFiscales { idDatosFiscales = 5_000_000_005 }, usuarioCreacion = "admin"
         };
 
         // Stores the document the way the invoicing screen does: as the document of a section of an invoice control.
@@ -60,7 +60,7 @@ namespace Tests.Facturacion
 
             Documento guardado = modelo.obtenerDocumentoContpaqi(new Documento { elemento = TipoElemento.REMISION, idElemento = idElemento });
             Assert.Equal(generado.idDocumentoContpaqi, guardado.idDocumentoContpaqi);
-            Assert.Equal(5, guardado.datosFiscales.idDatosFiscales);
+            Assert.Equal(5_000_000_005, guardado.datosFiscales.idDatosFiscales);
             Assert.Equal(new[] { 100.0, 50.0 }, guardado.secciones.Select(s => s.monto));
             Assert.Equal("12", guardado.secciones[0].folio);
             Assert.Equal("AND-01", guardado.secciones[1].productos.Single().codigoInterno);

@@ -44,7 +44,7 @@ namespace Tests.Facturacion
         private static Documento documento(long idElemento, string codigoProducto) => new Documento
         {
             elemento = TipoElemento.REMISION, idElemento = idElemento, serie = "L", codigoConcepto = "4", metodoPago = "PUE", formaPago = "01",
-            usuarioCreacion = "admin", datosFiscales = new DatosFiscales { idDatosFiscales = 3, rfc = "XAXX010101000", nombreRazonSocial = "PUBLICO" },
+            usuarioCreacion = "admin", datosFiscales = new DatosFiscales { idDatosFiscales = Datos.id(), rfc = "XAXX010101000", nombreRazonSocial = "PUBLICO" },
             productos = new List<ProductoVenta> { new ProductoVenta { codigoInterno = codigoProducto, cantidadVenta = 2.0, precioVenta = 50 } }
         };
 

@@ -105,7 +105,7 @@ namespace Tests.FacturacionPantallas
                     return;
                 }
                 var proceso = campo<Common.Delegados.DFacturas>(pantalla, "dFacturas").asyncrona;
-                if ((proceso != null && proceso.IsCompleted && dialogos.Count == 0) || DateTime.Now > limite)
+                if ((proceso != null && proceso.IsCompleted && !campo<PictureBox>(pantalla, "pbProcesando").Visible && dialogos.Count == 0) || DateTime.Now > limite)
                 {
                     paso.Stop();
                     estado = pantalla.Controls.Find("txtSerie", true).Single().Text + pantalla.Controls.Find("txtFolio", true).Single().Text

@@ -232,11 +232,39 @@ namespace Tests.FacturacionPantallas
                 }
             };
             esperar.Start();
-            new frmFacturacionContpaqiSignalR(0, 0, null);
-            esperar.Dispose();
+            // The screen's awaits go on through the synchronization context; under Mono every
+            // WindowsFormsSynchronizationContext posts to the thread that first made one, which
+            // need not be this test's thread, so they come back here through a control of its own.
+            var hilo = new Control();
+            hilo.CreateControl();
+            System.Threading.SynchronizationContext anterior = System.Threading.SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new ContextoDelHilo(hilo));
+            try
+            {
+                new frmFacturacionContpaqiSignalR(0, 0, null);
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(anterior);
+                esperar.Dispose();
+                hilo.Dispose();
+            }
 
             Assert.True(conectado);
             Assert.True(despues);
+        }
+
+        private sealed class ContextoDelHilo : System.Threading.SynchronizationContext
+        {
+            private readonly Control control;
+
+            public ContextoDelHilo(Control control) { this.control = control; }
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state) => control.BeginInvoke(d, state);
+
+            public override void Send(System.Threading.SendOrPostCallback d, object state) => control.Invoke(d, state);
         }
     }
 }

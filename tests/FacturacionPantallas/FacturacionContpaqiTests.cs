@@ -81,7 +81,7 @@ namespace Tests.FacturacionPantallas
                     abierta.DialogResult = DialogResult.Yes;
                 }
                 var proceso = campo<Common.Delegados.DFacturas>(pantalla, "dFacturas").asyncrona;
-                if ((proceso != null && proceso.IsCompleted && dialogos.Count == 0) || DateTime.Now > limite)
+                if ((proceso != null && proceso.IsCompleted && !campo<PictureBox>(pantalla, "pbProcesando").Visible && dialogos.Count == 0) || DateTime.Now > limite)
                 {
                     responder.Stop();
                     pantalla.Close();
@@ -163,7 +163,7 @@ namespace Tests.FacturacionPantallas
                 else
                 {
                     var proceso = campo<Common.Delegados.DFacturas>(pantalla, "dFacturas").asyncrona;
-                    if ((proceso != null && proceso.IsCompleted && dialogos.Count == 0) || DateTime.Now > limite)
+                    if ((proceso != null && proceso.IsCompleted && !campo<PictureBox>(pantalla, "pbProcesando").Visible && dialogos.Count == 0) || DateTime.Now > limite)
                     {
                         paso.Stop();
                         pantalla.Close();
