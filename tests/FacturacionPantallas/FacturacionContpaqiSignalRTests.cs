@@ -42,6 +42,22 @@ namespace Tests.FacturacionPantallas
                 .Invoke(pantalla, new object[] { codigo, true, false });
         }
 
+        /// <summary>Opens an empty Factura Libre as the main window does, runs the steps on it once it shows, and closes it.</summary>
+        private static void enUnaFacturaLibre(Action<frmFacturacionContpaqiSignalR> pasos)
+        {
+            var teclear = new Timer { Interval = 500 };
+            teclear.Tick += (s, e) =>
+            {
+                teclear.Stop();
+                var pantalla = Application.OpenForms.OfType<frmFacturacionContpaqiSignalR>().Single();
+                pasos(pantalla);
+                pantalla.Close();
+            };
+            teclear.Start();
+            new frmFacturacionContpaqiSignalR(0, 0, null);
+            teclear.Dispose();
+        }
+
         [Fact]
         public void LaSeccionUnicaDeUnaRemisionNuevaLlevaSuTotal()
         {
@@ -84,20 +100,13 @@ namespace Tests.FacturacionPantallas
             string codigo = "FL" + DatosVentas.unico();
             DatosVentas.ejecutar("insert into producto (codigointerno, descripcion, precioventa, iva) values (@codigo, 'TABLA', 58, 0.16)", new { codigo });
             string total = null, monto = null;
-            var teclear = new Timer { Interval = 500 };
-            teclear.Tick += (s, e) =>
+            enUnaFacturaLibre(pantalla =>
             {
-                teclear.Stop();
-                var pantalla = Application.OpenForms.OfType<frmFacturacionContpaqiSignalR>().Single();
                 buscarProducto(pantalla, "3x" + codigo);
                 buscarProducto(pantalla, codigo);
                 total = pantalla.Controls.Find("txtTotal", true).Single().Text;
                 monto = ((DataGridView)pantalla.Controls.Find("dgvSecciones", true).Single()).Rows[0].Cells["colMonto"].Value.ToString();
-                pantalla.Close();
-            };
-            teclear.Start();
-            new frmFacturacionContpaqiSignalR(0, 0, null);
-            teclear.Dispose();
+            });
 
             Assert.Equal("232.00", total);
             Assert.Equal(232, double.Parse(monto));
@@ -113,11 +122,8 @@ namespace Tests.FacturacionPantallas
             string total = null, monto = null;
             int filas = -1;
             Exception error = null;
-            var teclear = new Timer { Interval = 500 };
-            teclear.Tick += (s, e) =>
+            enUnaFacturaLibre(pantalla =>
             {
-                teclear.Stop();
-                var pantalla = Application.OpenForms.OfType<frmFacturacionContpaqiSignalR>().Single();
                 try
                 {
                     buscarProducto(pantalla, codigo);
@@ -133,11 +139,7 @@ namespace Tests.FacturacionPantallas
                     monto = ((DataGridView)pantalla.Controls.Find("dgvSecciones", true).Single()).Rows[0].Cells["colMonto"].Value.ToString();
                 }
                 catch (Exception ex) { error = ex; }
-                pantalla.Close();
-            };
-            teclear.Start();
-            new frmFacturacionContpaqiSignalR(0, 0, null);
-            teclear.Dispose();
+            });
 
             Assert.Null(error);
             Assert.Equal(0, filas);
@@ -153,11 +155,8 @@ namespace Tests.FacturacionPantallas
             string codigo = "FL" + DatosVentas.unico();
             DatosVentas.ejecutar("insert into producto (codigointerno, descripcion, precioventa, iva) values (@codigo, 'TABLA', 1500, 0.16), (@codigo || 'B', 'POLIN', 1000, 0.16)", new { codigo });
             string total = null;
-            var teclear = new Timer { Interval = 500 };
-            teclear.Tick += (s, e) =>
+            enUnaFacturaLibre(pantalla =>
             {
-                teclear.Stop();
-                var pantalla = Application.OpenForms.OfType<frmFacturacionContpaqiSignalR>().Single();
                 buscarProducto(pantalla, codigo);
                 buscarProducto(pantalla, codigo + "B");
                 var productos = (DataGridView)pantalla.Controls.Find("dgvProductos", true).Single();
@@ -167,11 +166,7 @@ namespace Tests.FacturacionPantallas
                 seccionar.Checked = true;
                 seccionar.Checked = false;
                 total = pantalla.Controls.Find("txtTotal", true).Single().Text;
-                pantalla.Close();
-            };
-            teclear.Start();
-            new frmFacturacionContpaqiSignalR(0, 0, null);
-            teclear.Dispose();
+            });
 
             Assert.Equal("1,500.00", total);
         }
@@ -184,22 +179,15 @@ namespace Tests.FacturacionPantallas
             string codigo = "FL" + DatosVentas.unico();
             DatosVentas.ejecutar("insert into producto (codigointerno, descripcion, precioventa, iva) values (@codigo, 'TABLA', 2500, 0.16)", new { codigo });
             bool facturar = false, enviar = true;
-            var teclear = new Timer { Interval = 500 };
-            teclear.Tick += (s, e) =>
+            enUnaFacturaLibre(pantalla =>
             {
-                teclear.Stop();
-                var pantalla = Application.OpenForms.OfType<frmFacturacionContpaqiSignalR>().Single();
                 buscarProducto(pantalla, codigo);
                 var seccionar = (CheckBox)pantalla.Controls.Find("chkSeccionar", true).Single();
                 seccionar.Checked = true;
                 seccionar.Checked = false;
                 facturar = pantalla.Controls.Find("btnFacturar", true).Single().Visible;
                 enviar = pantalla.Controls.Find("btnEnviar", true).Single().Visible;
-                pantalla.Close();
-            };
-            teclear.Start();
-            new frmFacturacionContpaqiSignalR(0, 0, null);
-            teclear.Dispose();
+            });
 
             Assert.True(facturar);
             Assert.False(enviar);
